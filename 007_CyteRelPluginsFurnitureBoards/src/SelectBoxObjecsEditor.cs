@@ -1,0 +1,28 @@
+using CyteRel.bCAD4;
+using fo;
+using fo.Edges;
+using fo.material;
+
+using bCAD.foundation;
+using bCAD.entity;
+using bCAD.DrawTools;
+
+using drarebex.util;
+using drarebex.util.editor;
+using drarebex.sys;
+using drarebex.App;
+
+namespace CyteRel.Plugins.Furniture.Boards
+{
+    /// <summary>
+    /// Passes only ctxt to the base. The board and borderData arguments are accepted but not
+    /// stored.
+    /// </summary>
+    class SelectBoxObjecsEditor : CurEditor
+    {
+        public SelectBoxObjecsEditor(bCADEditor ctxt, InsBoard.Board board, int borderData)
+            : base(ctxt)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace ccn {
+
+    public struct ChangeCodeNameConst_Fields {
+        public const int SORT_BY_OLD_NAME = 1;
+        public const int SORT_BY_NEW_NAME = 2;
+        public const int SORT_BY_OLD_CODE = 3;
+        public const int SORT_BY_NEW_CODE = 4;
+        /// <summary>
+        /// Flags 64, 128 and 256 sit in bits above keys 1 to 4, so a key and a direction can share
+        /// one int.
+        /// </summary>
+        public const int SORT_BY_NONE = 64;
+        public const int SORT_BY_INCREASE = 128;
+        public const int SORT_BY_DECREASE = 256;
+    }
+
+}

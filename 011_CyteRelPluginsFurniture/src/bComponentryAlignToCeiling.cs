@@ -1,0 +1,87 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Globalization;
+using CyteRel.bCAD4;
+using CyteRel.Plugins.Furniture.CPlacer;
+using drarebex.util.editor;
+
+namespace CyteRel.Plugins.Furniture
+{
+    [Plugin("Furniture.bComponentryAlignToCeiling")]
+    public class bComponentryAlignToCeiling : bComponentryTemplate
+    {
+        #region PlugInsEntryPoint
+
+        /// <summary>
+        /// Sets the program language and this thread's UI culture before any localized caption,
+        /// tooltip or icon is read, so the entry below is built in the chosen language.
+        /// </summary>
+        public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
+        {
+            bCAD.LanguageID = langID;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(langID);
+
+            yield return new ToolUIEnrty(bcadVers.Salon,
+                                                            foStrings.SalonCategoty,
+                                                            foStrings.ID_ARRANGE_ROOM_CAP,
+                                                            foStrings.ALIGN_TO_CEILING_CAP,
+                                                            foStrings.ALIGN_TO_CEILING_TT,
+                                                             foIMG.AlignTop_x16,
+                                                             null);
+        }
+
+        #endregion
+
+        #region Template functions
+
+        internal override bool StartInitFunction()
+        {
+            _mainForm = null;
+            return true;
+        }
+
+        internal override void StartMainFunction()
+        {
+            base.StartMainFunction();
+
+            // The false flag here differs from the move tools, which pass true; the list of all
+            // placer objects is handed over so the picker can choose from it.
+            objEdit = new SelPlacerObjsFromList(this, false, m_allObjList);
+            objEdit.OnEditorStopped += new CyteRel.bCAD4.Editor.EditorStoppedHandler(first_OnEditorStopped);
+            objEdit.runEditor(this);
+        }
+
+        internal override EditorResult OnEditorStoppedSpecific(CyteRel.bCAD4.Editor prev, int res)
+        {
+            EditorResult editorRes = EditorResult.ER_KEEP_RUNNING;
+            // Runs only when the editor that stopped is the object picker; any other editor keeps
+            // the tool running.
+            if (objEdit != null && objEdit is SelPlacerObjsFromList)
+            {
+                SelPlacerObjsFromList selPlcObjs = (SelPlacerObjsFromList)objEdit;
+                int[] allObj = selPlcObjs.Objects;
+                // An empty or missing pick aligns nothing and leaves the tool running.
+                if (allObj != null && allObj.Length > 0)
+                {
+                    PlacerObjectsList selObj = new PlacerObjectsList(allObj);
+                    Aligner aligner = new Aligner(m_room, m_allObjList, selObj, selPlcObjs.Selected);
+                    // Aligns up to the ceiling, stopping at the room bounds or other objects.
+                    aligner.align(MoveAlignProp.ToCeiling);
+
+                    // When the objects stay selected the tool keeps running for another pick;
+                    // otherwise it stops after one alignment.
+                    if (selPlcObjs.Selected)
+                    {
+                        editorRes = EditorResult.ER_KEEP_RUNNING;
+                    }
+                    else
+                    {
+                        editorRes = EditorResult.ER_STOP_RUNNING;
+                    }
+                }
+            }
+            return editorRes;
+        }
+        #endregion
+    }
+}

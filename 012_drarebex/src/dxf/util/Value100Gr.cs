@@ -1,0 +1,14 @@
+namespace drarebex.dxf.util
+{
+	using drarebex.util.SupportClass;
+
+	/// <summary>
+	/// String value whose group code must be exactly 100.
+	/// </summary>
+	public class Value100Gr : ValueGrStringInterval
+	{
+		public Value100Gr(int groupCode, string str) : base(groupCode, str, 100, 100, false)
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace drarebex.dxf.util
+{
+	using drarebex.util.SupportClass;
+
+	/// <summary>
+	/// String value whose group code must be exactly 102.
+	/// </summary>
+	public class Value102Gr : ValueGrStringInterval
+	{
+		public Value102Gr(int groupCode, string str) : base(groupCode, str, 102, 102, false)
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace drarebex.dxf.util
+{
+	using drarebex.util.SupportClass;
+
+	/// <summary>
+	/// Double value under a group code in 120..129.
+	/// </summary>
+	public class Value120_129Gr : ValueGrDoubleInterval
+	{
+		public Value120_129Gr(int groupCode, double val) : base(groupCode, val, 120, 129)
+		{
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
+{
+    /// <summary>
+    /// Polyline point written together with its position in the polyline.
+    /// </summary>
+    public class VertexPlineXML : VertexXML
+    {
+        public int index = 0;
+
+        public VertexPlineXML(double[] pline, Int32 vertIdx): base(pline, vertIdx)
+        {
+            index = vertIdx;
+        }
+
+        public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+        {
+            writeBeginTag(indent, "VERTEXPLINE", stream, true);
+            writeBody(indent, stream);
+            writeEndTag(indent, "VERTEXPLINE", stream, true);
+        }
+
+        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        {
+            System.String indObj = indent + this.INDENTSTR;
+            // INDEX is written before the coordinates.
+            writeElement(indObj, stream, "INDEX", index);
+            base.writeBody(indent, stream);
+        }
+    }
+}

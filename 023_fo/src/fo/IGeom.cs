@@ -1,0 +1,18 @@
+namespace fo
+{
+    using CyteRel.bCAD4;
+    using CyteRel.Geometry;
+    using drarebex.util;
+
+    /// <summary>
+    /// Geometry piece exposing its contour item and endpoints as coordinate arrays.
+    /// </summary>
+    public interface IGeom
+    {
+        ContBase.ContItem getContItem();
+        Point2D getPoint(double x, double y);
+
+        double[] getFirstPoint();
+        double[] getLastPoint();
+    }
+}

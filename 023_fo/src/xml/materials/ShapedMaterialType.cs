@@ -1,0 +1,27 @@
+using drarebex.xml;
+
+using fo= xml.@base;
+
+namespace xml.materials
+{
+	public class ShapedMaterialType: ProfileMaterialType
+	{
+		public	static	string	defTag = "ProfileData";
+		public	SimpleType		densityMeasure;
+		public	fo.DataLinkType	sectionID;
+		public	fo.DataLinkType	coreMaterial;
+
+		/// <summary>
+		/// The base adds elements 1 to 4, so these take 5 to 7; the passed section and core links
+		/// are renamed in place.
+		/// </summary>
+		public	ShapedMaterialType(double length, double density, bool bendByPlace, fo.DataLinkType faceAppearance, 	int densityMeasure, fo.DataLinkType section, fo.DataLinkType core) 
+			: base(length, density, bendByPlace, faceAppearance)
+		{
+			this.setTag(defTag);
+			addElement(this.densityMeasure = new SimpleType("DensityMeasure", densityMeasure), 5);
+			addElement(this.sectionID = section, 6); sectionID.setTag("SectionID");
+			addElement(this.coreMaterial = core, 7); coreMaterial.setTag("CoreMaterial");     
+		}
+	}
+}

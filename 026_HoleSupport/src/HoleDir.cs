@@ -1,0 +1,20 @@
+namespace HoleSupport
+{
+	public class HoleDir
+	{
+		public const int UNKNOWN_DIR = 0;
+		public const int FACE_TO_BACK_DIR = 1;
+		public const int BACK_TO_FACE_DIR = 2;
+		public const int EDGE_DIR = 4;
+		public const int PLANE_DIR = 8;
+		/// <summary>
+		/// Values are single bits, so directions can be combined with OR and tested with AND.
+		/// </summary>
+		public const int LEFT_DIR = 0x10;
+		public const int RIGHT_DIR = 0x20;
+		public const int TOP_DIR = 0x40;
+		public const int BOTTOM_DIR = 0x80;
+		public const int THROUGH_DIR = 256;
+		public const int ANGLE_DIR = 512;
+	}
+}

@@ -1,0 +1,10 @@
+namespace drarebex.util
+{
+	public interface IThreadRunnable
+	{
+		/// <summary>
+		/// The work run in the background, called without arguments and returning nothing.
+		/// </summary>
+		void Run();
+	}
+}

@@ -1,0 +1,13 @@
+namespace drarebex.util.editor
+{
+	public enum EditorResult
+	{
+		/// <summary>
+		/// -1 means no result has been set yet; OK is zero.
+		/// </summary>
+		NotDefine = -1,
+		OK = 0,
+		Cancel = 1,
+		StopTool = 2,
+	}
+}

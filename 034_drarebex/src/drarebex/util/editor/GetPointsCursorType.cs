@@ -1,0 +1,13 @@
+namespace drarebex.util.editor
+{
+    public enum GetPointsCursorType
+    {
+        /// <summary>
+        /// None is the default value of zero.
+        /// </summary>
+        None,
+        Marker,
+        Line,
+        Rectangle
+    }
+}

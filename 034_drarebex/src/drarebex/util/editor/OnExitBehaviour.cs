@@ -1,0 +1,13 @@
+namespace drarebex.util.editor
+{
+	public enum OnExitBehaviour
+	{
+		/// <summary>
+		/// DoNothing is the default value of zero.
+		/// </summary>
+		DoNothing,
+		Cancel,
+		StopTools,
+		RestartTools
+	}
+}

@@ -1,0 +1,51 @@
+using drarebex.geom;
+using drarebex.geom.g3D;
+using drarebex.xml;
+
+using fo=CyteRel.Plugins.Furniture.ArrangeObjects;
+
+namespace CyteRel.Plugins.Furniture.ArrangeObjects
+{
+    public enum ArrangeTypes
+    {
+        /// <summary>
+        /// typeMiddle must stay first: byDistance tests the cast value 0 for it.
+        /// </summary>
+        typeMiddle, typeStart, typeStartOffset
+    }
+
+    /// <summary>
+    /// Negative values are failures and zero is success, so new codes should stay below zero.
+    /// </summary>
+    public enum ErrorLevel
+    {
+        done = 0,
+        undefined = -1,
+        notInsertBlock = -2,
+        smallDistance = -3,
+        notDefinedFist = -4,
+        notDefinedSecond = -5,
+        notDefinedQtty=-6,
+        undefinedDirection= -7,
+        undefinedDataObject= -8,
+        undefinedDataInsert=-9
+    }
+
+
+
+    interface IGetArrangedObject
+    {
+      ArrangePart GetArrangedObject();
+    }
+
+    interface IGetArrangedProfile
+    {
+      fo.Profile getProfile();
+    }
+
+    interface IGetArrangedBoard
+    {
+      fo.SmpBoard getBoard();
+    }
+
+}

@@ -1,0 +1,25 @@
+namespace drarebex.sydevia.nonfood
+{
+    using Tform = CyteRel.bCAD3.Tform;
+    using SupportClass = Ecs2008_3.SupportClass;
+
+
+    /// <summary>
+    /// Placement rule that maps a picked world point to an insert point and direction, and writes
+    /// itself as bytes for storage with an object.
+    /// </summary>
+    public interface IInsPointRule
+    {
+        /// <summary>
+        /// resPoint and resDir are output arrays that the caller allocates.
+        /// </summary>
+        void getInsertPoint(
+            Tform scrViewTf, 
+            double[] wrdPoint, 
+            double[] resPoint, 
+            double[] resDir);
+        Tform getObjectTform();
+        void updateObjectTform(Tform tf);
+        byte[] getBytes();
+    }
+}
