@@ -213,9 +213,61 @@ public class SupportClass
     }
 
     /// <summary>
+    /// The ANSI code page of the program's texts (Cyrillic), used by writeStringCharsAnsi and
+    /// ReadStringNullAnsi.
+    /// </summary>
+    public static readonly Encoding AnsiEncoding = Encoding.GetEncoding(1251);
+
+    private static string ReadAnsiToNull(Stream stream)
+    {
+        System.IO.MemoryStream bytes = new System.IO.MemoryStream();
+        int b;
+        while ((b = stream.ReadByte()) > 0)
+            bytes.WriteByte((byte)b);
+        return AnsiEncoding.GetString(bytes.ToArray());
+    }
+
+    /// <summary>
+    /// A thread that runs Run, or the ThreadStart it was made with, once Start is called.
+    /// </summary>
+    public class ThreadClass
+    {
+        private System.Threading.Thread thread;
+
+        public ThreadClass()
+        {
+            thread = new System.Threading.Thread(new System.Threading.ThreadStart(Run));
+        }
+
+        public ThreadClass(System.Threading.ThreadStart start)
+        {
+            thread = new System.Threading.Thread(start);
+        }
+
+        public virtual void Run()
+        {
+        }
+
+        public virtual void Start()
+        {
+            thread.Start();
+        }
+
+        public void Abort()
+        {
+            thread.Abort();
+        }
+
+        public void Join()
+        {
+            thread.Join();
+        }
+    }
+
+    /// <summary>
     /// Class to mimic Java's MemoryStream
     /// </summary>
-    public class MemoryStream : System.IO.MemoryStream
+    public class MemoryStream : System.IO.MemoryStream, drarebex.util.IDataStream
     {
         /// <summary>
         /// Both the reader and the writer wrap this same stream, so they share one Position. A read
@@ -725,12 +777,91 @@ public class SupportClass
             // This returns a copy of the bytes from 0 to Length, whatever the current Position is.
             return base.ToArray();
         }
+
+        // Members of drarebex.util.IDataStream that the class above lacks.
+
+        public void Write(byte val)
+        {
+            if (this.CanWrite)
+                WriteByte(val);
+        }
+
+        public virtual void WriteDoubles(double[] array, int offset, int count)
+        {
+            if (this.CanWrite)
+                for (int index = offset; index < offset + count; index++)
+                    this.myBinaryWriter.Write(array[index]);
+        }
+
+        public virtual void WriteInts(int[] array, int offset, int count)
+        {
+            if (this.CanWrite)
+                for (int index = offset; index < offset + count; index++)
+                    this.myBinaryWriter.Write(array[index]);
+        }
+
+        public virtual void WriteULong(ulong val)
+        {
+            if (this.CanWrite)
+                this.myBinaryWriter.Write(val);
+        }
+
+        /// <summary>
+        /// Sixteen bytes, as Guid.ToByteArray gives them.
+        /// </summary>
+        public virtual void WriteGuid(System.Guid guid)
+        {
+            WriteBytes(guid.ToByteArray());
+        }
+
+        /// <summary>
+        /// The characters in the ANSI code page, with no length and no terminator.
+        /// </summary>
+        public virtual void writeStringCharsAnsi(string str)
+        {
+            WriteBytes(AnsiEncoding.GetBytes(str));
+        }
+
+        public virtual System.Guid ReadGuid()
+        {
+            return new System.Guid(ReadBytes(16));
+        }
+
+        public virtual void ReadInts(int[] array, int offset, int count)
+        {
+            if (this.CanRead)
+                for (int index = offset; index < offset + count; index++)
+                    array[index] = this.myBinaryReader.ReadInt32();
+        }
+
+        /// <summary>
+        /// ANSI characters up to a zero byte (which is skipped) or the end of the stream.
+        /// </summary>
+        public virtual string ReadStringNullAnsi()
+        {
+            return ReadAnsiToNull(this);
+        }
+
+        public long GetLength()
+        {
+            return this.Length;
+        }
+
+        public long GetPosition()
+        {
+            return this.Position;
+        }
+
+        public void SetPosition(long pos)
+        {
+            this.Position = pos;
+        }
     }
 
     /// <summary>
     /// Data stream class to mimic Java's DataStream
     /// </summary>
-    public class DataStream : System.IO.FileStream
+    public class DataStream : System.IO.FileStream, drarebex.util.IDataStream
     {
         /// <summary>
         /// As in MemoryStream, both helpers wrap this stream itself and so share its Position.
@@ -1748,12 +1879,88 @@ public class SupportClass
 
             return result;
         }
+
+        // Members of drarebex.util.IDataStream that the class above lacks. Values keep the
+        // class's layout: like WriteLong and ReadLong, each moves on by its size once more.
+
+        public void Write(byte val)
+        {
+            if (this.CanWrite)
+                WriteByte(val);
+        }
+
+        public virtual void WriteULong(ulong val)
+        {
+            WriteLong((long)val);
+        }
+
+        public virtual void WriteULongs(ulong[] array)
+        {
+            if (this.CanWrite)
+            {
+                this.myBinaryWriter.BaseStream.Position = this.Position;
+                for (int index = 0; index < array.Length; index++)
+                    this.myBinaryWriter.Write(array[index]);
+                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 8);
+            }
+        }
+
+        public virtual ulong ReadULong()
+        {
+            return (ulong)ReadLong();
+        }
+
+        public virtual void WriteGuid(System.Guid guid)
+        {
+            WriteBytes(guid.ToByteArray());
+        }
+
+        public virtual System.Guid ReadGuid()
+        {
+            return new System.Guid(ReadBytes(16));
+        }
+
+        /// <summary>
+        /// The characters in the ANSI code page, with no length and no terminator, so a text file
+        /// (such as a DXF file) can be written line by line.
+        /// </summary>
+        public virtual void writeStringCharsAnsi(string str)
+        {
+            if (this.CanWrite)
+            {
+                byte[] bytes = AnsiEncoding.GetBytes(str);
+                Write(bytes, 0, bytes.Length);
+            }
+        }
+
+        /// <summary>
+        /// ANSI characters up to a zero byte (which is skipped) or the end of the file.
+        /// </summary>
+        public virtual string ReadStringNullAnsi()
+        {
+            return ReadAnsiToNull(this);
+        }
+
+        public long GetLength()
+        {
+            return this.Length;
+        }
+
+        public long GetPosition()
+        {
+            return this.Position;
+        }
+
+        public void SetPosition(long pos)
+        {
+            this.Position = pos;
+        }
     }
 
     /// <summary>
     /// File stream class to mimic Java's File
     /// </summary>
-    public class File : DataStream
+    public class File : DataStream, drarebex.util.IDataStream
     {
         public File(string path, int mode, int access, int share)
             : base(path, mode, access, share)

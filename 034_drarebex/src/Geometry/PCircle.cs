@@ -1,6 +1,6 @@
 using System;
 using drarebex.sys;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace Geometry
 {

@@ -343,7 +343,7 @@ namespace dim
                 beginSign = true;
             if (readStr[readStr.Length - 1] == '\\')
                 endSign = true;
-            drarebex.util.SupportClass.Tokenizer tokenized = new drarebex.util.SupportClass.Tokenizer(readStr, "\\");
+            SupportClass.Tokenizer tokenized = new SupportClass.Tokenizer(readStr, "\\");
             try
             {
                 s = tokenized.NextToken();

@@ -15,10 +15,10 @@ namespace drarebex.format
     {
       // Exactly 8 partitions are expected; the format has no partition count.
       if (partition.Length != 8) return false;
-      drarebex.util.SupportClass.File file = null;
+      SupportClass.File file = null;
       try
       {
-        file = drarebex.util.SupportClass.File.Create(fileName);
+        file = SupportClass.File.Create(fileName);
 
         file.WriteString(GUID);
         // This fixed integer follows the GUID as a format marker; the readers require the same
@@ -66,7 +66,7 @@ namespace drarebex.format
     {
       if (partition.Length != 8) 
         return null;
-      drarebex.util.SupportClass.MemoryStream file = new drarebex.util.SupportClass.MemoryStream();
+      SupportClass.MemoryStream file = new SupportClass.MemoryStream();
       try
       {
         file.WriteString(GUID);
@@ -104,7 +104,7 @@ namespace drarebex.format
         return false;
       try
       {
-        drarebex.util.SupportClass.MemoryStream stream = new drarebex.util.SupportClass.MemoryStream(buffer);
+        SupportClass.MemoryStream stream = new SupportClass.MemoryStream(buffer);
         stream.Position = 0;
         
         string id = stream.ReadString();
@@ -157,10 +157,10 @@ namespace drarebex.format
     {
       // Same layout as writeSpecification: GUID, marker, then 8 partitions with their items.
       if (partition.Length != 8) return false;
-      drarebex.util.SupportClass.File file = null;
+      SupportClass.File file = null;
       try
       {
-        file = drarebex.util.SupportClass.File.OpenRead(fileName);
+        file = SupportClass.File.OpenRead(fileName);
 
         string id = file.ReadString();
         if (String.CompareOrdinal(id, GUID) != 0)

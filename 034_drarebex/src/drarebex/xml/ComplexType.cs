@@ -1,6 +1,6 @@
 using System;
 using drarebex.util;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 
 namespace drarebex.xml

@@ -104,7 +104,7 @@ namespace drarebex.xml
 		/// *
 		/// внутренностей простого типа нет
 		/// </summary>
-		public override void  writeBody(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeBody(System.String indent, SupportClass.DataStream stream)
 		{
 			if (value_Renamed != null)
 			{
@@ -114,7 +114,7 @@ namespace drarebex.xml
 		
 		/// <summary> записывает элемент целиком: тег, значение и комментарий
 		/// </summary>
-		public override void  writeElement(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeElement(System.String indent, SupportClass.DataStream stream)
 		{
 			// A null value and an empty string are both written as a null-object tag, so an empty
 			// string is not kept as a separate value when written.

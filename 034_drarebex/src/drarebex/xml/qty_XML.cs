@@ -10,12 +10,12 @@ namespace drarebex.xml {
 		
 		public ComplexType elemetXML;
 		
-		virtual public void writeBody(System.String indent, drarebex.util.SupportClass.DataStream stream) {
+		virtual public void writeBody(System.String indent, SupportClass.DataStream stream) {
 			if (elemetXML != null)
 				elemetXML.writeBody(indent, stream);
 		}
 
-		virtual public void writeElement(System.String indent, drarebex.util.SupportClass.DataStream stream) {
+		virtual public void writeElement(System.String indent, SupportClass.DataStream stream) {
 			if (elemetXML != null)
 				elemetXML.writeElement(indent, stream);
 		}
