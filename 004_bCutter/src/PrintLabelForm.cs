@@ -311,7 +311,7 @@ namespace bCutter
             float gap = 0;
             try
             {
-                gap = (float)CyteRel.Works.Core.Parser.ParseDouble(tb.Text);
+                gap = (float)drarebex.DigitalParser.ParseDouble(tb.Text);
             }
             catch (Exception)
             {
@@ -338,7 +338,7 @@ namespace bCutter
             float gap = 0;
             try
             {
-                gap = (float)CyteRel.Works.Core.Parser.ParseDouble(tb.Text);
+                gap = (float)drarebex.DigitalParser.ParseDouble(tb.Text);
             }
             catch (Exception)
             {

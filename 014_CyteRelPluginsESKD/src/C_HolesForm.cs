@@ -330,7 +330,7 @@ namespace CyteRel.Plugins.ESKD
 			C_HolesSettings.Default.Color = btnColor.ColorNumber;
 			C_HolesSettings.Default.State = _state;
 			C_HolesSettings.Default.DiameterNumber = cboD.SelectedIndex;
-			C_HolesSettings.Default.Length = Parser.ParseDouble(edtL.Text);
+			C_HolesSettings.Default.Length = drarebex.DigitalParser.ParseDouble(edtL.Text);
 			C_HolesSettings.Default.NameBlock = chBoxName.Checked;
 			C_HolesSettings.Default.Save();
 		}

@@ -118,7 +118,7 @@ namespace CyteRel.Plugins.ESKD {
             double maxV = 0;
 
             for (int i = 0; i < data.Count; i++) {
-                double v = Parser.ParseDouble(data[i].ToString());
+                double v = drarebex.DigitalParser.ParseDouble(data[i].ToString());
                 if (maxV < v)
                     maxV = v;
             }

@@ -212,8 +212,8 @@ namespace CyteRel.Plugins.ESKD
 						dataFormat.document = data[4];
 						dataFormat.factory  = data[5];
 						dataFormat.product  = data[6];
-						dataOpt.thickLineWidth = Parser.ParseDouble(data[7]);
-						dataOpt.thinLineWidth = Parser.ParseDouble(data[8]);
+						dataOpt.thickLineWidth = drarebex.DigitalParser.ParseDouble(data[7]);
+						dataOpt.thinLineWidth = drarebex.DigitalParser.ParseDouble(data[8]);
 						dataOpt.withoutMainInsc = Boolean.Parse(data[9]);
 						dataOpt.rows = int.Parse(data[10]);
 						dataOpt.transferText = Boolean.Parse(data[11]);

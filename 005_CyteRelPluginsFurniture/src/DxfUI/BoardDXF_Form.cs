@@ -808,7 +808,7 @@ namespace CyteRel.Plugins.Furniture.DxfUI
                 
                 try
                 {
-                    double v = Parser.ParseDouble(t.Text);
+                    double v = drarebex.DigitalParser.ParseDouble(t.Text);
                     ParamBoard p = this._board.BoardParam;
                     if (t == this.edtBlankA)
                     {

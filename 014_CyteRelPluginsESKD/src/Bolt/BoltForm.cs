@@ -21,7 +21,7 @@ using System.Windows.Forms;
 using Point = System.Drawing.Point;
 using MeasuredValue = CyteRel.Works.Core.Measures.MeasuredValue;
 using MeasureSystem = CyteRel.Works.Core.Measures.MeasureSystem;
-using Parser = CyteRel.Works.Core.Parser;
+using Parser = drarebex.DigitalParser;
 using Tokenizer = drarebex.util.SupportClass.Tokenizer;
 
 namespace CyteRel.Plugins.ESKD.Bolt

@@ -1912,10 +1912,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
     public int[] CreateObjects()
     {
       int selectedIndex = this.cboD.SelectedIndex;
-      double d1 = Parser.ParseDouble(this.cboD.SelectedItem.ToString());
-      double num1 = Parser.ParseDouble(this.cboH.SelectedItem.ToString());
-      double num2 = Parser.ParseDouble(this.cboE.SelectedItem.ToString());
-      double num3 = Parser.ParseDouble(this.cboP.SelectedItem.ToString());
+      double d1 = drarebex.DigitalParser.ParseDouble(this.cboD.SelectedItem.ToString());
+      double num1 = drarebex.DigitalParser.ParseDouble(this.cboH.SelectedItem.ToString());
+      double num2 = drarebex.DigitalParser.ParseDouble(this.cboE.SelectedItem.ToString());
+      double num3 = drarebex.DigitalParser.ParseDouble(this.cboP.SelectedItem.ToString());
       string pComments = string.Empty;
       if (this.chBoxName.Checked)
         pComments = this.lblCurCh.Text;

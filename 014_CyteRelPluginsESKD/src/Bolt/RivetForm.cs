@@ -550,7 +550,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		private void load10300LData(int pos)
 		{
 			int length = mD.r10300[pos].l.Count;
-			double h = CyteRel.Works.Core.Parser.ParseDouble(cboK.Items[pos].ToString());
+			double h = drarebex.DigitalParser.ParseDouble(cboK.Items[pos].ToString());
 			cboLBeginUpdate();
 			for(int i=0; i<length; i++)
 			{
@@ -593,7 +593,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		private void load10301LData(int pos)
 		{
 			int length = mD.r10301[pos].l.Count;
-			double h = CyteRel.Works.Core.Parser.ParseDouble(cboK.Items[pos].ToString());
+			double h = drarebex.DigitalParser.ParseDouble(cboK.Items[pos].ToString());
 			cboLBeginUpdate();
 			for(int i=0; i<length; i++)
 			{
@@ -720,7 +720,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		private void load14798LData(int pos)
 		{
 			int length = mD.r14798[pos].l.Count;
-			double h = CyteRel.Works.Core.Parser.ParseDouble(cboK.Items[pos].ToString());
+			double h = drarebex.DigitalParser.ParseDouble(cboK.Items[pos].ToString());
 			cboLBeginUpdate();
 			for(int i=0; i<length; i++)
 			{
@@ -754,7 +754,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		private void load14799LData(int pos)
 		{
 			int length = mD.r14799[pos].l.Count;
-			double h = CyteRel.Works.Core.Parser.ParseDouble(cboK.Items[pos].ToString());
+			double h = drarebex.DigitalParser.ParseDouble(cboK.Items[pos].ToString());
 			cboLBeginUpdate();
 			for(int i=0; i<length; i++)
 			{
@@ -998,8 +998,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		{
 			int cboDPos = cboD.SelectedIndex;
 			int cboLPos = cboL.SelectedIndex;
-			double l = CyteRel.Works.Core.Parser.ParseDouble(cboL.SelectedItem.ToString());
-			double h = CyteRel.Works.Core.Parser.ParseDouble(cboK.SelectedItem.ToString());
+			double l = drarebex.DigitalParser.ParseDouble(cboL.SelectedItem.ToString());
+			double h = drarebex.DigitalParser.ParseDouble(cboK.SelectedItem.ToString());
 			double realLastL = 0;
 			if(cboLPos != 0)
 			{
@@ -1363,8 +1363,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// The scale text is split at ':' and gives numerator divided by denominator. For
 			// example "1 : 2.5" gives 0.4 and " 2.5 : 1" gives 2.5.
 			drarebex.util.SupportClass.Tokenizer s = new drarebex.util.SupportClass.Tokenizer(cboScale.SelectedItem.ToString(), ":");
-			sc *= CyteRel.Works.Core.Parser.ParseDouble(s.NextToken().Trim());
-			sc /= CyteRel.Works.Core.Parser.ParseDouble(s.NextToken().Trim());
+			sc *= drarebex.DigitalParser.ParseDouble(s.NextToken().Trim());
+			sc /= drarebex.DigitalParser.ParseDouble(s.NextToken().Trim());
 			return sc;
 		}
 		private void butFinish_click(object sender, System.EventArgs e)
@@ -1381,10 +1381,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// Builds the rivet from the current selections, scales and rotates it about the
 			// origin, and returns the id of the single named group. The length is read from
 			// cboL1.Text rather than SelectedItem so that a value typed by the user is used.
-			double d = CyteRel.Works.Core.Parser.ParseDouble(cboD.SelectedItem.ToString());
-			double l = CyteRel.Works.Core.Parser.ParseDouble(cboL1.Text);
-			double d1 = CyteRel.Works.Core.Parser.ParseDouble(cboD1.SelectedItem.ToString());
-			double k = CyteRel.Works.Core.Parser.ParseDouble(cboK.SelectedItem.ToString());
+			double d = drarebex.DigitalParser.ParseDouble(cboD.SelectedItem.ToString());
+			double l = drarebex.DigitalParser.ParseDouble(cboL1.Text);
+			double d1 = drarebex.DigitalParser.ParseDouble(cboD1.SelectedItem.ToString());
+			double k = drarebex.DigitalParser.ParseDouble(cboK.SelectedItem.ToString());
 			double t = 0, alfa = 0;
 			string blockName="";
 			if(chBoxName.Checked)
@@ -1393,11 +1393,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			}
 			if(cboT.Enabled)
 			{
-				t = CyteRel.Works.Core.Parser.ParseDouble(cboT.SelectedItem.ToString());
+				t = drarebex.DigitalParser.ParseDouble(cboT.SelectedItem.ToString());
 			}
 			if(cboAlfa.Enabled)
 			{
-				alfa = CyteRel.Works.Core.Parser.ParseDouble(cboAlfa.SelectedItem.ToString());
+				alfa = drarebex.DigitalParser.ParseDouble(cboAlfa.SelectedItem.ToString());
 			}
 			int dn = cboD.SelectedIndex;
 			int ntPos = 1;
@@ -1834,7 +1834,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			string str = cboL1.Text;
 			if(fo.FurUtil.convert(str, true))
 			{
-				double tmp = CyteRel.Works.Core.Parser.ParseDouble(str);
+				double tmp = drarebex.DigitalParser.ParseDouble(str);
 				bool check = (tmp>=lmin && tmp<=lmax);
 				if(cboL1.SelectedIndex == -1 && !check)
 				{

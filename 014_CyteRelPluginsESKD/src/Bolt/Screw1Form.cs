@@ -3657,16 +3657,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		/// </summary>
 		public int[] CreateObjects()
 		{
-			double num = Parser.ParseDouble(this.cboD.SelectedItem.ToString());
-			double num2 = Parser.ParseDouble(this.cboL.SelectedItem.ToString());
-			double num3 = Parser.ParseDouble(this.cboB.SelectedItem.ToString());
-			double num4 = Parser.ParseDouble(this.cboP.SelectedItem.ToString());
-			double num5 = Parser.ParseDouble(this.cboD1.SelectedItem.ToString());
-			double num6 = Parser.ParseDouble(this.cboK.SelectedItem.ToString());
+			double num = drarebex.DigitalParser.ParseDouble(this.cboD.SelectedItem.ToString());
+			double num2 = drarebex.DigitalParser.ParseDouble(this.cboL.SelectedItem.ToString());
+			double num3 = drarebex.DigitalParser.ParseDouble(this.cboB.SelectedItem.ToString());
+			double num4 = drarebex.DigitalParser.ParseDouble(this.cboP.SelectedItem.ToString());
+			double num5 = drarebex.DigitalParser.ParseDouble(this.cboD1.SelectedItem.ToString());
+			double num6 = drarebex.DigitalParser.ParseDouble(this.cboK.SelectedItem.ToString());
 			double num7 = 0.0;
 			if (this.cboT.Enabled)
 			{
-				num7 = Parser.ParseDouble(this.cboT.SelectedItem.ToString());
+				num7 = drarebex.DigitalParser.ParseDouble(this.cboT.SelectedItem.ToString());
 			}
 			string text = string.Empty;
 			if (this.chBoxName.Checked)

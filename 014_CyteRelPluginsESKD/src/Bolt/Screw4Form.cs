@@ -1272,8 +1272,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		{
 			double sc = 1;
 			SupportClass.Tokenizer s = new SupportClass.Tokenizer(cboScale.SelectedItem.ToString(), ":");
-			sc *= Parser.ParseDouble(s.NextToken().Trim());
-			sc /= Parser.ParseDouble(s.NextToken().Trim());
+			sc *= drarebex.DigitalParser.ParseDouble(s.NextToken().Trim());
+			sc /= drarebex.DigitalParser.ParseDouble(s.NextToken().Trim());
 			return sc;
 		}
 

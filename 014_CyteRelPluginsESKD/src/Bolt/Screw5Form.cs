@@ -1937,8 +1937,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// example, "1 : 2.5" gives 0.4 and " 2.5 : 1" gives 2.5. This requires an item to be
 			// selected.
 			SupportClass.Tokenizer scaleToken = new SupportClass.Tokenizer(cboScale.SelectedItem.ToString(), ":");
-			tScale *= Parser.ParseDouble(scaleToken.NextToken().Trim());
-			tScale /= Parser.ParseDouble(scaleToken.NextToken().Trim());
+			tScale *= drarebex.DigitalParser.ParseDouble(scaleToken.NextToken().Trim());
+			tScale /= drarebex.DigitalParser.ParseDouble(scaleToken.NextToken().Trim());
 			return tScale;
 		}
 

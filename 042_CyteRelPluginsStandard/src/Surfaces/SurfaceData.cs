@@ -93,7 +93,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			sld_dim = Int32.Parse(tok.NextToken());
 			omf = Int32.Parse(tok.NextToken());
 			smf = Int32.Parse(tok.NextToken());
-			tolerance = Parser.ParseDouble(tok.NextToken());
+			tolerance = drarebex.DigitalParser.ParseDouble(tok.NextToken());
 			steplen = Int32.Parse(tok.NextToken());
 			oid = Int32.Parse(tok.NextToken());
 			sid = Int32.Parse(tok.NextToken());

@@ -135,7 +135,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 				double tmpNew = this.d_value;
 				try
 				{
-					tmpNew = CyteRel.Works.Core.Parser.ParseDouble ( UI.Text );
+					tmpNew = drarebex.DigitalParser.ParseDouble ( UI.Text );
 				}
 				catch ( Exception )
 				{

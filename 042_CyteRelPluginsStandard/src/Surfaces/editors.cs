@@ -135,7 +135,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			{
 				System.Windows.Forms.TextBox tb=(System.Windows.Forms.TextBox)o;
 				// An unparseable TextBox throws here, before any saving takes place.
-				SettingsValues[pos]=Parser.ParseDouble(tb.Text);
+				SettingsValues[pos]=drarebex.DigitalParser.ParseDouble(tb.Text);
 				return;
 			}
 		}
@@ -261,7 +261,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 				{
 					try
 					{
-						val = Parser.ParseDouble(par.NextToken());
+						val = drarebex.DigitalParser.ParseDouble(par.NextToken());
 						for (int i = 0; i < SettingsItems.Length; i++)
 						{
 							if (Compare(SettingsItems[i],name))
