@@ -1,9 +1,6 @@
 using System;
-using bCAD.Flavor;
-using bCAD.Main;
 using drarebex.geom;
 using Tform = CyteRel.bCAD4.Tform;
-using bCAD.DialogControls;
 
 namespace InsBoard
 {

@@ -1,10 +1,7 @@
 using System;
 using drarebex.geom;
-using DocView;
 using CyteRel.bCAD4;
-using drarebex.data;
 using fo;
-using fo.parts;
 using InsBoard;
 
 namespace InsBoard

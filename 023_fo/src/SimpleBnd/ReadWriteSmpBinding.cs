@@ -2,26 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using drarebex.util;
-using CyteRel.Windows.Forms;
 using fo;
 using CyteRel.bCAD4;
 using drarebex;
 using drarebex.sys;
-using drarebex.math;
-using drarebex.drw2d;
-using drarebex.geom3d;
-using drarebex.drawing;
-using drarebex.geommod;
-using drarebex.model3;
-using drarebex.solidmod;
-using CyteRel.menu;
-using CyteRel.drarebexMath;
-using CyteRel.draw2d;
-using CyteRel.draw3d;
-using CyteRel.TreeView;
-using fo.hdr;
-using File = drarebex.util.SupportClass.File;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using File = SupportClass.File;
+using DataStream = SupportClass.DataStream;
 
 
 namespace SimpleBnd

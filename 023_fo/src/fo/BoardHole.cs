@@ -276,7 +276,7 @@ namespace fo {
         /// must be non-null here. The contour tags are written only in contour mode, and reading
         /// tag 0x3f7 is what switches contour mode back on.
         /// </summary>
-        public virtual void writeData(drarebex.util.SupportClass.MemoryStream ms, MaterialsList list) {
+        public virtual void writeData(SupportClass.MemoryStream ms, MaterialsList list) {
             calcMinSize();
             ms.WriteInt(VERSION);
             SimpleData.writeSimpleData(ms, 0x3e9, m_xPos);
@@ -314,7 +314,7 @@ namespace fo {
         /// unknown tag, a null corner or a null edge returns null for the whole hole. Fields
         /// without a tag keep the defaults of the parameterless constructor.
         /// </summary>
-        public static BoardHole readData(drarebex.util.SupportClass.MemoryStream ms, MaterialsList list) {
+        public static BoardHole readData(SupportClass.MemoryStream ms, MaterialsList list) {
             if (ms.ReadInt() != VERSION) {
                 return null;
             }

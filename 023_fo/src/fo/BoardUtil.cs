@@ -3,12 +3,7 @@ using System.Windows;
 using System.Windows.Forms;
 using CyteRel;
 using CyteRel.Plugins.Furniture;
-using fo.Parts;
 using fo.Edges;
-using fo.Parts.Table;
-using fo.Forms;
-using bCAD.Setka;
-using bCAD.Graph;
 
 namespace fo {
 	/// <summary>

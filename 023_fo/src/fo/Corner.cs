@@ -1,6 +1,6 @@
 using System;
 using drarebex.util;
-using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+using MemoryStream = SupportClass.MemoryStream;
 
 namespace fo
 {

@@ -1,4 +1,3 @@
-using drarebex.plugins;
 using System;
 using System.Windows.Forms;
 using CyteRel.Plugins.Furniture;

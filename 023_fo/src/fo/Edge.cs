@@ -3,7 +3,6 @@ using System.Collections;
 using drarebex.geom;
 using drarebex.util;
 using drarebex.sys;
-using drarebex.data;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture;
 using ContBase;
@@ -855,7 +854,7 @@ namespace fo
         /// Older untagged layout, read strictly in sequence. rotate and the elements follow only
         /// when size &gt; 0.
         /// </summary>
-        public virtual void readDataOld (drarebex.util.SupportClass.MemoryStream stream)
+        public virtual void readDataOld (SupportClass.MemoryStream stream)
         {
             clear ();
             m_oldType = true;

@@ -1,5 +1,4 @@
 using drarebex.util;
-using CyteRel.Schedule.Furn;
 
 namespace fo
 {

@@ -7,12 +7,10 @@ using drarebex.sys;
 using drarebex.util;
 using ContBase;
 using drarebex.geom;
-using drarebex.res;
 using drarebex.geom.g3D;
-using drarebex.res.mesh;
 using fo.Edges;
 using fo.material;
-using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+using MemoryStream = SupportClass.MemoryStream;
 
 namespace fo
 {

@@ -3,7 +3,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
 using drarebex;
 using drarebex.sys;
-using drarebex.dat;
 using drarebex.util;
 
 using CyteRel.bCAD4;
@@ -14,7 +13,6 @@ using bcadCam = CyteRel.bCAD4.bCAD;
 using CyteRel.Core;
 using CyteRel.Plugins.Furniture;
 using fo.material;
-using fo.model;
 
 
 namespace fo

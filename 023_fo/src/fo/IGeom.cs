@@ -1,7 +1,6 @@
 namespace fo
 {
     using CyteRel.bCAD4;
-    using CyteRel.Geometry;
     using drarebex.util;
 
     /// <summary>

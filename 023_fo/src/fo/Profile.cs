@@ -5,14 +5,13 @@ namespace fo
 	using drarebex.geom.g3D;
 	using drarebex.sys;
 	using drarebex.util;
-	using drarebex.util.Array_Renamed;
 	using bCAD4 = CyteRel.bCAD4;
 	using CyteRel.UILibrary;
 
 	using fo.material;
 
 	using IDataStream = drarebex.util.IDataStream;
-	using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+	using MemoryStream = SupportClass.MemoryStream;
 	using System.Collections.Generic;
 
 

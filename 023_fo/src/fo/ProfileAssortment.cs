@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using bCAD.Flavor;
-using bCAD.Main;
 using ContBase;
 using drarebex.util;
 

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 
 using CyteRel.bCAD4;
 using CyteRel.UILibrary;
-using drarebex.sys.ini;
 using drarebex.xml;
 using drarebex.geom;
 using drarebex.geom.g3D;
-using drarebex.util.SupportClass;
-using drarebex.config;
+using static SupportClass;
 using drarebex.util;
 using drarebex.sys;
 using fo.material;

@@ -1,4 +1,3 @@
-using ProCAD;
 
 namespace fo
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using drarebex.geom;
-using drarebex.ui.pgElement;
 using CyteRel.bCAD4;
 using CyteRel.UILibrary;
 
-using bCAD_Modifier;
 
 namespace fo
 {

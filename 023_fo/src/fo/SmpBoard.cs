@@ -8,7 +8,7 @@ using CyteRel;
 using fo.Edges;
 using ContBase;
 using System.Collections.Generic;
-using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+using MemoryStream = SupportClass.MemoryStream;
 
 namespace fo
 {

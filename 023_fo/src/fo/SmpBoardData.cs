@@ -356,7 +356,7 @@ namespace fo {
 		}
 
 		/*****************************************************************************/
-		public virtual void writeData (drarebex.util.SupportClass.MemoryStream stream, MaterialsList list) {
+		public virtual void writeData (SupportClass.MemoryStream stream, MaterialsList list) {
 			// Each field is written with its own tag, so readData can take them in any order.
 			stream.WriteInt (START_INDEX);
 
@@ -393,7 +393,7 @@ namespace fo {
 		}
 
 		// read from old format
-		public virtual void readDataOld (drarebex.util.SupportClass.MemoryStream stream, MaterialsList list) {
+		public virtual void readDataOld (SupportClass.MemoryStream stream, MaterialsList list) {
 			cnLT.readDataOld (stream);
 			cnLB.readDataOld (stream);
 			cnRT.readDataOld (stream);
@@ -424,7 +424,7 @@ namespace fo {
 		/// Expects START_INDEX to have been read already. An unknown tag returns null, because its
 		/// payload size cannot be known and the rest of the stream cannot be parsed.
 		/// </summary>
-		public static SmpBoardData readData (drarebex.util.SupportClass.MemoryStream stream, MaterialsList list) {
+		public static SmpBoardData readData (SupportClass.MemoryStream stream, MaterialsList list) {
 			int type;
 			int index;
 			Material mat;

@@ -658,7 +658,7 @@ namespace fo
 		{
 			try
 			{
-				drarebex.util.SupportClass.File file = drarebex.util.SupportClass.File.Create(PATH + BLACK_POINT_FILE);
+				SupportClass.File file = SupportClass.File.Create(PATH + BLACK_POINT_FILE);
 				System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(1, 1);
 				bmp.SetPixel(0, 0, System.Drawing.Color.Black);
 				bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
@@ -715,7 +715,7 @@ namespace fo
 		}
 
 		/*create the 3D form of the screw and calc reverce transformation */
-		private int createBase3D(double[] bp, int nSeg, int direction, drarebex.util.SupportClass.MemoryStream data)
+		private int createBase3D(double[] bp, int nSeg, int direction, SupportClass.MemoryStream data)
 		{   // In this function bp is an absolute coordinat
 			double[] vert;
 			double[] e1, e2;

@@ -3,10 +3,8 @@ using System.Linq;
 using drarebex.util;
 using System.Drawing;
 using drarebex.geom;
-using Devices.CPanel;
 using System.Windows.Forms;
 using CyteRel.Plugins.Furniture;
-using CyteRel.Plugins.Furniture.dim;
 
 namespace fo.Edges
 {

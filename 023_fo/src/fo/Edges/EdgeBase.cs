@@ -7,7 +7,6 @@ using CyteRel.bCAD4;
 using ContBase;
 using drarebex.util;
 
-using fo.dim;
 using CyteRel.Plugins.Furniture;
 
 namespace fo.Edges {

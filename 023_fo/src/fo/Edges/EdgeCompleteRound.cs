@@ -2,8 +2,6 @@ using fo.Edges;
 using System;
 using ContBase;
 using dim;
-using fur;
-using gs;
 
 namespace fo.Edges
 {

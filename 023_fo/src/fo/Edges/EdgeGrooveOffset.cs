@@ -4,7 +4,6 @@ using System.Drawing;
 using CyteRel.Plugins.Furniture;
 using drarebex.geom;
 
-using bCAD.foSchema;
 
 using dim;
 using ContBase;

@@ -4,7 +4,6 @@ using System.Drawing;
 using CyteRel.bCAD4;
 using ContBase;
 
-using fo.dim;
 using CyteRel.Plugins.Furniture;
 
 namespace fo.Edges {

@@ -2,16 +2,9 @@ using System;
 using System.Drawing;
 
 using CyteRel;
-using bCAD.Graph;
-using bCAD.Create;
-using bCAD.Edit;
 
 using CyteRel.Plugins.Furniture;
 
-using fo.Parts;
-using fo.Parts.Table;
-using fo.Forms;
-using fo.Enum;
 
 using dim;
 

@@ -106,7 +106,7 @@ namespace fo.Edges
                 return load;
             }
 
-            public virtual void write(drarebex.util.SupportClass.DataStream stream)
+            public virtual void write(SupportClass.DataStream stream)
             {
                 stream.WriteGuid(_guid);
                 stream.WriteInt(this.LEN);
@@ -161,9 +161,9 @@ namespace fo.Edges
         private string back_name;
         private string tmp_name;
         private string f_name;
-        private drarebex.util.SupportClass.MemoryStream m_edgeData;
+        private SupportClass.MemoryStream m_edgeData;
         private System.Collections.Generic.List<EdgeDataPos> _edgePosVec;
-        private drarebex.util.SupportClass.MemoryStream m_edgeGroupTmp;
+        private SupportClass.MemoryStream m_edgeGroupTmp;
         private bool m_old_ver;
 
         public EdgeReadWrite(String file)
@@ -172,9 +172,9 @@ namespace fo.Edges
             this.back_name = file + ".back";
             this.tmp_name  = file + ".temp";
             this.f_name    = file + ".dat";
-            this.m_edgeData = new drarebex.util.SupportClass.MemoryStream();
+            this.m_edgeData = new SupportClass.MemoryStream();
             this._edgePosVec = new System.Collections.Generic.List<EdgeDataPos>();
-            this.m_edgeGroupTmp = new drarebex.util.SupportClass.MemoryStream();
+            this.m_edgeGroupTmp = new SupportClass.MemoryStream();
             this.m_old_ver = false;
         }
 
@@ -228,7 +228,7 @@ namespace fo.Edges
             return m_old_ver;
         }
 
-        private void fillDataStorage(drarebex.util.SupportClass.DataStream ms)
+        private void fillDataStorage(SupportClass.DataStream ms)
         {
             try
             {
@@ -247,7 +247,7 @@ namespace fo.Edges
         /// and rows each made of a string and par doubles. The recorded position points at the type
         /// int, which is 4 bytes before the current position.
         /// </summary>
-        private bool fillOldEdgePosVec(drarebex.util.SupportClass.DataStream ms)
+        private bool fillOldEdgePosVec(SupportClass.DataStream ms)
         {
             bool res = true;
             try
@@ -287,7 +287,7 @@ namespace fo.Edges
         /// New format: the posID marker, a list of index entries, then the edgeID marker before the
         /// data. On any mismatch the stream is restored and false is returned.
         /// </summary>
-        private bool fillEdgePosVec(drarebex.util.SupportClass.DataStream ms)
+        private bool fillEdgePosVec(SupportClass.DataStream ms)
         {
             bool res = false;
             long pos = ms.Position;
@@ -323,7 +323,7 @@ namespace fo.Edges
             return res;
         }
 
-        private drarebex.util.SupportClass.MemoryStream findStream(EdgeDataPos pos)
+        private SupportClass.MemoryStream findStream(EdgeDataPos pos)
         {
             // The first entry equal to the key wins. The data stream returned is shared, and only
             // its position is changed.
@@ -336,13 +336,13 @@ namespace fo.Edges
             return this.m_edgeData;
         }
 
-        protected internal virtual drarebex.util.SupportClass.MemoryStream getEdgeStorage(int type)
+        protected internal virtual SupportClass.MemoryStream getEdgeStorage(int type)
         {
             EdgeDataPos pos = new EdgeDataPos(type);
             return this.findStream(pos);
         }
 
-        protected internal virtual drarebex.util.SupportClass.MemoryStream getEdgeStorage(Guid type)
+        protected internal virtual SupportClass.MemoryStream getEdgeStorage(Guid type)
         {
             EdgeDataPos pos = new EdgeDataPos(type);
             return this.findStream(pos);
@@ -365,14 +365,14 @@ namespace fo.Edges
             string name = this.m_fileName + ".dat";
             if (!System.IO.File.Exists(name))
                 return false;
-            drarebex.util.SupportClass.File iStr = null;
+            SupportClass.File iStr = null;
             int i;
 
             for (i = 0; i < StdConst.retry && iStr == null; i++)
             {
                 try
                 {
-                    iStr = drarebex.util.SupportClass.File.OpenRead(name);
+                    iStr = SupportClass.File.OpenRead(name);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -429,7 +429,7 @@ namespace fo.Edges
         /// Records the current end of the data as this group's offset. The group writes into a
         /// scratch stream, which endWriteEdgeGroup appends.
         /// </summary>
-        protected internal virtual drarebex.util.SupportClass.MemoryStream beginWriteEdgeGroup(IEdge edge)
+        protected internal virtual SupportClass.MemoryStream beginWriteEdgeGroup(IEdge edge)
         {
             EdgeDataPos pos = new EdgeDataPos(edge.EdgeID);
             this.m_edgeGroupTmp.SetLength(0);
@@ -451,7 +451,7 @@ namespace fo.Edges
             SimpleData.writeStream(this.m_edgeData, this.m_edgeGroupTmp);
         }
 
-        private int getDataVersion(drarebex.util.SupportClass.DataStream ds)
+        private int getDataVersion(SupportClass.DataStream ds)
         {
             int ver = -1;
             try
@@ -470,12 +470,12 @@ namespace fo.Edges
             return ver;
         }
 
-        private drarebex.util.SupportClass.File createFile(String fileName)
+        private SupportClass.File createFile(String fileName)
         {
-            drarebex.util.SupportClass.File res = null;
+            SupportClass.File res = null;
             try
             {
-                res = new drarebex.util.SupportClass.File(fileName, 1, 2, 0);
+                res = new SupportClass.File(fileName, 1, 2, 0);
             }
             catch (System.IO.IOException ex)
             {
@@ -512,13 +512,13 @@ namespace fo.Edges
             if (!canWrite())
                 CyteRel.bCAD4.bCAD.traceMessage("Предупреждение: Запись сечений кромок без захвата банка. Запись разрешена.");
 
-            drarebex.util.SupportClass.File new_file = null;
+            SupportClass.File new_file = null;
             
             for (int i = 0; i < StdConst.retry && new_file == null; i++)
             {
                 try
                 {
-                    new_file = new drarebex.util.SupportClass.File(tmp_name, 1, 2, 0);
+                    new_file = new SupportClass.File(tmp_name, 1, 2, 0);
                 }
                 catch (System.IO.IOException ex)
                 {

@@ -3,7 +3,6 @@ using drarebex.util;
 using drarebex.ui;
 using System.Drawing;
 using CyteRel.Plugins.Furniture;
-using CyteRel.Math;
 
 namespace fo.Edges {
     /// <summary>

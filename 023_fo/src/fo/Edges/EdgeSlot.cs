@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Drawer = drarebex.drawer;
 using bCAD = CyteRel.bCAD4.bCAD;
-using dim = dim;
 using Contour = ContBase.Contour;
 using ContPath = ContBase.ContPath;
 using PolyLine = ContBase.PolyLine;

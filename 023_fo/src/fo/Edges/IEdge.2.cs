@@ -2,7 +2,6 @@ using fo;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using bd;
 using drarebex.util;
 using drarebex.drawer;
 using dim;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using ContBase ;
 using dim;
-using drarebex.log;
 using drarebex.util;
 using drarebex.xml;
 using CyteRel.Plugins.Furniture;

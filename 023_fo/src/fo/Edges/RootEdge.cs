@@ -206,7 +206,7 @@ namespace fo.Edges
                 // The version flag is static, so it affects every edge read after this point and
                 // not only this file.
                 EdgeBase.m_oldType = ds.isOldVersionFile();
-                drarebex.util.SupportClass.MemoryStream ms = null;
+                SupportClass.MemoryStream ms = null;
 
                 for (int i = 0; i < this.m_childEdges.Count; i++)
                 {

@@ -1,12 +1,9 @@
 using drarebex.ui;
 using System;
 using System.Windows.Forms;
-using drarebex.ui.tree;
 using System.Collections.Generic;
 using drarebex.util;
-using CyteRel.Math;
 using Microsoft.Win32;
-using drarebex.plugins;
 using CyteRel.bCAD4;
 
 namespace fo.Edges {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using drarebex.log;
-using bCAD.assembly;
 
 namespace fo.bnd
 {

@@ -14,7 +14,7 @@ namespace fo.bnd
 		/// readBindingData create it or clear it before each file, so those overloads work only
 		/// during one of those calls.
 		/// </summary>
-		private static drarebex.util.SupportClass.MemoryStream ms = null;
+		private static SupportClass.MemoryStream ms = null;
 		
 		//флаг необходимости создания архива bak-файлов
 		private static bool m_createBak = false;
@@ -272,7 +272,7 @@ namespace fo.bnd
 		/// This mirrors the stream overload field for field; a change to the record layout must be
 		/// made in both.
 		/// </summary>
-		public static void  writeData(UserBinding ub, drarebex.util.SupportClass.File file)
+		public static void  writeData(UserBinding ub, SupportClass.File file)
 		{
 			file.WriteInt(11000);
 			
@@ -533,7 +533,7 @@ namespace fo.bnd
 		/// <summary>
 		/// This mirrors the stream overload; both must keep the same marker layout.
 		/// </summary>
-		public static void  writeTree(BindingTreeNode tree, drarebex.util.SupportClass.File file)
+		public static void  writeTree(BindingTreeNode tree, SupportClass.File file)
 		{
 			if (tree.FirstNode == null)
 			{
@@ -625,7 +625,7 @@ namespace fo.bnd
 				string filePathDat = path + fileName + EXT_DAT;
 				
 				//сохранение данных в временном файле
-				drarebex.util.SupportClass.File file = drarebex.util.SupportClass.File.Create(filePathTemp);
+				SupportClass.File file = SupportClass.File.Create(filePathTemp);
 				ms.Position = 0;
 				file.WriteBytes(ms.ReadBytes((int) ms.Length));
 				file.Close();
@@ -666,7 +666,7 @@ namespace fo.bnd
 			{
 				if (ms == null)
 				{
-					ms = new drarebex.util.SupportClass.MemoryStream();
+					ms = new SupportClass.MemoryStream();
 				}
 				else
 				{
@@ -718,12 +718,12 @@ namespace fo.bnd
 			_currencyList = currencyList;
 			_blockList = blockList;
 			_operationList = operationList;
-			drarebex.util.SupportClass.File file = null;
+			SupportClass.File file = null;
 			try
 			{
 				if (ms == null)
 				{
-					ms = new drarebex.util.SupportClass.MemoryStream();
+					ms = new SupportClass.MemoryStream();
 				}
 				else
 				{
@@ -731,7 +731,7 @@ namespace fo.bnd
 				}
 				
 				//чтение блоков
-				file = drarebex.util.SupportClass.File.OpenRead(path + "block" + EXT_DAT);
+				file = SupportClass.File.OpenRead(path + "block" + EXT_DAT);
 				ms.WriteBytes(file.ReadBytes((int) file.Length));
 				file.Close();
 				ms.Position = 0;
@@ -764,7 +764,7 @@ namespace fo.bnd
 				//чтение дерева крепежа
 				if (System.IO.File.Exists(path + TREEFILENAME + EXT_DAT))
 				{
-					file = drarebex.util.SupportClass.File.OpenRead(path + TREEFILENAME + EXT_DAT);
+					file = SupportClass.File.OpenRead(path + TREEFILENAME + EXT_DAT);
 					ms.WriteBytes(file.ReadBytes((int) file.Length));
 					file.Close();
 					file = null;
@@ -781,7 +781,7 @@ namespace fo.bnd
 				//чтение дерева комплектующих
 				if (System.IO.File.Exists(path + COMPONENTRYNAME + EXT_DAT))
 				{
-					file = drarebex.util.SupportClass.File.OpenRead(path + COMPONENTRYNAME + EXT_DAT);
+					file = SupportClass.File.OpenRead(path + COMPONENTRYNAME + EXT_DAT);
 					ms.WriteBytes(file.ReadBytes((int) file.Length));
 					file.Close();
 					file = null;

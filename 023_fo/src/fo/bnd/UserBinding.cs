@@ -451,7 +451,7 @@ namespace fo.bnd
 		/// <returns>Результат в бинарном формате.</returns>
         public virtual byte[] getBytesData(string[] path)
         {
-            drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+            SupportClass.MemoryStream ms = new SupportClass.MemoryStream();
             int m_markerBegin = 150000;
             ms.WriteInt(m_markerBegin);
             SimpleData.writeSimpleData(ms, 150001, this.Name);
@@ -493,7 +493,7 @@ namespace fo.bnd
 		/// <returns>Получилось или не получилось считать данные из бинарного представления.</returns>
         public virtual bool readData(byte[] data)
         {
-            drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream(data);
+            SupportClass.MemoryStream ms = new SupportClass.MemoryStream(data);
             bool allowParObj = false;
 
             int f, len;

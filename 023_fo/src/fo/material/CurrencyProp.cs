@@ -1,5 +1,4 @@
 using drarebex.xml;
-using xml.data;
 using xml.base_Renamed;
 
 namespace fo.material

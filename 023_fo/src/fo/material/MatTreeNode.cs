@@ -10,6 +10,19 @@ namespace fo.material {
     /// as the IComparer used by sort.
     /// </summary>
     public class MatTreeNode : IComparer {
+        /// <summary>
+        /// Indexes of the category nodes under the tree root, in the order initMaterialTreeNode
+        /// adds them (MatConst's MAT_..._INDEX values).
+        /// </summary>
+        public const int MATERIAL = MatConst.MAT_BOARD_INDEX;
+        public const int PANEL = MatConst.MAT_PLANE_INDEX;
+        public const int STONEWORK = MatConst.MAT_EDGE_INDEX;
+        public const int MILK = MatConst.MAT_PROFILE_INDEX;
+        public const int GLASS = MatConst.MAT_PROFILE_COVERING_INDEX;
+        public const int MIRROR = MatConst.MAT_ASSORTMENT_INDEX;
+        public const int ACCESSORY_MATERIAL = MatConst.MAT_ACCESSORYMAT_INDEX;
+        public const int SALON = MatConst.MAT_SALON_INDEX;
+
         private ListObject m_object;
         private MatTreeNode m_parent;
         private MatTreeNode m_next;

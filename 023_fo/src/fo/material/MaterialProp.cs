@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using drarebex.xml;
-using drarebex.xml.calculator;
-using xml = drarebex.xml;
-using drarebex.log;
-using drarebex.util.SupportClass;
+using static SupportClass;
 
 namespace fo.material
 {
@@ -168,10 +165,10 @@ namespace fo.material
             // show up in later output.
             if (xml == null)
             {
-                xml.materials.BankRecordType root = new xml.materials.BankRecordType(tag, getPath(), Name, code);
+                global::xml.materials.BankRecordType root = new global::xml.materials.BankRecordType(tag, getPath(), Name, code);
                 
                 root.setComment(this.comments);
-                xml.materials.AccountingLabelType accounting = new xml.materials.AccountingLabelType(measure);
+                global::xml.materials.AccountingLabelType accounting = new global::xml.materials.AccountingLabelType(measure);
                 // The producer and the currency must be set before export.
                 accounting.setSupplierID(producer.getLinkXML("SupplierID"));
                 accounting.setCurrencyID(currency.getLinkXML());
@@ -183,30 +180,30 @@ namespace fo.material
                 // the face, and profile types write only the width with the face.
                 if (_type == 0)//SHEET
                 {
-                    material = new xml.materials.SheetMaterialType(
-                        new xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
+                    material = new global::xml.materials.SheetMaterialType(
+                        new global::xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
                         face.getLinkXML(), back.getLinkXML(), edge.getLinkXML());
                 }
                 else if (_type == 1 || _type == 2 || _type == 7)//EDGE, TUBE, FURNITURETUBE
                 {
-                    material = new xml.materials.SheetMaterialType(
-                        new xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
+                    material = new global::xml.materials.SheetMaterialType(
+                        new global::xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
                         face.getLinkXML(), null, null);
                 }
                 else if (_type == 5 || accessoryMat != null)//ACCESSORYMAT
                 {
-                    material = new xml.materials.ProfileMaterialType(_a, density, texture_enabled,
+                    material = new global::xml.materials.ProfileMaterialType(_a, density, texture_enabled,
                         face.getLinkXML());
                 }
                 else if (_type == 3)//PROFILE_UNIT
                 {
-                    material = new xml.materials.ProfileMaterialType(_a, density, texture_enabled,
+                    material = new global::xml.materials.ProfileMaterialType(_a, density, texture_enabled,
                         face.getLinkXML());
                 }
                 else if (_type == 4)//PROFILE
                 {
-                    material = new xml.materials.SheetMaterialType(
-                        new xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
+                    material = new global::xml.materials.SheetMaterialType(
+                        new global::xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
                         face.getLinkXML(), null, null);
                 }
                 root.addElement(material);

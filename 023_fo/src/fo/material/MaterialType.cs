@@ -1,4 +1,3 @@
-using bCAD.Flavor;
 
 namespace fo.material
 {

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using drarebex.log;
-using drarebex.util.SupportClass;
+using static SupportClass;
 
 namespace fo.material
 {

@@ -1,5 +1,3 @@
-using bCAD.Flavor;
-using bCAD.Main;
 
 namespace fo.material
 {

@@ -2,15 +2,15 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using Microsoft.Win32;
-using Controls;
+using bCAD_Controls;
 using drarebex.util;
 using CyteRel.Plugins.Furniture;
 using fo.Edges;
 
 using drarebex.sys;
 
-using File = drarebex.util.SupportClass.File;
-using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+using File = SupportClass.File;
+using MemoryStream = SupportClass.MemoryStream;
 
 namespace fo.material {
 	/// <summary>

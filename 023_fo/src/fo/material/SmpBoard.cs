@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using drarebex.dat;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sys;
 
 namespace fo.material {

@@ -1,5 +1,5 @@
 using xml;
-using xml.@base;
+using xml.base_Renamed;
 
 namespace fo.material
 {

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 
 using xml.render;
 using drarebex.xml;
-using Controls.texture;
 
 namespace fo.material
 {

@@ -54,10 +54,10 @@ namespace fo.ui
         {
             if (String.IsNullOrEmpty(_fileName))
                 return;
-            drarebex.util.SupportClass.File sw = null;
+            SupportClass.File sw = null;
             try
             {
-                sw = drarebex.util.SupportClass.File.Create(_fileName);
+                sw = SupportClass.File.Create(_fileName);
                 sw.EncodingAnsi = bCAD.encodingAnsi();
                 // The current text joins the history before writing, so saving also records the
                 // last entry.

@@ -5,8 +5,6 @@ namespace fo.ui
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using bRecord;
-    using bGeom;
     using ContBase;
 
     public class SelBoardContForm : System.Windows.Forms.Form

@@ -5,11 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using drarebex;
 using drarebex.util;
-using drarebex.data;
-using drarebex.configuration;
-using bcl.ui.configuration;
 
-using bCAD_Plugin_Interface;
 using ContBase;
 using fo.util;
 

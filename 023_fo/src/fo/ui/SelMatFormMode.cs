@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using fo.util;
-using fo.ui.Common;
 
 using drarebex.util;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using fo.material;
 using fo.util;
-using GDI = drarebex.util.SupportClass.GraphicsManager;
+using GDI = SupportClass.GraphicsManager;
 using FoStr = CyteRel.Plugins.Furniture.foStrings;
 using Img = CyteRel.Plugins.Furniture.foIMG;
 

@@ -9,7 +9,7 @@ namespace fo.ui
 	using foIMG = CyteRel.Plugins.Furniture.foIMG;
 	using foStrings = CyteRel.Plugins.Furniture.foStrings;
 	using Round = drarebex.util.Round;
-	using GraphicsManager = drarebex.util.SupportClass.GraphicsManager;
+	using GraphicsManager = SupportClass.GraphicsManager;
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;

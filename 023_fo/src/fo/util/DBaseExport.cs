@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using bCAD.Flavor;
 using System.IO;
 using System.Runtime.InteropServices;
 using CyteRel.UILibrary;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using drarebex.util.SupportClass;
+using static SupportClass;
 
 using fo.util;
 

@@ -1,7 +1,4 @@
 using System;
-using bCAD.log;
-using bCAD.util;
-using bCAD.events;
 using CyteRel.bCAD4;
 using bnd = fo.bnd;
 namespace fo.util

@@ -1,6 +1,6 @@
 using System;
 using fo.bnd;
-using Controls;
+using bCAD_Controls;
 
 namespace fo.util {
 

@@ -1,5 +1,5 @@
 using drarebex.xml;
-using xml.@base;
+using xml.base_Renamed;
 
 namespace xml.materials
 {

@@ -1,6 +1,6 @@
 using drarebex.xml;
 
-using fo	= xml.@base;
+using xml.base_Renamed;
 
 namespace xml.materials
 {
@@ -8,13 +8,13 @@ namespace xml.materials
 	{
 		public static string	defTag = "ProfileData";
 		public	SimpleType		length, density, bendByPlace;
-		public	fo.DataLinkType	face;
+		public	DataLinkType	face;
 
 		/// <summary>
 		/// Children are added at positions 1 to 4, and the passed face link is renamed to
 		/// FaceAppearance in place.
 		/// </summary>
-		public	ProfileMaterialType(double length, double density, bool bendByPlace, fo.DataLinkType faceAppearance) : base(defTag)
+		public	ProfileMaterialType(double length, double density, bool bendByPlace, DataLinkType faceAppearance) : base(defTag)
 		{
 			addElement(this.length = new SimpleType("Length", length), 1);
 			addElement(this.density = new SimpleType("Density", density), 2);

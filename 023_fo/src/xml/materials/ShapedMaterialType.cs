@@ -1,6 +1,6 @@
 using drarebex.xml;
 
-using fo= xml.@base;
+using xml.base_Renamed;
 
 namespace xml.materials
 {
@@ -8,14 +8,14 @@ namespace xml.materials
 	{
 		public	static	string	defTag = "ProfileData";
 		public	SimpleType		densityMeasure;
-		public	fo.DataLinkType	sectionID;
-		public	fo.DataLinkType	coreMaterial;
+		public	DataLinkType	sectionID;
+		public	DataLinkType	coreMaterial;
 
 		/// <summary>
 		/// The base adds elements 1 to 4, so these take 5 to 7; the passed section and core links
 		/// are renamed in place.
 		/// </summary>
-		public	ShapedMaterialType(double length, double density, bool bendByPlace, fo.DataLinkType faceAppearance, 	int densityMeasure, fo.DataLinkType section, fo.DataLinkType core) 
+		public	ShapedMaterialType(double length, double density, bool bendByPlace, DataLinkType faceAppearance, 	int densityMeasure, DataLinkType section, DataLinkType core) 
 			: base(length, density, bendByPlace, faceAppearance)
 		{
 			this.setTag(defTag);

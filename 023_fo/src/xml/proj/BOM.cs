@@ -1,5 +1,4 @@
 using drarebex.xml;
-using drarebex.data;
 
 using fo;
 using fo.material;

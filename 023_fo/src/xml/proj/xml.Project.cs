@@ -1,6 +1,5 @@
 using System;
 using drarebex.xml;
-using xml.build;
 
 namespace xml.proj
 {

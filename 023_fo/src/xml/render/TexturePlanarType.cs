@@ -1,9 +1,6 @@
 using xml.geom;
 using System;
 using drarebex.xml;
-using xml.material;
-using xml.svgpath;
-using xml.Color;
 using xml.base_Renamed;
 
 namespace xml.render
