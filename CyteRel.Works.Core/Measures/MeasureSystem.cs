@@ -3,55 +3,64 @@ using System.Globalization;
 
 namespace CyteRel.Works.Core.Measures
 {
-	/// <summary>
-	/// A unit of a measured quantity. Every unit knows the factor that brings its values to the
-	/// default unit of its quantity (metre for lengths, kilogram per cubic metre for density).
-	/// </summary>
-	public class MeasureSystem
-	{
-		private readonly string _name;
-		private readonly string _symbol;
-		private readonly double _toDefault;
-		private readonly string _quantity;
+    /// <summary>A unit of one quantity: how many of the quantity's default unit one of it makes.</summary>
+    public class MeasureUnit
+    {
+        public readonly Measure Measure;
+        public readonly string Symbol;
+        public readonly double ToDefault;
 
-		public MeasureSystem(string name, string symbol, double toDefault, string quantity)
-		{
-			_name = name;
-			_symbol = symbol;
-			_toDefault = toDefault;
-			_quantity = quantity;
-		}
+        public MeasureUnit(Measure measure, string symbol, double toDefault)
+        {
+            Measure = measure;
+            Symbol = symbol;
+            ToDefault = toDefault;
+        }
 
-		/// <summary>The default length unit, the metre.</summary>
-		public static readonly MeasureSystem Length = new MeasureSystem("Meter", "м", 1.0, "Length");
-		public static readonly MeasureSystem Millimeter = new MeasureSystem("Millimeter", "мм", 0.001, "Length");
-		/// <summary>The default density unit, kilogram per cubic metre.</summary>
-		public static readonly MeasureSystem Density = new MeasureSystem("Density", "кг/м³", 1.0, "Density");
+        /// <summary>An amount in the quantity's default unit, given in this unit.</summary>
+        public double ConvertFromDefault(double value)
+        {
+            return value / ToDefault;
+        }
 
-		public string Name { get { return _name; } }
-		public string Symbol { get { return _symbol; } }
-		public string Quantity { get { return _quantity; } }
-		/// <summary>Factor that brings a value in this unit to the quantity's default unit.</summary>
-		public double ToDefaultFactor { get { return _toDefault; } }
+        public override string ToString()
+        {
+            return Symbol;
+        }
+    }
 
-		/// <summary>A value of this unit's quantity, given in the quantity's default unit.</summary>
-		public MeasuredValue CreateDefault(double value)
-		{
-			return new MeasuredValue(value, _quantity == "Length" ? Length : this);
-		}
+    /// <summary>A quantity (length, density) with the unit values of it are kept in by default.</summary>
+    public class Measure
+    {
+        public readonly MeasureUnit DefaultUnit;
 
-		/// <summary>
-		/// Count and total length of a set of items, e.g. 12 cuts of 24.5 m together: "12 (24.5 м)".
-		/// </summary>
-		public static string FormatItemsLength(uint count, MeasuredValue length)
-		{
-			return string.Format(CultureInfo.CurrentCulture, "{0} ({1})", count,
-				new MeasuredValue(length, Length).ToString("T"));
-		}
+        public Measure(string defaultSymbol)
+        {
+            DefaultUnit = new MeasureUnit(this, defaultSymbol, 1.0);
+        }
 
-		public override string ToString()
-		{
-			return _symbol;
-		}
-	}
+        /// <summary>A value given in the default unit.</summary>
+        public MeasuredValue CreateDefault(double value)
+        {
+            return new MeasuredValue(value, DefaultUnit);
+        }
+    }
+
+    /// <summary>
+    /// The quantities and units of the program. Lengths are kept in metres, densities in kg/m3;
+    /// the program shows lengths in millimetres.
+    /// </summary>
+    public static class MeasureSystem
+    {
+        public static readonly Measure Length = new Measure("m");
+        public static readonly Measure Density = new Measure("kg/m3");
+        public static readonly MeasureUnit Meter = Length.DefaultUnit;
+        public static readonly MeasureUnit Millimeter = new MeasureUnit(Length, "mm", 0.001);
+
+        /// <summary>A number of items with their total length, e.g. "12 (3450 mm)".</summary>
+        public static string FormatItemsLength(long count, MeasuredValue length)
+        {
+            return string.Format(CultureInfo.CurrentCulture, "{0} ({1:T})", count, length);
+        }
+    }
 }

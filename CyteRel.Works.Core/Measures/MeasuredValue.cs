@@ -3,128 +3,131 @@ using System.Globalization;
 
 namespace CyteRel.Works.Core.Measures
 {
-	/// <summary>
-	/// A number with its unit. Values of one quantity compare and add whatever their units:
-	/// 1 m equals 1000 mm. Arithmetic keeps the unit of the left operand.
-	/// </summary>
-	public struct MeasuredValue : IComparable<MeasuredValue>, IFormattable
-	{
-		/// <summary>Values closer than this in the default unit count as equal.</summary>
-		private const double Epsilon = 1e-9;
+    /// <summary>
+    /// A value with its unit. Sums, differences and comparisons convert the right operand into
+    /// the left one's unit. Formats: "C" the number alone, "T" (and the default) the number and
+    /// the unit symbol.
+    /// </summary>
+    public class MeasuredValue : IFormattable, IComparable
+    {
+        public static readonly MeasuredValue zero = new MeasuredValue(0.0, MeasureSystem.Meter);
 
-		private readonly double _value;
-		private readonly MeasureSystem _unit;
+        private readonly double _value;
+        private readonly MeasureUnit _unit;
 
-		public static readonly MeasuredValue zero = new MeasuredValue(0.0, MeasureSystem.Millimeter);
+        public MeasuredValue(double value, MeasureUnit unit)
+        {
+            _value = value;
+            _unit = unit;
+        }
 
-		public MeasuredValue(double value, MeasureSystem unit)
-		{
-			_value = value;
-			_unit = unit;
-		}
+        /// <summary>The same amount expressed in another unit.</summary>
+        public MeasuredValue(MeasuredValue value, MeasureUnit unit)
+            : this(unit.ConvertFromDefault(value.BringToDefault), unit)
+        {
+        }
 
-		/// <summary>The same amount expressed in another unit: (1 m, mm) gives 1000 mm.</summary>
-		public MeasuredValue(MeasuredValue value, MeasureSystem unit)
-		{
-			_unit = unit;
-			_value = unit == null ? value.BringToDefault : value.BringToDefault / unit.ToDefaultFactor;
-		}
+        public double Value { get { return _value; } }
+        public MeasureUnit Unit { get { return _unit; } }
 
-		public double Value { get { return _value; } }
-		public MeasureSystem Unit { get { return _unit ?? MeasureSystem.Length; } }
+        /// <summary>The amount in the quantity's default unit (metres for a length).</summary>
+        public double BringToDefault { get { return _value * _unit.ToDefault; } }
 
-		/// <summary>The amount in the default unit of its quantity (metres for a length).</summary>
-		public double BringToDefault { get { return _value * Unit.ToDefaultFactor; } }
+        /// <summary>An amount in the default unit, given in this value's unit.</summary>
+        public double ConvertFromDefault(double value)
+        {
+            return _unit.ConvertFromDefault(value);
+        }
 
-		public double ToMillimeter { get { return BringToDefault / MeasureSystem.Millimeter.ToDefaultFactor; } }
+        public double ToMillimeter { get { return MeasureSystem.Millimeter.ConvertFromDefault(BringToDefault); } }
 
-		/// <summary>Converts an amount given in the default unit to this value's unit.</summary>
-		public double ConvertFromDefault(double value)
-		{
-			return value / Unit.ToDefaultFactor;
-		}
+        private double valueOf(MeasuredValue other)
+        {
+            return _unit.ConvertFromDefault(other.BringToDefault);
+        }
 
-		public static MeasuredValue operator +(MeasuredValue a, MeasuredValue b)
-		{
-			return new MeasuredValue(a._value + a.ConvertFromDefault(b.BringToDefault), a.Unit);
-		}
+        public static MeasuredValue operator +(MeasuredValue a, MeasuredValue b)
+        {
+            return new MeasuredValue(a._value + a.valueOf(b), a._unit);
+        }
 
-		public static MeasuredValue operator -(MeasuredValue a, MeasuredValue b)
-		{
-			return new MeasuredValue(a._value - a.ConvertFromDefault(b.BringToDefault), a.Unit);
-		}
+        public static MeasuredValue operator -(MeasuredValue a, MeasuredValue b)
+        {
+            return new MeasuredValue(a._value - a.valueOf(b), a._unit);
+        }
 
-		public static MeasuredValue operator -(MeasuredValue a)
-		{
-			return new MeasuredValue(-a._value, a.Unit);
-		}
+        public static MeasuredValue operator -(MeasuredValue a)
+        {
+            return new MeasuredValue(-a._value, a._unit);
+        }
 
-		public static MeasuredValue operator *(MeasuredValue a, double k)
-		{
-			return new MeasuredValue(a._value * k, a.Unit);
-		}
+        public static MeasuredValue operator *(MeasuredValue a, double k)
+        {
+            return new MeasuredValue(a._value * k, a._unit);
+        }
 
-		public static MeasuredValue operator *(double k, MeasuredValue a)
-		{
-			return a * k;
-		}
+        public static MeasuredValue operator *(double k, MeasuredValue a)
+        {
+            return a * k;
+        }
 
-		public static MeasuredValue operator /(MeasuredValue a, double k)
-		{
-			return new MeasuredValue(a._value / k, a.Unit);
-		}
+        public static MeasuredValue operator /(MeasuredValue a, double k)
+        {
+            return new MeasuredValue(a._value / k, a._unit);
+        }
 
-		/// <summary>The ratio of two amounts of one quantity, a plain number.</summary>
-		public static double operator /(MeasuredValue a, MeasuredValue b)
-		{
-			return a.BringToDefault / b.BringToDefault;
-		}
+        /// <summary>The ratio of two amounts of one quantity, a plain number.</summary>
+        public static double operator /(MeasuredValue a, MeasuredValue b)
+        {
+            return a.BringToDefault / b.BringToDefault;
+        }
 
-		public int CompareTo(MeasuredValue other)
-		{
-			double d = BringToDefault - other.BringToDefault;
-			if (Math.Abs(d) < Epsilon)
-				return 0;
-			return d < 0 ? -1 : 1;
-		}
+        public static bool operator <(MeasuredValue a, MeasuredValue b) { return a.BringToDefault < b.BringToDefault; }
+        public static bool operator >(MeasuredValue a, MeasuredValue b) { return a.BringToDefault > b.BringToDefault; }
+        public static bool operator <=(MeasuredValue a, MeasuredValue b) { return a.BringToDefault <= b.BringToDefault; }
+        public static bool operator >=(MeasuredValue a, MeasuredValue b) { return a.BringToDefault >= b.BringToDefault; }
 
-		public static bool operator ==(MeasuredValue a, MeasuredValue b) { return a.CompareTo(b) == 0; }
-		public static bool operator !=(MeasuredValue a, MeasuredValue b) { return a.CompareTo(b) != 0; }
-		public static bool operator <(MeasuredValue a, MeasuredValue b) { return a.CompareTo(b) < 0; }
-		public static bool operator >(MeasuredValue a, MeasuredValue b) { return a.CompareTo(b) > 0; }
-		public static bool operator <=(MeasuredValue a, MeasuredValue b) { return a.CompareTo(b) <= 0; }
-		public static bool operator >=(MeasuredValue a, MeasuredValue b) { return a.CompareTo(b) >= 0; }
+        public static bool operator ==(MeasuredValue a, MeasuredValue b)
+        {
+            if (ReferenceEquals(a, b)) return true;
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return false;
+            return a.BringToDefault == b.BringToDefault;
+        }
 
-		public override bool Equals(object obj)
-		{
-			return obj is MeasuredValue && this == (MeasuredValue)obj;
-		}
+        public static bool operator !=(MeasuredValue a, MeasuredValue b)
+        {
+            return !(a == b);
+        }
 
-		public override int GetHashCode()
-		{
-			return Math.Round(BringToDefault / Epsilon).GetHashCode();
-		}
+        public override bool Equals(object obj)
+        {
+            return this == (obj as MeasuredValue);
+        }
 
-		public override string ToString()
-		{
-			return ToString("T", CultureInfo.CurrentCulture);
-		}
+        public override int GetHashCode()
+        {
+            return BringToDefault.GetHashCode();
+        }
 
-		public string ToString(string format)
-		{
-			return ToString(format, CultureInfo.CurrentCulture);
-		}
+        public int CompareTo(object obj)
+        {
+            return BringToDefault.CompareTo(((MeasuredValue)obj).BringToDefault);
+        }
 
-		/// <summary>
-		/// "T" (also null, "G"): the number with its unit symbol, "4 мм". "C": the number alone,
-		/// "2800". Numbers show at most two decimals.
-		/// </summary>
-		public string ToString(string format, IFormatProvider provider)
-		{
-			string number = Math.Round(_value, 2).ToString("0.##", provider);
-			if (format == "C")
-				return number;
-			return number + " " + Unit.Symbol;
-		}
-	}
+        public override string ToString()
+        {
+            return ToString("T", CultureInfo.CurrentCulture);
+        }
+
+        public string ToString(string format)
+        {
+            return ToString(format, CultureInfo.CurrentCulture);
+        }
+
+        public string ToString(string format, IFormatProvider provider)
+        {
+            string number = Math.Round(_value, 2).ToString("0.##", provider);
+            return format == "C" ? number : number + " " + _unit.Symbol;
+        }
+    }
 }

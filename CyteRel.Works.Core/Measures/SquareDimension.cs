@@ -1,20 +1,25 @@
 namespace CyteRel.Works.Core.Measures
 {
-	/// <summary>Length and width of a rectangular piece (a sheet, a part, an offcut).</summary>
-	public class SquareDimension
-	{
-		public MeasuredValue Length;
-		public MeasuredValue Width;
+    /// <summary>Length and width of a rectangular piece.</summary>
+    public class SquareDimension
+    {
+        public MeasuredValue Length;
+        public MeasuredValue Width;
 
-		public SquareDimension(MeasuredValue length, MeasuredValue width)
-		{
-			Length = length;
-			Width = width;
-		}
+        public SquareDimension(MeasuredValue length, MeasuredValue width)
+        {
+            Length = length;
+            Width = width;
+        }
 
-		public SquareDimension(SquareDimension other)
-			: this(other.Length, other.Width)
-		{
-		}
-	}
+        public SquareDimension(double length, double width, MeasureUnit unit)
+            : this(new MeasuredValue(length, unit), new MeasuredValue(width, unit))
+        {
+        }
+
+        public SquareDimension(SquareDimension d)
+            : this(d.Length, d.Width)
+        {
+        }
+    }
 }
