@@ -76,6 +76,12 @@ namespace CyteRel.Works.Core.Measures
             return new MeasuredValue(a._value / k, a._unit);
         }
 
+        /// <summary>The ratio of two amounts of one quantity, a plain number.</summary>
+        public static double operator /(MeasuredValue a, MeasuredValue b)
+        {
+            return a.BringToDefault / b.BringToDefault;
+        }
+
         public static bool operator <(MeasuredValue a, MeasuredValue b) { return a.BringToDefault < b.BringToDefault; }
         public static bool operator >(MeasuredValue a, MeasuredValue b) { return a.BringToDefault > b.BringToDefault; }
         public static bool operator <=(MeasuredValue a, MeasuredValue b) { return a.BringToDefault <= b.BringToDefault; }
