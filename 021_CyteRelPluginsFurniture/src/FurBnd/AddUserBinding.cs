@@ -627,7 +627,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         else 
         {
           res = new UserBinding(comment);
-          res.MeasureUnit = MeasureUnit.Units;
+          res.MeasureUnit = MeasureUnits.PIECE;
           res.Price = 0;
           resUserBnd = new BindingTreeNode(res);
           parent.addNode(resUserBnd);
