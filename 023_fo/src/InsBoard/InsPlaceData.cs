@@ -1,7 +1,4 @@
 using System.Data.OleDb;
-using metr= fo.Metrics;
-using pattern = fo.pattern;
-using ins = drarebex.builder;
 using Bitmap = System.Drawing.Bitmap;
 using PictureBox = System.Windows.Forms.PictureBox;
 using MouseButtons = System.Windows.Forms.MouseButtons;

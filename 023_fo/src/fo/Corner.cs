@@ -245,7 +245,7 @@ namespace fo
         private double _innerV;
         #endregion
 
-        public Edges.Edge _edge;
+        public Edge _edge;
 
         #region #### Methods ############################################### ##
 		/// <summary>

@@ -8,7 +8,6 @@ using drarebex.util;
 using CyteRel.bCAD4;
 using System.Windows.Forms;
 
-using gs = CyteRel.GrafSys;
 using bcadCam = CyteRel.bCAD4.bCAD;
 using CyteRel.Core;
 using CyteRel.Plugins.Furniture;

@@ -311,7 +311,7 @@ namespace fo
         /// ровно по текущему смещению в данном потоке.</param>
         /// <returns>Возвращает объект Material, сформированный по считанным из потока данным, null 
         /// в том случае, если в данном потоке материал не был обнаружен.</returns>
-        private fo.material.Material CMaterialLoad(MemoryStream ms)
+        private fo.Material CMaterialLoad(MemoryStream ms)
         {
             const ulong g_l = 572588817922867431UL;
             const ulong g_h = 12667910181605524582UL;

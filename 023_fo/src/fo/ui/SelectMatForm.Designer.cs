@@ -8,6 +8,7 @@ namespace fo.ui
 	using System.Windows.Forms;
 	using fo;
 	using fo.material;
+	using Label = System.Windows.Forms.Label;
 
 	partial class SelectMatForm : System.Windows.Forms.Form
 	{
