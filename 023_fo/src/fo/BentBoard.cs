@@ -282,7 +282,7 @@ namespace fo
 
         public override int ObjType
         {
-          get { return FurnitureObject.OBJ_BENT; }
+          get { return FurnitureObjectType.BENT_BOARD; }
         }
                
         public override FurnitureObjectData getData()
@@ -964,7 +964,7 @@ namespace fo
                                 {
                                     // Material types are reassigned on load from the slot a
                                     // material was read into, whatever type it was stored with.
-                                    materialFace._type = Material.POLYMER;
+                                    materialFace._type = fo.material.MaterialType.PLANE_TYPE;
                                 }
                             }
                             break;
@@ -974,7 +974,7 @@ namespace fo
                                 materialBack = list.getItem(index);
                                 if (materialBack != null)
                                 {
-                                    materialBack._type = Material.POLYMER;
+                                    materialBack._type = fo.material.MaterialType.PLANE_TYPE;
                                 }
                             }
                             break;
@@ -984,7 +984,7 @@ namespace fo
                                 materialCore = list.getItem(index);
                                 if (materialCore != null)
                                 {
-                                    materialCore._type = Material.BOARD;
+                                    materialCore._type = fo.material.MaterialType.CORE_TYPE;
                                 }
                             }
                             break;
@@ -1027,7 +1027,7 @@ namespace fo
 
                                     if ( this._edge[i]._material != null )
                                     {
-                                        this._edge[i]._material._type = Material.EDGE;
+                                        this._edge[i]._material._type = fo.material.MaterialType.EDGE_TYPE;
                                     }
                                 }
                             }

@@ -335,7 +335,7 @@ namespace fo
                 if (value != null)
                 {
                     materialFace = new Material(value);
-                    materialFace._type = Material.MAT_COAT;
+                    materialFace._type = fo.material.MaterialType.PLANE_TYPE;
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace fo
                 if (value != null)
                 {
                     materialBack = new Material(value);
-                    materialBack._type = Material.MAT_COAT;
+                    materialBack._type = fo.material.MaterialType.PLANE_TYPE;
                 }
                 else
                 {
@@ -482,7 +482,7 @@ namespace fo
                         if (_edge[i] == null)
                         {
                             _edge[i] = new Edge();
-                            _edge[i].material_type = Edge.MAT_NOT_DEFINED;
+                            _edge[i].material_type = EdgeMaterialTypeEnum.EDGE_MATERIAL;
                             _edge[i]._material = null;
                         }
                         else
@@ -493,7 +493,7 @@ namespace fo
                             wasChanged &= find_mat;
                             if ((!find_mat) && val.setEdgeMatToNull)
                             {
-                                _edge[i].material_type = Edge.MAT_NOT_DEFINED;
+                                _edge[i].material_type = EdgeMaterialTypeEnum.EDGE_MATERIAL;
                                 _edge[i]._material = null;
                             }
                         }
@@ -516,7 +516,7 @@ namespace fo
                                     wasChanged &= find_mat;
                                     if ((!find_mat) && val.setHolesMatToNull)
                                     {
-                                        _holes[i]._edge[j].material_type = Edge.MAT_NOT_DEFINED;
+                                        _holes[i]._edge[j].material_type = EdgeMaterialTypeEnum.EDGE_MATERIAL;
                                         _holes[i]._edge[j]._material = null;
                                     }
                                 }
@@ -538,7 +538,7 @@ namespace fo
                     wasChanged &= find_mat;
                     if ((!find_mat) && val.setFormMillingMatToNull)
                     {
-                        fm.setMaterial(null, FormMilling.MATERIAL_NONE);
+                        fm.setMaterial(null, EdgeMaterialTypeEnum.NO_MATERIAL);
                     }
                     else
                     {
@@ -1362,13 +1362,13 @@ namespace fo
         /// </summary>
         private int getTopFormMillingQty()
         {
-            int ss = botNorm ? FormMilling.BOARD_TOP : FormMilling.BOARD_BOTTOM;
+            int ss = botNorm ? BoardSideEnum.FACE : BoardSideEnum.BACK;
             return getFormMillingQtyBySide(ss);
         }
 
         private int getBotFormMillingQty()
         {
-            int ss = botNorm ? FormMilling.BOARD_BOTTOM : FormMilling.BOARD_TOP;
+            int ss = botNorm ? BoardSideEnum.BACK : BoardSideEnum.FACE;
             return getFormMillingQtyBySide(ss);
         }
 
@@ -1418,7 +1418,7 @@ namespace fo
             {
                 // The top plane uses the milling side that currently faces up, which depends on
                 // botNorm.
-                int fmSide = botNorm ? FormMilling.BOARD_TOP : FormMilling.BOARD_BOTTOM;
+                int fmSide = botNorm ? BoardSideEnum.FACE : BoardSideEnum.BACK;
                 FormMilling[] fm = getFormMillingBySide(fmSide, topFM);
                 double[][] intVert = new double[topHoles][];
                 for (int i = 0; i < hCount; i++)
@@ -1454,7 +1454,7 @@ namespace fo
             }
             else
             {
-                int fmSide = botNorm ? FormMilling.BOARD_BOTTOM : FormMilling.BOARD_TOP;
+                int fmSide = botNorm ? BoardSideEnum.BACK : BoardSideEnum.FACE;
                 FormMilling[] fm = getFormMillingBySide(fmSide, botFM);
                 double[][] intVert = new double[botHoles][];
                 for (int i = 0; i < hCount; i++)
@@ -1735,7 +1735,7 @@ namespace fo
                 topHoles[i] = _holes[i].getTopShape();
                 botHoles[i] = _holes[i].getBotShape();
             }
-            FormMilling[] fm = getFormMillingBySide(botNorm ? FormMilling.BOARD_TOP : FormMilling.BOARD_BOTTOM, topFM);
+            FormMilling[] fm = getFormMillingBySide(botNorm ? BoardSideEnum.FACE : BoardSideEnum.BACK, topFM);
             double[][] topFmExt = new double[topFM][];
             double[][] topFmInt = new double[topFM][];
             for (i = 0; i < topFM; i++)
@@ -1749,7 +1749,7 @@ namespace fo
                 topFmExt[i] = fm[i].ExtenalVertices;
                 topFmInt[i] = fm[i].InternalVertices;
             }
-            fm = getFormMillingBySide(botNorm ? FormMilling.BOARD_BOTTOM : FormMilling.BOARD_TOP, botFM);
+            fm = getFormMillingBySide(botNorm ? BoardSideEnum.BACK : BoardSideEnum.FACE, botFM);
             double[][] botFmExt = new double[botFM][];
             double[][] botFmInt = new double[botFM][];
             for (i = 0; i < botFM; i++)
@@ -2116,11 +2116,11 @@ namespace fo
             {
                 return true;
             }
-            if ((edge.material_type == Edge.MAT_COATING) && (materialFace != null))
+            if ((edge.material_type == EdgeMaterialTypeEnum.FACE_MATERIAL) && (materialFace != null))
             {
                 return true;
             }
-            if ((edge.material_type == Edge.MAT_BACK) && (materialBack != null))
+            if ((edge.material_type == EdgeMaterialTypeEnum.BACK_MATERIAL) && (materialBack != null))
             {
                 return true;
             }
@@ -3033,15 +3033,15 @@ namespace fo
             }
             double d = 0;
             Material m = null;
-            if (edge.material_type == CyteRel.bCAD4.Edge.MAT_COATING)
+            if (edge.material_type == EdgeMaterialTypeEnum.FACE_MATERIAL)
             {
                 m = materialFace;
             }
-            else if (edge.material_type == CyteRel.bCAD4.Edge.MAT_BACK)
+            else if (edge.material_type == EdgeMaterialTypeEnum.BACK_MATERIAL)
             {
                 m = materialBack;
             }
-            else if (edge.material_type == CyteRel.bCAD4.Edge.MAT_NOT_DEFINED)
+            else if (edge.material_type == EdgeMaterialTypeEnum.EDGE_MATERIAL)
             {
                 m = edge._material;
             }
@@ -3136,34 +3136,34 @@ namespace fo
                 {
                     if (edge._material.m_name == CyteRel.Plugins.Furniture.foStrings.IDS_EDGE_FACE_MAT)
                     {
-                        edge.material_type = Edge.MAT_COATING;
+                        edge.material_type = EdgeMaterialTypeEnum.FACE_MATERIAL;
                         edge._material = FaceMaterial;
                         changed = true;
                         
                     }
                     else if (edge._material.m_name == CyteRel.Plugins.Furniture.foStrings.IDS_EDGE_BACK_MAT)
                     {
-                        edge.material_type = Edge.MAT_BACK;
+                        edge.material_type = EdgeMaterialTypeEnum.BACK_MATERIAL;
                         edge._material = BackMaterial;
                         changed = true;
                     }
                 }
-                else if (edge.material_type == Edge.MAT_COATING) edge._material = FaceMaterial;
-                else if (edge.material_type == Edge.MAT_BACK) edge._material = BackMaterial;
-                else edge.material_type = Edge.MAT_NOT_DEFINED;
-                if (edge.material_type == Edge.MAT_COATING)
+                else if (edge.material_type == EdgeMaterialTypeEnum.FACE_MATERIAL) edge._material = FaceMaterial;
+                else if (edge.material_type == EdgeMaterialTypeEnum.BACK_MATERIAL) edge._material = BackMaterial;
+                else edge.material_type = EdgeMaterialTypeEnum.EDGE_MATERIAL;
+                if (edge.material_type == EdgeMaterialTypeEnum.FACE_MATERIAL)
                 {
                     if ((edge._material == null) || (!edge._material.Equals(FaceMaterial)))
                     {
-                        edge.material_type =Edge.MAT_NOT_DEFINED;
+                        edge.material_type =EdgeMaterialTypeEnum.EDGE_MATERIAL;
                         changed = true;
                     }
                 }
-                else if (edge.material_type == Edge.MAT_BACK)
+                else if (edge.material_type == EdgeMaterialTypeEnum.BACK_MATERIAL)
                 {
                     if ((edge._material==null) ||(!edge._material.Equals(BackMaterial))) 
                     {
-                        edge.material_type =Edge.MAT_NOT_DEFINED;
+                        edge.material_type =EdgeMaterialTypeEnum.EDGE_MATERIAL;
                         changed = true;
                     }
                 }

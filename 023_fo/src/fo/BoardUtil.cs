@@ -10,6 +10,10 @@ namespace fo {
 	/// Summary description for BoardUtil.
 	/// </summary>
 	public class BoardUtil {
+		/// <summary>
+		/// Index of the x coordinate in a vertex, for mirrorAxis.
+		/// </summary>
+		public const int X_COORD = 0;
         /// <summary>
         /// Shared static editor context, shared by all users of this class.
         /// </summary>

@@ -449,12 +449,12 @@ namespace fo
 			// An unknown state leaves res null for the mirror calls.
 			if (top)
 			{
-				dim.BoardUtil.mirrorAxis(res, dim.BoardUtil.Y_COORD, ySize / 2, true);
+				BoardUtil.mirrorAxis(res, BoardUtil.Y_COORD, ySize / 2, true);
 			}
 			
 			if (right)
 			{
-				dim.BoardUtil.mirrorAxis(res, dim.BoardUtil.X_COORD, xSize / 2, true);
+				BoardUtil.mirrorAxis(res, BoardUtil.X_COORD, xSize / 2, true);
 			}
 			
 			return res;

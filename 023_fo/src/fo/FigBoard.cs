@@ -22,6 +22,12 @@ namespace fo
 
 
         private static int VERSION=0x08122000;
+        /// <summary>
+        /// Tags of the figured board's own fields, beside the SimpleData ones.
+        /// </summary>
+        private const int TAG_CONTOUR = 10101;
+        private const int TAG_SUBVER = 10102;
+        private const int TAG_EDGE_COUNT = 10103;
 
 
         double[] vertices=null;
@@ -2234,9 +2240,9 @@ namespace fo
                         ContItem item = realEdgeConts[i].getItem(0);
                         Edge edge = (Edge)item.AttachedObject;
                         double atop = getEdgeMaterialThickness(i);
-                        if (item is Arc)
+                        if (item is ContBase.Arc)
                         {
-                            Arc arc = (Arc)item;
+                            ContBase.Arc arc = (ContBase.Arc)item;
                             ContItem[] citem = arc.recoveryFromOffsetVert(vert[i], atop);
                             if (citem != null && citem.Length > 0 && citem[0] != null)
                             {

@@ -69,7 +69,7 @@ namespace fo
         /** Form milling texture angle (NAN if calculate) */
         private double      m_textureAngle;
 
-        /** Form milling material for EdgeMaterialTypeEnum.MATERIAL */
+        /** Form milling material for EdgeMaterialTypeEnum.EDGE_MATERIAL */
         private Material    m_material;
 
         /** Next form milling */
@@ -98,9 +98,9 @@ namespace fo
             this.m_low = null;
             this.m_high = null;
             this.m_snapHorz = SnapHorzEnum.NO_ALIGNMENT;
-            this.m_snapVert = SnapVertEnum.NO_ALIGNMENT;
+            this.m_snapVert = SnapVertEnum.CENTER;
             this.m_name = String.Empty;
-            this.m_boardSide = BoardSideEnum.TOP_SIDE;
+            this.m_boardSide = BoardSideEnum.FACE;
             this.m_materialType = EdgeMaterialTypeEnum.BOARD_CORE;
             this.m_textureAngle = 0.0;
             this.m_material = null;
@@ -256,7 +256,7 @@ namespace fo
             // Both snaps switch to POSITION so the stored offsets are used as they are, whatever
             // snap was active before.
             this.m_snapHorz = SnapHorzEnum.POSITION;
-            this.m_snapVert = SnapVertEnum.POSITION;
+            this.m_snapVert = SnapVertEnum.BOTTOM;
             Contour ctr = new Contour();
             ctr.ObjType = this.m_path.ObjType;
             ctr.Name = "";
@@ -310,7 +310,7 @@ namespace fo
             // Sets the third component in shift, so that
             // that the board form milling doesn't touch
             // other form millings.
-            if (botNorm && m_boardSide == BoardSideEnum.TOP_SIDE || !botNorm && m_boardSide == BoardSideEnum.BOTTOM_SIDE)
+            if (botNorm && m_boardSide == BoardSideEnum.FACE || !botNorm && m_boardSide == BoardSideEnum.BACK)
             {
                 shiftVal[2] = t;
             }
@@ -366,7 +366,7 @@ namespace fo
             // Sets the third component in shift, so that
             // that the board form milling doesn't touch
             // other form millings.
-            if (botNorm && m_boardSide == BoardSideEnum.TOP_SIDE || !botNorm && m_boardSide == BoardSideEnum.BOTTOM_SIDE)
+            if (botNorm && m_boardSide == BoardSideEnum.FACE || !botNorm && m_boardSide == BoardSideEnum.BACK)
             {
                 shiftVal[2] = t;
             }
@@ -390,7 +390,7 @@ namespace fo
         public virtual void setFormMillingMaterial(bCAD ctxt, Tform tf, int id, Material boardCore, Material boardPlane)
         {
             VisualProp visualProp = null;
-            if (this.m_materialType == EdgeMaterialTypeEnum.MATERIAL)
+            if (this.m_materialType == EdgeMaterialTypeEnum.EDGE_MATERIAL)
             {
                 if (this.m_material != null && this.m_material.HaveMaterialProp)
                 {
@@ -399,7 +399,7 @@ namespace fo
             }
             else
             {
-                if ((this.m_materialType == EdgeMaterialTypeEnum.BOARD_PLANE_FACE ||
+                if ((this.m_materialType == EdgeMaterialTypeEnum.FACE_MATERIAL ||
                     this.m_materialType == EdgeMaterialTypeEnum.BOARD_PLANE_EDGE) &&
                     boardPlane != null && boardPlane.HaveMaterialProp)
                 {
@@ -409,7 +409,7 @@ namespace fo
                 else if (boardCore != null && boardCore.HaveMaterialProp)
                 {
                     // Material is in board core
-                    visualProp = (this.m_boardSide == BoardSideEnum.BOTTOM_SIDE ? boardCore.m_matProp.back
+                    visualProp = (this.m_boardSide == BoardSideEnum.BACK ? boardCore.m_matProp.back
                                                                 : boardCore.m_matProp.face);
                 }
             }
@@ -1003,7 +1003,7 @@ namespace fo
             {
                 return false;
             }
-            if (this.m_snapVert != SnapVertEnum.NO_ALIGNMENT &&
+            if (this.m_snapVert != SnapVertEnum.CENTER &&
                 !FurUtil.isEquals(this.m_yPos, fm.m_yPos, FurnitureObject.tolerance))
             {
                 return false;
@@ -1067,13 +1067,13 @@ namespace fo
         {
             switch (this.m_snapVert)
             {
-                case SnapVertEnum.POSITION:
+                case SnapVertEnum.BOTTOM:
                     return (this.m_yPos);
-                case SnapVertEnum.TOP_ALIGNMENT:
+                case SnapVertEnum.TOP:
                     // m_yPos is the gap to the top board edge. Example: sizeB 400, m_yPos 20,
                     // m_high[1] 100 gives 280.
                     return ((sizeB - this.m_yPos) - this.m_high[1]);
-                case SnapVertEnum.NO_ALIGNMENT:
+                case SnapVertEnum.CENTER:
                     // Centers vertically and stores the result in m_yPos. Example: sizeB 400,
                     // m_high[1] 100 gives 150.
                     return (this.m_yPos = (sizeB - this.m_high[1]) / 2.0);

@@ -67,14 +67,16 @@ namespace fo
         }
 
         /// <summary>
-        /// The object and every object inside it get the name (as name and kind).
+        /// The object and every object inside it get the name (as name and kind); 0, or -1 when
+        /// the drawing has no such object.
         /// </summary>
-        public static void setSameObjectCommentName(CadComponent ctxt, int id, string name)
+        public static int setSameObjectCommentName(CadComponent ctxt, int id, string name)
         {
-            if (id <= 0) return;
+            if (id <= 0 || bCAD.getObjectType(id) == 0) return -1;
             bCAD.setObjectNameKind(id, name);
             foreach (int part in getParts(id, true))
                 bCAD.setObjectNameKind(part, name);
+            return 0;
         }
 
         /// <summary>

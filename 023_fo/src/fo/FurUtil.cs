@@ -282,6 +282,20 @@ namespace fo
         }
 
         /// <summary>
+        /// Moves count vertices from vertex start on.
+        /// </summary>
+        public static void shiftVert(double[] vert, double dx, double dy, double dz, int start, int count)
+        {
+            if (vert == null) return;
+            for (int i = start * 3; i + 2 < vert.Length && i < (start + count) * 3; i += 3)
+            {
+                vert[i] += dx;
+                vert[i + 1] += dy;
+                vert[i + 2] += dz;
+            }
+        }
+
+        /// <summary>
         /// Scales every vertex about the origin; a zero factor leaves that axis as it is.
         /// </summary>
         public static void scaleVert(double[] vert, double sx, double sy, double sz)

@@ -36,6 +36,12 @@ namespace fo
         /// Per-object error state, holding one of the ERR_ constants above.
         /// </summary>
         public int ERR_CODE;
+        /// <summary>
+        /// What the board checks give: the contours are usable, or a form milling, sawcut or hole
+        /// outline is too small to build.
+        /// </summary>
+        public const int VALID = 0;
+        public const int LESS_SIZE_STATE = 1;
 
         public static string FACE_NAME = foStrings.FACE_NAME;
 

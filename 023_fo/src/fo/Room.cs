@@ -327,7 +327,7 @@ namespace fo
                 return null;
             }
 
-            fo.material.Material mm = new fo.material.Material();
+            fo.Material mm = new fo.Material();
 
             int size = ms.ReadInt();
             // The size counts from this point. Jumping to initialPosition + size afterwards skips

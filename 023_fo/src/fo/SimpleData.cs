@@ -13,6 +13,29 @@ namespace fo
 		public const int LEN_CHAR = 2;
 		public const int LEN_BOOL = 4;
 
+		/// <summary>
+		/// Tags of the board records (each field written as tag and value); TAG_END closes a record.
+		/// MATERIALS_LIST_KEY is the opening mark of an embedded MaterialsList.
+		/// </summary>
+		public const int TAG_END = -10000;
+		public const int TAG_SEGMENT = 10001;
+		public const int TAG_FACEMATERIAL = 10002;
+		public const int TAG_BACKMATERIAL = 10003;
+		public const int TAG_CRIBMATERIAL = 10004;
+		public const int TAG_EDGEMATERIAL = 10005;
+		public const int TAG_THICKNESS = 10006;
+		public const int TAG_TEXTUREANGLE = 10007;
+		public const int TAG_CODE = 10008;
+		public const int TAG_NAME = 10009;
+		public const int TAG_BOTTONORM = 10010;
+		public const int TAG_EDGE = 10011;
+		public const int TAG_HOLES = 10012;
+		public const int TAG_FORMMILLING = 10013;
+		public const int TAG_STRAIGHTSAWCUT = 10014;
+		public const int TAG_DRAW_CENTER_LINE = 10015;
+		public const int TAG_STRAIGHTSAWCUT1 = 10016;
+		public const int MATERIALS_LIST_KEY = MaterialsList.START_INDEX;
+
 		public static void writeSimpleData(IDataStream ms, int code, bool value)
 		{
 			ms.WriteInt(code);			/*code*/

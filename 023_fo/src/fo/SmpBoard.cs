@@ -560,9 +560,9 @@ namespace fo
 			double[] result = null;
 			switch(corner.ObjState)
 			{
-				case Corner.CORNER_NONE:
+				case Corner.stateSimple:
 					break;
-				case Corner.CORNER_CHAMFER:
+				case Corner.stateChamfer:
 					double[] d1 = new double[]
 					{ c[0] - corner.ChamferH, c[1] , c[2] };
 					double[] d2 = new double[] { c[0], c[1] - corner.ChamferV, c[2] };
@@ -591,7 +591,7 @@ namespace fo
 						}
 					}
 					break;
-				case Corner.CORNER_RADIUS:
+				case Corner.stateRound:
 					result = Math3D.arcToPLine(c, corner.Radius, start, end, seg);
 					break;
 				default:break;
@@ -605,7 +605,7 @@ namespace fo
 		/// </summary>
 		private double[] getDeltaXY(Corner corner, double absDelta)
 		{
-			if(corner.ObjState!=Corner.CORNER_CHAMFER)
+			if(corner.ObjState!=Corner.stateChamfer)
 			{
 				return null;
 			}
@@ -1363,7 +1363,7 @@ namespace fo
 			{
 				if(testArr[i]!=0)
 				{
-					if(testArr[i]==Corner.CORNER_CHAMFER)
+					if(testArr[i]==Corner.stateChamfer)
 					{
 						int next = j+1;
 						next= (next>=n)?0:next;
@@ -1739,17 +1739,17 @@ namespace fo
 		{
 			switch(cornerType[0])
 			{
-				case Corner.CORNER_CHAMFER:
+				case Corner.stateChamfer:
 					basePoints[0]+=cnLB.ChamferH;
 					basePoints[4]+=cnLB.ChamferV;
 					break;
-				case Corner.CORNER_RADIUS:
+				case Corner.stateRound:
 					basePoints[0]+=cnLB.Radius;
 					basePoints[4]+=cnLB.Radius;
 					baseRad[0]+=cnLB.Radius;
 					baseRad[1]+=cnLB.Radius;
 					break;
-				case Corner.CORNER_INNER_RADIUS:
+				case Corner.stateInnerRound:
 					basePoints[0]+= cnLB.InnerRadius;
 					basePoints[4]+= cnLB.InnerRadius;
 					baseRad[0]+= cnLB.InnerRadius;
@@ -1760,17 +1760,17 @@ namespace fo
 			}
 			switch(cornerType[1])
 			{
-				case Corner.CORNER_CHAMFER:
+				case Corner.stateChamfer:
 					basePoints[9]+=cnLT.ChamferH;
 					basePoints[7]-=cnLT.ChamferV;
 					break;
-				case Corner.CORNER_RADIUS:
+				case Corner.stateRound:
 					basePoints[9]+=cnLT.Radius;
 					basePoints[7]-=cnLT.Radius;
 					baseRad[2]+=cnLT.Radius;
 					baseRad[3]-=cnLT.Radius; 
 					break;
-				case Corner.CORNER_INNER_RADIUS:
+				case Corner.stateInnerRound:
 					basePoints[9]+=cnLT.InnerRadius;
 					basePoints[7]-=cnLT.InnerRadius;
 					baseRad[2]+=cnLT.InnerRadius;
@@ -1781,17 +1781,17 @@ namespace fo
 			}
 			switch(cornerType[2])
 			{
-				case Corner.CORNER_CHAMFER:
+				case Corner.stateChamfer:
 					basePoints[12]-=cnRT.ChamferH;
 					basePoints[16]-=cnRT.ChamferV;
 					break;
-				case Corner.CORNER_RADIUS:
+				case Corner.stateRound:
 					basePoints[12]-=cnRT.Radius;
 					basePoints[16]-=cnRT.Radius;
 					baseRad[4]-=cnRT.Radius;
 					baseRad[5]-=cnRT.Radius;
 					break;
-				case Corner.CORNER_INNER_RADIUS:
+				case Corner.stateInnerRound:
 					basePoints[12] -= cnRT.InnerRadius;
 					basePoints[16] -= cnRT.InnerRadius;
 					baseRad[4] -= cnRT.InnerRadius;
@@ -1802,17 +1802,17 @@ namespace fo
 			}
 			switch(cornerType[3])
 			{
-				case Corner.CORNER_CHAMFER:
+				case Corner.stateChamfer:
 					basePoints[21]-=cnRB.ChamferH;
 					basePoints[19]+=cnRB.ChamferV;
 					break;
-				case Corner.CORNER_RADIUS:
+				case Corner.stateRound:
 					basePoints[21]-=cnRB.Radius;
 					basePoints[19]+=cnRB.Radius;
 					baseRad[6]-=cnRB.Radius;
 					baseRad[7]+=cnRB.Radius;
 					break;
-				case Corner.CORNER_INNER_RADIUS:
+				case Corner.stateInnerRound:
 					basePoints[21] -= cnRB.InnerRadius;
 					basePoints[19] += cnRB.InnerRadius;
 					baseRad[6] -= cnRB.InnerRadius;
@@ -1865,7 +1865,7 @@ namespace fo
 
 		private double getEdgeAngle(Edge edge, double val)
 		{
-			if(edge.material_type == Material.MAT_SUB_TYPE_CORE)
+			if(edge.material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 			{
 				return 0;
 			}
@@ -1933,7 +1933,7 @@ namespace fo
 			int j = 0;
 			if(Double.IsNaN(textureAngle) || Math.Abs(textureAngle - 0.0) < tolerance)
 			{
-				if(_edge[i].material_type != Material.MAT_SUB_TYPE_CORE)
+				if(_edge[i].material_type != EdgeMaterialTypeEnum.NO_MATERIAL)
 				{
 					ret[j++] = i;
 				}
@@ -1949,24 +1949,24 @@ namespace fo
 				}
 				i++;
 				j++;
-				if(_edge[i].material_type!=Material.MAT_SUB_TYPE_CORE)
+				if(_edge[i].material_type!=EdgeMaterialTypeEnum.NO_MATERIAL)
 				{
 					ret[j++] = i;
 				}
 			}else
 			{
-				if(cnRB.ObjState!=0 && _edge[_edge.Length-1].material_type != Material.MAT_SUB_TYPE_CORE)
+				if(cnRB.ObjState!=0 && _edge[_edge.Length-1].material_type != EdgeMaterialTypeEnum.NO_MATERIAL)
 				{
 					ret[j++] = _edge.Length-1;
 				}
-				if(_edge[i].material_type!=Material.MAT_SUB_TYPE_CORE)
+				if(_edge[i].material_type!=EdgeMaterialTypeEnum.NO_MATERIAL)
 				{
 					ret[j++] = i;
 				}
 				if(cnLB.ObjState!=0)
 				{
 					i++;
-					if(_edge[i].material_type!=Material.MAT_SUB_TYPE_CORE)
+					if(_edge[i].material_type!=EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						ret[j++] = i;
 					}
@@ -1976,20 +1976,20 @@ namespace fo
 				if(cnLT.ObjState!=0)
 				{
 					i++;
-					if(_edge[i].material_type!=Material.MAT_SUB_TYPE_CORE)
+					if(_edge[i].material_type!=EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						ret[j++] = i;
 					}
 				}
 				i++;
-				if(_edge[i].material_type!=Material.MAT_SUB_TYPE_CORE)
+				if(_edge[i].material_type!=EdgeMaterialTypeEnum.NO_MATERIAL)
 				{
 					ret[j++] = i;
 				}
 				if(cnRT.ObjState!=0)
 				{
 					i++;
-					if(_edge[i].material_type!=Material.MAT_SUB_TYPE_CORE)
+					if(_edge[i].material_type!=EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						ret[j++] = i;
 					}
@@ -2015,7 +2015,7 @@ namespace fo
 		private int createSimpleBoard(double[] bp)
 		{
 			int bObjCount = 4;
-			int[] testArr = new int[] { Corner.CORNER_NONE, Corner.CORNER_NONE, Corner.CORNER_NONE, Corner.CORNER_NONE };
+			int[] testArr = new int[] { Corner.stateSimple, Corner.stateSimple, Corner.stateSimple, Corner.stateSimple };
 			double[] apex1 = new double[3], apex2 = new double[3];
 			if((testArr[0]=cnLB.ObjState)!=0)
 				bObjCount++;
@@ -2094,7 +2094,7 @@ namespace fo
 				ret = deltaIndex-3;
 
 				//if this is chamfer
-				if(testArr[i]==Corner.CORNER_CHAMFER)
+				if(testArr[i]==Corner.stateChamfer)
 				{
 					edgevert[nBoard] = FurUtil.setArraySize(edgevert[nBoard], edgevert[nBoard].Length*2);
 					Vectmatr.vectCopy(edgevert[nBoard], edgevert[nBoard], 
@@ -2103,7 +2103,7 @@ namespace fo
 					Vectmatr.vectCopy(apex2, basePoints, 0, deltaIndex);
 					FurUtil.shiftVert(edgevert[nBoard], vect_dist3(apex1, apex2), 0,0, 0, edgevert[nBoard].Length/6);
 					angleX[nBoard] = FurUtil.getAbsoluteAngle(basePoints[ret], basePoints[ret+1], basePoints[deltaIndex],basePoints[deltaIndex+1]);
-					if(_edge[nBoard].material_type == Material.MAT_SUB_TYPE_CORE)
+					if(_edge[nBoard].material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						angleY[nBoard] = angleX[nBoard];
 					}
@@ -2115,28 +2115,28 @@ namespace fo
 				{
 					angleX[nBoard] = angleX[nBoard-1]-BoardObject.math_pi4;
 					
-					if(_edge[nBoard].material_type == Material.MAT_SUB_TYPE_CORE)
+					if(_edge[nBoard].material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						angleY[nBoard] = angleX[nBoard];
 					}
 					FurUtil.rotateZAxis(edgevert[nBoard], -Math.PI/2.0 * (i+1));
 					FurUtil.shiftVert(edgevert[nBoard], bp[0] + basePoints[deltaIndex], bp[1] + basePoints[deltaIndex+1], bp[2]);
 					nBoard++;
-				}else if(testArr[i]==Corner.CORNER_RADIUS)
+				}else if(testArr[i]==Corner.stateRound)
 				{
 					angleX[nBoard] = angleX[nBoard-1]-BoardObject.math_pi4;
 					
-					if(_edge[nBoard].material_type == Material.MAT_SUB_TYPE_CORE)
+					if(_edge[nBoard].material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						angleY[nBoard] = angleX[nBoard];
 					}
 					FurUtil.rotateZAxis(edgevert[nBoard], -Math.PI/2.0 * (i+1));
 					FurUtil.shiftVert(edgevert[nBoard], bp[0] + basePoints[deltaIndex], bp[1] + basePoints[deltaIndex+1], bp[2]);
 					nBoard++;
-				}else if(testArr[i]==Corner.CORNER_INNER_RADIUS)
+				}else if(testArr[i]==Corner.stateInnerRound)
 				{
 					angleX[nBoard] = angleX[nBoard-1]-BoardObject.math_pi4;
-					if(_edge[nBoard].material_type == Material.MAT_SUB_TYPE_CORE)
+					if(_edge[nBoard].material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						angleY[nBoard] = angleX[nBoard];
 					}
@@ -2163,11 +2163,11 @@ namespace fo
 			{
 				m_edgeObj[nBoard].Exts = new EXT3D[] {getMesh( edgevert[nBoard], edgevert[nBoard].Length/6, 2, _edge[nBoard], trf )};
 				nBoard++;
-				if(testArr[cnt]==Corner.CORNER_CHAMFER)
+				if(testArr[cnt]==Corner.stateChamfer)
 				{
 					m_edgeObj[nBoard].Exts = new EXT3D[]{ getMesh(edgevert[nBoard], edgevert[nBoard].Length/6, 2, _edge[nBoard], trf )};
 					nBoard++;
-				}else if(testArr[cnt]==Corner.CORNER_RADIUS)
+				}else if(testArr[cnt]==Corner.stateRound)
 				{
 					sectionBasePoints[0] = baseRad[cnt*2] + bp[0];
 					sectionBasePoints[1] = baseRad[cnt*2+1] + bp[1];
@@ -2177,7 +2177,7 @@ namespace fo
 					m_edgeObj[nBoard].Exts = new EXT3D[] {
 						getMesh(vtVerticesNew,  edgevert[nBoard].Length/3, _segm+1, _edge[nBoard], trf)};
 					nBoard++;
-				}else if(testArr[cnt]==Corner.CORNER_INNER_RADIUS)
+				}else if(testArr[cnt]==Corner.stateInnerRound)
 				{
 					sectionBasePoints[0] = baseRad[cnt*2] + bp[0];
 					sectionBasePoints[1] = baseRad[cnt*2+1] + bp[1];
@@ -2303,7 +2303,7 @@ namespace fo
 				ret = j-3;
 
 				//if this is chamfer
-				if(testArr[i]==Corner.CORNER_CHAMFER)
+				if(testArr[i]==Corner.stateChamfer)
 				{
 					edgevert[nBoard] = FurUtil.setArraySize(edgevert[nBoard], edgevert[nBoard].Length*2);
 					Vectmatr.vectCopy(edgevert[nBoard], edgevert[nBoard], 
@@ -2312,7 +2312,7 @@ namespace fo
 					Vectmatr.vectCopy(apex2, basePoints, 0, j);
 					FurUtil.shiftVert(edgevert[nBoard], vect_dist3(apex1, apex2), 0,0, 0, edgevert[nBoard].Length/6);
 					angleX[nBoard] = FurUtil.getAbsoluteAngle(basePoints[ret], basePoints[ret+1], basePoints[j],basePoints[j+1]);
-					if(_edge[nBoard].material_type == Material.MAT_SUB_TYPE_CORE)
+					if(_edge[nBoard].material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						angleY[nBoard] = angleX[nBoard];
 					}
@@ -2320,11 +2320,11 @@ namespace fo
 					
 					FurUtil.shiftVert(edgevert[nBoard], bp[0] + basePoints[j], bp[1] + basePoints[j+1], bp[2]);
 					
-				}else if(testArr[i]==Corner.CORNER_RADIUS)
+				}else if(testArr[i]==Corner.stateRound)
 				{
 					angleX[nBoard] = angleX[nBoard]-BoardObject.math_pi4;
 					
-					if(_edge[nBoard].material_type == Material.MAT_SUB_TYPE_CORE)
+					if(_edge[nBoard].material_type == EdgeMaterialTypeEnum.NO_MATERIAL)
 					{
 						angleY[nBoard] = angleX[nBoard];
 					}
@@ -2347,7 +2347,7 @@ namespace fo
 				int j2 = j+1;
 				if(j2>bObjCount-1)
 					break;
-				if(testArr[i] != Corner.CORNER_RADIUS)
+				if(testArr[i] != Corner.stateRound)
 				{
 					int numelem2 = edgevert[j2].Length/2;
 					for(int k=0;k<dim;k++)
@@ -2383,7 +2383,7 @@ namespace fo
 					j2=edgevert.Length-1;
 					s=3;
 				}
-				if(testArr[s] != Corner.CORNER_RADIUS)
+				if(testArr[s] != Corner.stateRound)
 				{
 					int numelem2 = edgevert[j2].Length/2;
 					for(int k=0;k<dim;k++)
@@ -2420,11 +2420,11 @@ namespace fo
 			{
 				m_edgeObj[j].Exts = new EXT3D[] {getMesh( edgevert[j], edgevert[j].Length/6, 2, _edge[j], trf )};		
 				j++;
-				if(testArr[cnt]==Corner.CORNER_CHAMFER)
+				if(testArr[cnt]==Corner.stateChamfer)
 				{
 					m_edgeObj[j].Exts = new EXT3D[]{ getMesh(edgevert[j], edgevert[j].Length/6, 2, _edge[j], trf )};
 					j++;
-				}else if(testArr[cnt]==Corner.CORNER_RADIUS)
+				}else if(testArr[cnt]==Corner.stateRound)
 				{
 					sectionBasePoints[0] = baseRad[cnt*2] + bp[0];
 					sectionBasePoints[1] = baseRad[cnt*2+1] + bp[1];
@@ -2687,7 +2687,7 @@ namespace fo
 				}
 				i++;
 
-				if(cnLB.ObjState!=Corner.CORNER_NONE && _edge[i]._material!=null)
+				if(cnLB.ObjState!=Corner.stateSimple && _edge[i]._material!=null)
 				{
 					price = _edge[i].getPerimeter();
 					len = FurUtil.getCornerEdgeLenght(cnLB);
@@ -2709,7 +2709,7 @@ namespace fo
 				}
 				i++;
 
-				if(cnLT.ObjState!=Corner.CORNER_NONE && _edge[i]._material!=null)
+				if(cnLT.ObjState!=Corner.stateSimple && _edge[i]._material!=null)
 				{
 					price = _edge[i].getPerimeter();
 					len = FurUtil.getCornerEdgeLenght(cnLT);
@@ -2731,7 +2731,7 @@ namespace fo
 				}
 				i++;
 
-				if(cnRT.ObjState!=Corner.CORNER_NONE && _edge[i]._material!=null)
+				if(cnRT.ObjState!=Corner.stateSimple && _edge[i]._material!=null)
 				{
 					price = _edge[i].getPerimeter();
 					len = FurUtil.getCornerEdgeLenght(cnRT);
@@ -2753,7 +2753,7 @@ namespace fo
 				}
 				i++;
 
-				if(cnRB.ObjState!=Corner.CORNER_NONE && _edge[i]._material!=null)
+				if(cnRB.ObjState!=Corner.stateSimple && _edge[i]._material!=null)
 				{
 					price = _edge[i].getPerimeter();
 					len = FurUtil.getCornerEdgeLenght(cnRB);
@@ -2817,7 +2817,7 @@ namespace fo
 			{
 				if(haveMaterial(_edge[k]))
 				{
-					if(cnLB.ObjState == Corner.CORNER_CHAMFER)
+					if(cnLB.ObjState == Corner.stateChamfer)
 						edgeVert[j++] = new double[]{LBDeltaH, EDGE_DELTA , 0, EDGE_DELTA, LBDeltaV, 0};
 					else
 					{
@@ -2837,7 +2837,7 @@ namespace fo
 			{
 				if(haveMaterial(_edge[k]))
 				{
-					if(cnLT.ObjState==Corner.CORNER_CHAMFER)
+					if(cnLT.ObjState==Corner.stateChamfer)
 						edgeVert[j++] = new double[]{LTDeltaH, bSize - EDGE_DELTA , 0, EDGE_DELTA, bSize - LTDeltaV, 0};
 					else
 					{
@@ -2857,7 +2857,7 @@ namespace fo
 			{
 				if(haveMaterial(_edge[k]))
 				{
-					if(cnRT.ObjState==Corner.CORNER_CHAMFER)
+					if(cnRT.ObjState==Corner.stateChamfer)
 						edgeVert[j++] = new double[]{aSize-RTDeltaH, bSize - EDGE_DELTA , 0, aSize-EDGE_DELTA, bSize-RTDeltaV, 0};
 					else
 					{
@@ -2874,7 +2874,7 @@ namespace fo
 			k++;
 			if(cnRB.ObjState!=0 && haveMaterial(_edge[k]))
 			{
-				if(cnRB.ObjState==Corner.CORNER_CHAMFER)
+				if(cnRB.ObjState==Corner.stateChamfer)
 					edgeVert[j++] = new double[]{aSize-RBDeltaH, EDGE_DELTA , 0, aSize-EDGE_DELTA, RBDeltaV, 0};
 				else
 				{
@@ -3044,23 +3044,23 @@ namespace fo
 			// Here the names are not positions: uperEdge is slot 0 (bottom), lowerEdge is the left
 			// side, sideEdge1 is the top and sideEdge2 is the right.
 			uperEdge = i++;
-			if(cnLB.ObjState!=Corner.CORNER_NONE)
+			if(cnLB.ObjState!=Corner.stateSimple)
 			{
 				LBCorner = i++;
 			}
 			lowerEdge = i++;
 			
-			if(cnLT.ObjState!=Corner.CORNER_NONE)
+			if(cnLT.ObjState!=Corner.stateSimple)
 			{
 				LTCorner = i++;
 			}
 			sideEdge1 = i++;
-			if(cnRT.ObjState!=Corner.CORNER_NONE)
+			if(cnRT.ObjState!=Corner.stateSimple)
 			{
 				RTCorner = i++;
 			}
 			sideEdge2 = i++;
-			if(cnRB.ObjState!=Corner.CORNER_NONE)
+			if(cnRB.ObjState!=Corner.stateSimple)
 			{
 				RBCorner = i++;
 			}
@@ -3068,22 +3068,22 @@ namespace fo
 			if(LBCorner != -1 && isNeedRemove( cnLB, lowerEdge, uperEdge)) 
 			{
 				LBCorner = -1;
-				cnLB.ObjState = Corner.CORNER_NONE;
+				cnLB.ObjState = Corner.stateSimple;
 			}
 			if(LTCorner != -1 && isNeedRemove( cnLT, lowerEdge, sideEdge1))
 			{
 				LTCorner = -1;
-				cnLT.ObjState = Corner.CORNER_NONE;
+				cnLT.ObjState = Corner.stateSimple;
 			}
 			if(RTCorner != -1 && isNeedRemove( cnRT, sideEdge2, sideEdge1))
 			{
 				RTCorner = -1;
-				cnRT.ObjState = Corner.CORNER_NONE;
+				cnRT.ObjState = Corner.stateSimple;
 			}
 			if(RBCorner != -1 && isNeedRemove( cnRB, sideEdge2, uperEdge))
 			{
 				RBCorner = -1;
-				cnRB.ObjState = Corner.CORNER_NONE;
+				cnRB.ObjState = Corner.stateSimple;
 			}
 			
 			
@@ -3381,12 +3381,12 @@ namespace fo
 
 		private void setCornerParam(ContBase.ContItem item, Corner cn)
 		{
-			if(cn.ObjState == Corner.CORNER_CHAMFER)
+			if(cn.ObjState == Corner.stateChamfer)
 			{
 				ContBase.PolyLine pl = (ContBase.PolyLine)item;
 				cn.ChamferH = Math.Abs(pl.FirstPoint[0] - pl.LastPoint[0]);
 				cn.ChamferV = Math.Abs(pl.FirstPoint[1] - pl.LastPoint[1]);
-			}else if(cn.ObjState == Corner.CORNER_RADIUS)
+			}else if(cn.ObjState == Corner.stateRound)
 			{
 				ContBase.Arc arc = ( ContBase.Arc )item;
 				cn.Radius = arc.getRadiusA();
@@ -3443,32 +3443,32 @@ namespace fo
 				int n = 1;
 				if(items[n] == null)
 				{
-					newBoard.cnLB.ObjState = Corner.CORNER_NONE;
-				}else if(newBoard.cnLB.ObjState != Corner.CORNER_NONE)
+					newBoard.cnLB.ObjState = Corner.stateSimple;
+				}else if(newBoard.cnLB.ObjState != Corner.stateSimple)
 				{
 					newBoard.setCornerParam(items[n], newBoard.cnLB);
 				}
 				n+=2;
 				if(items[n] == null)
 				{
-					newBoard.cnLT.ObjState = Corner.CORNER_NONE;
-				}else if(newBoard.cnLT.ObjState != Corner.CORNER_NONE)
+					newBoard.cnLT.ObjState = Corner.stateSimple;
+				}else if(newBoard.cnLT.ObjState != Corner.stateSimple)
 				{
 					newBoard.setCornerParam(items[n], newBoard.cnLT);
 				}
 				n+=2;
 				if(items[n] == null)
 				{
-					newBoard.cnRT.ObjState = Corner.CORNER_NONE;
-				}else if(newBoard.cnRT.ObjState != Corner.CORNER_NONE)
+					newBoard.cnRT.ObjState = Corner.stateSimple;
+				}else if(newBoard.cnRT.ObjState != Corner.stateSimple)
 				{
 					newBoard.setCornerParam(items[n], newBoard.cnRT);
 				}
 				n+=2;
 				if(items[n] == null)
 				{
-					newBoard.cnRB.ObjState = Corner.CORNER_NONE;
-				}else if(newBoard.cnRB.ObjState != Corner.CORNER_NONE)
+					newBoard.cnRB.ObjState = Corner.stateSimple;
+				}else if(newBoard.cnRB.ObjState != Corner.stateSimple)
 				{
 					newBoard.setCornerParam(items[n],newBoard.cnRB);
 					n++;
@@ -3588,22 +3588,22 @@ namespace fo
 				
 				int tmpIdx = 0;
 				lowEdgeIndx = tmpIdx++;
-				if( cnLB.ObjState != Corner.CORNER_NONE )
+				if( cnLB.ObjState != Corner.stateSimple )
 				{
 					lowLeftCnIdx = tmpIdx++;
 				}
 				sideLeftEdgeIdx = tmpIdx++;
-				if( cnLT.ObjState != Corner.CORNER_NONE )
+				if( cnLT.ObjState != Corner.stateSimple )
 				{
 					upLeftCnIdx = tmpIdx++;
 				}
 				upEdgeIndx = tmpIdx++;
-				if( cnRT.ObjState != Corner.CORNER_NONE )
+				if( cnRT.ObjState != Corner.stateSimple )
 				{
 					upRightCnIdx = tmpIdx++;
 				}
 				sideRightEdgeIdx = tmpIdx++;
-				if( cnRB.ObjState != Corner.CORNER_NONE )
+				if( cnRB.ObjState != Corner.stateSimple )
 				{
 					lowRightCnIdx = tmpIdx;
 				}
@@ -3629,7 +3629,7 @@ namespace fo
 		{
 			get
 			{
-				return _edge[ cnLB.ObjState != Corner.CORNER_NONE ? 2 : 1 ];
+				return _edge[ cnLB.ObjState != Corner.stateSimple ? 2 : 1 ];
 			}
 		}
 		
@@ -3638,15 +3638,15 @@ namespace fo
 			get
 			{
 				int index = 3;
-				if( cnLB.ObjState != Corner.CORNER_NONE )
+				if( cnLB.ObjState != Corner.stateSimple )
 				{
 					index++;
 				}
-				if( cnLT.ObjState != Corner.CORNER_NONE )
+				if( cnLT.ObjState != Corner.stateSimple )
 				{
 					index++;
 				}
-				if( cnRT.ObjState != Corner.CORNER_NONE )
+				if( cnRT.ObjState != Corner.stateSimple )
 				{
 					index++;
 				}
@@ -3659,11 +3659,11 @@ namespace fo
 			get
 			{
 				int index = 2;
-				if( cnLB.ObjState != Corner.CORNER_NONE )
+				if( cnLB.ObjState != Corner.stateSimple )
 				{
 					index++;
 				}
-				if( cnLT.ObjState != Corner.CORNER_NONE )
+				if( cnLT.ObjState != Corner.stateSimple )
 				{
 					index++;
 				}
@@ -3681,7 +3681,7 @@ namespace fo
 		
 		public virtual Edge getLeftBottomEdge()
 		{
-			if(cnLB.ObjState == Corner.CORNER_NONE)
+			if(cnLB.ObjState == Corner.stateSimple)
 			{
 				return null;
 			}
@@ -3690,11 +3690,11 @@ namespace fo
 		
 		public virtual Edge getLeftTopEdge()
 		{
-			if(cnLT.ObjState == Corner.CORNER_NONE)
+			if(cnLT.ObjState == Corner.stateSimple)
 			{
 				return null;
 			}
-			if(cnLB.ObjState == Corner.CORNER_NONE)
+			if(cnLB.ObjState == Corner.stateSimple)
 			{
 				return _edge[2];
 			}else
@@ -3705,20 +3705,20 @@ namespace fo
 		
 		public virtual Edge getRightBottomEdge()
 		{
-			if(cnRB.ObjState == Corner.CORNER_NONE)
+			if(cnRB.ObjState == Corner.stateSimple)
 			{
 				return null;
 			}
 			int index = 4;
-			if( cnLB.ObjState != Corner.CORNER_NONE )
+			if( cnLB.ObjState != Corner.stateSimple )
 			{
 				index++;
 			}
-			if( cnLT.ObjState != Corner.CORNER_NONE )
+			if( cnLT.ObjState != Corner.stateSimple )
 			{
 				index++;
 			}
-			if( cnRT.ObjState != Corner.CORNER_NONE )
+			if( cnRT.ObjState != Corner.stateSimple )
 			{
 				index++;
 			}
@@ -3727,17 +3727,17 @@ namespace fo
 		
 		public virtual Edge getRightTopEdge()
 		{
-			if(cnRT.ObjState == Corner.CORNER_NONE)
+			if(cnRT.ObjState == Corner.stateSimple)
 			{
 				return null;
 			}
 			
 			int index = 3;
-			if(cnLB.ObjState != Corner.CORNER_NONE )
+			if(cnLB.ObjState != Corner.stateSimple )
 			{
 				index++;
 			}
-			if( cnLT.ObjState != Corner.CORNER_NONE )
+			if( cnLT.ObjState != Corner.stateSimple )
 			{
 				index++;
 			}
@@ -3773,7 +3773,7 @@ namespace fo
 		{
 			if(cn.ObjState!=0)
 			{
-				if(cn.ObjState == Corner.CORNER_CHAMFER)
+				if(cn.ObjState == Corner.stateChamfer)
 				{
 					// A corner counts as real only above 1e-3. Smaller chamfers or radii get no
 					// edge in getEdgesForObjects.

@@ -11,7 +11,7 @@ using fo.material;
 namespace fo
 {
 	/* stepped cylinder (screw) object */
-	public class StepCilinder : FurnitureObject
+	public partial class StepCilinder : FurnitureObject
 	{
 		public string comment;				//comment
 		public int _type;					//type of the screw

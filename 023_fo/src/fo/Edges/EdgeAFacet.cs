@@ -195,7 +195,7 @@ namespace fo.Edges
                 if (err != 0 && err != 1)
                     return null;
 
-                Arc arc = new Arc(tmp, tmp1, tmp2, Math.PI, -Math.PI * 0.5, len);
+                ContBase.Arc arc = new ContBase.Arc(tmp, tmp1, tmp2, Math.PI, -Math.PI * 0.5, len);
                 err = contPath.Add(arc);
 
                 if (err != 0 && err != 1)
@@ -219,7 +219,7 @@ namespace fo.Edges
                 tmp1[0] = tmp[0] + r2; tmp1[1] = tmp[1];
                 tmp2[0] = tmp[0]; tmp2[1] = tmp[1] + r2;
 
-                arc = new Arc(tmp, tmp1, tmp2, Math.PI * 0.5, Math.PI, len);
+                arc = new ContBase.Arc(tmp, tmp1, tmp2, Math.PI * 0.5, Math.PI, len);
                 err = contPath.Add(arc);
                 if (err != 0 && err != 1)
                     return null;

@@ -6,6 +6,7 @@ using drarebex.geom;
 using System.Windows.Forms;
 using CyteRel.Plugins.Furniture;
 
+using dim;
 namespace fo.Edges
 {
     /// <summary>

@@ -7,6 +7,7 @@ using CyteRel.bCAD4;
 using ContBase;
 using drarebex.util;
 
+using dim;
 using CyteRel.Plugins.Furniture;
 
 namespace fo.Edges {

@@ -274,7 +274,7 @@ namespace fo.Edges
             if (m_s > 0)
             {
                 dimP.mainDim = DimensionDraw.getDimText(m_s, dimP.dimPrec);
-                dim[0] = dimD.newDim(i1, i2, c1, LineOrientation.HORIZONTAL);
+                dim[0] = dimD.newDim(i1, i2, c1, LineOrientation.HORIZ);
             }
             dimP.mainDim = "R" + DimensionDraw.getDimText(m_r, dimP.dimPrec);
             dim[1] = dimD.new_rad(i4, i3, c[0] + r - scale, 3);

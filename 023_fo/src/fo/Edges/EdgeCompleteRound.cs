@@ -233,21 +233,21 @@ namespace fo.Edges
 				PolyLine pl = new PolyLine(polyStart);
 				int res = cp.Add(pl);
 				
-				if ((res != (int)gs.Status.Unknown.OK) && (res != (int)gs.Status.Unknown.S_SHAPE_CREATED))
+				if ((res != ContBase.ContResult.ADD_OK) && (res != ContBase.ContResult.ADD_OK_END))
 					return null;
 
 				// Arc is centred R to the right of the base point and drawn around 180 degrees,
 				// bulging toward the base point, in 5 degree steps.
-				Arc arc = new Arc(arcCenter, arcStart, arcEnd, Math.PI - angle, Math.PI + angle, angleStep);
+				ContBase.Arc arc = new ContBase.Arc(arcCenter, arcStart, arcEnd, Math.PI - angle, Math.PI + angle, angleStep);
 
 				res = cp.Add(arc);
-				if ((res != (int)gs.Status.Unknown.OK) && (res != (int)gs.Status.Unknown.S_SHAPE_CREATED))
+				if ((res != ContBase.ContResult.ADD_OK) && (res != ContBase.ContResult.ADD_OK_END))
 					return null;
 
 				pl = new PolyLine(polyEnd);
 
 				res = cp.Add(pl);
-				if ((res != (int)gs.Status.Unknown.OK) && (res != (int)gs.Status.Unknown.S_SHAPE_CREATED))
+				if ((res != ContBase.ContResult.ADD_OK) && (res != ContBase.ContResult.ADD_OK_END))
 					return null;
 
                 // Scaling is applied about the origin, after the geometry is built at unit scale.

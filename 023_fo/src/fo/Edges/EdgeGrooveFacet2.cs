@@ -71,11 +71,11 @@ namespace fo.Edges
                 BoardUtil.mirrorAxis(z3, 0, axis, false);
             }
             int[] numArray = new int[3];
-            numArray[0] = dimD.newDim(x3, y3, z3, LineOrientation.Horizontal);
+            numArray[0] = dimD.newDim(x3, y3, z3, LineOrientation.HORIZ);
             mDimP.mainDim = DimensionDraw.getDimText(this.m_s1, mDimP.dimPrec);
-            numArray[1] = dimD.newDim(x, y, z, LineOrientation.Horizontal);
+            numArray[1] = dimD.newDim(x, y, z, LineOrientation.HORIZ);
             mDimP.mainDim = DimensionDraw.getDimText(this.m_t, mDimP.dimPrec);
-            numArray[2] = dimD.newDim(x2, y2, z2, LineOrientation.Vertical);
+            numArray[2] = dimD.newDim(x2, y2, z2, LineOrientation.VERT);
             return numArray;
         }
 

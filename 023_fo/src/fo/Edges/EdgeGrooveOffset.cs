@@ -342,14 +342,14 @@ namespace fo.Edges
 			// Labels show unscaled model values, set just before each dimension because mainDim is
 			// shared.
 			dimParam.mainDim = DimensionDraw.getDimText(m_s, dimParam.dimPrec);
-			dimIDs[0] = dimD.newDim(dim1p1, dim1p2, dim1p3, LineOrientation.horizontal);
+			dimIDs[0] = dimD.newDim(dim1p1, dim1p2, dim1p3, LineOrientation.HORIZ);
 
 			dimParam.mainDim = DimensionDraw.getDimText(m_t, dimParam.dimPrec);
-			dimIDs[1] = dimD.newDim(dim2p1, dim2p2, dim2p3, LineOrientation.vertical);
+			dimIDs[1] = dimD.newDim(dim2p1, dim2p2, dim2p3, LineOrientation.VERT);
 
 			// The third dimension is labelled T1, measured from the groove to the near face.
 			dimParam.mainDim = DimensionDraw.getDimText(m_t1, dimParam.dimPrec);
-			dimIDs[2] = dimD.newDim(dim3p1, dim3p2, dim3p3, LineOrientation.vertical);
+			dimIDs[2] = dimD.newDim(dim3p1, dim3p2, dim3p3, LineOrientation.VERT);
 
 			return dimIDs;
 		}

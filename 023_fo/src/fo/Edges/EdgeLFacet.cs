@@ -176,20 +176,20 @@ namespace fo.Edges
                 int iResult;
                 ContItem oContItem = new PolyLine(pointsFirst);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 if (Math.Abs(2.0 * m_s - m_boardT) > 0.0001)
                 {
                     oContItem = new PolyLine(pointsVLine);
                     iResult = oPath.Add(oContItem);
-                    if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                    if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                         return null;
                 }
 
                 oContItem = new PolyLine(pointsSecond);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 if (mirrorY)
@@ -250,7 +250,7 @@ namespace fo.Edges
             int[] oRetIdxs = new int[1];
 
             oRetIdxs[0] =
-                dimD.newDim(oPt1, oPt2, oPt3, LineOrientation.LO_HORIZONTAL);
+                dimD.newDim(oPt1, oPt2, oPt3, LineOrientation.HORIZ);
 
             return oRetIdxs;
         }

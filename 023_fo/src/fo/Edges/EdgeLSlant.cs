@@ -63,9 +63,9 @@ namespace fo.Edges
             }
             int[] numArray = new int[2];
             mDimP.mainDim = DimensionDraw.getDimText(this.m_s, mDimP.dimPrec);
-            numArray[0] = dimD.newDim(x, y, z, LineOrientation.Horizontal);
+            numArray[0] = dimD.newDim(x, y, z, LineOrientation.HORIZ);
             mDimP.mainDim = DimensionDraw.getDimText(this.m_t, mDimP.dimPrec);
-            numArray[1] = dimD.newDim(x2, y2, z2, LineOrientation.Vertical);
+            numArray[1] = dimD.newDim(x2, y2, z2, LineOrientation.VERT);
             return numArray;
         }
 

@@ -4,6 +4,7 @@ using System.Drawing;
 using CyteRel.bCAD4;
 using ContBase;
 
+using dim;
 using CyteRel.Plugins.Furniture;
 
 namespace fo.Edges {
@@ -334,7 +335,7 @@ namespace fo.Edges {
             // The step is dimensioned only when it is non-zero; otherwise output[0] stays -1.
             if( m_s > 0 ) {
                 dimP.mainDim = DimensionDraw.getDimText( m_s, dimP.dimPrec );
-                output[0] = dimD.newDim( p0, p1, p11, LineOrientation.Vertical );
+                output[0] = dimD.newDim( p0, p1, p11, LineOrientation.VERT );
             }
 
             dimP.mainDim = "R" + DimensionDraw.getDimText( m_r, dimP.dimPrec );

@@ -209,21 +209,21 @@ namespace fo.Edges
                 int iResult;
                 ContItem oContItem = new PolyLine(ptArcLftInner);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 if (mirrorX)
                 {
-                    oContItem = new Arc(pointsArc1, pointsArc2, pointsArc3, Math.PI, -0.5 * Math.PI, oAngStep);
+                    oContItem = new ContBase.Arc(pointsArc1, pointsArc2, pointsArc3, Math.PI, -0.5 * Math.PI, oAngStep);
                     iResult = oPath.Add(oContItem);
-                    if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                    if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                         return null;
                 }
                 else
                 {
                     oContItem = new PolyLine(ptLinDwn);
                     iResult = oPath.Add(oContItem);
-                    if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                    if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                         return null;
                 }
 
@@ -231,7 +231,7 @@ namespace fo.Edges
                 {
                     oContItem = new PolyLine(ptArcLftUp);
                     iResult = oPath.Add(oContItem);
-                    if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                    if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                         return null;
                 }
 
@@ -239,20 +239,20 @@ namespace fo.Edges
                 {
                     oContItem = new PolyLine(ptLinDwn);
                     iResult = oPath.Add(oContItem);
-                    if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                    if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                         return null;
                 }
                 else
                 {
-                    oContItem = new Arc(pointsArc1, pointsArc2, pointsArc3, 0.5 * Math.PI, Math.PI, oAngStep);
+                    oContItem = new ContBase.Arc(pointsArc1, pointsArc2, pointsArc3, 0.5 * Math.PI, Math.PI, oAngStep);
                     iResult = oPath.Add(oContItem);
-                    if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                    if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                         return null;
                 }
 
                 oContItem = new PolyLine(ptArcLftOuter);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 if (mirrorY)
@@ -325,7 +325,7 @@ namespace fo.Edges
 
             int[] oRetIdxs = new int[2];
             oRetIdxs[0] =
-                dimD.newDim(ptInner, ptH, ptHText, LineOrientation.LO_HORIZONTAL);
+                dimD.newDim(ptInner, ptH, ptHText, LineOrientation.HORIZ);
 
             dimP.mainDim = "R" + DimensionDraw.getDimText(m_r, dimP.dimPrec);
             oRetIdxs[1] =

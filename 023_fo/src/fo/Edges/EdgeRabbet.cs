@@ -306,9 +306,9 @@ namespace fo.Edges
             // mainDim is shared state in dimP; it has to be set to each value just before that
             // value's newDim call.
             dimP.mainDim = dim.DimensionDraw.getDimText(m_s, dimP.dimPrec);
-            retVal[0] = dimD.newDim(VdP1, VdP2, VdP3, dim.LineOrientation.Vertical);
+            retVal[0] = dimD.newDim(VdP1, VdP2, VdP3, dim.LineOrientation.VERT);
             dimP.mainDim = dim.DimensionDraw.getDimText(m_t, dimP.dimPrec);
-            retVal[1] = dimD.newDim(HdP1, HdP2, HdP3, dim.LineOrientation.Horizontal);
+            retVal[1] = dimD.newDim(HdP1, HdP2, HdP3, dim.LineOrientation.HORIZ);
             return retVal;
         }
         public override EdgeDimOut getEdgeDimensionOut(bool mirrorX, bool mirrorY, double scale, dim.DimensionParam dimP)

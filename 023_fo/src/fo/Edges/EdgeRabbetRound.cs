@@ -676,9 +676,9 @@ namespace fo.Edges {
             // mainDim must be set just before each newDim or new_rad call, because each call uses
             // the current text.
             dimPr.mainDim = DimensionDraw.getDimText(m_s, dimPr.dimPrec);
-            intRet[0] = dimD.newDim(a1, a2, al1, LineOrientation.mdRotated);
+            intRet[0] = dimD.newDim(a1, a2, al1, LineOrientation.ALIGN);
             dimPr.mainDim = DimensionDraw.getDimText(m_t, dimPr.dimPrec);
-            intRet[1] = dimD.newDim(a3, a4, al2, LineOrientation.mdStraigth);
+            intRet[1] = dimD.newDim(a3, a4, al2, LineOrientation.HORIZ);
             if (m_r1 > 0)
             {
                 dimPr.mainDim = "R" + DimensionDraw.getDimText(m_r1, dimPr.dimPrec);

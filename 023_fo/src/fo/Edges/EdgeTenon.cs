@@ -263,10 +263,10 @@ namespace fo.Edges
 			// mainDim is set before each newDim call because it holds the text for the next
 			// dimension drawn.
 			dimP.mainDim = dim.DimensionDraw.getDimText(m_s, dimP.dimPrec);
-			ret[0] = dimD.newDim(line_S_start, line_S_end, line_S_point, dim.LineOrientation.horizontal);
+			ret[0] = dimD.newDim(line_S_start, line_S_end, line_S_point, dim.LineOrientation.HORIZ);
 
 			dimP.mainDim = dim.DimensionDraw.getDimText(m_t, dimP.dimPrec);
-			ret[1] = dimD.newDim(line_T_point, line_T_end, line_T_start, dim.LineOrientation.vertical);
+			ret[1] = dimD.newDim(line_T_point, line_T_end, line_T_start, dim.LineOrientation.VERT);
 
 			return ret;
 		}

@@ -194,27 +194,27 @@ namespace fo.Edges
                 int iResult;
                 ContItem oContItem = new PolyLine(pts1);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 oContItem = new PolyLine(pts3);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 oContItem = new PolyLine(pts5);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 oContItem = new PolyLine(pts4);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 oContItem = new PolyLine(pts2);
                 iResult = oPath.Add(oContItem);
-                if (iResult != eeResult.ER_OK && iResult != eeResult.ER_NOSUPERFLUOUSPOINTS)
+                if (iResult != ContBase.ContResult.ADD_OK && iResult != ContBase.ContResult.ADD_OK_END)
                     return null;
 
                 if (mirrorY)
@@ -317,17 +317,17 @@ namespace fo.Edges
             dimP.mainDim =
                 DimensionDraw.getDimText(m_s, dimP.dimPrec);
             oRetIdxs[0] =
-                dimD.newDim(oPt1, oPt2, oPt3, LineOrientation.LO_HORIZONTAL);
+                dimD.newDim(oPt1, oPt2, oPt3, LineOrientation.HORIZ);
 
             dimP.mainDim =
                 DimensionDraw.getDimText(m_t, dimP.dimPrec);
             oRetIdxs[1] =
-                dimD.newDim(oPt5, oPt4, oPt6, LineOrientation.LO_VERTICAL);
+                dimD.newDim(oPt5, oPt4, oPt6, LineOrientation.VERT);
 
             dimP.mainDim =
                 DimensionDraw.getDimText(m_t1, dimP.dimPrec);
             oRetIdxs[2] =
-                dimD.newDim(oPt7, oPt8, oPt9, LineOrientation.LO_VERTICAL);
+                dimD.newDim(oPt7, oPt8, oPt9, LineOrientation.VERT);
             #endregion
 
             return oRetIdxs;

@@ -96,7 +96,7 @@ namespace fo.Edges
             // The line tree takes every group except form milling and the slot; the form tree
             // takes only form milling.
             Guid gslot = EdgeSlot.EdgeSlotGuid;
-            if (type == (int)EdgeTypeEnum.line)
+            if (type == (int)EdgeTypeEnum.PARAMETRICAL)
             {
                 for (int i = 0; i < this.m_childEdges.Count; i++)
                 {
@@ -112,7 +112,7 @@ namespace fo.Edges
                     rN.Nodes.Add(edge.getEdgeTree(setToObj));
                 }
             }
-            else if (type == (int)EdgeTypeEnum.form)
+            else if (type == (int)EdgeTypeEnum.CONTOUR)
             {
                 for (int i = 0; i < this.m_childEdges.Count; i++)
                 {

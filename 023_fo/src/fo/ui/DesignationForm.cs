@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace fo.ui
 {
+	using Label = System.Windows.Forms.Label;
 	/// <summary>
 	/// Summary description for DialogDesignation.
 	/// </summary>

@@ -21,7 +21,7 @@ namespace fo.ui
                 form.MaximizeBox = false;
                 form.ShowInTaskbar = false;
                 form.ClientSize = new Size(400, 110);
-                Label label = new Label();
+                System.Windows.Forms.Label label = new System.Windows.Forms.Label();
                 label.Name = "lblText";
                 label.Text = text;
                 label.SetBounds(10, 10, 380, 50);

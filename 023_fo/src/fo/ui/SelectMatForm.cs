@@ -157,14 +157,14 @@ namespace fo.ui
 				throw new InvalidEnumArgumentException("Form type", type, typeof(SelMatFormMode));
 			}
 			SelectMatForm res = new SelectMatForm(matType, ctxt);
-			res._showTexDir = (type == SelMatFormMode.TEXTURE);
-			res._showQty = (type == SelMatFormMode.QTY);
+			res._showTexDir = (type == SelMatFormMode.TEXTURE_MODE);
+			res._showQty = (type == SelMatFormMode.QTY_MODE);
 			res._delMatNode = delMatNode;
 			res._keepCur = keepCur;
 			res._proMode = proMode;
 			res.txtUnits.Enabled = false;
 			// A multi-material dialog shows only the bank tree page.
-			if (matType == MaterialType.MUTI_MATERIAL)
+			if (matType == MaterialType.ALL_TYPE)
 			{
 				res.tabCtrl.Controls.Clear();
 				res.tabCtrl.TabPages.Clear();
@@ -177,7 +177,7 @@ namespace fo.ui
 		public static SelectMatForm create(int matType, bool showTexDir, bool delMatNode, bool keepCur, bCADEditor ctxt)
 		{
 			// When showTexDir is false the mode value 3 is passed, and pro mode is always on.
-			return create(matType, showTexDir ? SelMatFormMode.TEXTURE : 3, delMatNode, keepCur, true, ctxt);
+			return create(matType, showTexDir ? SelMatFormMode.TEXTURE_MODE : 3, delMatNode, keepCur, true, ctxt);
 		}
 
 		/// <summary>
@@ -433,7 +433,7 @@ namespace fo.ui
 			m_count = 1;
 			edtCount.Text = Round.round(m_count, 2);
 
-			if ((this.m_nodeIdx == MaterialType.MUTI_MATERIAL) || (this.m_nodeIdx == MaterialType.PROFILE_MATERIAL))
+			if ((this.m_nodeIdx == MaterialType.ALL_TYPE) || (this.m_nodeIdx == MaterialType.PROFILE_TYPE))
 			{
 				this.butPreview.Visible = true;
 			}
@@ -443,7 +443,7 @@ namespace fo.ui
 			min_w = Width;
 			min_h = Height;
 			readSettings();
-			bool f = !((m_nodeIdx == MaterialType.SOURCE_SCRIPT_MATERIAL) ||
+			bool f = !((m_nodeIdx == MaterialType.EDGE_TYPE) ||
 			           (m_nodeIdx == 7));
 			butHoriz.Visible = f;
 			butVert.Visible = f;
@@ -664,7 +664,7 @@ namespace fo.ui
 		private void createTree()
 		{
 			TreeNode[] treeNodes = null;
-			if (this.m_nodeIdx == MaterialType.MUTI_MATERIAL)
+			if (this.m_nodeIdx == MaterialType.ALL_TYPE)
 			{
 				// In pro mode a third root holds the profile banks. The script bank is always the
 				// last root.
@@ -673,21 +673,21 @@ namespace fo.ui
 
 				// Открывающие папки
 				treeNodes[idx] = createTreeNodeObj(foStrings.ID_ROOT_BOARD_MAT, true);
-				treeNodes[idx].Nodes.Add(createTree(MaterialType.F_FACE_MATERIAL, false));
-				treeNodes[idx].Nodes.Add(createTree(MaterialType.BOARD_MATERIAL, false));
-				treeNodes[idx].Nodes.Add(createTree(MaterialType.SOURCE_SCRIPT_MATERIAL, false));
+				treeNodes[idx].Nodes.Add(createTree(MaterialType.CORE_TYPE, false));
+				treeNodes[idx].Nodes.Add(createTree(MaterialType.PLANE_TYPE, false));
+				treeNodes[idx].Nodes.Add(createTree(MaterialType.EDGE_TYPE, false));
 				idx++;
 				if (_proMode)
 				{
 					treeNodes[idx] = createTreeNodeObj(foStrings.ID_PROFILE_MAT, true);
-					treeNodes[idx].Nodes.Add(createTree(MaterialType.PROFILE_MATERIAL, false));
-					treeNodes[idx].Nodes.Add(createTree(MaterialType.BOARD_PROFILE_MATERIAL, false));
-					treeNodes[idx].Nodes.Add(createTree(MaterialType.CORNER_MATERIAL, false));
+					treeNodes[idx].Nodes.Add(createTree(MaterialType.PROFILE_TYPE, false));
+					treeNodes[idx].Nodes.Add(createTree(MaterialType.PROFILE_COVERING_TYPE, false));
+					treeNodes[idx].Nodes.Add(createTree(MaterialType.ASSORTMENT_TYPE, false));
 					idx++;
 				}
 
 				// Закрывающая папка
-				treeNodes[idx] = createTree(MaterialType.SCRIPT_MATERIAL, true);
+				treeNodes[idx] = createTree(MaterialType.ACCESSORY_TYPE, true);
 			}
 			else
 			{
@@ -849,7 +849,7 @@ namespace fo.ui
 				return;
 			}
 			TreeNode node;
-			if (this.m_nodeIdx == MaterialType.MUTI_MATERIAL)
+			if (this.m_nodeIdx == MaterialType.ALL_TYPE)
 			{
 				node = treeNodes[0];
 				node.Expand();
@@ -943,7 +943,7 @@ namespace fo.ui
 		{
 			// Script materials and missing data show the default image. A material without face
 			// data leaves the preview as it was.
-			if (mp == null || mp._type == MaterialType.SCRIPT_MATERIAL)
+			if (mp == null || mp._type == MaterialType.ACCESSORY_TYPE)
 			{
 				ctrlPreview.LoadImage();
 				return;

@@ -8,6 +8,7 @@ using CyteRel.Plugins.Furniture;
 
 namespace fo.ui
 {
+	using Label = System.Windows.Forms.Label;
           public class ValueForm : Form
           {
                     private static readonly string ERROR = foStrings.ID_ERROR;
