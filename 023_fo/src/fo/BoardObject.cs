@@ -3093,7 +3093,7 @@ namespace fo
                             for (int k = 0; k < ch.Length; k += 3)
                             {
                                 drarebex.geom.Vectmatr.vectCopy(v, ch, 0, k);
-                                if (ContBase.ContUtil.pointInPolygon(v, mC_shape[0]) != ContBase.ContUtil.IN)
+                                if (ContBase.ContUtil.pointInPolygon(v, mC_shape[0]) != ContBase.ContUtil.INSIDE)
                                 {
                                     _holeList.Add(bh);
                                     break;

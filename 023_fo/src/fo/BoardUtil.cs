@@ -11,9 +11,10 @@ namespace fo {
 	/// </summary>
 	public class BoardUtil {
 		/// <summary>
-		/// Index of the x coordinate in a vertex, for mirrorAxis.
+		/// Index of the x and y coordinates in a vertex, for mirrorAxis.
 		/// </summary>
 		public const int X_COORD = 0;
+		public const int Y_COORD = 1;
         /// <summary>
         /// Shared static editor context, shared by all users of this class.
         /// </summary>

@@ -101,7 +101,7 @@ namespace fo
             this.m_snapVert = SnapVertEnum.CENTER;
             this.m_name = String.Empty;
             this.m_boardSide = BoardSideEnum.FACE;
-            this.m_materialType = EdgeMaterialTypeEnum.BOARD_CORE;
+            this.m_materialType = EdgeMaterialTypeEnum.NO_MATERIAL;
             this.m_textureAngle = 0.0;
             this.m_material = null;
             this.m_extCont = null;
@@ -400,7 +400,7 @@ namespace fo
             else
             {
                 if ((this.m_materialType == EdgeMaterialTypeEnum.FACE_MATERIAL ||
-                    this.m_materialType == EdgeMaterialTypeEnum.BOARD_PLANE_EDGE) &&
+                    this.m_materialType == EdgeMaterialTypeEnum.BACK_MATERIAL) &&
                     boardPlane != null && boardPlane.HaveMaterialProp)
                 {
                     // Material is in board plane

@@ -138,7 +138,7 @@ namespace fo
             get
             {
                 if (m_boundaryOut == null)
-                    m_boundaryOut = new BoxBoundary(Const.PointZero, new Point(RoomLength, RoomHeight, RoomWidth));
+                    m_boundaryOut = new BoxBoundary(drarebex.geom.g3D.Const.PointZero, new Point(RoomLength, RoomHeight, RoomWidth));
                 return m_boundaryOut;
             }
         }

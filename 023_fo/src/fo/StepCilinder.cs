@@ -536,7 +536,7 @@ namespace fo
 
 		public override int ObjType
 		{
-			get { return (int)MKKSGuidsEnum.sk_steel_cylinder; }
+			get { return FurnitureObjectType.BINDING; }
 		}
 
 		/* test if this objID is the StepCilinder*/

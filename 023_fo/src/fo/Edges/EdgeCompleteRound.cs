@@ -219,7 +219,7 @@ namespace fo.Edges
 
 			try
 			{
-				double angleStep = Angle2.toRadians(5.0);
+				double angleStep = 5.0 * Math.PI / 180.0;
 				double[] arcCenter = new double[] {bp[0] + m_r, bp[1] + m_boardT / 2.0, bp[2]};
 				double[] arcStart = new double[] {arcCenter[0] + m_r, arcCenter[1], arcCenter[2]};
 				double[] arcEnd = new double[] {arcCenter[0], arcCenter[1] + m_r, arcCenter[2]};
