@@ -183,6 +183,11 @@ namespace CyteRel.bCAD4
             this._configuration = vers;
         }
 
+        public ToolUIEnrty(int vers, string categoryName, string panelName, string toolName)
+            : this(vers, categoryName, panelName, toolName, (Bitmap)null)
+        {
+        }
+
         [Obsolete("Нужно использовать другие конструкторы.")]
         public ToolUIEnrty(int vers, string categoryName, string panelName, string toolName, int index, string toolParameters)
         {

@@ -10,7 +10,7 @@ namespace CyteRel.bCAD4 {
 	/// returns early (or returns 0 or false) when no host module is attached, so a hostless editor
 	/// still runs but draws and snaps nothing.
 	/// </summary>
-	public unsafe class Editor : IDisposable {
+	public unsafe partial class Editor : IDisposable {
 		protected int reserved;
 		protected bool _stopTopEditor; // for task (algo) editor
 		private int keyboardAction;

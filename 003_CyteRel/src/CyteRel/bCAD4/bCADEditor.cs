@@ -7,7 +7,7 @@ using System.Windows.Forms;
 // Summary:
 //     Document editor type version of CadComponent object
 //
-public abstract partial class bCADEditor : CadComponent, IWin32Window
+public abstract partial class bCADEditor : bCAD, IWin32Window
 {
   bool _invalid;
 

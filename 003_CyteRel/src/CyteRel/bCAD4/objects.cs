@@ -267,7 +267,7 @@ namespace CyteRel.bCAD4
                 kind = "Line";
         }
 
-        internal XPLINE attach(CadComponent api, int ser, int what_to_attach)
+        static public new XPLINE attach(CadComponent api, int ser, int what_to_attach)
         {
             OBJECT obj = null;
             XPLINE xplin;
