@@ -336,6 +336,7 @@ namespace CadHost
             {
                 List<double[]> pts = new List<double[]>();
                 if (e.Obj is XPLINE) AddTriples(pts, ((XPLINE)e.Obj).body);
+                else if (e.Obj is ELARC && ((ELARC)e.Obj).ela_type != 0) { ELARC a = (ELARC)e.Obj; sum += Math.PI * PolyArea(new List<double[]> { new double[3], a.X_axis, a.Y_axis }) * 2; continue; }
                 else if (e.Obj is ELARC) pts = ArcPoints((ELARC)e.Obj, 720);
                 else if (e.Obj is HATCH) { AddTriples(pts, ((HATCH)e.Obj).PContNodes); sum += PolyArea(pts); pts.Clear(); AddTriples(pts, ((HATCH)e.Obj).MContNodes); sum -= PolyArea(pts); continue; }
                 else if (e.Obj is MESH3) { sum += MeshArea((MESH3)e.Obj); continue; }

@@ -1,0 +1,534 @@
+// Stand-in for the CAD host program: the script runner. It starts tools as the host does
+// (new T(), StartTool(), the editor callbacks, exit/OnRestore, StopTool) and answers their
+// requests and dialogs from the script lines (see the README).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using CyteRel.bCAD4;
+
+namespace CadHost
+{
+    public class Script : IHostInput
+    {
+        static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot" };
+
+        readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
+        readonly TextWriter _out;
+        readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
+        int _tick;
+
+        Script(string text, TextWriter output)
+        {
+            int n = 0;
+            foreach (string raw in text.Replace("\r", "").Split('\n'))
+            {
+                n++;
+                string l = raw.Trim();
+                if (l.Length > 0 && !l.StartsWith("#")) _lines.Enqueue(new KeyValuePair<int, string>(n, l));
+            }
+            _out = output;
+        }
+
+        /// <summary>Runs a script on an empty drawing and returns what the host printed.</summary>
+        public static string Run(string text)
+        {
+            return Run(text, null);
+        }
+
+        /// <summary>As Run(text), also echoing each printed line to echo.</summary>
+        public static string Run(string text, TextWriter echo)
+        {
+            StringWriter sw = new StringWriter();
+            TextWriter w = echo == null ? (TextWriter)sw : new Tee(sw, echo);
+            Script s = new Script(text, w);
+            IHostInput oldInput = Session.Input;
+            TextWriter oldLog = Session.Log;
+            Session.Input = s;
+            Session.Log = new Prefixed(w, "  trace: ");
+            Drawing.Clear();
+            Timer timer = new Timer { Interval = 30 };
+            timer.Tick += s.OnTick;
+            timer.Start();
+            try { s.Main(); }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                Session.Input = oldInput;
+                Session.Log = oldLog;
+                Session.Editors.Clear();
+                Session.Tool = null;
+            }
+            return sw.ToString();
+        }
+
+        void Say(string line) { _out.WriteLine(line); }
+
+        void Fail(int n, string msg) { Say("! line " + n + ": " + msg); }
+
+        static string Word(string line) { int i = line.IndexOf(' '); return (i < 0 ? line : line.Substring(0, i)).ToLowerInvariant(); }
+
+        static string Rest(string line) { int i = line.IndexOf(' '); return i < 0 ? "" : line.Substring(i + 1).Trim(); }
+
+        static double[] Nums(string line)
+        {
+            return Rest(line).Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, Inv)).ToArray();
+        }
+
+        static double[] Pt(double[] v) { return new[] { v.Length > 0 ? v[0] : 0, v.Length > 1 ? v[1] : 0, v.Length > 2 ? v[2] : 0 }; }
+
+        static bool IsDialogWord(string w) { return DialogWords.Contains(w); }
+
+        #region main loop
+        void Main()
+        {
+            CadModuleBase tool = null;
+            string toolName = null;
+            while (_lines.Count > 0)
+            {
+                KeyValuePair<int, string> l = _lines.Dequeue();
+                string w = Word(l.Value);
+                try
+                {
+                    if (w == "tool" || w == "end")
+                    {
+                        if (tool != null) EndTool(tool, toolName);
+                        tool = null;
+                        if (w == "tool") { toolName = Rest(l.Value); tool = StartTool(l.Key, toolName); }
+                    }
+                    else if (w == "add") Add(l.Key, l.Value);
+                    else if (w == "print") Say(Drawing.Dump().TrimEnd());
+                    else if (IsDialogWord(w) && TopForm() != null) DoDialog(TopForm(), l.Key, l.Value);
+                    else if (Session.Active != null && new[] { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" }.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
+                    else Fail(l.Key, "nothing asks for \"" + l.Value + "\"");
+                }
+                catch (Exception e) { Crash(e); }
+                Application.DoEvents();
+            }
+            if (tool != null) EndTool(tool, toolName);
+        }
+
+        void Crash(Exception e)
+        {
+            while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+            string at = (e.StackTrace ?? "").Split('\n').Select(s => s.Trim()).FirstOrDefault() ?? "";
+            Say("! exception " + e.GetType().Name + ": " + e.Message + " " + at);
+        }
+
+        CadModuleBase StartTool(int n, string name)
+        {
+            Say("> tool " + name);
+            Type t = Tools(null).FirstOrDefault(x => PluginName(x) == name);
+            if (t == null) { Fail(n, "no tool [Plugin(\"" + name + "\")]"); SkipTool(); return null; }
+            CadModuleBase m;
+            try { m = (CadModuleBase)Activator.CreateInstance(t); }
+            catch (Exception e) { Crash(e); SkipTool(); return null; }
+            string state = Shown(m, out string entry);
+            if (state != "shown" && state != "no toolbar entry") { Say("  " + name + ": " + state + "; not started"); SkipTool(); return null; }
+            Session.Tool = m;
+            Session.Editors.Clear();
+            try { m.StartTool(); }
+            catch (Exception e) { Crash(e); }
+            return m;
+        }
+
+        void SkipTool()
+        {
+            while (_lines.Count > 0 && Word(_lines.Peek().Value) != "tool" && Word(_lines.Peek().Value) != "end") _lines.Dequeue();
+        }
+
+        void EndTool(CadModuleBase tool, string name)
+        {
+            foreach (Editor e in Session.Editors.ToArray()) Say("  editor " + e.GetType().Name + " still running");
+            Session.Editors.Clear();
+            try { tool.StopTool(); } catch (Exception e) { Crash(e); }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible).ToArray())
+            {
+                Say("  form \"" + f.Text + "\" (" + f.GetType().Name + ") left open: closed");
+                try { f.Close(); } catch (Exception e) { Crash(e); }
+            }
+            Application.DoEvents();
+            Session.Tool = null;
+            Say("< " + name);
+            Say(Drawing.Dump().TrimEnd());
+        }
+        #endregion
+
+        #region tools and the demo edition
+        static string PluginName(Type t)
+        {
+            PluginAttribute a = t.GetCustomAttributes(typeof(PluginAttribute), false).FirstOrDefault() as PluginAttribute;
+            return a == null ? null : a.Name;
+        }
+
+        /// <summary>Whether the edition shows the tool: its toolbar entries against bcadVers.Tools(edition).</summary>
+        static string Shown(CadModuleBase m, out string entries)
+        {
+            int tools = bcadVers.Tools(CadModuleBase.Edition);
+            List<ToolUIEnrty> list;
+            entries = "";
+            try { list = (m.GetUIInfo(CadModuleBase.LanguageID, tools) ?? new ToolUIEnrty[0]).Where(x => x != null).ToList(); }
+            catch (Exception e)
+            {
+                while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                return "no toolbar entry (GetUIInfo: " + e.GetType().Name + ": " + e.Message + ")";
+            }
+            entries = string.Join("; ", list.Select(x => x._categoryName + " / " + x._panelName + " / " + x._toolName));
+            if (list.Count == 0) return "no toolbar entry";
+            return list.Any(x => (x._configuration & tools) != 0) ? "shown" : "locked in the demo edition";
+        }
+
+        static IEnumerable<Type> Tools(string folder)
+        {
+            List<Assembly> asms = new List<Assembly>();
+            IEnumerable<string> dirs = folder != null ? new[] { folder }
+                : new[] { Path.GetDirectoryName(typeof(Script).Assembly.Location), CadModuleBase.getAppletDir() };
+            foreach (string d in dirs.Where(Directory.Exists))
+                foreach (string f in Directory.GetFiles(d, "*.dll").OrderBy(x => x))
+                {
+                    try { asms.Add(Assembly.LoadFrom(f)); } catch { }
+                }
+            if (folder == null) asms.AddRange(AppDomain.CurrentDomain.GetAssemblies());
+            foreach (Assembly a in asms.Distinct())
+            {
+                Type[] types;
+                try { types = a.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types.Where(x => x != null).ToArray(); }
+                catch { continue; }
+                foreach (Type t in types)
+                {
+                    bool ok;
+                    try { ok = !t.IsAbstract && typeof(CadModuleBase).IsAssignableFrom(t) && PluginName(t) != null; } catch { ok = false; }
+                    if (ok) yield return t;
+                }
+            }
+        }
+
+        /// <summary>The tools of the plug-in assemblies in folder: name, toolbar entries, shown or locked.</summary>
+        public static string List(string folder)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("edition: demo (bcadVers.Demo_v = " + CadModuleBase.Edition + "), tool set " + bcadVers.Tools(CadModuleBase.Edition));
+            foreach (Type t in Tools(folder).OrderBy(PluginName, StringComparer.Ordinal))
+            {
+                string state, entries = "";
+                try { state = Shown((CadModuleBase)Activator.CreateInstance(t), out entries); }
+                catch (Exception e)
+                {
+                    while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+                    state = "cannot be made (" + e.GetType().Name + ": " + e.Message + ")";
+                }
+                sb.Append(PluginName(t)).Append("  [").Append(entries).Append("]  ").Append(state).Append("  (").Append(t.Assembly.GetName().Name).AppendLine(")");
+            }
+            return sb.ToString();
+        }
+        #endregion
+
+        #region host objects
+        void Add(int n, string line)
+        {
+            string rest = Rest(line), kind = Word(rest);
+            string args = Rest(rest);
+            Func<double[]> nums = () => args.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, Inv)).ToArray();
+            int id;
+            switch (kind)
+            {
+                case "line": { double[] v = nums(); id = CadModuleBase.createPLine(v, 0, -1); break; }
+                case "rect": { double[] v = nums(); id = CadModuleBase.createRect(new[] { v[0], v[1], 0 }, v[2], v[3]); break; }
+                case "circle": { double[] v = nums(); id = CadModuleBase.createCircleA(new[] { v[0], v[1], 0 }, v[2]); break; }
+                case "point": { double[] v = nums(); id = CadModuleBase.createPoint(Pt(v), false); break; }
+                case "box": { double[] v = nums(); id = CadModuleBase.createBox(new[] { v[0], v[1], v[2] }, v[3], v[4], v[5], 1, 1, 1); break; }
+                case "text":
+                    {
+                        string[] p = args.Split(new[] { ' ' }, 3);
+                        id = CadModuleBase.createText2D(new[] { double.Parse(p[0], Inv), double.Parse(p[1], Inv), 0 }, p.Length > 2 ? p[2] : "");
+                        break;
+                    }
+                default: Fail(n, "add what? line|rect|circle|point|box|text"); return;
+            }
+            Say("  added #" + id + " " + kind);
+        }
+        #endregion
+
+        #region requests (IHostInput)
+        int Ask(string what, string prompt, Func<string, bool> fits, Func<string, int> answer)
+        {
+            string head = _lines.Count > 0 ? _lines.Peek().Value : null;
+            string w = head == null ? null : Word(head);
+            if (w == "esc" || (w == "cancel" && TopForm() == null))
+            {
+                _lines.Dequeue();
+                Say("  ask " + what + " \"" + prompt + "\" -> cancelled");
+                return 1;
+            }
+            if (head == null || !fits(w))
+            {
+                Say("  ask " + what + " \"" + prompt + "\" -> no answer in the script: cancelled");
+                return 1;
+            }
+            KeyValuePair<int, string> l = _lines.Dequeue();
+            try { return answer(l.Value); }
+            catch (Exception e) { Fail(l.Key, e.Message); return 1; }
+        }
+
+        public int GetPoint(string prompt, double[] coord)
+        {
+            return Ask("point", prompt, w => w == "point", l =>
+            {
+                double[] p = Pt(Nums(l));
+                Array.Copy(p, coord, Math.Min(3, coord.Length));
+                Say("  ask point \"" + prompt + "\" -> " + string.Join(" ", p.Select(x => x.ToString(Inv))));
+                return 0;
+            });
+        }
+
+        public int GetValue(string prompt, double[] value)
+        {
+            return Ask("value", prompt, w => w == "value", l =>
+            {
+                value[0] = Nums(l)[0];
+                Say("  ask value \"" + prompt + "\" -> " + value[0].ToString(Inv));
+                return 0;
+            });
+        }
+
+        public int[] Pick(string prompt, bool single, int type, double[] coord)
+        {
+            int[] r = null;
+            Ask("pick", prompt, w => w == "pick", l =>
+            {
+                List<int> ids = new List<int>();
+                foreach (string a in Rest(l).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    ids.Add(a == "last" ? Drawing.LastId : int.Parse(a.TrimStart('#'), Inv));
+                r = single ? ids.Take(1).ToArray() : ids.ToArray();
+                double[] lo = new double[3], hi = new double[3];
+                if (coord != null && r.Length > 0 && Drawing.Bounds(r.Take(1), lo, hi))
+                    for (int k = 0; k < Math.Min(3, coord.Length); k++) coord[k] = (lo[k] + hi[k]) / 2;
+                Say("  ask pick \"" + prompt + "\" -> " + string.Join(" ", r.Select(x => "#" + x)));
+                return 0;
+            });
+            return r;
+        }
+
+        public string GetFile(string prompt)
+        {
+            string r = null;
+            Ask("file", prompt, w => w == "file", l => { r = Rest(l); Say("  ask file \"" + prompt + "\" -> " + r); return 0; });
+            return r;
+        }
+        #endregion
+
+        #region editors
+        static int Flags(double[] v, int at) { return v.Length > at ? (int)v[at] : 0; }
+
+        void ToEditor(Editor ed, int n, string line)
+        {
+            string w = Word(line);
+            Say("  " + ed.GetType().Name + " <- " + line);
+            switch (w)
+            {
+                case "point":
+                    {
+                        double[] p = Pt(Nums(line));
+                        ed.onMouseMove(0, p);
+                        ed.onLButtonDw(0, p);
+                        if (Session.Active == ed) ed.onLButtonUp(0, p);
+                        break;
+                    }
+                case "value":
+                    {
+                        double[] v = Nums(line);
+                        if (ed.KeyboardAction == Editor.onKeybVertex) ed.onKeyboard(Pt(v), v.Length);
+                        else ed.onValue(v[0]);
+                        break;
+                    }
+                case "key":
+                    {
+                        string k = Rest(line);
+                        char c = k == "esc" ? (char)27 : k == "enter" ? '\r' : k == "space" ? ' ' : k == "tab" ? '\t' : k == "backspace" ? '\b' : k[0];
+                        ed.onChar(c);
+                        break;
+                    }
+                case "esc": ed.onChar((char)27); break;
+                case "setup": ed.Setup(); break;
+                case "ok": ed.OnOK(); break;
+                case "cancel": ed.OnCancel(); break;
+                case "mouse":
+                    {
+                        string[] a = Rest(line).Split(new[] { ' ' }, 2);
+                        double[] v = a.Length > 1 ? a[1].Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => double.Parse(x, Inv)).ToArray() : new double[0];
+                        double[] p = Pt(v);
+                        int f = Flags(v, 3);
+                        switch (a[0])
+                        {
+                            case "move": ed.onMouseMove(f, p); break;
+                            case "ldown": ed.onLButtonDw(f, p); break;
+                            case "lup": ed.onLButtonUp(f, p); break;
+                            case "rdown": ed.onRButtonDw(f, p); break;
+                            case "rup": ed.onRButtonUp(f, p); break;
+                            case "mdown": ed.onMButtonDw(f, p); break;
+                            case "mup": ed.onMButtonUp(f, p); break;
+                            case "wheel": ed.onMouseWheel(f, (short)(v.Length > 4 ? v[4] : 120), p); break;
+                            default: Fail(n, "mouse move|ldown|lup|rdown|rup|mdown|mup|wheel X Y [Z [FLAGS [DELTA]]]"); break;
+                        }
+                        break;
+                    }
+            }
+        }
+        #endregion
+
+        #region dialogs
+        static Form TopForm()
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).LastOrDefault();
+        }
+
+        /// <summary>While a modal dialog runs, the script's dialog lines are applied to it.</summary>
+        void OnTick(object sender, EventArgs e)
+        {
+            _tick++;
+            Form f = TopForm();
+            if (f == null || !f.Modal) return;
+            int last;
+            if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
+            _acted[f] = _tick;
+            string head = _lines.Count > 0 ? _lines.Peek().Value : null;
+            if (head != null && IsDialogWord(Word(head)))
+            {
+                KeyValuePair<int, string> l = _lines.Dequeue();
+                try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+            }
+            else
+            {
+                Say("  dialog \"" + f.Text + "\" (" + f.GetType().Name + ")" + Message(f) + ": no dialog line in the script: cancelled");
+                f.DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        static string Message(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return fi == null ? "" : " \"" + fi.GetValue(f) + "\"";
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        static string Strip(string s) { return (s ?? "").Replace("&", "").Trim(); }
+
+        void DoDialog(Form f, int n, string line)
+        {
+            string w = Word(line), rest = Rest(line);
+            Say("  dialog \"" + f.Text + "\" (" + f.GetType().Name + ")" + Message(f) + " <- " + line);
+            switch (w)
+            {
+                case "set":
+                    {
+                        string name = Word(rest), value = Rest(rest);
+                        if (value.Length > 1 && value.StartsWith("\"") && value.EndsWith("\"")) value = value.Substring(1, value.Length - 2);
+                        Control c = All(f).FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+                        if (c == null) { Fail(n, "no control " + name + " in " + f.GetType().Name + " (" + string.Join(" ", All(f).Where(x => x.Name != "").Select(x => x.Name)) + ")"); return; }
+                        Set(c, value);
+                        break;
+                    }
+                case "press":
+                    {
+                        Button b = All(f).OfType<Button>().FirstOrDefault(x => string.Equals(x.Name, rest, StringComparison.OrdinalIgnoreCase))
+                            ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
+                        if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
+                        b.PerformClick();
+                        break;
+                    }
+                case "ok": Close(f, DialogResult.OK, f.AcceptButton as Button, "OK"); break;
+                case "cancel": Close(f, DialogResult.Cancel, f.CancelButton as Button, "Cancel"); break;
+                case "shot":
+                    {
+                        using (Bitmap bmp = new Bitmap(Math.Max(f.ClientSize.Width, 1), Math.Max(f.ClientSize.Height, 1)))
+                        {
+                            f.DrawToBitmap(bmp, new Rectangle(Point.Empty, f.ClientSize));
+                            Draw(f, Point.Empty, bmp);
+                            bmp.Save(rest, System.Drawing.Imaging.ImageFormat.Png);
+                        }
+                        Say("  saved " + rest);
+                        break;
+                    }
+            }
+        }
+
+        /// <summary>Paints the visible child controls over the form's picture.</summary>
+        static void Draw(Control c, Point at, Bitmap bmp)
+        {
+            foreach (Control x in c.Controls.Cast<Control>().Reverse())
+            {
+                if (!x.Visible || x.Width <= 0 || x.Height <= 0) continue;
+                Point p = new Point(at.X + x.Left, at.Y + x.Top);
+                x.DrawToBitmap(bmp, new Rectangle(p, x.Size));
+                Draw(x, p, bmp);
+            }
+        }
+
+        static void Close(Form f, DialogResult r, Button preset, string text)
+        {
+            Button b = preset ?? All(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == r)
+                ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), text, StringComparison.OrdinalIgnoreCase));
+            if (b != null) b.PerformClick();
+            else if (f.Modal) f.DialogResult = r;
+            else f.Close();
+        }
+
+        static void Set(Control c, string value)
+        {
+            if (c is CheckBox) ((CheckBox)c).Checked = Bool(value);
+            else if (c is RadioButton) ((RadioButton)c).Checked = Bool(value);
+            else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(value, Inv);
+            else if (c is TrackBar) ((TrackBar)c).Value = int.Parse(value, Inv);
+            else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
+            {
+                ListControl lc = (ListControl)c;
+                List<object> items = c is ComboBox ? ((ComboBox)c).Items.Cast<object>().ToList() : ((ListBox)c).Items.Cast<object>().ToList();
+                int i = items.FindIndex(x => string.Equals(lc.GetItemText(x), value, StringComparison.OrdinalIgnoreCase));
+                int k;
+                if (i < 0 && int.TryParse(value, NumberStyles.Integer, Inv, out k)) i = k;
+                lc.SelectedIndex = i;
+            }
+            else c.Text = value;
+        }
+
+        static bool Bool(string v) { return v == "1" || string.Equals(v, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "on", StringComparison.OrdinalIgnoreCase); }
+        #endregion
+
+        /// <summary>Writes to two writers.</summary>
+        class Tee : TextWriter
+        {
+            readonly TextWriter _a, _b;
+            public Tee(TextWriter a, TextWriter b) { _a = a; _b = b; }
+            public override Encoding Encoding { get { return Encoding.UTF8; } }
+            public override void Write(char value) { _a.Write(value); _b.Write(value); }
+            public override void Write(string value) { _a.Write(value); _b.Write(value); }
+            public override void WriteLine(string value) { _a.WriteLine(value); _b.WriteLine(value); _b.Flush(); }
+        }
+
+        /// <summary>Writes each line with a prefix.</summary>
+        class Prefixed : TextWriter
+        {
+            readonly TextWriter _w; readonly string _p;
+            public Prefixed(TextWriter w, string p) { _w = w; _p = p; }
+            public override Encoding Encoding { get { return Encoding.UTF8; } }
+            public override void WriteLine(string value) { _w.WriteLine(_p + value); }
+            public override void Write(string value) { _w.Write(value); }
+        }
+    }
+}
