@@ -151,13 +151,13 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 		}
 
 		if (!InsertLevelEnum.valid(CPlacerReg.ROTATE_IDX)) {
-			CPlacerReg.ROTATE_IDX = FPlacerParamValues.ROTATE_FRONT;
+			CPlacerReg.ROTATE_IDX = RotateIndexEnum.FarWall;
 		}
 		switch (CPlacerReg.ROTATE_IDX) {
-			case FPlacerParamValues.ROTATE_FRONT: butFar.Checked = true; break;
-			case FPlacerParamValues.ROTATE_LEFT: butLeft.Checked = true; break;
-			case FPlacerParamValues.ROTATE_BEHIND: butNear.Checked = true; break;
-			case FPlacerParamValues.ROTATE_RIGHT: butRight.Checked = true; break;
+			case RotateIndexEnum.FarWall: butFar.Checked = true; break;
+			case RotateIndexEnum.LeftWall: butLeft.Checked = true; break;
+			case RotateIndexEnum.NearWall: butNear.Checked = true; break;
+			case RotateIndexEnum.RightWall: butRight.Checked = true; break;
 		}
 
 		// Level boxes are read-only displays of room heights; the radio buttons alone choose the
@@ -821,13 +821,13 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 
 	private int getRotateIndex() {
 		if (this.butFar.Checked) {
-			return FPlacerParamValues.ROTATE_FRONT;
+			return RotateIndexEnum.FarWall;
 		} else if (this.butLeft.Checked) {
-			return FPlacerParamValues.ROTATE_LEFT;
+			return RotateIndexEnum.LeftWall;
 		} else if (this.butNear.Checked) {
-			return FPlacerParamValues.ROTATE_BEHIND;
+			return RotateIndexEnum.NearWall;
 		} else if (this.butRight.Checked) {
-			return FPlacerParamValues.ROTATE_RIGHT;
+			return RotateIndexEnum.RightWall;
 		}
 		// Reached only if no orientation button is checked; setInitialState always checks one.
 		throw new ApplicationException("Check placing types");

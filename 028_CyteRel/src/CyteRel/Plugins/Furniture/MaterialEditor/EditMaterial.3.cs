@@ -709,7 +709,7 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
 
                 // The combo and the list are filled in the same order by updateCbo, so
                 // SelectedIndex maps straight to the list item; with no selection the index is -1.
-                data.producer = (ProducerProp)_producerList.getItem(cboProducer.SelectedIndex);
+                data.producer = (ListObject)_producerList.getItem(cboProducer.SelectedIndex);
                 data.currency = (CurrencyProp)_currencyList.getItem(cboCurrency.SelectedIndex);
                 if (btFace.Enabled)
                     data.face = (VisualProp)_visualPropList.findObject(btFace.Text);
@@ -743,7 +743,7 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
                 data.texture_enabled = chBoxTexture.Checked;//Записываем состояние чекбокса текстуры
                 data.measure = ((MeasureType)cboMeasureType.SelectedItem)._code;
 
-                data.producer = (ProducerProp)_producerList.getItem(cboProducer.SelectedIndex);
+                data.producer = (ListObject)_producerList.getItem(cboProducer.SelectedIndex);
                 // Usage counters are raised only when updateCount is true; calling this twice with
                 // true counts the same references twice.
                 if ((updateCount == true) && (data.producer != null))
@@ -791,7 +791,7 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
                     data.Measure = ((MeasureType)m_aCtrl.cboMeasureType.SelectedItem)._code;
                     data.DensityMeasure = ((MeasureType)m_aCtrl.cboDMeasure.SelectedItem)._code;
 
-                    data.Producer = (ProducerProp)_producerList.getItem(m_aCtrl.cboProducer.SelectedIndex);
+                    data.Producer = (ListObject)_producerList.getItem(m_aCtrl.cboProducer.SelectedIndex);
                     if ((updateCount == true) && (data.Producer != null))
                         data.Producer.usedCount++;
 
