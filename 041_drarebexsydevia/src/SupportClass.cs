@@ -199,6 +199,14 @@ public class SupportClass
     }
 
     /// <summary>
+    /// Converts an angle in degrees to radians (ELLIPSE writes its full end angle with it).
+    /// </summary>
+    public static double toRadians(double angdeg)
+    {
+        return angdeg / 180.0 * Math.PI;
+    }
+
+    /// <summary>
     /// Adds a new tab page with the given text to a tab control.
     /// </summary>
     /// <param name="tabControl">The tab control</param>

@@ -1,6 +1,6 @@
 namespace drarebex.cid3
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// A BEGIN/END block whose value is a list of child elements, written one level deeper.

@@ -60,7 +60,7 @@ namespace drarebex.cid3 {
         }
 
         /** Тело секции*/
-        public override void writeBody(drarebex.util.SupportClass.DataStream stream) {
+        public override void writeBody(SupportClass.DataStream stream) {
             Name.write(stream);
             OX.write(stream);
             OY.write(stream);

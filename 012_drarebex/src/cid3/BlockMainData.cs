@@ -1,6 +1,6 @@
 namespace drarebex.cid3
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// The MAINDATA block holds sizes LX, LY, LZ and origin OX, OY, OZ, written in that order.

@@ -9,7 +9,7 @@ namespace drarebex.cid3 {
 
     using System;
     using System.Collections;
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using drarebex.exp;
 
     /** Класс документа DocCID3. Документ CID3*/

@@ -1,6 +1,6 @@
 namespace drarebex.cid3
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Two-number property written as "tag,X=..,Y=..". Both values are NaN until setParameters is

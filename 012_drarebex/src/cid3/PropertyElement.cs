@@ -1,6 +1,6 @@
 namespace drarebex.cid3
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// One "tag=value" line of the text export, indented by the shared prefix offs.

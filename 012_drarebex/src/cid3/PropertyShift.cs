@@ -1,6 +1,6 @@
 namespace drarebex.cid3
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 	/// <summary>
 	/// SHIFT property with an angle and a linear offset, e.g. "SHIFT,Ang=30,LinOff=5".
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace drarebex.dxf
 {
 	using drarebex.dxf.blocks;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// The BLOCKS section; block names are unique, and blocks are written in insertion order.

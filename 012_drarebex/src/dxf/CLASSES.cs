@@ -9,7 +9,7 @@
 using System.Collections;
 
 namespace drarebex.dxf {
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using util;
 
     /** Класс "ObjectClasses". Секция объектов.*/

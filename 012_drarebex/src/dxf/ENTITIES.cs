@@ -1,7 +1,7 @@
 namespace drarebex.dxf
 {
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	
 	using EntityItem = drarebex.dxf.entities.EntityItem;
 	

@@ -8,7 +8,7 @@
 
 namespace drarebex.dxf {
 
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using drarebex.dxf.Objects;
 
     /** Класс "Objects". Секция объектов.*/

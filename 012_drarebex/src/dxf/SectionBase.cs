@@ -1,7 +1,7 @@
 namespace drarebex.dxf
 {
 	using drarebex.dxf.util;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// A SECTION/name ... ENDSEC wrapper around the body supplied by the subclass.

@@ -2,7 +2,7 @@ namespace drarebex.dxf
 {
 	using drarebex.dxf.tables;
 	using drarebex.dxf.util;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// The TABLES section, which owns the nine symbol tables.

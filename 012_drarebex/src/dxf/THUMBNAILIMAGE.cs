@@ -8,7 +8,7 @@
 
 namespace drarebex.dxf {
 
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using util;
 
     /** Класс THUMBNAILIMAGE. Секция изображения в формате BITMAP0WindowsV3*/

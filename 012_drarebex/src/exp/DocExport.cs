@@ -1,6 +1,6 @@
 namespace drarebex.exp
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	public abstract class DocExport
 	{

@@ -7,7 +7,7 @@
 
 namespace drarebex.dxf.Objects {
 
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using util;
 
     /** Класс "ACDBDICTIONARYWDFLT"

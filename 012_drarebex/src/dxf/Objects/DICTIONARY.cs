@@ -1,7 +1,7 @@
 namespace drarebex.dxf.Objects
 {
 	using drarebex.dxf.util;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Dictionary object listing the name and handle of each child entry.

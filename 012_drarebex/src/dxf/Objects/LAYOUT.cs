@@ -1,7 +1,7 @@
 namespace drarebex.dxf.Objects
 {
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	using CommonProp = drarebex.dxf.commondata.CommonProp;
 	using Point2D = drarebex.dxf.commondata.Point2D;
 	using Point3D = drarebex.dxf.commondata.Point3D;

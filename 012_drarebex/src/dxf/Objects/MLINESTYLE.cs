@@ -1,7 +1,7 @@
 namespace drarebex.dxf.Objects
 {
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	
 	using CommonProp = drarebex.dxf.commondata.CommonProp;
 	using Value0_9Gr = drarebex.dxf.util.Value0_9Gr;

@@ -1,7 +1,7 @@
 namespace drarebex.dxf.Objects
 {
 	using drarebex.dxf.util;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Object record that carries a name, written under the group code passed as nameIdx.

@@ -2,7 +2,7 @@ namespace drarebex.dxf.Objects
 {
 	using drarebex.dxf.util;
 	using drarebex.dxf.commondata;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Common leading fields of an object record, with optional reactor and extension-dictionary

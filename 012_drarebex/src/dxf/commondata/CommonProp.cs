@@ -1,6 +1,6 @@
 namespace drarebex.dxf.commondata
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 	
 	/// <summary>
 	/// Shared mutable state for one drawing: a handle counter and handles filled in once the

@@ -87,7 +87,7 @@ namespace drarebex.dxf.commondata
         /// <summary>
         /// X is written before Y, which matches the order of their group codes.
         /// </summary>
-        virtual public void write(drarebex.util.SupportClass.DataStream stream)
+        virtual public void write(SupportClass.DataStream stream)
         {
             m_x.write(stream);
             m_y.write(stream);

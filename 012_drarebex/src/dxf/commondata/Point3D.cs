@@ -24,7 +24,7 @@ namespace drarebex.dxf.commondata
         /// <summary>
         /// Z is written after the X and Y written by the base class.
         /// </summary>
-        public override void write(drarebex.util.SupportClass.DataStream stream)
+        public override void write(SupportClass.DataStream stream)
         {
             base.write(stream);
             m_z.write(stream);

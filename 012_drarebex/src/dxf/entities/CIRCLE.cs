@@ -9,7 +9,7 @@
 namespace drarebex.dxf.entities {
     using drarebex.dxf.commondata;
     using drarebex.dxf.util;
-    using drarebex.util.SupportClass;
+    using static SupportClass;
 
     /** Класс "CIRCLE". Круг*/
     public class CIRCLE : EntityItem {

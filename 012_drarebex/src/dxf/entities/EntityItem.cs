@@ -5,7 +5,7 @@ namespace drarebex.dxf.entities
 	using BlockRecord = drarebex.dxf.tables.BlockRecord;
 	using Layer = drarebex.dxf.tables.Layer;
 	using LType = drarebex.dxf.tables.LType;
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	using Value0_9Gr = drarebex.dxf.util.Value0_9Gr;
 	using Value10_39Gr = drarebex.dxf.util.Value10_39Gr;
 	using Value60_79Gr = drarebex.dxf.util.Value60_79Gr;

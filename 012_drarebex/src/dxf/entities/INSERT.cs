@@ -10,7 +10,7 @@ namespace drarebex.dxf.entities {
 
     using drarebex.dxf.util;
     using drarebex.dxf.commondata;
-    using drarebex.util.SupportClass;
+    using static SupportClass;
 
     using System;
 

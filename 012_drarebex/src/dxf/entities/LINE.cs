@@ -1,7 +1,7 @@
 namespace drarebex.dxf.entities
 {
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	using Point3D = drarebex.dxf.commondata.Point3D;
 	using Value40_59Gr = drarebex.dxf.util.Value40_59Gr;
 	using Value100Gr = drarebex.dxf.util.Value100Gr;

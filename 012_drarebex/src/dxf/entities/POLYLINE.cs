@@ -12,7 +12,7 @@ namespace drarebex.dxf.entities {
     using System;
     using System.Collections;
     using drarebex.dxf.commondata;
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using drarebex.dxf.util;
     using drarebex.dxf.tables;
 

@@ -66,7 +66,7 @@ namespace drarebex.dxf.entities
             m_ownerID = new Value330_369Gr(330, pl.getHandle());
         }
 
-        public override void write(drarebex.util.SupportClass.DataStream stream)
+        public override void write(SupportClass.DataStream stream)
         {
             base.write(stream);
             SUBCLASS_2D.write(stream);

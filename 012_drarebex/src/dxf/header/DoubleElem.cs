@@ -1,7 +1,7 @@
 namespace drarebex.dxf.header
 {
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	using Value40_59Gr = drarebex.dxf.util.Value40_59Gr;
 	using Value110_119Gr = drarebex.dxf.util.Value110_119Gr;
 	using Value120_129Gr = drarebex.dxf.util.Value120_129Gr;

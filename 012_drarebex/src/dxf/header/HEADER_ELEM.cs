@@ -2,7 +2,7 @@ namespace drarebex.dxf.header
 {
 	using drarebex.dxf.util;
 	using drarebex.dxf.commondata;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// One header variable, written as group 9 plus its name; subclasses then add the value.

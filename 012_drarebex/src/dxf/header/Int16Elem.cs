@@ -97,7 +97,7 @@ namespace drarebex.dxf.header
             m_val.setValue(val);
         }
 
-        public override void write(drarebex.util.SupportClass.DataStream stream)
+        public override void write(SupportClass.DataStream stream)
         {
             base.write(stream);
             // The header part is written first, then the value.

@@ -8,7 +8,7 @@
 namespace drarebex.dxf.header {
 
     using drarebex.dxf.util;
-    using drarebex.util.SupportClass;
+    using static SupportClass;
 
     /// <summary> Класс "StringHexElem"
     /// Element for writing 310-379 & 390-399 Group codes</summary>

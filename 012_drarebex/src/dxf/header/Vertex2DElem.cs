@@ -34,7 +34,7 @@ namespace drarebex.dxf.header
 			m_val.Y = val;
 		}
 
-		public override void  write(drarebex.util.SupportClass.DataStream stream)
+		public override void  write(SupportClass.DataStream stream)
 		{
 			base.write(stream);
 			m_val.write(stream);

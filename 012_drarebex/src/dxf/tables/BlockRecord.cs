@@ -1,7 +1,7 @@
 namespace drarebex.dxf.tables
 {
 	using drarebex.dxf.util;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Block table record holding a layout link, referencing insert handles and optional

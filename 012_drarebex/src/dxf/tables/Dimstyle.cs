@@ -1,7 +1,7 @@
 using System;
 
 using drarebex.dxf.util;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace drarebex.dxf.tables
 {

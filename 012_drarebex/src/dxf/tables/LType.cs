@@ -6,7 +6,7 @@ namespace drarebex.dxf.tables
 	using Value40_59Gr = drarebex.dxf.util.Value40_59Gr;
 	using Value60_79Gr = drarebex.dxf.util.Value60_79Gr;
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	
 	/// <summary>
 	/// Line type table record. It has no dash elements, so the pattern length is 0 and the element

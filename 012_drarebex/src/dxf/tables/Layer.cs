@@ -2,7 +2,7 @@ namespace drarebex.dxf.tables
 {
 	using drarebex.dxf.util;
 	using drarebex.dxf.commondata;
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	public class Layer : TableObject
 	{

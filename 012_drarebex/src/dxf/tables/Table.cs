@@ -116,7 +116,7 @@ namespace drarebex.dxf.tables
             return t;
         }
 
-        public virtual void write(drarebex.util.SupportClass.DataStream stream)
+        public virtual void write(SupportClass.DataStream stream)
         {
             START.write(stream);
             m_tableName.write(stream);

@@ -1,6 +1,6 @@
 using System;
 
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 using Point2D = drarebex.dxf.commondata.Point2D;
 using Point3D = drarebex.dxf.commondata.Point3D;
 using Value40_59Gr = drarebex.dxf.util.Value40_59Gr;

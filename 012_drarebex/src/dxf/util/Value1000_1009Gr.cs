@@ -1,6 +1,6 @@
 namespace drarebex.dxf.util
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Group codes 1000..1009, written through the 2049 string writer.

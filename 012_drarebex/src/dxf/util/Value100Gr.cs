@@ -1,6 +1,6 @@
 namespace drarebex.dxf.util
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// String value whose group code must be exactly 100.

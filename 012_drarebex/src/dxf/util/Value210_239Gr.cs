@@ -1,6 +1,6 @@
 namespace drarebex.dxf.util
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// Double value under a group code in 210..239.

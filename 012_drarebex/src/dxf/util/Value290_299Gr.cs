@@ -7,7 +7,7 @@
 
 namespace drarebex.dxf.util {
 
-    using drarebex.util.SupportClass;
+    using static SupportClass;
 
     /// <summary> Класс "Value290_299Gr"</summary>
     public class Value290_299Gr : ValueGr {

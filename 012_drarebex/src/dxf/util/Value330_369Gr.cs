@@ -1,7 +1,7 @@
 namespace drarebex.dxf.util
 {
 	
-	using DataStream = drarebex.util.SupportClass.DataStream;
+	using DataStream = SupportClass.DataStream;
 	public class Value330_369Gr:ValueGrStringHexInterval
 	{
 		

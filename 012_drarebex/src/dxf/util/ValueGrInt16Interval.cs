@@ -1,6 +1,6 @@
 namespace drarebex.dxf.util
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	public class ValueGrInt16Interval : ValueGr
 	{

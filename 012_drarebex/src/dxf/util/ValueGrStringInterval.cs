@@ -1,6 +1,6 @@
 namespace drarebex.dxf.util
 {
-	using drarebex.util.SupportClass;
+	using static SupportClass;
 
 	/// <summary>
 	/// String value under a group code in a range, or equal to one code when min equals max.

@@ -7,7 +7,7 @@
 
 namespace drarebex.dxf.util {
 
-    using drarebex.util.SupportClass;
+    using static SupportClass;
 
     /** Класс "ValueWriter"
         Предоставляет статические методы записи простых(value) объектов реализующих интерфейс DXFValue.
