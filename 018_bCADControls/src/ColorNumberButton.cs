@@ -41,7 +41,7 @@ namespace bCAD_Controls
             }
             if (number >= 250 && number <= 255)
             {
-                int g = 51 + (number - 250) * 41;
+                int g = 51 + (number - 250) * 40;
                 return Color.FromArgb(g, g, g);
             }
             if (number < 10 || number > 249)
