@@ -6,6 +6,28 @@ namespace galveRa {
   /// Keeps information about material - list of names, textures, etc
   /// </summary>
   public class MaterialProp : ListObject {
+    /// <summary>
+    /// Kinds of material, numbered as the bins of the material tree (MatConst).
+    /// </summary>
+    public enum MaterialTypes {
+      MP_CORE = MatConst.MAT_BOARD_INDEX,
+      MP_FACE = MatConst.MAT_PLANE_INDEX,
+      MP_EDGE = MatConst.MAT_EDGE_INDEX,
+      MP_ASSORTMENT = MatConst.MAT_ASSORTMENT_INDEX,
+      MP_CORE_ACCESSORY = MatConst.MAT_ACCESSORYMAT_INDEX,
+      MP_PROFILE = MatConst.MAT_PROFILE_INDEX,
+      MP_PROFILE_COVER = MatConst.MAT_PROFILE_COVERING_INDEX,
+      MP_SALON = MatConst.MAT_SALON_INDEX
+    }
+
+    /// <summary>
+    /// Units a material is priced in: running (edges) or square (boards, the default 2).
+    /// </summary>
+    public enum MatMeasureTypes {
+      MMT_INCH = 1,
+      MMT_FEET = 2
+    }
+
     #region Fields
     /// <summary>
     /// Defaults for a new material: 100 by 100 with thickness 16, density 1.

@@ -33,11 +33,11 @@ namespace galveRa
             if (!hasFile)
                 return;
 
-            drarebex.util.SupportClass.File f = null;
+            SupportClass.File f = null;
 
             try
             {
-                 f = drarebex.util.SupportClass.File.OpenRead(fileName);
+                 f = SupportClass.File.OpenRead(fileName);
 
                 long start = f.ReadInt();
 
@@ -46,7 +46,7 @@ namespace galveRa
                 {
                     // The 4 bytes of the marker have been read, so the rest of the file is its
                     // length minus 4.
-                    drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream(f.ReadBytes(((int)f.Length - 4))); //-4
+                    SupportClass.MemoryStream ms = new SupportClass.MemoryStream(f.ReadBytes(((int)f.Length - 4))); //-4
 
                     readData(ms);
                 }
@@ -66,7 +66,7 @@ namespace galveRa
         /// Each record is led by 1000000; any other value, or a record that fails to read, stops
         /// reading and keeps what was read so far.
         /// </summary>
-        public virtual void readData(drarebex.util.SupportClass.MemoryStream ms)
+        public virtual void readData(SupportClass.MemoryStream ms)
         {
             int index;
             while ((index = ms.ReadInt()) != END_INDEX)

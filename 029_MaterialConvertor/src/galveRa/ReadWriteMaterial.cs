@@ -1,8 +1,8 @@
 using System;
 using drarebex.util;
-using drarebex.util.SupportClass;
+using static SupportClass;
 using CyteRel.Works.Server.DataObjects;
-using MatConst = CyteRel.Works.Server.DataObjects.MatConst;
+using MatConst = galveRa.MatConst;
 namespace galveRa
 {
 	/// <summary> Класс предназначен для чтения и записи меню материалы.
@@ -1196,7 +1196,7 @@ namespace galveRa
 				// remain.
 				ms.SetLength(0);
 				
-				f = new File(path + TEXTURENAME + EXT_DAT, FileAccess.READ, FileMode.OPEN, FileShare.NONE);
+				f = new File(path + TEXTURENAME + EXT_DAT, FileMode.OPEN, FileAccess.READ, FileShare.NONE);
 				
 				ms.WriteBytes(f.ReadBytes((System.Int32) f.Length));
 				
@@ -1248,7 +1248,7 @@ namespace galveRa
 			{
 				ms.SetLength(0);
 				
-				f = new File(path + PRODUCERNAME + EXT_DAT, FileAccess.READ, FileMode.OPEN, FileShare.NONE);
+				f = new File(path + PRODUCERNAME + EXT_DAT, FileMode.OPEN, FileAccess.READ, FileShare.NONE);
 				
 				ms.WriteBytes(f.ReadBytes((System.Int32) f.Length));
 				
@@ -1293,7 +1293,7 @@ namespace galveRa
 			{
 				ms.SetLength(0);
 				
-				f = new File(path + CURRENCYNAME + EXT_DAT, FileAccess.READ, FileMode.OPEN, FileShare.NONE);
+				f = new File(path + CURRENCYNAME + EXT_DAT, FileMode.OPEN, FileAccess.READ, FileShare.NONE);
 				
 				ms.WriteBytes(f.ReadBytes((System.Int32) f.Length));
 				
@@ -1338,7 +1338,7 @@ namespace galveRa
 			{
 				ms.SetLength(0);
 				
-				f = new File(path + VISUALPROPNAME + EXT_DAT, FileAccess.READ, FileMode.OPEN, FileShare.NONE);
+				f = new File(path + VISUALPROPNAME + EXT_DAT, FileMode.OPEN, FileAccess.READ, FileShare.NONE);
 				
 				ms.WriteBytes(f.ReadBytes((System.Int32) f.Length));
 				
@@ -1382,7 +1382,7 @@ namespace galveRa
 			{
 				ms.SetLength(0);
 				
-				f = new File(path + OPERATIONNAME + EXT_DAT, FileAccess.READ, FileMode.OPEN, FileShare.NONE);
+				f = new File(path + OPERATIONNAME + EXT_DAT, FileMode.OPEN, FileAccess.READ, FileShare.NONE);
 				
 				ms.WriteBytes(f.ReadBytes((System.Int32) f.Length));
 				
@@ -1492,7 +1492,7 @@ namespace galveRa
                 }
 
                 ms.SetLength(0);
-                f = new File(path + TREEFILENAME + EXT_DAT, FileAccess.READ, FileMode.OPEN, FileShare.NONE);
+                f = new File(path + TREEFILENAME + EXT_DAT, FileMode.OPEN, FileAccess.READ, FileShare.NONE);
                 ms.WriteBytes(f.ReadBytes((System.Int32)f.Length));
                 f.Close();
 

@@ -36,7 +36,7 @@ namespace galveRa
         /// Arrays are written as code, count, then items; a null array is written as count 0 and so
         /// reads back as empty.
         /// </summary>
-        public static void writeSimpleData(drarebex.util.SupportClass.DataStream ms, int code, long[] value_Renamed)
+        public static void writeSimpleData(SupportClass.DataStream ms, int code, long[] value_Renamed)
         {
             ms.WriteInt(code);
             if (value_Renamed == null)
@@ -53,7 +53,7 @@ namespace galveRa
         /// <summary>
         /// A Guid is written as its string form, not as raw bytes.
         /// </summary>
-        public static void writeSimpleData(drarebex.util.SupportClass.DataStream ms, int code, Guid guid)
+        public static void writeSimpleData(SupportClass.DataStream ms, int code, Guid guid)
         {
             ms.WriteInt(code);
             string text = guid.ToString();
