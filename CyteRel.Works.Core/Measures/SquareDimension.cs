@@ -21,5 +21,28 @@ namespace CyteRel.Works.Core.Measures
             : this(d.Length, d.Width)
         {
         }
+
+        /// <summary>Two dimensions are equal when both sides are equal amounts.</summary>
+        public static bool operator ==(SquareDimension a, SquareDimension b)
+        {
+            if (ReferenceEquals(a, b)) return true;
+            if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return false;
+            return a.Length == b.Length && a.Width == b.Width;
+        }
+
+        public static bool operator !=(SquareDimension a, SquareDimension b)
+        {
+            return !(a == b);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return this == (obj as SquareDimension);
+        }
+
+        public override int GetHashCode()
+        {
+            return Length.GetHashCode() ^ Width.GetHashCode();
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using galveRa;
+using CyteRel.Works.Core;
 
 namespace MaterialConvertor
 {

@@ -2,7 +2,7 @@ using System;
 using CyteRel.Works.Communication ;
 using CyteRel.Works.Server;
 using System.Drawing;
-using CyteRel.Core.Mini;
+using CyteRel.Works.Core;
 
 namespace MaterialConvertor
 {

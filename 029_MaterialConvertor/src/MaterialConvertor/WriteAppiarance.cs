@@ -7,6 +7,7 @@ namespace MaterialConvertor
     using CyteRel.Render;
     using CyteRel.Works.Server;
     using CyteRel.Works.Assets;
+    using Appearance = CyteRel.Render.Appearance;
 
     /// <summary>
     /// Creates on the server every used appearance that has no entry of the same name, and links

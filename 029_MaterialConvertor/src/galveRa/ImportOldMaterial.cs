@@ -158,7 +158,7 @@ namespace galveRa
 		/// </summary>
 		public virtual void update(bool old)
 		{
-			string matPath = drarebex.sys.base_Renamed.getDataBankDir(old) + @"material\"; 
+			string matPath = drarebex.sys.baseDir.getDataBankDir(old) + @"material\"; 
 			MaterialsList list = new MaterialsList(matPath);
 			if(list.isEmpty()) 
 			{

@@ -6,7 +6,7 @@ namespace galveRa
     /// </summary>
     public class ListObject
     {
-        private string m_name;
+        protected string _name;
         public int usedCount;
 
         public ListObject() : this("DEFAULT")
@@ -15,7 +15,7 @@ namespace galveRa
 
         public ListObject(string name)
         {
-            m_name = name;
+            _name = name;
             usedCount = 0;
         }
 
@@ -26,8 +26,8 @@ namespace galveRa
 
         public string Name
         {
-            get { return m_name; }
-            set { m_name = value; }
+            get { return _name; }
+            set { _name = value; }
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace galveRa
         public virtual void copyFrom(ListObject other)
         {
             if (other != null)
-                m_name = other.m_name;
+                _name = other._name;
         }
 
         public virtual ListObject Copy()
@@ -46,7 +46,7 @@ namespace galveRa
 
         public override string ToString()
         {
-            return m_name;
+            return _name;
         }
     }
 }

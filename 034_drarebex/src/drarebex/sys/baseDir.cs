@@ -210,6 +210,15 @@ namespace drarebex.sys
 			return existsDir(path);
 		}
 		
+		/// <summary>
+		/// Bank folder of the older version (its applet folder) when old is set, else this
+		/// version's bank folder.
+		/// </summary>
+		public static string getDataBankDir(bool old)
+		{
+			return old ? getOldDataDir() : getDataBankDir();
+		}
+
 		private static string getOldDataDir()
 		{
 			return bCAD.getAppletDir();
