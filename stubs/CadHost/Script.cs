@@ -45,6 +45,14 @@ namespace CadHost
         /// <summary>As Run(text), also echoing each printed line to echo.</summary>
         public static string Run(string text, TextWriter echo)
         {
+            lock (Gate) return RunOne(text, echo);
+        }
+
+        /// <summary>One script at a time: the drawing and the session are the host's, shared.</summary>
+        static readonly object Gate = new object();
+
+        static string RunOne(string text, TextWriter echo)
+        {
             StringWriter sw = new StringWriter();
             TextWriter w = echo == null ? (TextWriter)sw : new Tee(sw, echo);
             Script s = new Script(text, w);
@@ -185,17 +193,30 @@ namespace CadHost
             return list.Any(x => (x._configuration & tools) != 0) ? "shown" : "locked in the demo edition";
         }
 
+        /// <summary>
+        /// The [Plugin] classes of the assemblies in folder; with no folder, those already loaded and beside
+        /// this program first, then those of the plug-in folder (getAppletDir()).
+        /// </summary>
         static IEnumerable<Type> Tools(string folder)
         {
-            List<Assembly> asms = new List<Assembly>();
-            IEnumerable<string> dirs = folder != null ? new[] { folder }
-                : new[] { Path.GetDirectoryName(typeof(Script).Assembly.Location), CadModuleBase.getAppletDir() };
-            foreach (string d in dirs.Where(Directory.Exists))
-                foreach (string f in Directory.GetFiles(d, "*.dll").OrderBy(x => x))
-                {
-                    try { asms.Add(Assembly.LoadFrom(f)); } catch { }
-                }
-            if (folder == null) asms.AddRange(AppDomain.CurrentDomain.GetAssemblies());
+            if (folder != null) return Scan(Load(folder));
+            return Scan(AppDomain.CurrentDomain.GetAssemblies().Concat(Load(Path.GetDirectoryName(typeof(Script).Assembly.Location))))
+                .Concat(Scan(Load(CadModuleBase.getAppletDir())));
+        }
+
+        static IEnumerable<Assembly> Load(string dir)
+        {
+            if (!Directory.Exists(dir)) yield break;
+            foreach (string f in Directory.GetFiles(dir, "*.dll").OrderBy(x => x))
+            {
+                Assembly a = null;
+                try { a = Assembly.LoadFrom(f); } catch { }
+                if (a != null) yield return a;
+            }
+        }
+
+        static IEnumerable<Type> Scan(IEnumerable<Assembly> asms)
+        {
             foreach (Assembly a in asms.Distinct())
             {
                 Type[] types;
