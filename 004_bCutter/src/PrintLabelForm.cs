@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using CyteRel.Works.Core.Enums;
 using CyteRel.WinApp.Label;
 using System.Reflection;
 using Label = CyteRel.WinApp.Label.Label;

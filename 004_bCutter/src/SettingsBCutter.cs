@@ -7,7 +7,6 @@ using System.Xml;
 using System.Configuration;
 
 using CyteRel.WinApp;
-using CyteRel.Works.Communication;
 using CyteRel.Works.Core.Measures;
 
 using bCutter.Properties;

@@ -2,17 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CyteRel.Core;
 using CyteRel.WinApp;
 using CyteRel.WinApp.Label;
 
 
-using CyteRel.Works.Server;
-using CyteRel.Works.Communication;
 
 using bCutter.Properties;
 using bCutter.View;
-using CyteRel.WinApp.UiLib;
 using CyteRel.Works.Manufacturing;
 
 

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 
-using CyteRel.Works.Server;
 using CyteRel.WinApp;
-using CyteRel.WinApp.UiLib;
 using CyteRel.Works.Manufacturing;
 
 using CyteRel.WinApp.Label;
-using CyteRel.Core;
 using bCutter.View;
 using bCutter.Properties;
 using Label = CyteRel.WinApp.Label.Label;

@@ -18,6 +18,7 @@ namespace CyteRel.Works.Core.GdiPlus
 			new Styles(HatchStyle.Cross),
 			new Styles(HatchStyle.Horizontal),
 			new Styles(HatchStyle.Vertical),
+			new Styles(HatchStyle.Percent50),
 		};
 
 		private readonly HatchStyle? _hatch;

@@ -7,12 +7,7 @@ using System.Windows.Forms;
 using CyteRel.Works.Core.GdiPlus;
 using CyteRel.Works.Manufacturing;
 using CyteRel.Works.Core.Measures;
-using CyteRel.Works.Server.Reporting.Impl;
-using CyteRel.Works.Server.Reporting.DocumentModel;
-using CyteRel.Works.Server.Types;
-using CyteRel.Works.Server.Security;
 using CyteRel.WinApp.Tables;
-using CyteRel.Works.Server.Reporting;
 
 namespace bCutter.Reporting
 {

@@ -7,7 +7,6 @@ using System.IO;
 
 using CyteRel.Works.Manufacturing;
 using CyteRel.Works.Core.Measures;
-using CyteRel.Works.Server;
 
 namespace bCutter.View
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using bCutter.Properties;
 using bCutter.Reporting;
 using CyteRel.Barcodes;
-using CyteRel.Core;
 using CyteRel.WinApp.Tables;
 using CyteRel.Works.Core.Measures;
 using CyteRel.Works.Manufacturing;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using bCutter.Data;
 using System.Drawing.Drawing2D;
-using CyteRel.Works.Tables;
 using CyteRel.Works.Core.Measures;
 
 

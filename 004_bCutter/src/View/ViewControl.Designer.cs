@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using bCutter.Properties;
 using CyteRel.Works.Manufacturing;
 using CyteRel.WinApp;
-using CyteRel.Works.Server;
 using CyteRel.PDM;
 
 namespace bCutter.View

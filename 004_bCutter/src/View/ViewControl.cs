@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using bCutter.Properties;
 using CyteRel.Works.Manufacturing;
 using CyteRel.WinApp;
-using CyteRel.Works.Server;
 using System.IO;
 using System.Xml;
 using CyteRel.PDM;
