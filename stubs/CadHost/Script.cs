@@ -23,6 +23,7 @@ namespace CadHost
         readonly TextWriter _out;
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
         int _tick;
+        int _unanswered;
 
         Script(string text, TextWriter output)
         {
@@ -292,8 +293,11 @@ namespace CadHost
             if (head == null || !fits(w))
             {
                 Say("  ask " + what + " \"" + prompt + "\" -> no answer in the script: cancelled");
+                // A tool that asks again on every cancel would never end: after many, the host stops it.
+                if (++_unanswered > 50) throw new OperationCanceledException("the tool keeps asking with no answer in the script");
                 return 1;
             }
+            _unanswered = 0;
             KeyValuePair<int, string> l = _lines.Dequeue();
             try { return answer(l.Value); }
             catch (Exception e) { Fail(l.Key, e.Message); return 1; }
@@ -462,7 +466,7 @@ namespace CadHost
                         if (value.Length > 1 && value.StartsWith("\"") && value.EndsWith("\"")) value = value.Substring(1, value.Length - 2);
                         Control c = All(f).FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
                         if (c == null) { Fail(n, "no control " + name + " in " + f.GetType().Name + " (" + string.Join(" ", All(f).Where(x => x.Name != "").Select(x => x.Name)) + ")"); return; }
-                        Set(c, value);
+                        Set(f, c, value);
                         break;
                     }
                 case "press":
@@ -470,6 +474,7 @@ namespace CadHost
                         Button b = All(f).OfType<Button>().FirstOrDefault(x => string.Equals(x.Name, rest, StringComparison.OrdinalIgnoreCase))
                             ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
                         if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
+                        Focus(b);
                         b.PerformClick();
                         break;
                     }
@@ -505,9 +510,28 @@ namespace CadHost
         {
             Button b = preset ?? All(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == r)
                 ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), text, StringComparison.OrdinalIgnoreCase));
-            if (b != null) b.PerformClick();
+            if (b != null) { Focus(b); b.PerformClick(); }
             else if (f.Modal) f.DialogResult = r;
             else f.Close();
+        }
+
+        /// <summary>As a user does: the control gets the focus, takes the value, and the focus moves on (Leave, Validating).</summary>
+        static void Set(Form f, Control c, string value)
+        {
+            ContainerControl owner = c.Parent == null ? null : c.Parent.GetContainerControl() as ContainerControl;
+            if (owner == null) owner = f;
+            try { owner.ActiveControl = c; } catch (ArgumentException) { }
+            Set(c, value);
+            Control next = All(f).FirstOrDefault(x => x != c && x.CanSelect && !(x is ContainerControl) && x.Parent != null && x.Parent.GetContainerControl() == owner)
+                ?? All(f).FirstOrDefault(x => x != c && x.CanSelect && !(x is ContainerControl));
+            if (next != null) try { ((ContainerControl)next.Parent.GetContainerControl()).ActiveControl = next; } catch (ArgumentException) { }
+        }
+
+        /// <summary>A click takes the focus first, so the control left runs its Leave and Validating.</summary>
+        static void Focus(Control c)
+        {
+            ContainerControl owner = c.Parent == null ? null : c.Parent.GetContainerControl() as ContainerControl;
+            if (owner != null && c.CanSelect) try { owner.ActiveControl = c; } catch (ArgumentException) { }
         }
 
         static void Set(Control c, string value)

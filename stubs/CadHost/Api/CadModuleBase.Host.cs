@@ -320,10 +320,16 @@ namespace CyteRel.bCAD4
 
         public static int getObjectType(int obj) { Entity e = Drawing.Find(obj); return e == null ? 0 : Drawing.PickType(e); }
 
+        /// <summary>
+        /// Name of an object type; for 10 and 11 the user's and the shared profile folder of the host
+        /// (the shared one is the plug-in folder, where the plug-ins' data is installed).
+        /// </summary>
         public static string getTypeString(int type)
         {
             switch (type)
             {
+                case 10: return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CyteRel", "bcad", "4");
+                case 11: return getAppletDir().TrimEnd('\\', '/');
                 case 0: return "Line";
                 case 1: return "Arc";
                 case 2: return "Hatch";
@@ -757,7 +763,7 @@ namespace CyteRel.bCAD4
         /// <summary>While on, new objects go to the temporary buffer.</summary>
         public static void setTemp(bool on) { Drawing.Set("temp", on ? 1 : 0, 0); }
 
-        public static void setFantom(double[] basePoint, int[] objs) { Session.Trace("phantom: " + string.Join(" ", (objs ?? new int[0]).Select(i => "#" + i))); }
+        public static void setFantom(double[] basePoint, int[] objs) { }
         public static void setFantom(double[] basePoint, int obj) { setFantom(basePoint, new[] { obj }); }
         public static void clearFantom() { }
         public static void setRubberStart(double[] p) { }
@@ -989,9 +995,15 @@ namespace CyteRel.bCAD4
         #region user interaction
         public static void traceMessage(string str, int page) { Session.Trace(str); }
 
-        public static void setStatusString(string str) { Session.Status = str; }
+        public static void setStatusString(string str)
+        {
+            if (str != Session.Status) Session.Trace("status: " + str);
+            Session.Status = str;
+        }
 
         public static void fixState(int mode) { }
+
+        public static void fixState(bCADState state) { fixState((int)state); }
 
         public static int getCoord(string prompt, double[] coord, int rubber)
         {
@@ -1062,6 +1074,12 @@ namespace CyteRel.bCAD4
         public void drawMarker(int x, int y) { }
         public void drawFantom(int x, int y) { }
         #endregion
+    }
+
+    /// <summary>State modes passed to fixState.</summary>
+    public enum bCADState
+    {
+        None = 0
     }
 
     /// <summary>A module that works on the drawing's objects.</summary>
