@@ -615,9 +615,21 @@ namespace CyteRel.bCAD4
             return (objs ?? new int[0]).Where(id => { Entity e = Drawing.Find(id); return e != null && TypeOk(e, type) && HasAny(e, guids); }).ToArray();
         }
 
-        public static int[] collectDimStyles() { return new int[0]; }
+        /// <summary>The drawing's dimension styles: one, "Standard", made of the current dimension settings.</summary>
+        public static int[] collectDimStyles() { return new[] { 0 }; }
 
-        public static DIMSTYLE TryGetDimStyle(int id) { return null; }
+        public static DIMSTYLE TryGetDimStyle(int id)
+        {
+            if (id != 0) return null;
+            DIMSTYLE d = new DIMSTYLE();
+            d.ser = 0; d.styleName = "Standard";
+            d.d_LineColor = getLineColor(); d.d_TextColor = getTextColor();
+            d.d_ArrowStyle = getDimArrowStyle(); d.d_LeaderStyle = getDimLedStyle(); d.d_ArrowLength = getDimArrowSize();
+            d.d_LineWidth = getDimLineWidth(); d.d_FontHeight = getDimFontH(); d.d_FontWidth = getDimFontW();
+            d.d_GostStyle = getDimTextStyle(); d.d_FrameStyle = getDimensFrame();
+            d.d_ToleranceDown = getDimDw(); d.d_ToleranceUp = getDimUp(); d.d_italiano = getDimItaliano();
+            return d;
+        }
 
         /// <summary>Objects whose box holds the point (widened by the search area).</summary>
         public static int[] getObject(double[] point, int type, bool single, bool dontAsk, Guid[] guids)
