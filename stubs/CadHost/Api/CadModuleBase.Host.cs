@@ -943,6 +943,10 @@ namespace CyteRel.bCAD4
         public static double getDimLineWidth() { return Drawing.Get("dimLineWidth", 0); }
         public static void ignoreMultilineText(bool v) { Drawing.Set("ignoreMultiline", v ? 1 : 0, 0); }
         public static bool viewDraftMode() { return false; }
+        /// <summary>Whether dialogs use the extended name list (fo.ui.ComboBoxEx): this host offers it.</summary>
+        public static bool comboBoxEx() { return true; }
+        /// <summary>The host's test hook; nothing to do here.</summary>
+        public static void test0() { }
         public static void enableRedraw(bool on) { }
         public static void toggleCursor(bool on) { }
         public static void showPane(bool on) { }
