@@ -1,11 +1,6 @@
 using System;
 using CyteRel;
 using ContBase;
-using CADServices;
-using CyteRel.Core.Hardware;
-using CyteRel.Utils;
-using CyteRel.Core.Edge;
-using CyteRel.Core.Catchers;
 using drarebex.util;
 
 namespace ContBase

@@ -8,6 +8,10 @@ namespace ContBase {
 	/// m_first and m_last holding copies of the end vertices.
 	/// </summary>
 	public abstract class ContItem {	
+		/// <summary>
+		/// Bit of ContItemType that marks a closed item (a full circle or ellipse), as IContConst_Fields.COMPLETE.
+		/// </summary>
+		public const int contCOMPLETE = IContConst_Fields.COMPLETE;
 		private object m_attachedObj;
 		internal bool m_ZeroZ = true;
 

@@ -840,7 +840,7 @@ namespace ContBase
                 double[] center = new double[] { (first[0] + last[0]) / 2, (first[1] + last[1]) / 2, 0 };
 				if (inRect(center, low, high))
 				{
-					ContItem newItem = item.getNearestSegment(p, out dist);
+					ContItem newItem = item.getNearestSegment(p, ref dist);
 					if (!System.Double.IsNaN(dist) && dist < minDist)
 					{
 						minDist = dist;
@@ -940,12 +940,12 @@ namespace ContBase
 				if (prev.m_beginFirst)
 				{
 					res[icnt] = prev.m_item.offset(val, getTangentVect(cur, next, true), 
-                        getTangentVect(cur, next, false), clockWiseOutside, out error); 
+                        getTangentVect(cur, next, false), clockWiseOutside, ref error); 
 				}
 				else
 				{
 					res[icnt] = prev.m_item.offset(val, getTangentVect(cur, next, false), 
-                        getTangentVect(cur, next, true), !clockWiseOutside, out error);
+                        getTangentVect(cur, next, true), !clockWiseOutside, ref error);
 				}
 				// The element offset reports success through this flag; false aborts the whole
 				// offset with null.

@@ -1,4 +1,3 @@
-using drarebex.DataClasses;
 using drarebex.util;
 using drarebex.util.editor;
 using CyteRel.bCAD4;

@@ -6,6 +6,12 @@ public class SimpleData
 {
 
     /// <summary>
+    /// Bytes an int and a long take in a stream, for the block lengths that Contour writes and skips.
+    /// </summary>
+    public const int INT_SIZE = 4;
+    public const int LONG_SIZE = 8;
+
+    /// <summary>
     /// With len zero this returns an empty array and reads nothing.
     /// </summary>
     public static bool[] readBooleans(drarebex.util.IDataStream ms, int len)

@@ -1,5 +1,7 @@
 namespace Geometry
 {
+	using drarebex.geom.g3D;
+
 	public class CVector
 	{
 		private double [] vect;
@@ -100,6 +102,166 @@ namespace Geometry
 			for(int k = 0; k < dimension; k++)
 				for(int i = 0; i < dimension; i++)
 				Result.Add(k , Mat.Value(k,i) * vect[i]);
+		}
+
+		// Members that the callers of CVector (034's g2D and g3D, 042) use and the class lacked.
+
+		public CVector(double x, double y, double z) : this()
+		{
+			ReInit(x, y, z);
+		}
+
+		/// <summary>
+		/// Takes the first values of v (as many as the dimension).
+		/// </summary>
+		public CVector(double[] v) : this()
+		{
+			for (int i = 0; i < dimension && i < v.Length; i++)
+				vect[i] = v[i];
+		}
+
+		public virtual void ReInit(double x, double y, double z)
+		{
+			double[] xyz = { x, y, z };
+			for (int i = 0; i < dimension; i++)
+				vect[i] = xyz[i];
+		}
+
+		/// <summary>
+		/// The components themselves (not a copy).
+		/// </summary>
+		public double[] Source
+		{
+			get { return vect; }
+		}
+
+		public virtual void ReInit(CVector pv)
+		{
+			for (int i = 0; i < dimension; i++)
+				vect[i] = pv.Value(i);
+		}
+
+		public virtual void ReInit(double[] v)
+		{
+			for (int i = 0; i < dimension && i < v.Length; i++)
+				vect[i] = v[i];
+		}
+
+		/// <summary>
+		/// Length of the vector.
+		/// </summary>
+		public virtual double Mod()
+		{
+			return System.Math.Sqrt(MultScalar(this));
+		}
+
+		/// <summary>
+		/// Scalar (dot) product.
+		/// </summary>
+		public virtual double MultScalar(CVector pv)
+		{
+			double res = 0;
+			for (int i = 0; i < dimension; i++)
+				res += vect[i] * pv.Value(i);
+			return res;
+		}
+
+		/// <summary>
+		/// Scales to length 1; a zero vector stays zero.
+		/// </summary>
+		public virtual void Normalize()
+		{
+			double len = Mod();
+			if (len != 0)
+				Mult(1.0 / len);
+		}
+
+		/// <summary>
+		/// True when every component equals value within 1e-7.
+		/// </summary>
+		public virtual bool IsEqual(double value)
+		{
+			for (int i = 0; i < dimension; i++)
+				if (System.Math.Abs(vect[i] - value) > 1.0E-7)
+					return false;
+			return true;
+		}
+
+		/// <summary>
+		/// a - b as a new vector.
+		/// </summary>
+		public static CVector VSubtract(CVector a, CVector b)
+		{
+			CVector res = new CVector(a);
+			res.Subtract(b);
+			return res;
+		}
+
+		public static CVector Subtract(CVector a, CVector b)
+		{
+			return VSubtract(a, b);
+		}
+
+		/// <summary>
+		/// Vector (cross) product a x b of the first three components.
+		/// </summary>
+		public static CVector VMult(CVector a, CVector b)
+		{
+			double[] av = { a.Value(0), a.Value(1), dimension > 2 ? a.Value(2) : 0 };
+			double[] bv = { b.Value(0), b.Value(1), dimension > 2 ? b.Value(2) : 0 };
+			return new CVector(av[1] * bv[2] - av[2] * bv[1], av[2] * bv[0] - av[0] * bv[2], av[0] * bv[1] - av[1] * bv[0]);
+		}
+
+		public static CVector Mult(CVector a, CVector b)
+		{
+			return VMult(a, b);
+		}
+
+		/// <summary>
+		/// Distance between the points a and b.
+		/// </summary>
+		public static double Len(CVector a, CVector b)
+		{
+			return VSubtract(a, b).Mod();
+		}
+
+		/// <summary>
+		/// Angle between a and b in radians, 0 to pi.
+		/// </summary>
+		public static double GetAngle(CVector a, CVector b)
+		{
+			double cos = a.MultScalar(b) / (a.Mod() * b.Mod());
+			return System.Math.Acos(System.Math.Max(-1.0, System.Math.Min(1.0, cos)));
+		}
+
+		/// <summary>
+		/// The point a + (b - a) * t.
+		/// </summary>
+		public static CVector Interpolate(CVector a, CVector b, double t)
+		{
+			CVector res = VSubtract(b, a);
+			res.Mult(t);
+			res.Add(a);
+			return res;
+		}
+
+		/// <summary>
+		/// The rotation about the origin that turns the direction from onto the direction to.
+		/// </summary>
+		public static CyteRel.bCAD4.Tform getDefinedRotation(CVector from, CVector to)
+		{
+			CyteRel.bCAD4.Tform tf = new CyteRel.bCAD4.Tform();
+			CVector axis = VMult(from, to);
+			double angle = GetAngle(from, to);
+			if (axis.Mod() < 1.0E-12)
+			{
+				if (angle < 1.0E-7)
+					return tf;
+				// Opposite directions: half a turn about any axis across from.
+				axis = System.Math.Abs(from.Value(0)) < 0.9 ? VMult(from, new CVector(1, 0, 0)) : VMult(from, new CVector(0, 1, 0));
+			}
+			tf.rotate(new double[] { 0, 0, 0 }, new double[] { axis.Value(0), axis.Value(1), axis.Value(2) }, angle);
+			return tf;
 		}
 	}
 }

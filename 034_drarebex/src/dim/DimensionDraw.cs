@@ -1,4 +1,3 @@
-using CyteRel.Geometry;
 using CyteRel.bCAD4;
 using System.Collections.Generic;
 using System;

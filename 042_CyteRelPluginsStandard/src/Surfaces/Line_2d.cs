@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

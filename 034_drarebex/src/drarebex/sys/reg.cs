@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Win32;
 using CyteRel.bCAD4;
-using pfs;
 using System.Globalization;
 
 namespace drarebex.sys {

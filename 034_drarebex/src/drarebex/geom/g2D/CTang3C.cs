@@ -1,6 +1,7 @@
 using System;
 using drarebex.geom.g3D;
 using Math = System.Math;
+using CVector = Geometry.CVector;
 
 namespace drarebex.geom.g2D {
 	/// <summary>

@@ -4,6 +4,8 @@ namespace drarebex.geom.g2D
 	
 	using drarebex.geom;
 	using drarebex.geom.g3D;
+	using CyteRel.Plugins.Standard.Surfaces;
+	using CVector = Geometry.CVector;
 	
 	/// <summary>
 	/// Â еалÑзÑÐµÑÑÐ²Ð¾ ÑиÑиÐ»ÑÑÐ¸Ñ ÑегменÑа

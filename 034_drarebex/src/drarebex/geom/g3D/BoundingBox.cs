@@ -1,4 +1,3 @@
-using drarebex.math;
 
 namespace drarebex.geom.g3D
 {
@@ -60,13 +59,13 @@ namespace drarebex.geom.g3D
 
 			CoordinateSystem cs;
 			if (byView)
-				cs = new CoordinateSystem(CyteRel.bCAD4.bCAD.getViewTform());
+				cs = new CoordinateSystem(CyteRel.bCAD4.bCAD.getViewTform(), false);
 			else
 				cs = new CoordinateSystem(); // default WCS
 			points[0].LocalCS = cs;
 			points[1].LocalCS = cs;
 
-			res=new PointsLayersList(points);
+			res=new PointsLayersList(points, false);
 			return  res;
 		}
 		/// <returns>Points of the specified box side; transformed by the view tform when byView is set.</returns>
@@ -175,7 +174,7 @@ namespace drarebex.geom.g3D
 					break;
 			}
 
-			points=new PointsSetLCS(locPoints);
+			points=new PointsSetLCS(locPoints, false);
 
 			return  points;
 			

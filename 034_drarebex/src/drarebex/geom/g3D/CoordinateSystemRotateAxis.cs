@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DRAREBEX.Core;
 
 namespace drarebex.geom.g3D
 {

@@ -570,7 +570,7 @@ namespace drarebex.geom.g3D
       return
         base.ToString() + " " +
         Count + " " +
-        sys.drarebexStrings.MsgPoint3D;
+        drarebexStrings.MsgPoint3D;
     }
 
   }

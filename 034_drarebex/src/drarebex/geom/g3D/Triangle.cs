@@ -1,5 +1,7 @@
 namespace drarebex.geom.g3D
 {
+	using CVector = Geometry.CVector;
+
 	/// <summary>
 	/// Описывает треугольник в 3D пространстве.
 	/// </summary>

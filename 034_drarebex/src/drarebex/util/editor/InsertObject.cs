@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using bCAD.Interop.POINT3;
 using CyteRel.bCAD4;
 using drarebex.geom.g3D;
 

@@ -2,7 +2,6 @@ using CyteRel.bCAD4;
 
 
 using drarebex.sys;
-using drarebex.math;
 using ContBase;
 using drarebex.geom.g3D;
 

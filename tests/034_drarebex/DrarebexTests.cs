@@ -1,0 +1,143 @@
+using System;
+using ContBase;
+using CyteRel.bCAD4;
+using drarebex.geom;
+using drarebex.geom.g3D;
+using drarebex.ui;
+using Xunit;
+
+public class DrarebexTests
+{
+    static double[] Square(double x0, double y0, double x1, double y1, double z)
+    {
+        return new double[] { x0, y0, z, x1, y0, z, x1, y1, z, x0, y1, z, x0, y0, z };
+    }
+
+    [Fact]
+    public void ContourComesBackFromItsStream()
+    {
+        var cont = new Contour("plate");
+        cont.MainContour = new ContPath();
+        Assert.True(cont.MainContour.Add(new PolyLine(Square(0, 0, 100, 50, 0))) >= 0);
+        var hole = new ContPath();
+        hole.Add(new PolyLine(Square(10, 10, 20, 20, 0)));
+        cont.HoleContours = new[] { hole };
+
+        var ms = new SupportClass.MemoryStream();
+        Assert.True(cont.writeContour(ms));
+        ms.SetPosition(0);
+        Contour back = Contour.readContour(ms);
+
+        Assert.Equal("plate", back.Name);
+        Assert.Equal(cont.getMainContourShape(), back.getMainContourShape());
+        Assert.Single(back.HoleContours);
+        Assert.Equal(hole.getShape(), back.HoleContours[0].getShape());
+        Assert.Equal(ms.GetLength(), ms.GetPosition());
+    }
+
+    [Fact]
+    public void PlaneOfContourPoints()
+    {
+        // A square in the plane x = z, so its local system is tilted by 45 degrees.
+        double[] pts = { 0, 0, 0, 10, 0, 10, 10, 5, 10, 0, 5, 0 };
+        Tform tf = ContourCreator.findContourTform(pts);
+        Assert.NotNull(tf);
+        Assert.True(ContourCreator.isObjectInOnePlane(pts, tf));
+        Assert.False(ContourCreator.isObjectInOnePlane(new double[] { 0, 0, 0, 10, 0, 10, 10, 5, 11 }, tf));
+        double[] local = new double[3];
+        tf.tformVector(local, new double[] { 10, 5, 10 }, false);
+        tf.tformVector(local, local, true);
+        Assert.Equal(new[] { 10.0, 5.0, 10.0 }, local, new Close());
+        // Points on one line give no plane.
+        Assert.Null(ContourCreator.findContourTform(new double[] { 0, 0, 0, 1, 1, 1, 2, 2, 2 }));
+    }
+
+    [Fact]
+    public void VectorRules()
+    {
+        double[] all = new double[9];
+        Vectmatr.vectCopy(all, new double[] { 1, 2, 3 }, 3);
+        Vectmatr.vectCopy(all, all, 6, 3);
+        Assert.Equal(new double[] { 0, 0, 0, 1, 2, 3, 1, 2, 3 }, all);
+        Assert.Equal(new double[] { 0, 0, 1 }, Vectmatr.vect_mul(Vectmatr.vect_Xdir, Vectmatr.vect_Ydir));
+        Assert.Equal(5.0, Vectmatr.vectDist2(new double[] { 0, 0, 7 }, new double[] { 3, 4, -7 }));
+        Assert.True(Vectmatr.inEpsilon(all, new double[] { 1, 2, 3.0005 }, 3));
+        Assert.False(Vectmatr.inEpsilon(all, new double[] { 1, 2, 3.0005 }, 0));
+        double[] zero = new double[3];
+        Vectmatr.vectNormal(zero);
+        Assert.Equal(new double[3], zero);
+
+        var tf = new Tform();
+        tf.rotate(new double[3], 0.3, -0.4, 0.5);
+        Assert.Equal(0.5, Vectmatr.matr_z_angle(new TformZ(0.5)), 9);
+        double[] angles = new double[3];
+        Vectmatr.extract_3ds_angles(tf, angles);
+        Assert.Equal(new[] { 0.3, -0.4, 0.5 }, angles, new Close());
+    }
+
+    [Fact]
+    public void ArithmeticInDialogFields()
+    {
+        var p = new ArithmeticParser();
+        Assert.Equal(7.0, p.Parse("(2,5+1)*2"));
+        Assert.Equal(-1.5, p.Parse(" -3 / 2 "));
+        Assert.Equal(14.0, p.Parse("2+3*4"));
+        Assert.True(double.IsNaN(p.Parse("2*")));
+        Assert.NotEqual(string.Empty, p.Error);
+        Assert.True(double.IsNaN(p.Parse("1/0")));
+        Assert.True(double.IsNaN(p.Parse("")));
+        Assert.Equal(600.0 / 7, p.Parse("600/7"));
+        Assert.Equal(string.Empty, p.Error);
+    }
+
+    [Fact]
+    public void BoardOutlineLessHoleIsTriangulated()
+    {
+        double[] outline = Square(0, 0, 10, 10, 5);
+        double[] hole = Square(2, 2, 4, 4, 5);
+        Polygons.SetMainContour(outline.Length, outline);
+        Polygons.SetHole(hole.Length, hole);
+        Assert.True(Polygons.Substruct());
+        Assert.True(Polygons.Triangulate());
+        EXT3D mesh = Polygons.getEXT3D();
+        double area = 0;
+        for (int f = 0; f < mesh.faces.Length; f += 3)
+        {
+            var v = new System.Collections.Generic.HashSet<int>();
+            for (int k = 0; k < 3; k++)
+            {
+                v.Add(mesh.edges[mesh.faces[f + k] * 3]);
+                v.Add(mesh.edges[mesh.faces[f + k] * 3 + 1]);
+            }
+            var p = new System.Collections.Generic.List<int>(v);
+            Func<int, int, double> c = (i, j) => mesh.vertices[p[i] * 3 + j];
+            area += Math.Abs((c(1, 0) - c(0, 0)) * (c(2, 1) - c(0, 1)) - (c(2, 0) - c(0, 0)) * (c(1, 1) - c(0, 1))) / 2;
+        }
+        Assert.Equal(96.0, area, 6);
+        Assert.Equal(5.0, mesh.vertices[2]);
+    }
+
+    [Fact]
+    public void InsertPointIsHeldInsideTheBox()
+    {
+        var box = new BoxBoundary(new Point(0, 0, 0), new Point(100, 50, 20));
+        var obj = new PointsSetLCS(new double[] { 10, 10, 10, 60, 10, 10 });
+        Assert.Equal(0.0, box.OverrunMaxX(obj));
+        obj.LocalCS.shift(45, 0, 0);
+        // The far corner is now at x = 105: the object must move back by 5.
+        Assert.Equal(5.0, box.OverrunMaxX(obj), 6);
+        Assert.Equal(0.0, box.OverrunMaxY(obj));
+        Assert.False(box.LocateInInclusive(new Point(100.5, 0, 0)));
+    }
+
+    class TformZ : Tform
+    {
+        public TformZ(double a) { rotate(new double[3], 0, 0, a); }
+    }
+
+    class Close : System.Collections.Generic.IEqualityComparer<double>
+    {
+        public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
+        public int GetHashCode(double a) { return 0; }
+    }
+}
