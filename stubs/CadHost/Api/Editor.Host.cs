@@ -25,6 +25,9 @@ namespace CyteRel.bCAD4
             onInit();
         }
 
+        /// <summary>The tool this editor runs for.</summary>
+        internal bCADEditor TopEditor { get { return _topEditor; } }
+
         /// <summary>What the host sends for typed input: a vertex to onKeyboard, a value to onValue.</summary>
         public int KeyboardAction { get { return keyboardAction; } }
 

@@ -14,7 +14,16 @@ namespace CyteRel.bCAD4
         public override void bcadmain()
         {
             Session.Tool = this;
+            _invalid = false;
             OnEditorStarted();
+        }
+
+        /// <summary>A stopped tool is torn down: its editors end, Invalid() is true until it is started again.</summary>
+        public override void StopTool()
+        {
+            _invalid = true;
+            Session.Editors.RemoveAll(e => e.TopEditor == this);
+            base.StopTool();
         }
 
         /// <summary>
@@ -28,12 +37,6 @@ namespace CyteRel.bCAD4
             Editor below = Session.Active;
             if (below != null) below.onRestore(prev, res);
             else OnRestore(prev, res);
-        }
-
-        /// <summary>Marks the tool as torn down (the host calls it when the tool ends).</summary>
-        internal void Invalidate()
-        {
-            _invalid = true;
         }
     }
 }
