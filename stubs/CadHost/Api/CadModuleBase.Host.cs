@@ -320,10 +320,16 @@ namespace CyteRel.bCAD4
 
         public static int getObjectType(int obj) { Entity e = Drawing.Find(obj); return e == null ? 0 : Drawing.PickType(e); }
 
+        /// <summary>
+        /// Name of an object type; for 10 and 11 the user's and the shared profile folder of the host
+        /// (the shared one is the plug-in folder, where the plug-ins' data is installed).
+        /// </summary>
         public static string getTypeString(int type)
         {
             switch (type)
             {
+                case 10: return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "CyteRel", "bcad", "4");
+                case 11: return getAppletDir().TrimEnd('\\', '/');
                 case 0: return "Line";
                 case 1: return "Arc";
                 case 2: return "Hatch";
@@ -609,9 +615,21 @@ namespace CyteRel.bCAD4
             return (objs ?? new int[0]).Where(id => { Entity e = Drawing.Find(id); return e != null && TypeOk(e, type) && HasAny(e, guids); }).ToArray();
         }
 
-        public static int[] collectDimStyles() { return new int[0]; }
+        /// <summary>The drawing's dimension styles: one, "Standard", made of the current dimension settings.</summary>
+        public static int[] collectDimStyles() { return new[] { 0 }; }
 
-        public static DIMSTYLE TryGetDimStyle(int id) { return null; }
+        public static DIMSTYLE TryGetDimStyle(int id)
+        {
+            if (id != 0) return null;
+            DIMSTYLE d = new DIMSTYLE();
+            d.ser = 0; d.styleName = "Standard";
+            d.d_LineColor = getLineColor(); d.d_TextColor = getTextColor();
+            d.d_ArrowStyle = getDimArrowStyle(); d.d_LeaderStyle = getDimLedStyle(); d.d_ArrowLength = getDimArrowSize();
+            d.d_LineWidth = getDimLineWidth(); d.d_FontHeight = getDimFontH(); d.d_FontWidth = getDimFontW();
+            d.d_GostStyle = getDimTextStyle(); d.d_FrameStyle = getDimensFrame();
+            d.d_ToleranceDown = getDimDw(); d.d_ToleranceUp = getDimUp(); d.d_italiano = getDimItaliano();
+            return d;
+        }
 
         /// <summary>Objects whose box holds the point (widened by the search area).</summary>
         public static int[] getObject(double[] point, int type, bool single, bool dontAsk, Guid[] guids)
@@ -757,7 +775,7 @@ namespace CyteRel.bCAD4
         /// <summary>While on, new objects go to the temporary buffer.</summary>
         public static void setTemp(bool on) { Drawing.Set("temp", on ? 1 : 0, 0); }
 
-        public static void setFantom(double[] basePoint, int[] objs) { Session.Trace("phantom: " + string.Join(" ", (objs ?? new int[0]).Select(i => "#" + i))); }
+        public static void setFantom(double[] basePoint, int[] objs) { }
         public static void setFantom(double[] basePoint, int obj) { setFantom(basePoint, new[] { obj }); }
         public static void clearFantom() { }
         public static void setRubberStart(double[] p) { }
@@ -925,6 +943,10 @@ namespace CyteRel.bCAD4
         public static double getDimLineWidth() { return Drawing.Get("dimLineWidth", 0); }
         public static void ignoreMultilineText(bool v) { Drawing.Set("ignoreMultiline", v ? 1 : 0, 0); }
         public static bool viewDraftMode() { return false; }
+        /// <summary>Whether dialogs use the extended name list (fo.ui.ComboBoxEx): this host offers it.</summary>
+        public static bool comboBoxEx() { return true; }
+        /// <summary>The host's test hook; nothing to do here.</summary>
+        public static void test0() { }
         public static void enableRedraw(bool on) { }
         public static void toggleCursor(bool on) { }
         public static void showPane(bool on) { }
@@ -989,9 +1011,15 @@ namespace CyteRel.bCAD4
         #region user interaction
         public static void traceMessage(string str, int page) { Session.Trace(str); }
 
-        public static void setStatusString(string str) { Session.Status = str; }
+        public static void setStatusString(string str)
+        {
+            if (str != Session.Status) Session.Trace("status: " + str);
+            Session.Status = str;
+        }
 
         public static void fixState(int mode) { }
+
+        public static void fixState(bCADState state) { fixState((int)state); }
 
         public static int getCoord(string prompt, double[] coord, int rubber)
         {
@@ -1062,6 +1090,12 @@ namespace CyteRel.bCAD4
         public void drawMarker(int x, int y) { }
         public void drawFantom(int x, int y) { }
         #endregion
+    }
+
+    /// <summary>State modes passed to fixState.</summary>
+    public enum bCADState
+    {
+        None = 0
     }
 
     /// <summary>A module that works on the drawing's objects.</summary>
