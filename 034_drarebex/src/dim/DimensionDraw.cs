@@ -1,3 +1,4 @@
+using CyteRel.Geometry;
 using CyteRel.bCAD4;
 using System.Collections.Generic;
 using System;
@@ -303,7 +304,7 @@ namespace dim
       }
       else
       {
-        this.calcang(Const.M_PI_2);
+        this.calcang(Const.M_Pi_2);
       }
 
       List<int> _items = new List<int>();
@@ -361,7 +362,7 @@ namespace dim
       }
       else
       {
-        this.calcang(Const.M_PI_2);
+        this.calcang(Const.M_Pi_2);
       }
 
       List<int> _items = new List<int>();
@@ -641,8 +642,8 @@ namespace dim
     {
       // These are cos 10° and sin 10°, so the arrow flanks are at ±10° from the line. Dividing
       // dimArr by the cosine makes the arrow's projected length along the line exactly dimArr.
-      double c7 = 0.984807753012208; //= System.Math.Cos(10  * Const.M_PI / 180);
-      double c3 = 0.17364817766693036; // = System.Math.Sin(10 * Const.M_PI / 180);
+      double c7 = 0.984807753012208; //= System.Math.Cos(10  * Const.M_Pi / 180);
+      double c3 = 0.17364817766693036; // = System.Math.Sin(10 * Const.M_Pi / 180);
       Vectmatr.vectCopy(fst, beg);
       Vectmatr.vectCopy(sec, beg);
 
@@ -1047,7 +1048,7 @@ namespace dim
       }
       if (cos1 <= -1)
       {
-        return Const.M_PI;
+        return Const.M_Pi;
       }
       return System.Math.Acos(cos1);
     }
@@ -1059,7 +1060,7 @@ namespace dim
       // Measures the angle of top1 from +X around top counter-clockwise in [0, 2π). A point below
       // top gives 2π minus the unsigned angle. The +100 reference point only fixes the X
       // direction, and its length does not matter.
-      return top1[1] >= top[1] ? this.mth_angle_1(top, t3, top1) : Const.M_2PI - mth_angle_1(top, t3, top1);
+      return top1[1] >= top[1] ? this.mth_angle_1(top, t3, top1) : Const.M_2Pi - mth_angle_1(top, t3, top1);
     }
 
     /// <summary>
@@ -1070,13 +1071,13 @@ namespace dim
     public virtual void calcang(double a)
     {
       this.txta = a;
-      while (this.txta > Const.M_PI)
+      while (this.txta > Const.M_Pi)
       {
-          this.txta = this.txta - Const.M_PI;
+          this.txta = this.txta - Const.M_Pi;
       }
-      if (this.txta > Const.M_PI_2)
+      if (this.txta > Const.M_Pi_2)
       {
-        this.txta = this.txta - Const.M_PI;
+        this.txta = this.txta - Const.M_Pi;
       }
       this.csa = System.Math.Cos(this.txta);
       this.sna = System.Math.Sin(this.txta);
@@ -1138,7 +1139,7 @@ namespace dim
 
       if (this.dim.textStyle == DimensionDraw.dim_GOST)
       {
-        this.calcang(a0 - Const.M_PI_2);
+        this.calcang(a0 - Const.M_Pi_2);
       }
       else
       {
@@ -1158,9 +1159,9 @@ namespace dim
       {
         while (a0 < a11)
         {
-          a0 = a0 + Const.M_2PI;
+          a0 = a0 + Const.M_2Pi;
         }
-        a22 = a22 + Const.M_2PI;
+        a22 = a22 + Const.M_2Pi;
       }
       int oldColor = bCAD.setColor(this.dim.dimPc);
       bCAD.setLineWidth(this.dim.dimW);
@@ -1380,11 +1381,11 @@ namespace dim
         Vectmatr.vectCopy(center, t0);
         center[0] = center[0] - this.frame_h * this.sna / 2;
         center[1] = center[1] + this.frame_h * this.csa / 2;
-        _irg[2] = this.arc2grp(center, this.frame_h / 2, Const.M_PI_2, 3.0 / 2 * Const.M_PI, false);
+        _irg[2] = this.arc2grp(center, this.frame_h / 2, Const.M_Pi_2, 3.0 / 2 * Const.M_Pi, false);
         Vectmatr.vectCopy(center, ru);
         center[0] = center[0] - this.frame_h * this.sna / 2;
         center[1] = center[1] + this.frame_h * this.csa / 2;
-        _irg[3] = this.arc2grp(center, this.frame_h / 2, -Const.M_PI_2, Const.M_PI_2, false);
+        _irg[3] = this.arc2grp(center, this.frame_h / 2, -Const.M_Pi_2, Const.M_Pi_2, false);
         this.frame_w += this.frame_h / 2;
       }
       else if (f == DimensionDraw.dim_cfrm)
@@ -1393,7 +1394,7 @@ namespace dim
         Vectmatr.vectCopy(center, t0);
         center[0] += (this.frame_w * this.csa - this.frame_h * this.sna) / 2;
         center[1] += (this.frame_w * this.sna + this.frame_h * this.csa) / 2;
-        _irg[0] = this.arc2grp(center, System.Math.Max(frame_w / 2, frame_h / 2), 0, Const.M_2PI, false);
+        _irg[0] = this.arc2grp(center, System.Math.Max(frame_w / 2, frame_h / 2), 0, Const.M_2Pi, false);
         this.frame_h = this.frame_w;
         return _irg[0];
       }
@@ -1411,8 +1412,8 @@ namespace dim
 
     public virtual double getDimTextLen(string main, string tolUp, string tolDw)
     {
-      var sep = Math.Sin(15.0 * Const.M_PI / 180.0) * this.dim.dim_h;
-      var sepTol = Math.Sin(15.0 * Const.M_PI / 180.0) * 0.7 * this.dim.dim_h;
+      var sep = Math.Sin(15.0 * Const.M_Pi / 180.0) * this.dim.dim_h;
+      var sepTol = Math.Sin(15.0 * Const.M_Pi / 180.0) * 0.7 * this.dim.dim_h;
       var main_w = bCAD.textLength(main, "DEFAULT", this.dim.dim_w);
       var up_w = bCAD.textLength(tolUp, "DEFAULT", 0.7 * this.dim.dim_w);
       var dw_w = bCAD.textLength(tolDw, "DEFAULT", 0.7 * this.dim.dim_w);
@@ -1444,7 +1445,7 @@ namespace dim
       sizt[0] = sizt[1] = sizt[2] = this.dim.dim_h;
       lent[0] = lent[1] = lent[2] = this.dim.dim_w;
 
-      double addLen = System.Math.Sin(15.0 * Const.M_PI/180.0) * this.dim.dim_h;
+      double addLen = System.Math.Sin(15.0 * Const.M_Pi/180.0) * this.dim.dim_h;
       // Each run of text is lengthened by sin(15°)·height to allow for the italic overhang. For
       // example, with a height of 3.5 the overhang is 0.906.
       double l1 = bCAD.textLength(this.dim.mainDim, "DEFAULT", lent[0]) + addLen;
@@ -2983,7 +2984,7 @@ namespace dim
       }
       else
       {
-        this.calcang(Const.M_PI_2);
+        this.calcang(Const.M_Pi_2);
       }
 
       bCAD.setLineWidth(this.dim.dimW);
@@ -3081,7 +3082,7 @@ namespace dim
       zero_point_Ptr[iThe2] += dim_rtoldir;
       // Ordinate text runs along the extension line, so its angle is turned 90° from the dimension
       // line.
-      this.calcang(System.Math.Abs(this.txta - Const.M_PI_2));
+      this.calcang(System.Math.Abs(this.txta - Const.M_Pi_2));
 
       group_start = this.text2grp(zero_point_Ptr, 0);
 
