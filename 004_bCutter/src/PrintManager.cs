@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using CyteRel.WinApp;
 using CyteRel.WinApp.Label;
 using Label = CyteRel.WinApp.Label.Label;
 
@@ -42,12 +43,19 @@ namespace bCutter
 			_previewDocument = doc;
 		}
 
-		/// <summary>The page less its margins, in hundredths of an inch.</summary>
+		/// <summary>
+		/// The page less its margins, in hundredths of an inch. With no printer installed the page
+		/// has no settings to read, and an A4 sheet with 1 cm margins is taken.
+		/// </summary>
 		public RectangleF PrintableArea()
 		{
-			Rectangle bounds = _pageSettings.Bounds;
+			if (PrinterSettings.InstalledPrinters.Count == 0)
+				return new RectangleF(39, 39, 827 - 78, 1169 - 78);
+			PaperSize paper = _pageSettings.PaperSize;
+			float width = _pageSettings.Landscape ? paper.Height : paper.Width;
+			float height = _pageSettings.Landscape ? paper.Width : paper.Height;
 			Margins m = _pageSettings.Margins;
-			return new RectangleF(m.Left, m.Top, bounds.Width - m.Left - m.Right, bounds.Height - m.Top - m.Bottom);
+			return new RectangleF(m.Left, m.Top, width - m.Left - m.Right, height - m.Top - m.Bottom);
 		}
 
 		public void ConfigurePageSettings()
@@ -59,15 +67,24 @@ namespace bCutter
 			}
 		}
 
+		/// <summary>Prints the labels at once; without a printer the user is told so.</summary>
 		public void Print(LabelReportDocument doc)
 		{
-			CreateDocument(doc).Print();
+			try
+			{
+				CreateDocument(doc).Print();
+			}
+			catch (InvalidPrinterException ex)
+			{
+				Report.Exception(ex);
+			}
 		}
 
 		private PrintDocument CreateDocument(LabelReportDocument doc)
 		{
 			PrintDocument document = new PrintDocument();
-			document.DefaultPageSettings = (PageSettings)_pageSettings.Clone();
+			if (PrinterSettings.InstalledPrinters.Count > 0)
+				document.DefaultPageSettings = (PageSettings)_pageSettings.Clone();
 			ICustomPrinter printer = new LabelSheetPrinter(doc, PrintableArea());
 			document.BeginPrint += delegate { printer.BeginPrint(document); };
 			document.PrintPage += delegate(object sender, PrintPageEventArgs e) { e.HasMorePages = printer.PrintPage(e.Graphics); };
@@ -103,7 +120,8 @@ namespace bCutter
 
 		public bool PrintPage(Graphics graphics)
 		{
-			graphics.PageUnit = GraphicsUnit.Millimeter;
+			// The page works in hundredths of an inch.
+			float unitsPerMm = 100f / 25.4f;
 			float gapX = CyteRel.WinApp.Properties.Settings.Default.LabelGapHorisontal;
 			float gapY = CyteRel.WinApp.Properties.Settings.Default.LabelGapVertical;
 			float x = _area.Left, y = _area.Top, rowHeight = 0;
@@ -120,7 +138,7 @@ namespace bCutter
 				}
 				if (placed && y + size.Height > _area.Bottom)
 					break;
-				label.Draw(graphics, new PointF(x, y));
+				label.Draw(graphics, new PointF(x, y), unitsPerMm);
 				placed = true;
 				x += size.Width + gapX;
 				rowHeight = Math.Max(rowHeight, size.Height);

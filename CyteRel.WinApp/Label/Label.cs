@@ -224,12 +224,17 @@ namespace CyteRel.WinApp.Label
 				MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
-		/// <summary>Draws the label with its top-left corner at the point; the Graphics works in millimetres.</summary>
-		public void Draw(Graphics g, PointF corner)
+		/// <summary>
+		/// Draws the label with its top-left corner at the point (millimetres); unitsPerMm is how
+		/// many units of the Graphics make a millimetre.
+		/// </summary>
+		public void Draw(Graphics g, PointF corner, float unitsPerMm)
 		{
-			g.DrawRectangle(Pens.Gray, corner.X, corner.Y, _dimension.Width, _dimension.Height);
+			float k = unitsPerMm;
+			g.DrawRectangle(Pens.Gray, corner.X * k, corner.Y * k, _dimension.Width * k, _dimension.Height * k);
 			foreach (LabelField f in _fields)
 			{
+				float x = (corner.X + f.X) * k, y = (corner.Y + f.Y) * k;
 				if (f.Barcode)
 				{
 					if (TestBarcodes() != 0 || f.W <= 0 || f.H <= 0)
@@ -238,12 +243,12 @@ namespace CyteRel.WinApp.Label
 					writer.Format = BarcodeFormat.CODE_128;
 					writer.Options = new EncodingOptions { Width = (int)(f.W * 8), Height = (int)(f.H * 8), Margin = 0, PureBarcode = true };
 					using (Bitmap bars = writer.Write(f.Value))
-						g.DrawImage(bars, corner.X + f.X, corner.Y + f.Y, f.W, f.H);
+						g.DrawImage(bars, x, y, f.W * k, f.H * k);
 				}
 				else
 				{
 					using (Font font = new Font(FontFamily.GenericSansSerif, f.Size, f.Bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point))
-						g.DrawString(f.Value, font, Brushes.Black, corner.X + f.X, corner.Y + f.Y);
+						g.DrawString(f.Value, font, Brushes.Black, x, y);
 				}
 			}
 		}

@@ -17,6 +17,19 @@ namespace bCutter.Properties
 			get { return defaultInstance; }
 		}
 
+		/// <summary>
+		/// Sets every value to itself before saving: Mono's settings provider writes a value never
+		/// set as empty, which reads back as the type's empty value.
+		/// </summary>
+		public override void Save()
+		{
+			foreach (SettingsProperty property in Properties)
+			{
+				this[property.Name] = this[property.Name];
+			}
+			base.Save();
+		}
+
 		/// <summary>The unit lengths are shown in.</summary>
 		public static MeasureUnit DefaultLengthUnit
 		{
