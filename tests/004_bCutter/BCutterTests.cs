@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using bCutter;
+using bCutter.DongleSupport;
+using bCutter.View;
+using CyteRel.Barcodes;
+using CyteRel.WinApp.Label;
+using CyteRel.Works.Manufacturing;
+using Xunit;
+using Settings = bCutter.Properties.Settings;
+
+namespace bCutter.Tests
+{
+    public class BCutterTests
+    {
+        static readonly string Dir = Path.GetDirectoryName(typeof(BCutterTests).Assembly.Location);
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>Reads the task file the way ViewControl.OnLoadXml does.</summary>
+        static ManufacturingTask OpenTask(ViewControl view, string file)
+        {
+            ManufacturingTask task = new ManufacturingTask();
+            Guid sawingId = typeof(ISawing).GUID;
+            using (Stream stream = File.OpenRead(file))
+            {
+                Guid operationId = view.ReadOperationId(stream);
+                stream.Position = 0;
+                Guid documentId = view.ReadDocumentId(stream);
+                WorkflowOperation operation = new WorkflowOperation(task, Guid.NewGuid(), sawingId, operationId);
+                ISawing sawing = (ISawing)operation.CreateClientOperation(documentId);
+                stream.Position = 0;
+                ((IPersistent)sawing.InfoDocument).Load(stream);
+                task.Number = sawing.TaskNumber;
+                task.AddChild(sawingId, operation);
+            }
+            return task;
+        }
+
+        static ISawing Sawing(ManufacturingTask task)
+        {
+            return task.GetOperation<ISawing>(0).Operation;
+        }
+
+        static void UseShippedLabels()
+        {
+            string labels = Path.Combine(Dir, "Labels");
+            Settings.Default.LabelTemplateDetailFile = Path.Combine(labels, "DetailLabel.xml");
+            Settings.Default.LabelTemplateScrapFile = Path.Combine(labels, "ScrapLabel.xml");
+            Settings.Default.PrintLabels = true;
+            Settings.Default.PrintScrapsLabels = true;
+        }
+
+        [Fact]
+        public void OpenedTask_FoldsItsTwoEqualBoardsIntoOneMap_AndDrawsItsParts()
+        {
+            ViewControl view = new ViewControl();
+            ManufacturingTask task = OpenTask(view, Path.Combine(Dir, "task.xml"));
+            ISawing sawing = Sawing(task);
+
+            List<ViewControl.DetailsList> maps = ViewControl.CalcMapDetails(sawing, 0);
+            Assert.Single(maps);
+            Assert.Equal(2u, maps[0]._num);
+            Assert.Equal(2u, sawing.InfoDocument.TicketGroupsCount);
+
+            CuttingTicket ticket = sawing.InfoDocument.GetGroupTicket(0, 0);
+            DisplayDocument doc = new DisplayDocument(task, sawing, 0, ticket, 2, 1);
+            doc.CreateTextFields(bCutter.Properties.DisplayPreferences.Instance, 1, 2, ticket.PatternStyle);
+            using (Bitmap bmp = new Bitmap(900, 680))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    DrawingContext context = new DrawingContext(new Rectangle(0, 0, 900, 680), g);
+                    doc.RecalcLayout(context, context._viewRect);
+                    doc.Draw(context);
+                }
+                // The middle of the second part of number 1 (720 x 560 at 0, 564.4) is part-coloured.
+                Color part = Settings.Default.DetailColorScreen;
+                int hits = 0;
+                for (int x = 40; x < 200; x += 10)
+                    for (int y = 300; y < 600; y += 10)
+                        if (bmp.GetPixel(x, y).ToArgb() == part.ToArgb())
+                            hits++;
+                Assert.True(hits > 50, "part colour found " + hits + " times");
+            }
+        }
+
+        [Fact]
+        public void Cutting_StepsThroughTheStripesCuts_WithTheFencesEachNeeds()
+        {
+            UseShippedLabels();
+            Settings.Default.PrintLabels = false;
+            Settings.Default.PrintScrapsLabels = false;
+            ViewControl view = new ViewControl();
+            ManufacturingTask task = OpenTask(view, Path.Combine(Dir, "task.xml"));
+            ISawing sawing = Sawing(task);
+            CuttingTicket ticket = sawing.InfoDocument.GetGroupTicket(0, 0);
+            DisplayDocument doc = new DisplayDocument(task, sawing, 0, ticket, 2, 1);
+            doc.CreateTextFields(bCutter.Properties.DisplayPreferences.Instance, 1, 2, ticket.PatternStyle);
+
+            CuttingControl cutting = new CuttingControl();
+            cutting.FillDisplayDocument(doc, 1, task);
+            List<ACut> cuts = (List<ACut>)Field(cutting, "_acuts");
+            // The two rip cuts across the board, then the strips' crosscuts, the last strip first.
+            Assert.Equal(7, cuts.Count);
+            Assert.Equal(720.0, cuts[0]._cut.StartX.ToMillimeter, 3);
+            Assert.True(cuts[0].ripFence);
+            Assert.Equal("720", ((TextBox)Field(cutting, "txtRipFence")).Text);
+            Assert.Equal(400.0, cuts[2]._cut.StartY.ToMillimeter, 3);
+            Assert.False(cuts[2].ripFence);
+            Assert.Equal(560.0, cuts[6]._cut.D0.ToMillimeter, 3);
+
+            Call(cutting, "OnNext", null, EventArgs.Empty);
+            Call(cutting, "OnNext", null, EventArgs.Empty);
+            Assert.Equal("400", ((TextBox)Field(cutting, "txtCrosscutFence")).Text);
+            Assert.Contains(cuts[0]._cut, doc._cuts);
+            Call(cutting, "OnBack", null, EventArgs.Empty);
+            Assert.Equal("2052", ((TextBox)Field(cutting, "txtCrosscutFence")).Text);
+        }
+
+        [Fact]
+        public void Labels_AreMadeForEveryPartAndUsableOffcut_AndLaidOnPages()
+        {
+            UseShippedLabels();
+            bCutterForm form = new bCutterForm();
+            ManufacturingTask task = OpenTask(new ViewControl(), Path.Combine(Dir, "task.xml"));
+            LabelReportDocument report = (LabelReportDocument)Call(form, "CreateLabels", task);
+            // Map 1 twice: 5 parts and 2 usable offcuts each; map 2: 2 parts and 2 usable offcuts.
+            Assert.Equal(18, report._labelDocument.Count);
+            CyteRel.WinApp.Label.Label first = report._labelDocument[0]._labels[0].Template;
+            Assert.Equal(1u, first._detail.Number);
+            Assert.Equal(new SizeF(70, 40), first._dimension);
+
+            // The sheet printer of PrintManager, on an A4 page less 1 cm margins.
+            object printer = Activator.CreateInstance(typeof(bCutterForm).Assembly.GetType("bCutter.LabelSheetPrinter"),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                new object[] { report, new RectangleF(39, 39, 749, 1091) }, null);
+            using (Bitmap page = new Bitmap(827, 1169))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                printer.GetType().GetMethod("BeginPrint").Invoke(printer, new object[] { null });
+                // Two labels a row and six rows a page take 12; the other 6 go on a second page.
+                Assert.True((bool)printer.GetType().GetMethod("PrintPage").Invoke(printer, new object[] { g }));
+                Assert.False((bool)printer.GetType().GetMethod("PrintPage").Invoke(printer, new object[] { g }));
+            }
+        }
+
+        [Fact]
+        public void SettingsDialog_StoresWhatItShows_WithFencesTypedAsExpressions()
+        {
+            Settings.Default.MapsViewSplit = false;
+            SettingsBCutter dialog = new SettingsBCutter();
+            ((CheckBox)Field(dialog, "chkViewSplitMaps")).Checked = true;
+            ((TextBox)Field(dialog, "edtMaxRipFence")).Text = "1000+250";
+            Call(dialog, "OnOk", null, EventArgs.Empty);
+            Assert.True(Settings.Default.MapsViewSplit);
+            Assert.Equal(1250.0, Settings.Default.AltendorfRipFence);
+            Settings.Default.MapsViewSplit = false;
+            Settings.Default.AltendorfRipFence = 1300;
+        }
+
+        [Fact]
+        public void WithoutADongle_TheProgramRunsAsDemo_AndHidesSizes()
+        {
+            new LibViwer().ReadLicence();
+            Licence licence = new Licence();
+            Assert.True(licence.IsDemo());
+            Assert.False(licence.HasFeature(Features.bCutter));
+            string length = null, width = null;
+            new Formatter().GetLength(new CyteRel.Works.Core.Measures.MeasuredValue(720, CyteRel.Works.Core.Measures.MeasureSystem.Millimeter),
+                new CyteRel.Works.Core.Measures.MeasuredValue(560, CyteRel.Works.Core.Measures.MeasureSystem.Millimeter), ref length, ref width);
+            Assert.StartsWith("Ограничения демо-версии", length);
+            Assert.DoesNotContain("720", length);
+        }
+
+        [Fact]
+        public void Barcodes_CarryTheCode128Check_AndRefuseWhatTheyCannotCode()
+        {
+            // Start B (104) + sum of value * position, modulo 103: "AB" gives (104 + 33 + 68) % 103 = 102.
+            string s = Code128.MakeBarcodeString("AB");
+            Assert.Equal(new string(new[] { (char)204, 'A', 'B', (char)202, (char)206 }), s);
+            Assert.Throws<ArgumentException>(() => Code128.MakeBarcodeString("Полка"));
+
+            CyteRel.WinApp.Label.Label label = new CyteRel.WinApp.Label.Label();
+            Assert.True(label.LoadXml(Path.Combine(Dir, "Labels", "DetailLabel.xml")));
+            CuttingDetail detail = new CuttingDetail();
+            detail.Name = "Полка";
+            ViewControl view = new ViewControl();
+            label.FillLabel(detail, Sawing(OpenTask(view, Path.Combine(Dir, "task.xml"))), 3);
+            Assert.Equal(0, label.TestBarcodes());
+        }
+
+        [Fact]
+        public void AFileThatIsNoTaskDocument_IsRefusedBeforeAnythingIsRead()
+        {
+            ViewControl view = new ViewControl();
+            using (MemoryStream stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(
+                "<cutting><operation>9b2d3c1e-7a44-4e5f-8c21-6d0f4b7a9e10</operation></cutting>")))
+            {
+                Assert.NotEqual(Guid.Empty, view.ReadOperationId(stream));
+                stream.Position = 0;
+                Assert.Throws<XmlException>(() => view.ReadDocumentId(stream));
+            }
+            Assert.Null(view.Task);
+        }
+    }
+}
