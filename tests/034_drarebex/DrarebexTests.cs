@@ -130,6 +130,31 @@ public class DrarebexTests
         Assert.False(box.LocateInInclusive(new Point(100.5, 0, 0)));
     }
 
+    [Fact]
+    public void ContourFromDrawingObjects()
+    {
+        bCAD.newModel("t");
+        int outer = bCAD.createRect(new double[] { 0, 0, 0 }, 100, 50);
+        int inner = bCAD.createRect(new double[] { 10, 10, 0 }, 20, 20);
+        var cc = new ContourCreator();
+        var cont = new Contour();
+        Assert.Equal(ContResult.RES_OK, cc.createContours(new Ctx(), new[] { inner, outer }, false, cont, new Tform()));
+        double[] low = new double[3], high = new double[3];
+        cont.MainContour.getObjectBound(low, high);
+        Assert.Equal(new double[] { 100, 50 }, new[] { high[0] - low[0], high[1] - low[1] });
+        Assert.Single(cont.HoleContours);
+        // An open line cannot close an outline.
+        int line = bCAD.createLine(new double[] { 0, 0, 0 }, new double[] { 5, 5, 0 });
+        Assert.Equal(ContResult.ERR_NO_CLOSED, cc.createContours(new Ctx(), new[] { line }, false, new Contour(), new Tform()));
+        Assert.Equal(ContResult.ERR_NO_OBJECT, cc.createContours(new Ctx(), new int[0], false, new Contour(), new Tform()));
+    }
+
+    class Ctx : bCAD
+    {
+        public override void bcadmain() { }
+        public override System.Collections.Generic.IEnumerable<ToolUIEnrty> GetUIInfo(int lang, int tools) { return null; }
+    }
+
     class TformZ : Tform
     {
         public TformZ(double a) { rotate(new double[3], 0, 0, a); }

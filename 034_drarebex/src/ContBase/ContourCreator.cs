@@ -122,5 +122,160 @@ namespace ContBase
             res.dir[14] = -Vectmatr.Vdot(origin, normal);
             return res;
         }
+
+        /// <summary>
+        /// The contour item of a drawing object, an XPLINE or an ELARC, carried into a plane by tf
+        /// (when given); null for any other object.
+        /// </summary>
+        public static ContItem getObject(bCAD ctxt, int id, Tform tf, bool ZeroZ)
+        {
+            ContItem item = null;
+            try
+            {
+                int type = bCAD.getObjectType(id);
+                if (type == bCAD.pickXpline)
+                    item = new PolyLine(ctxt, id, tf, ZeroZ);
+                else if (type == bCAD.pickElarc)
+                    item = new Arc(ctxt, id, tf, ZeroZ);
+            }
+            catch (Exception)
+            {
+                bCAD.traceMessage(drarebex.drarebexStrings.MsgAddProblem + ' ' + bCAD.getObjectName(id));
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// The lines and arcs among the objects, or null when there are none.
+        /// </summary>
+        public static List<WIRE> getObjects(bCAD ctxt, int[] ids)
+        {
+            if (ids == null)
+                return null;
+            List<WIRE> list = new List<WIRE>();
+            foreach (int id in ids)
+            {
+                WIRE wire = WIRE.attach(ctxt, id, XPLINE.attach_body | WIRE.attach_shape);
+                if (wire is XPLINE || wire is ELARC)
+                    list.Add(wire);
+            }
+            return list.Count > 0 ? list : null;
+        }
+
+        /// <summary>
+        /// The points that fix where a line or arc lies: a polyline's vertices, an arc's centre
+        /// and axis points.
+        /// </summary>
+        private static double[] getBasePoints(IEnumerable<OBJECT> objs)
+        {
+            List<double> points = new List<double>();
+            foreach (OBJECT obj in objs)
+            {
+                if (obj is XPLINE && ((XPLINE)obj).body != null)
+                    points.AddRange(((XPLINE)obj).body);
+                else if (obj is ELARC)
+                {
+                    ELARC arc = (ELARC)obj;
+                    points.AddRange(arc.center);
+                    points.AddRange(arc.X_axis);
+                    points.AddRange(arc.Y_axis);
+                }
+            }
+            return points.ToArray();
+        }
+
+        /// <summary>
+        /// The plane transform of the objects (see findContourTform), or null when they lie in no
+        /// one plane.
+        /// </summary>
+        public static Tform getContourTform(OBJECT[] objs, Tform tf)
+        {
+            return objs == null ? null : findContourTform(getBasePoints(objs), tf);
+        }
+
+        public virtual Tform getContourTform(List<WIRE> objs, Tform tf)
+        {
+            return objs == null ? null : findContourTform(getBasePoints(objs.ToArray()), tf);
+        }
+
+        public static bool isObjectInOnePlane(OBJECT[] objs, Tform tf)
+        {
+            return objs != null && isObjectInOnePlane(getBasePoints(objs), tf);
+        }
+
+        public static bool isObjectInOnePlane(List<WIRE> objs, Tform tf)
+        {
+            return objs != null && isObjectInOnePlane(getBasePoints(objs.ToArray()), tf);
+        }
+
+        /// <summary>
+        /// createContours with a closed outline (path false) or a path (true) as the main contour.
+        /// </summary>
+        public virtual int createContours(bCAD ctxt, int[] ids, bool path, Contour cont, Tform tf)
+        {
+            return createContours(ctxt, ids, path ? IContConst_Fields.PATH : IContConst_Fields.CONTOUR, cont, tf);
+        }
+
+        /// <summary>
+        /// Builds cont from the drawing objects, carried into the plane by tf: the objects are
+        /// chained into paths, the path around all the others becomes the main contour (with
+        /// mainType as its type) and the others its holes. Without the PATH bit in mainType every
+        /// path must be closed. Returns ContResult.RES_OK or an error code of ContResult.
+        /// </summary>
+        public virtual int createContours(bCAD ctxt, int[] ids, int mainType, Contour cont, Tform tf)
+        {
+            if (ids == null || ids.Length == 0)
+                return ContResult.ERR_NO_OBJECT;
+            List<ContItem> items = new List<ContItem>();
+            foreach (int id in ids)
+            {
+                ContItem item = getObject(ctxt, id, tf, true);
+                if (item == null)
+                    return ContResult.ADD_ERR_BAD_OBJ;
+                items.Add(item);
+            }
+            ContPathList paths = ContPathList.finde(items);
+            if (items.Count > 0 || paths.Count == 0)
+                return ContResult.ADD_ERR_NO_CONT;
+            bool open = (mainType & IContConst_Fields.PATH) != 0;
+            if (open && paths.Count > 1)
+                return ContResult.ERR_MORE_TWO;
+            if (!open)
+                foreach (ContPath p in paths)
+                    if (!p.Complete)
+                        return ContResult.ERR_NO_CLOSED;
+            // The main contour is the one whose bounds hold all the others.
+            ContPath main = null;
+            double[] low = new double[3], high = new double[3];
+            foreach (ContPath p in paths)
+            {
+                p.getObjectBound(low, high);
+                bool holdsAll = true;
+                foreach (ContPath q in paths)
+                {
+                    if (q == p)
+                        continue;
+                    double[] ql = new double[3], qh = new double[3];
+                    q.getObjectBound(ql, qh);
+                    if (!ContPath.inRect(ql, low, high) || !ContPath.inRect(qh, low, high))
+                        holdsAll = false;
+                }
+                if (holdsAll)
+                {
+                    main = p;
+                    break;
+                }
+            }
+            if (main == null)
+                return ContResult.ERR_MORE_OUTSIDE;
+            main.ObjType = mainType;
+            List<ContPath> holes = new List<ContPath>();
+            foreach (ContPath p in paths)
+                if (p != main)
+                    holes.Add(p);
+            cont.MainContour = main;
+            cont.HoleContours = holes.Count > 0 ? holes.ToArray() : null;
+            return ContResult.RES_OK;
+        }
     }
 }

@@ -87,6 +87,15 @@ namespace drarebex.xml
 		}
 
 		/// <summary>
+		/// A complex copy of any element: the tag and comment, and the sequence when src has one.
+		/// </summary>
+		public ComplexType(ElementXML src):base(src)
+		{
+			if (src is ComplexType)
+				sequence = ((ComplexType) src).sequence;
+		}
+
+		/// <summary>
 		/// Auto-numbers from maxSeqNo: after elements numbered 0 and 5, the next one gets 6. A null
 		/// element is ignored and uses up no number.
 		/// </summary>
