@@ -252,10 +252,10 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			string name = null;
 			double val = 0d;
 			if (!GetFileSettings(true)) return;
-			drarebex.util.SupportClass.Tokenizer scs = new drarebex.util.SupportClass.Tokenizer(Filter(sets.ToString()), ";");
+			SupportClass.Tokenizer scs = new SupportClass.Tokenizer(Filter(sets.ToString()), ";");
 			while (scs.HasMoreTokens())
 			{
-				drarebex.util.SupportClass.Tokenizer par = new drarebex.util.SupportClass.Tokenizer(scs.NextToken(), "= ");
+				SupportClass.Tokenizer par = new SupportClass.Tokenizer(scs.NextToken(), "= ");
 				name = par.NextToken();
 				if (par.HasMoreTokens())
 				{

@@ -58,13 +58,13 @@ namespace CyteRel.Plugins.Standard.Tangent
 		{
 			InitBlock();
 			double[] dval = new double[3];
-			CyteRel.bCAD3.bCAD.getCoord(s, dval, CyteRel.bCAD3.bCAD.rubberNone);
+			CyteRel.bCAD4.bCAD.getCoord(s, dval, CyteRel.bCAD4.bCAD.rubberNone);
 			center_Renamed_Field = new PVector(dval[0], dval[1]);
-			CyteRel.bCAD3.bCAD.getLength("Ellipse radius_a: ?", dval, CyteRel.bCAD3.bCAD.rubberLine);
+			CyteRel.bCAD4.bCAD.getLength("Ellipse radius_a: ?", dval, CyteRel.bCAD4.bCAD.rubberLine);
 			radius_a_Renamed_Field = dval[0];
-			CyteRel.bCAD3.bCAD.getLength("Ellipse radius_b: ?", dval, CyteRel.bCAD3.bCAD.rubberLine);
+			CyteRel.bCAD4.bCAD.getLength("Ellipse radius_b: ?", dval, CyteRel.bCAD4.bCAD.rubberLine);
 			radius_b_Renamed_Field = dval[0];
-			CyteRel.bCAD3.bCAD.getLength("Ellipse angle_a: ?", dval, CyteRel.bCAD3.bCAD.rubberLine);
+			CyteRel.bCAD4.bCAD.getLength("Ellipse angle_a: ?", dval, CyteRel.bCAD4.bCAD.rubberLine);
 			angle_Renamed_Field = dval[0];
 			exis_A = new PVector(System.Math.Cos(angle_Renamed_Field), System.Math.Sin(angle_Renamed_Field));
 			exis_B = new PVector(- (double) exis_A.y, exis_A.x);
@@ -92,13 +92,13 @@ namespace CyteRel.Plugins.Standard.Tangent
 		{
 			InitBlock();
 			double[] dval = new double[3];
-			CyteRel.bCAD3.bCAD.getCoord("Ellipse center: ", dval, CyteRel.bCAD3.bCAD.rubberNone);
+			CyteRel.bCAD4.bCAD.getCoord("Ellipse center: ", dval, CyteRel.bCAD4.bCAD.rubberNone);
 			center_Renamed_Field = new PVector(dval[0], dval[1]);
-			CyteRel.bCAD3.bCAD.getLength("Ellipse radius_a: ", dval, CyteRel.bCAD3.bCAD.rubberLine);
+			CyteRel.bCAD4.bCAD.getLength("Ellipse radius_a: ", dval, CyteRel.bCAD4.bCAD.rubberLine);
 			radius_a_Renamed_Field = dval[0];
-			CyteRel.bCAD3.bCAD.getLength("Ellipse radius_b: ", dval, CyteRel.bCAD3.bCAD.rubberLine);
+			CyteRel.bCAD4.bCAD.getLength("Ellipse radius_b: ", dval, CyteRel.bCAD4.bCAD.rubberLine);
 			radius_b_Renamed_Field = dval[0];
-			CyteRel.bCAD3.bCAD.getLength("Ellipse angle_a: ", dval, CyteRel.bCAD3.bCAD.rubberLine);
+			CyteRel.bCAD4.bCAD.getLength("Ellipse angle_a: ", dval, CyteRel.bCAD4.bCAD.rubberLine);
 			angle_Renamed_Field = dval[0];
 			exis_A = new PVector(System.Math.Cos(angle_Renamed_Field), System.Math.Sin(angle_Renamed_Field));
 			exis_B = new PVector(- (double) exis_A.y, exis_A.x);
@@ -682,8 +682,8 @@ namespace CyteRel.Plugins.Standard.Tangent
 			center[0] = center_Renamed_Field.x;
 			center[1] = center_Renamed_Field.y;
 			center[2] = 0.0;
-			CyteRel.bCAD3.bCAD.setColor(color);
-			CyteRel.bCAD3.bCAD.createEllipse(center, a, b, angle);
+			CyteRel.bCAD4.bCAD.setColor(color);
+			CyteRel.bCAD4.bCAD.createEllipse(center, a, b, angle);
 		}
 	} // classs PEllipse
 }

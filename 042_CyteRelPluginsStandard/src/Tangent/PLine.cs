@@ -1,6 +1,6 @@
 using System;
 using CyteRel.bLib;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard.Tangent
 {

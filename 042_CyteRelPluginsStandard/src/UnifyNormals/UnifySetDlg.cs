@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using drarebex.ui;
 using System.Globalization;
-using drarebex.util.SupportClass;
+using static SupportClass;
 
 namespace CyteRel.Plugins.Standard.UnifyNormals
 {

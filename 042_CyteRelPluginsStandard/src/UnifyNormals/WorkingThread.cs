@@ -1,12 +1,12 @@
 using System.Windows.Forms;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard.UnifyNormals
 {
     /// <summary>
     /// Work in thread
     /// </summary>
-    public class WorkingThread : drarebex.util.SupportClass.ThreadClass
+    public class WorkingThread : SupportClass.ThreadClass
     {
         private const string layerName = "Surface borders";
 

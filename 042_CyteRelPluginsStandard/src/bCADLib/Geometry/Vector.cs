@@ -18,6 +18,13 @@ namespace bCADLib.Geometry
 		}
 
 		/// <summary>
+		/// A point of the plane z = 0.
+		/// </summary>
+		public Vector(double x, double y) : this(x, y, 0)
+		{
+		}
+
+		/// <summary>
 		/// Only the first three elements are read, so an array shorter than three throws.
 		/// </summary>
 		public Vector(double[] coords)

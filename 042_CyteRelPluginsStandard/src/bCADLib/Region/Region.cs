@@ -1,6 +1,6 @@
 using System;
 using bCADLib.Geometry;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace bCADLib.Region
 {
