@@ -1,12 +1,7 @@
 using System;
 using drarebex.geom;
 using drarebex.util;
-using drarebex.graph;
-using drarebex.point.lists;
-using drarebex.util.point;
 using drarebex.util.editor;
-using drarebex.util.editor.point_list;
-using drarebex.util.editor.point_list.send_points;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Utility3D;
 namespace CyteRel.Plugins.Standard

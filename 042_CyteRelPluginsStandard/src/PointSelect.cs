@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
 using CyteRel.UILibrary;
-using CyteRel.Core;
-using CyteRel.Core.Surfaces;
-using CyteRel.Core.Surfaces.ObjEditor;
 using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard

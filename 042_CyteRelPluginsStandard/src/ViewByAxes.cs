@@ -1,8 +1,6 @@
 using System;
 using drarebex.geom;
-using drarebex.graph;
 using drarebex.util.editor;
-using drarebex.util.point;
 using drarebex.util;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Utility3D;

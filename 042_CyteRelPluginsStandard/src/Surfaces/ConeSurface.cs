@@ -8,7 +8,6 @@ using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using CyteRel.bCAD4;
 using CyteRel.UILibrary.Library;
 using CyteRel.UILibrary.Library.Attributes;
-using drarebex.lg;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.Surfaces

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CyteRel.bCAD4;
-using CyteRel.Core.Assoc;
 using drarebex.geom;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;

@@ -1,7 +1,6 @@
 using CyteRel.bCAD4;
 using drarebex.sys;
 using drarebex.geom;
-using drarebex.geom.Algebraic;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
 using CyteRel.Plugins.Standard.Surfaces.ObjEditor;

@@ -7,7 +7,6 @@ using drarebex.util;
 using CyteRel.Works.Core;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Surfaces.Editors;
-using CyteRel.Works.Core.Kbl;
 
 #endregion
 

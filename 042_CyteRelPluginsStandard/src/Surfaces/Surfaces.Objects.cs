@@ -15,6 +15,20 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		 * Обновление трансформации для новой точки.
 		 */
 		public abstract void update(double[] to);
+
+		/// <summary> Packed x,y,z triples of the vertices the transform moves. </summary>
+		internal double[] _verts;
+		/// <summary> The moved vertices, written while _canWrite is set. </summary>
+		internal double[] _result;
+		internal bool _canWrite;
+
+		/// <summary>
+		/// Moves one point the way the transform moves a vertex, whether or not it is one of _verts.
+		/// </summary>
+		public virtual void edit(double[] res, double[] V)
+		{
+			tformVector(res, V);
+		}
 	}
 
 	#endregion

@@ -1,7 +1,6 @@
 using System;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial;
-using CyteRel.Plugins.Standard.MathHelp;
 
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 using drarebex.geom.g3D;

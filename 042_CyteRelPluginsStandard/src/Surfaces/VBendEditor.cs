@@ -1,7 +1,6 @@
 using System;
 using CyteRel.Plugins.Standard.Surfaces.ObjEditor;
 using drarebex.geom;
-using drarebex.geom.Algebraic;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
 

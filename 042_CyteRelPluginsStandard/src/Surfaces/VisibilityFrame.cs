@@ -2,7 +2,6 @@ using System.ComponentModel;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using System.Reflection;
 using CyteRel.Plugins.Standard.Surfaces.Editors;
-using ProUILibrary;
 using System.Drawing;
 using System.Windows.Forms;
 using System;

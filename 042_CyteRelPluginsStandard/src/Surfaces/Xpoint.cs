@@ -3,17 +3,13 @@ using CyteRel.bCAD4;
 using drarebex.geom;
 using drarebex.geom.g3D;
 using System.Windows.Forms;
-using CyteRel.bCAD4.Editor;
 
-using drarebex.math;
 using CyteRel.Works.Core;
-using drarebex.tree.align;
 using drarebex.util.editor;
 using Char = System.Char;
 using Console = System.Console;
 using Exception = System.Exception;
 using Math = System.Math;
-using CyteRel.bCAD4.Classes;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

@@ -3,22 +3,15 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Text;
-using drarebex.math;
 using drarebex.geom;
-using drarebex.geom.f2D;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Editor;
 using CyteRel.Works.Core;
 using CyteRel.Plugins.Standard.Surfaces.Editors;
-using CyteRel.bCAD4.Editor.Messages;
-using CyteRel.bCAD4.Editor.render;
 using Char = System.Char;
 using Exception = System.Exception;
 using System.Reflection;
-using drarebex.system;
 using drarebex.util.editor;
-using CyteRel.bCAD4.Classes;
 namespace CyteRel.Plugins.Standard.Surfaces
 {
 	// class for saving Surface_Info obj_rep dimensions and other settings for plugin communication

@@ -5,6 +5,7 @@ using drarebex;
 using drarebex.ui;
 using CyteRel.bCAD4;
 using CyteRel.UILibrary.Editors;
+using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {
@@ -380,7 +381,6 @@ namespace CyteRel.Plugins.Standard.Surfaces
 }
 namespace CyteRel.Plugins.Standard.Surfaces
 {
-	using CyteRel.Plugins.Standard.Surfaces.Tools;
 	using CyteRel.UILibrary.Editors;
 	using CyteRel.Plugins.Standard.Surfaces.Editors;
 

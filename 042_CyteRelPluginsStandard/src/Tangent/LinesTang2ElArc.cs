@@ -1,6 +1,5 @@
 using bCADLib.Geometry;using System;
 
-using bCADUI.Commands;
 using CyteRel.bCAD4;
 using drarebex.geom.g2D;
 using drarebex.util.editor;

@@ -1,6 +1,5 @@
 using CyteRel.bCAD4;
 using drarebex.sys;
-using drarebex.geom.Properties;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
 using drarebex.util.editor;

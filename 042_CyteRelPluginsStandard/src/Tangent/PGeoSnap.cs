@@ -1,5 +1,4 @@
 using System;
-using CyteRel.bLib;
 using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard.Tangent

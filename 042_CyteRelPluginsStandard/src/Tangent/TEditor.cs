@@ -4,7 +4,6 @@ using CyteRel.bCAD4;
 
 using drarebex.geom.g2D;
 using drarebex.util.editor;
-using bCADUI.Commands;
 using bCADLib.Geometry;using System;
 
 namespace CyteRel.Plugins.Standard.Tangent

@@ -9,7 +9,6 @@ using System.Resources;
 using CyteRel.Plugins.Standard.Properties;
 using System.Threading;
 using drarebex.sys;
-using CyteRel.bCAD4.Editor;
 using drarebex.util.editor;
 
 namespace CyteRel.Plugins.Standard.Tangent

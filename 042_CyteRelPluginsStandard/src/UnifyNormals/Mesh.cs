@@ -2,8 +2,6 @@ using System;
 
 using System.Windows.Forms;
 
-using CyteRel.Core;
-using bCADLib.Math.Geometry;
 using bCADLib.Containers;
 
 using drarebex.ui;

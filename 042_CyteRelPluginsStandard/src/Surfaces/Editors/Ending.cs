@@ -1,7 +1,6 @@
 using drarebex.geom;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
-using CyteRel.Core.UI;
 using CyteRel.Plugins.Standard.Surfaces.Editors.UI;
 using CyteRel.Plugins.Standard.Properties;
 using System;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using CyteRel.Plugins.Standard.Surfaces.UI;
 using CyteRel.Plugins.Standard.Surfaces.Editors.UI;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 

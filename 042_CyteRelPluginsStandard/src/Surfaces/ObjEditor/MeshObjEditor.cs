@@ -7,7 +7,6 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 
 	using CyteRel.bCAD4;
 	using drarebex.util.editor;
-  using CyteRel.Plugins.Standard.Utility;
   using drarebex;
 
 	/// <summary>

@@ -1,11 +1,9 @@
 using CyteRel.bCAD4;
 using drarebex.sys;
 using drarebex.geom;
-using drarebex.geom.Algebraic;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
 using CyteRel.Plugins.Standard.Surfaces.ObjEditor;
-using drarebex.mathobj.objs;
 
 namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor {
     /// <summary>

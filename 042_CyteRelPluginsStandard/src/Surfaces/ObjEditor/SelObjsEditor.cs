@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using drarebex.util;
 using drarebex.geom;
-using drarebex.view;
 using drarebex;
-using drarebex.view.viewConst;
 using CyteRel.bCAD4;
 using System.Windows.Forms;
 

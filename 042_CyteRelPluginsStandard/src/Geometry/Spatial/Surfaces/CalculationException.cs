@@ -20,10 +20,26 @@ namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces
         internal const int initialization_error = 5;
         internal const int unsuitable_object = 6;
 
+        /// <summary> The codes above by name. </summary>
+        public enum ExceptionReason
+        {
+            NoError = no_error,
+            SplineError = spline_error,
+            SplineSurfaceError = spline_surface_error,
+            IntersectionError = intersection_error,
+            NotEnoughArgError = notenough_arg_error,
+            InitializationError = initialization_error,
+            UnsuitableObject = unsuitable_object
+        }
+
         private int _code = 0;
         public CalculationException(int code) : base()
         {
             _code = code;
+        }
+
+        public CalculationException(ExceptionReason reason) : this((int)reason)
+        {
         }
 
         public int Code
