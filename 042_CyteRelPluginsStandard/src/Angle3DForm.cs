@@ -5,7 +5,6 @@ namespace CyteRel.Plugins.Standard
     using CyteRel.bCAD4;
     using CyteRel.Plugins.Standard.Properties;
     using CyteRel.Plugins.Standard.Utility3D;
-    using dim = drarebex.dim;
 
     /// <summary>
     /// Read-only dialog for the angle between three points. point2 is shown and logged as the

@@ -76,8 +76,8 @@ namespace CyteRel.Plugins.Standard
             prev.OnEditorStopped -= OnRestoreSelect;
             // Read before OnEditorStopped and before selEditor is cleared.
             List<int> objects = selEditor.SelectedObjects;
-            List<int> _pigm = selEditor._pigm;
-            List<int> _bump = selEditor._bump;
+            bool _pigm = selEditor._pigm;
+            bool _bump = selEditor._bump;
             OnEditorStopped(prev, res);
             selEditor = null;
             // A nonzero result ends the tool without showing the dialog.

@@ -8,7 +8,6 @@ using drarebex.ui;
 
 namespace CyteRel.Plugins.Standard.UnifyNormals
 {
-	using ObjectData = CyteRel.bCAD4.ObjectData;
 	
 	// класс поверхнотсти, в котором происходит "объединение" нормалей
 	public class Mesh

@@ -143,5 +143,122 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
                 return ResourceManager.GetString("versionString", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A face could not be added to the surface.
+        /// </summary>
+        public static string IDS_ADDFACE_FAULT {
+            get {
+                return ResourceManager.GetString("IDS_ADDFACE_FAULT", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Cancel.
+        /// </summary>
+        public static string IDS_CANCEL {
+            get {
+                return ResourceManager.GetString("IDS_CANCEL", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The surfaces are connected and their normals unified.
+        /// </summary>
+        public static string IDS_CONNECTED {
+            get {
+                return ResourceManager.GetString("IDS_CONNECTED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reading faces.
+        /// </summary>
+        public static string IDS_GETTING_FACES {
+            get {
+                return ResourceManager.GetString("IDS_GETTING_FACES", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Linking surfaces.
+        /// </summary>
+        public static string IDS_LINKING_SURFACES {
+            get {
+                return ResourceManager.GetString("IDS_LINKING_SURFACES", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The normals are unified; the surface consists of unconnected parts.
+        /// </summary>
+        public static string IDS_NOT_CONNECTED {
+            get {
+                return ResourceManager.GetString("IDS_NOT_CONNECTED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ordering edges.
+        /// </summary>
+        public static string IDS_ORDERING_EDGES {
+            get {
+                return ResourceManager.GetString("IDS_ORDERING_EDGES", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select a mesh.
+        /// </summary>
+        public static string IDS_SELECT_MESH {
+            get {
+                return ResourceManager.GetString("IDS_SELECT_MESH", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The surfaces could not be connected.
+        /// </summary>
+        public static string IDS_UNABLE_CONNECT {
+            get {
+                return ResourceManager.GetString("IDS_UNABLE_CONNECT", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The normals are unified.
+        /// </summary>
+        public static string IDS_UNIFIED {
+            get {
+                return ResourceManager.GetString("IDS_UNIFIED", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unifying normals.
+        /// </summary>
+        public static string IDS_UNIFYING_NORMALS {
+            get {
+                return ResourceManager.GetString("IDS_UNIFYING_NORMALS", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unify normals.
+        /// </summary>
+        public static string IDS_UNIFY_PLUGIN {
+            get {
+                return ResourceManager.GetString("IDS_UNIFY_PLUGIN", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Please wait....
+        /// </summary>
+        public static string IDS_WAIT {
+            get {
+                return ResourceManager.GetString("IDS_WAIT", resourceCulture);
+            }
+        }
     }
 }

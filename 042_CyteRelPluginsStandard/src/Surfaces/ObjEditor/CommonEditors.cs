@@ -139,7 +139,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor {
 				ShiftPointsEditor shiftPointsEditor = (ShiftPointsEditor)prev;
 				if (res == 0) {
 					initEditor();
-					this.base_Renamed = ((ShiftPointsEditor) prev).base_Renamed;
+					this.base_Renamed = ((ShiftPointsEditor) prev).basePoint;
 					this.end = ((ShiftPointsEditor) prev).end;
 					this.tf = new TFVShiftC(_cverts,this.base_Renamed,this.end );
 					tf.tformVector(point, this.end,false);

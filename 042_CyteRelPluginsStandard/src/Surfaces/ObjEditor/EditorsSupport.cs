@@ -37,7 +37,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 if (res == 0)
                 {
                     initEditor();
-                    base_Renamed = ((ShiftPointsEditor)((object)prev)).base_Renamed;
+                    base_Renamed = ((ShiftPointsEditor)((object)prev)).basePoint;
                     end = ((ShiftPointsEditor)((object)prev)).end;
                     // Type 0 uses TFVShift; any other value uses TFVShiftR.
                     if (type == 0)

@@ -9,6 +9,8 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 	public class TFVShift : TFVert
 	{
 		internal double a;
+		/// <summary> Editing is on once update() has produced a finite ratio. </summary>
+		internal bool en;
 		internal int len;
 		internal int pos;
 

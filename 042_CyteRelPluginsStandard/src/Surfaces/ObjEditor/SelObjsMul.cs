@@ -10,7 +10,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
     /// first corner, 1 for the second, and 2 once finished. The result is posted to HWND as WM_USER
     /// + 1.
     /// </summary>
-    public class SelObjsMul : CyteRel.bCAD4.BaseEditor
+    public class SelObjsMul : BaseEditor
     {
         const int WM_USER = 0x0400;
 

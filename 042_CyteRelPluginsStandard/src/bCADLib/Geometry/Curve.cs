@@ -358,9 +358,8 @@ namespace bCADLib.Geometry
 
             // Only xplines and elliptic arcs are recognized; any other type returns null.
             int type = bCAD.getObjectType(id);
-            switch (type)
+            if (type == bCAD.pickXpline)
             {
-                case (int)bCAD.pickXpline:
                     XPLINE xpline = WIRE.attach(ctxt, id, XPLINE.attach_body) as XPLINE;
                     if (xpline != null && xpline.body != null)
                     {
@@ -375,8 +374,9 @@ namespace bCADLib.Geometry
                             attached = Polyline.NewPolyline(xpline.body);
                         }
                     }
-                    break;
-                case (int)bCAD.pickElarc:
+            }
+            else if (type == bCAD.pickElarc)
+            {
                     ELARC eLarcData = OBJECT.attach(ctxt, id) as ELARC;
                     Vector vCenter = new Vector(eLarcData.center);
                     // The stored axes are points, so the centre is subtracted to turn them into
@@ -392,7 +392,6 @@ namespace bCADLib.Geometry
                     attached = Elarc.NewElarc(vCenter, vX_axis, vY_axis,
                                    eLarcData.b_angle,
                                    eLarcData.e_angle);
-                    break;
             }
             if (attached != null)
             {

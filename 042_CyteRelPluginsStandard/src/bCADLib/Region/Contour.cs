@@ -130,7 +130,7 @@ namespace bCADLib.Region
 
                     // Transforms the point in place, with point as both the source and the
                     // destination.
-                    tform.tform_Vector(point, point, inverse);
+                    tform.tformVector(point, point, inverse);
 
                     shape[k++] = point[0];
                     shape[k++] = point[1];

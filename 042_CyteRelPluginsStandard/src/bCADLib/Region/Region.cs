@@ -23,6 +23,13 @@ namespace bCADLib.Region
 		public const int m_inside = 1;
 		public const int m_outside = -1;
 		public const int m_boundary = 0;
+		/// <summary> The values PointSite returns, by name. </summary>
+		public static class PointSites
+		{
+			public const int InRegion = m_inside;
+			public const int OutRegion = m_outside;
+			public const int OnBoundary = m_boundary;
+		}
 		private Contour m_outerContour;
 		private Region.Elem m_innerContours;
 		public virtual bool IsValid()
