@@ -2,12 +2,9 @@ using System;
 using System.Windows.Forms;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 using CyteRel.Plugins.Standard.Surfaces;
-using CyteRel.UILibrary.IniFile;
 using CyteRel.bCAD4;
-using CyteRel.UILibrary.Editors;
 using drarebex.ui;
 using CyteRel.Plugins.Standard.Surfaces.Editors;
-using CyteRel.UILibrary.Interfaces;
 
 namespace CyteRel.Plugins.Standard
 {

@@ -6,8 +6,6 @@ using bCADLib.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using CyteRel.bCAD4;
-using CyteRel.UILibrary.Library;
-using CyteRel.UILibrary.Library.Attributes;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.Surfaces

@@ -21,6 +21,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		/// <summary> The moved vertices, written while _canWrite is set. </summary>
 		internal double[] _result;
 		internal bool _canWrite;
+		/// <summary> The transform can be applied; a transform that needs a usable update clears it until then. </summary>
+		internal bool en = true;
 
 		/// <summary>
 		/// Moves one point the way the transform moves a vertex, whether or not it is one of _verts.

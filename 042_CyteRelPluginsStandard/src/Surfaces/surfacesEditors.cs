@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using drarebex;
 using drarebex.ui;
 using CyteRel.bCAD4;
-using CyteRel.UILibrary.Editors;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 
 namespace CyteRel.Plugins.Standard.Surfaces
@@ -381,7 +380,6 @@ namespace CyteRel.Plugins.Standard.Surfaces
 }
 namespace CyteRel.Plugins.Standard.Surfaces
 {
-	using CyteRel.UILibrary.Editors;
 	using CyteRel.Plugins.Standard.Surfaces.Editors;
 
 	class VEditor: Editor {

@@ -9,8 +9,6 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 	public class TFVShift : TFVert
 	{
 		internal double a;
-		/// <summary> Editing is on once update() has produced a finite ratio. </summary>
-		internal bool en;
 		internal int len;
 		internal int pos;
 
