@@ -9,6 +9,7 @@ using drarebex.ui;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Surfaces.Editors;
 using CyteRel.UILibrary;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Align {
     /// <summary>
@@ -33,9 +34,9 @@ namespace CyteRel.Plugins.Standard.Align {
 
         #region Fields
 
-        internal drarebex.geom.g3D.CVector tar_disp = new drarebex.geom.g3D.CVector();
-        internal drarebex.geom.g3D.CVector target_high = new drarebex.geom.g3D.CVector();
-        internal drarebex.geom.g3D.CVector target_low = new drarebex.geom.g3D.CVector();
+        internal CVector tar_disp = new CVector();
+        internal CVector target_high = new CVector();
+        internal CVector target_low = new CVector();
         internal double gap = 0.0;
         private List<int> object_ids;
         internal int[] target_ids = null;
@@ -148,9 +149,9 @@ namespace CyteRel.Plugins.Standard.Align {
         /// bounds (2,2,2)-(4,6,2) and Centre, the shift is (5,2,1) - (3,4,2) = (2,-2,-1).
         /// </summary>
         private CVector GetOffset(List<int> obj) {
-            CVector obj_disp = new drarebex.geom.g3D.CVector();
-            CVector obj_high = new drarebex.geom.g3D.CVector();
-            CVector obj_low = new drarebex.geom.g3D.CVector();
+            CVector obj_disp = new CVector();
+            CVector obj_high = new CVector();
+            CVector obj_low = new CVector();
 
             bCAD.getObjectsBound(obj,
                 obj_low.Source,

@@ -12,6 +12,7 @@ using CyteRel.Plugins.Standard.Properties;
 using drarebex.sys;
 using System.Windows.Forms;
 using drarebex;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.ObjectExplode
@@ -142,13 +143,13 @@ namespace CyteRel.Plugins.Standard.ObjectExplode
     	/// <summary>
     	/// Midpoint of the bounding box. Example: (0,0,0) and (10,4,2) give (5,2,1).
     	/// </summary>
-    	public virtual drarebex.geom.g3D.CVector getCenter(int[] so)
+    	public virtual CVector getCenter(int[] so)
 		{
-			drarebex.geom.g3D.CVector[] bnds = { new drarebex.geom.g3D.CVector(), new drarebex.geom.g3D.CVector() };
+			CVector[] bnds = { new CVector(), new CVector() };
 
 			bCAD.getObjectsBound(so, bnds[0]._vect, bnds[1]._vect, false);
 
-			drarebex.geom.g3D.CVector center = new drarebex.geom.g3D.CVector(bnds[0]);
+			CVector center = new CVector(bnds[0]);
 			center.Add(bnds[1]);
 			center.Mult(0.5);
 
@@ -182,11 +183,11 @@ namespace CyteRel.Plugins.Standard.ObjectExplode
 		/// <summary>
 		/// res[0] always stays zero; res[1] is the offset.
 		/// </summary>
-		public virtual double[][] getOffset(int[] obj, drarebex.geom.g3D.CVector center)
+		public virtual double[][] getOffset(int[] obj, CVector center)
 		{
             CoordSystem cs = null;
-            drarebex.geom.g3D.CVector vect;
-            drarebex.geom.g3D.CVector res_vect;
+            CVector vect;
+            CVector res_vect;
 			double[][] res =
 			{
 				new double[3],
@@ -207,8 +208,8 @@ namespace CyteRel.Plugins.Standard.ObjectExplode
 
             // With a coordinate system, only the component along its ort 2 is used. Example: ort
             // (0,0,1), base minus centre (3,4,5), tnt 0.5 gives (0,0,2.5).
-            vect = new drarebex.geom.g3D.CVector(cs.getOrt(2));
-			res_vect = drarebex.geom.g3D.CVector.Subtract(cs.getBase(), center);
+            vect = new CVector(cs.getOrt(2));
+			res_vect = CVector.Subtract(cs.getBase(), center);
 
 			vect.Mult(res_vect.MultScalar(vect) * tnt);
 

@@ -2,6 +2,7 @@ using System;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Surfaces;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.ObjectPlacer {
     /// <summary>

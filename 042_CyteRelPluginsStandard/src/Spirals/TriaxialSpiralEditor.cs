@@ -1,5 +1,6 @@
 using System;
 using CyteRel.Plugins.Standard.Surfaces;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
 
@@ -10,9 +11,9 @@ namespace CyteRel.Plugins.Standard.Spirals {
     /// polyline is then created and picking starts over.
     /// </summary>
     public class TriaxialSpiralEditor : SpiralEditor {
-        private drarebex.geom.g3D.CVector _axis0;
-        private drarebex.geom.g3D.CVector _axis1;
-        private drarebex.geom.g3D.CVector _rad0, _rad1;
+        private CVector _axis0;
+        private CVector _axis1;
+        private CVector _rad0, _rad1;
         private double _Rad0, _Rad1;
         private TriaxialEditorState _state;
         private SpiralConst _type = SpiralConst.Cylinder;
@@ -153,15 +154,15 @@ namespace CyteRel.Plugins.Standard.Spirals {
             double[] axis = new double[3];
             view.tformVector(axis, world);
             if (_state == TriaxialEditorState.Axis0) {
-                _axis0 = new drarebex.geom.g3D.CVector(world);
-                _rad0 = new drarebex.geom.g3D.CVector(world);
+                _axis0 = new CVector(world);
+                _rad0 = new CVector(world);
                 _state = TriaxialEditorState.Axis1;
             } else if (_state == TriaxialEditorState.Axis1) {
-                _axis1 = new drarebex.geom.g3D.CVector(world);
+                _axis1 = new CVector(world);
                 _state = TriaxialEditorState.Radius0;
             } else if (_state == TriaxialEditorState.Radius0) {
-                _rad0 = new drarebex.geom.g3D.CVector(world);
-                _Rad0 = drarebex.geom.g3D.CVector.Len(_axis1, _rad0);
+                _rad0 = new CVector(world);
+                _Rad0 = CVector.Len(_axis1, _rad0);
                 // Only Cylinder copies the radius, and only TrunkCone asks for a second one. For
                 // any other type _Rad1 is never assigned and stays 0.
                 if (_type == SpiralConst.Cylinder)
@@ -171,8 +172,8 @@ namespace CyteRel.Plugins.Standard.Spirals {
                 else
                     _state = TriaxialEditorState.Done;
             } else if (_state == TriaxialEditorState.Radius1) {
-                _rad1 = new drarebex.geom.g3D.CVector(world);
-                _Rad1 = drarebex.geom.g3D.CVector.Len(_axis0, _rad1);
+                _rad1 = new CVector(world);
+                _Rad1 = CVector.Len(_axis0, _rad1);
                 _state = TriaxialEditorState.Done;
             }
             if (_state == TriaxialEditorState.Done) {
@@ -225,12 +226,12 @@ namespace CyteRel.Plugins.Standard.Spirals {
         public virtual double[] create3DSpiral() {
             if (Turns <= 0)
                 return null;
-            CVector[] Oax ={ new drarebex.geom.g3D.CVector(0.0,0.0,0.0), new drarebex.geom.g3D.CVector(0.0,0.0, 1.0) };
+            CVector[] Oax ={ new CVector(0.0,0.0,0.0), new CVector(0.0,0.0, 1.0) };
             // The segment count is truncated, so Turns 5 with Approx 0.1 gives 50. Turns below
             // Approx gives 0 segments and an empty result.
             int seg = (int)(Turns / Approx);
             CVector dd = CVector.Subtract(_axis1, _axis0);
-            Tform tf = CVector.getDefinedRotation(new drarebex.geom.g3D.CVector(0.0, 0.0, 1.0), dd);
+            Tform tf = CVector.getDefinedRotation(new CVector(0.0, 0.0, 1.0), dd);
             // c is advanced before the first vertex is set. Vertex i therefore sits at height
             // (i+1)*dh, and the last vertex reaches the full axis length.
             double dh = (dd.Mod() / (double)seg);
@@ -238,7 +239,7 @@ namespace CyteRel.Plugins.Standard.Spirals {
             // ta and tb start parallel and rotate together, so vertex i lies at distance _Rad0 +
             // dr*t from the axis, with t growing by Approx per segment.
             double dr = (_Rad0 - _Rad1) / Turns;
-            CVector al = (new drarebex.geom.g3D.CVector(1.0, 0.0, 0.0));
+            CVector al = (new CVector(1.0, 0.0, 0.0));
             CVector ta = (new CVector());
             ta.ReInit(al);
             CVector tb = (new CVector());

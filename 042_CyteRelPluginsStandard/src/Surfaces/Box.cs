@@ -1,6 +1,7 @@
 using System;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces {
     /// <summary>

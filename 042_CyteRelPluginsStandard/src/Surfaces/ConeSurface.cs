@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using bCADLib.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
+using CVector = Geometry.CVector;
 using CyteRel.bCAD4;
 using drarebex.geom.g3D;
 

@@ -2,6 +2,7 @@ using System;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using drarebex;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {
@@ -65,7 +66,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
             }
 
             // Midpoint of the two crossing points: (0,0,0) and (2,0,0) give (1,0,0).
-            drarebex.geom.g3D.CVector midService = new drarebex.geom.g3D.CVector(gc[0].point);
+            CVector midService = new CVector(gc[0].point);
             midService.Add(gc[1].point);
             midService.Mult(0.5);
             
@@ -73,7 +74,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
             // ObjectDimention + 1 matches the length of the other rows.
             for (int i = 0; i < ObjectDimention + 1;++i )
             {
-                net[sld_dim + 1].InitValue(new drarebex.geom.g3D.CVector(midService), i);
+                net[sld_dim + 1].InitValue(new CVector(midService), i);
             }
 
 
@@ -85,15 +86,15 @@ namespace CyteRel.Plugins.Standard.Surfaces
             xp[3] = new Xpoint(s_lines[1]._last, s_lines[1].CopyValue(s_lines[1]._last), 0);
             //--------------------
             //ось поверхности
-            drarebex.geom.g3D.CVector edge =
-                drarebex.geom.g3D.CVector.VSubtract(s_lines[0].GetValue(0), s_lines[0].GetValue(s_lines[0]._last));
-            drarebex.geom.g3D.CVector middle =
-                drarebex.geom.g3D.CVector.VSubtract(s_lines[0].GetValue(0), midService);
+            CVector edge =
+                CVector.VSubtract(s_lines[0].GetValue(0), s_lines[0].GetValue(s_lines[0]._last));
+            CVector middle =
+                CVector.VSubtract(s_lines[0].GetValue(0), midService);
             edge.Normalize();
             edge.Mult(edge.MultScalar(middle));
             edge.Add(s_lines[0].GetValue(0));
 
-            drarebex.geom.g3D.CVector axe = drarebex.geom.g3D.CVector.VSubtract(gc[0].point, edge);
+            CVector axe = CVector.VSubtract(gc[0].point, edge);
 
             double len = axe.Mod();
             axe.Normalize();
@@ -150,12 +151,12 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
             int i, j;
             double scaleH, scaleV, hL, vL;
-            drarebex.geom.g3D.CVector v1, v, h, vx, shift;
+            CVector v1, v, h, vx, shift;
             
             // Chord of each guide, first vertex minus last. Only the edge components along these
             // two directions are kept below.
-            drarebex.geom.g3D.CVector proPvX = drarebex.geom.g3D.CVector.VSubtract(s_lines[0].GetValue(0), s_lines[0].GetValue(s_lines[0]._dim - 1));
-            vx = drarebex.geom.g3D.CVector.VSubtract(s_lines[1].GetValue(0), s_lines[1].GetValue(s_lines[1]._dim - 1));
+            CVector proPvX = CVector.VSubtract(s_lines[0].GetValue(0), s_lines[0].GetValue(s_lines[0]._dim - 1));
+            vx = CVector.VSubtract(s_lines[1].GetValue(0), s_lines[1].GetValue(s_lines[1]._dim - 1));
 
             vL = proPvX.Mod();
             hL = vx.Mod();
@@ -170,8 +171,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
             for (j = 0; j < sld_dim; j++)
             {
-                scaleH = drarebex.geom.g3D.CVector.VSubtract(_hBend1.GetValue(j), _hBend2.GetValue(j)).Mod();
-                scaleV = drarebex.geom.g3D.CVector.VSubtract(_vBend1.GetValue(j), _vBend2.GetValue(j)).Mod();
+                scaleH = CVector.VSubtract(_hBend1.GetValue(j), _hBend2.GetValue(j)).Mod();
+                scaleV = CVector.VSubtract(_vBend1.GetValue(j), _vBend2.GetValue(j)).Mod();
 
                 // Section width over chord length: a width of 4 on a chord of 10 gives 0.4. A
                 // guide whose ends coincide gives zero here and non-finite scales.
@@ -179,7 +180,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
                 scaleV /= hL;
 
                 // Copies are passed because GetShift changes its vector arguments.
-                shift = GetShift(j, new drarebex.geom.g3D.CVector(proPvX), new drarebex.geom.g3D.CVector(vx), scaleH, scaleV);
+                shift = GetShift(j, new CVector(proPvX), new CVector(vx), scaleH, scaleV);
 
                 net[j+1]=new PolyLine(ObjectDimention+1);
                 // Vertex 0 is the corner point. Each next vertex adds the preceding contour edge,
@@ -205,8 +206,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
                         h.Subtract(_contour.GetValue(i - 1));
 
-                        v = new drarebex.geom.g3D.CVector(proPvX);
-                        v1 = new drarebex.geom.g3D.CVector(vx);
+                        v = new CVector(proPvX);
+                        v1 = new CVector(vx);
 
                         v.Mult(v.MultScalar(h));
                         v.Mult(scaleH);
@@ -236,10 +237,10 @@ namespace CyteRel.Plugins.Standard.Surfaces
         /// Offset from the end of guide 0 to the contour start, with its components along vx and vy
         /// scaled by h_scale and v_scale. Changes vx and vy.
         /// </summary>
-        drarebex.geom.g3D.CVector GetShift(int i, drarebex.geom.g3D.CVector vx, drarebex.geom.g3D.CVector vy, double h_scale, double v_scale)
+        CVector GetShift(int i, CVector vx, CVector vy, double h_scale, double v_scale)
         {
-            drarebex.geom.g3D.CVector shift = new drarebex.geom.g3D.CVector();
-            shift = drarebex.geom.g3D.CVector.VSubtract(_contour.GetValue(0), s_lines[0].GetValue(s_lines[0]._dim - 1));
+            CVector shift = new CVector();
+            shift = CVector.VSubtract(_contour.GetValue(0), s_lines[0].GetValue(s_lines[0]._dim - 1));
             vx.Mult(vx.MultScalar(shift));
             vx.Mult(h_scale);
 

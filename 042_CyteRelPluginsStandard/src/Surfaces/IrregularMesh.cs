@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CyteRel.bCAD4;
 using drarebex.geom;
+using CVector = Geometry.CVector;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
 

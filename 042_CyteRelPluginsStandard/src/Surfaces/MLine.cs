@@ -1,4 +1,5 @@
 using System;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.Surfaces
@@ -184,7 +185,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		/// also make correct resolution for closed curve
 		/// </summary>
 		/// <param name="pts"></param>
-		public MLine(drarebex.geom.g3D.CVector[] pts)
+		public MLine(CVector[] pts)
 		{
 			AllocMem(pts.Length);
 			for (int i = 0; i < pts.Length; ++i)
@@ -202,7 +203,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		{
 			AllocMem(cp._dim);
 			for (int i = 0; i < _dim; ++i)
-				points[i] = new drarebex.geom.g3D.CVector(cp.points[i]);
+				points[i] = new CVector(cp.points[i]);
 			CheckClosed();
 		}
 		
@@ -275,7 +276,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
 			// This copies from.base_Renamed even when from was never chained.
 			if (this.base_Renamed == null)
-				this.base_Renamed = new drarebex.geom.g3D.CVector(from.base_Renamed);
+				this.base_Renamed = new CVector(from.base_Renamed);
 			else
 				this.base_Renamed.ReInit(from.base_Renamed);
 		}
@@ -292,10 +293,10 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			int mInd = 0, i;
 			// Finds the vertex nearest bp (the first on ties), replaces it with bp, and rotates
 			// the array so bp becomes index 0 before resampling.
-			double minLen = drarebex.geom.g3D.CVector.Len(points[0], bp);
+			double minLen = CVector.Len(points[0], bp);
 			for (i = 0; i < _dim; ++i)
 			{
-				double dist = drarebex.geom.g3D.CVector.Len(points[i], bp);
+				double dist = CVector.Len(points[i], bp);
 				if (dist < minLen)
 				{
 					mInd = i;
@@ -331,7 +332,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		/// <param name="cnt_as_lenght"></param>
 		/// <param name="start_point"></param>
 		/// <returns></returns>
-		public static MLine GetCurveAp(double[] coords, double c_point_cnt, bool cnt_as_lenght, drarebex.geom.g3D.CVector start_point)
+		public static MLine GetCurveAp(double[] coords, double c_point_cnt, bool cnt_as_lenght, CVector start_point)
 		{
 			return new MLine(SplineMath.MakeSpline(coords, c_point_cnt, cnt_as_lenght), start_point._vect);
 		}
@@ -364,7 +365,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
             for (int i = 0; i < f._dim; ++i)
             {
                 returnValue.InitVertex(
-                    drarebex.geom.g3D.CVector.Interpolate(f.GetVertex(i), s.GetVertex(i), i_value), i);
+                    CVector.Interpolate(f.GetVertex(i), s.GetVertex(i), i_value), i);
             }
             returnValue.chain = f.chain;
             return returnValue;
@@ -375,7 +376,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
             for (int i = 0; i < f._dim; ++i)
             {
                 toFill.InitVertex(
-                    drarebex.geom.g3D.CVector.Interpolate(f.GetVertex(i), s.GetVertex(i), i_value), i);
+                    CVector.Interpolate(f.GetVertex(i), s.GetVertex(i), i_value), i);
             }
             toFill.chain = f.chain;
         }
@@ -647,7 +648,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 				m_srt = points[i].MultScalar(t_axis);
 				t_prn.ReInit(t_axis);
 				t_prn.Mult(m_srt);
-				hl_pkt = drarebex.geom.g3D.CVector.Subtract(points[i], t_prn);
+				hl_pkt = CVector.Subtract(points[i], t_prn);
 				t_prn.Mult(len_x);
 				points[i].ReInit(t_prn);
 				points[i].Add(hl_pkt);
@@ -689,7 +690,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		/// <param name="e_axis"></param>
 		/// <param name="angle"></param>
 		/// <param name="inverse"></param>
-		public void Rotate(drarebex.geom.g3D.CVector s_axis, drarebex.geom.g3D.CVector e_axis, double angle, bool inverse)
+		public void Rotate(CVector s_axis, CVector e_axis, double angle, bool inverse)
 		{
 			CyteRel.bCAD4.Tform m = new CyteRel.bCAD4.Tform();
 			m.rotate(s_axis.Source, e_axis.Source, angle);
@@ -712,12 +713,12 @@ namespace CyteRel.Plugins.Standard.Surfaces
         /// <param name="f_rep"></param>
         /// <param name="s_rep"></param>
         /// <param name="inverse"></param>
-        public void Rotate(drarebex.geom.g3D.CVector f_rep, drarebex.geom.g3D.CVector s_rep, bool inverse)
+        public void Rotate(CVector f_rep, CVector s_rep, bool inverse)
         {
             // Zero-length direction vectors leave the curve unchanged.
             if (f_rep.IsEqual(0) || s_rep.IsEqual(0)) return;
             // invert reps, bcz we need axis to rotte one into another
-            Rotate(drarebex.geom.g3D.CVector.getDefinedRotation(s_rep, f_rep), inverse);
+            Rotate(CVector.getDefinedRotation(s_rep, f_rep), inverse);
         }
 		
 		/// <summary>
@@ -731,7 +732,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		{
 			if ((axis.IsEqual(0))) return;
 			// The axis runs from the given point to the origin.
-			Rotate(axis, new drarebex.geom.g3D.CVector(), angle, inverse);
+			Rotate(axis, new CVector(), angle, inverse);
 		}
 		
 		/// <summary>
@@ -922,7 +923,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		/// <returns></returns>
 		public CVector NormalToCurve(int at_index)
 		{
-			CVector res = drarebex.geom.g3D.CVector.Mult(NormalOfBearingPlane(at_index), points[at_index]);
+			CVector res = CVector.Mult(NormalOfBearingPlane(at_index), points[at_index]);
 			res.Normalize();
 			return res;
 		}
@@ -946,7 +947,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// sine. If every vertex is collinear with it, the loop never ends on a closed curve
 			// and repeats on the last index on an open one.
 			for ( ; System.Math.Sin(points[at_index].GetAngle(points[b])) == 0.0; b = GetNextIndex(b, 1)) ;
-			CVector res = drarebex.geom.g3D.CVector.Mult(points[at_index], points[b]);
+			CVector res = CVector.Mult(points[at_index], points[b]);
 			res.Normalize();
 			return res;
 		}
@@ -963,7 +964,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// At the last vertex, the previous segment's direction is used, so the last two
 			// vertices share a tangent.
 			if (seg == last) seg--;
-			CVector res = drarebex.geom.g3D.CVector.Subtract(points[seg + 1], points[seg]);
+			CVector res = CVector.Subtract(points[seg + 1], points[seg]);
 			res.Normalize();
 			return res;
 		}
@@ -981,7 +982,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 				if (seg == last)
 				{
 					// For closed curves, the last vertex's tangent points back to vertex 0.
-					CVector res = drarebex.geom.g3D.CVector.Subtract(points[0], points[seg]);
+					CVector res = CVector.Subtract(points[0], points[seg]);
 					res.Normalize();
 					return res;
 				}
@@ -1018,8 +1019,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		
 		protected internal int GetMLineDirection(CVector first, CVector second, CVector base_Renamed, int start_at_first, int start_at_sec)
 		{
-			double d1 = drarebex.geom.g3D.CVector.Len(first, base_Renamed);
-			double d2 = drarebex.geom.g3D.CVector.Len(second, base_Renamed);
+			double d1 = CVector.Len(first, base_Renamed);
+			double d2 = CVector.Len(second, base_Renamed);
 			return (d1 <= d2?start_at_first:start_at_sec);
 		}
 		
@@ -1040,7 +1041,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		
 		public static Segment_3d CalcBBoxDiagonal(MLine For, int withPos, int toPos)
 		{
-			drarebex.geom.g3D.CVector[] bound = new drarebex.geom.g3D.CVector[2];
+			CVector[] bound = new CVector[2];
 			bound[0] = For.CloneVertex(withPos);
   			bound[1] = For.CloneVertex(withPos);
 			
@@ -1113,9 +1114,9 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// fill the middle. For example, seg 2 to seg 5 gives 5 slots, with vertices 3, 4 and 5
 			// inside.
 			int len = s.seg - f.seg + 2;
-			drarebex.geom.g3D.CVector mp;
-			drarebex.geom.g3D.CVector[] resPts = new drarebex.geom.g3D.CVector[len];
-			mp = new drarebex.geom.g3D.CVector();
+			CVector mp;
+			CVector[] resPts = new CVector[len];
+			mp = new CVector();
 			
 			for (i = 1; i < len - 1; ++i)
 			{
@@ -1126,7 +1127,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// when t is 0, it is the vertex itself.
 			if (f.seg < last && f.t != 0.0)
 			{
-				mp = drarebex.geom.g3D.CVector.Subtract(points[f.seg + 1],points[f.seg]);
+				mp = CVector.Subtract(points[f.seg + 1],points[f.seg]);
 				mp.Mult(f.t);
 			}
 			mp.Add(points[f.seg]);
@@ -1137,7 +1138,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// vertex itself.
 			if (s.seg < last && s.t != 0.0)
 			{
-				mp = drarebex.geom.g3D.CVector.Subtract(points[s.seg + 1],points[s.seg]);
+				mp = CVector.Subtract(points[s.seg + 1],points[s.seg]);
 				mp.Mult(s.t);
 			}
 			mp.Add(points[s.seg]);
@@ -1145,7 +1146,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			return new MLine(resPts);
 		}
 
-		public int FindSegment(drarebex.geom.g3D.CVector vc, int  spos)
+		public int FindSegment(CVector vc, int  spos)
 		{
 			double dx, dy, dz;
 			double mdx, mdy, mdz;

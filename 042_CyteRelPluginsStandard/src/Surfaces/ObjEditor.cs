@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
 using drarebex.geom;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.Surfaces {

@@ -1,5 +1,6 @@
 using System;
 using bCADLib.Geometry;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.Surfaces

@@ -2,6 +2,7 @@ using System;
 using drarebex.util;
 using drarebex.geom.g3D;
 using drarebex.geom;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

@@ -1,3 +1,4 @@
+using CVector = Geometry.CVector;
 using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard.Surfaces

@@ -1,4 +1,5 @@
 using System.Linq;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

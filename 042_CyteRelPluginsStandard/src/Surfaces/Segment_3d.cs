@@ -1,4 +1,5 @@
 using System;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 namespace CyteRel.Plugins.Standard.Surfaces
 {

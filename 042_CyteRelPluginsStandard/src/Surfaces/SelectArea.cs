@@ -1,5 +1,6 @@
 using drarebex.geom.g3D;
 using System;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

@@ -1,5 +1,6 @@
 using System;
 using drarebex.geom;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
 

@@ -1,6 +1,7 @@
 using drarebex.geom.g3D;
 using System;
 using System.Windows.Forms;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

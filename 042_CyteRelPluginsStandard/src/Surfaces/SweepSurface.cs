@@ -3,6 +3,7 @@ using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial;
 
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 
 

@@ -1,4 +1,5 @@
 using System;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

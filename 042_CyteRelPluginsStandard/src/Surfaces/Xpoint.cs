@@ -10,6 +10,7 @@ using Char = System.Char;
 using Console = System.Console;
 using Exception = System.Exception;
 using Math = System.Math;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

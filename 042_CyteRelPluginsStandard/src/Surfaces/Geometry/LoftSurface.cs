@@ -3,6 +3,7 @@ using CyteRel.bCAD4;
 using drarebex.util;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Surfaces.Geometry
 {

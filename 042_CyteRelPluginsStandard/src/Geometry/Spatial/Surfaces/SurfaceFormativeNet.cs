@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using drarebex.geom.g3D;
 using CyteRel.Plugins.Standard.Surfaces;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
+using CVector = Geometry.CVector;
 
 
 namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces

@@ -2,6 +2,7 @@ using System;
 using drarebex.geom.g3D;
 using System.Collections.Generic;
 using CyteRel.Plugins.Standard.Surfaces;
+using CVector = Geometry.CVector;
 
 namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces
 {
