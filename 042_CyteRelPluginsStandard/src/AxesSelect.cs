@@ -17,7 +17,7 @@ namespace CyteRel.Plugins.Standard
 		public AxesSelect(bCADEditor ctxt):base(ctxt)
 		{
 			
-			OnExitToDo = OnExitBehaviour.RunEditor;
+			OnExitToDo = OnExitBehaviour.DoNothing;
 			ExitOnPointed = false;
 			setOnKeyboardAction(Editor.onKeybValue);
 			// Axis picking starts straight away with whatever objects are already picked;
@@ -147,7 +147,7 @@ namespace CyteRel.Plugins.Standard
 				{
 					// Not to bother "Begin/Enter" once more
 					bCAD.addToMarked(objects, false);
-					onExit(EditorResult.ok);
+					onExit(EditorResult.OK);
 					return ;
 				}
 				// Otherwise a fresh selection is started for the next alignment.
@@ -177,7 +177,7 @@ namespace CyteRel.Plugins.Standard
 					}
 					else
 					{
-						onExit(EditorResult.error);
+						onExit(EditorResult.Cancel);
 						// no objects selected - simply exit;
 						return ;
 					}
@@ -198,7 +198,7 @@ namespace CyteRel.Plugins.Standard
 					break;
 				
 				default: 
-					onExit(EditorResult.error);
+					onExit(EditorResult.Cancel);
 					return ;
 				}
 			onState();

@@ -28,7 +28,7 @@ namespace CyteRel.Plugins.Standard
         public PointSelect(bCADEditor ctxt)
             : base(ctxt)
         {
-            this.OnExitToDo = OnExitBehaviour.AbortToCreatorAbort;
+            this.OnExitToDo = OnExitBehaviour.Cancel;
             this.ExitOnPointed = false;
             onToolTip();
         }
@@ -100,7 +100,7 @@ namespace CyteRel.Plugins.Standard
                 }
                 else
                 {
-                    this.onExit(drarebex.util.editor.EditorResult.RES_CANCEL);
+                    this.onExit(drarebex.util.editor.EditorResult.Cancel);
                     return;
                 }
             }
@@ -114,7 +114,7 @@ namespace CyteRel.Plugins.Standard
         {
             if (_state == PointEditorState.Point0)
             {
-                this.onExit(drarebex.util.editor.EditorResult.RES_CANCEL);
+                this.onExit(drarebex.util.editor.EditorResult.Cancel);
                 return;
             }
             if (_state == PointEditorState.Point1)

@@ -27,7 +27,7 @@ namespace CyteRel.Plugins.Standard {
 
         public ProjectorPointsEditor(bCADEditor apiEditor)
             : base(apiEditor) {
-                this.OnExitToDo = OnExitBehaviour.AbortToCreatorAbort;
+                this.OnExitToDo = OnExitBehaviour.Cancel;
                 this.ExitOnPointed = false;
         }
 
@@ -106,13 +106,13 @@ namespace CyteRel.Plugins.Standard {
             prev.OnEditorStopped -= _selObjEditor_OnEditorStopped;
             // Cancelling the selection returns to Plane2 with the first two points kept, so only
             // the third point is picked again.
-            if(res == (int)EditorResult.RES_CANCEL) {
+            if(res == (int)EditorResult.Cancel) {
                 this.ctxt.OnEditorStopped(prev,res);
                 _state = ProjectorState.Plane2;
             } else {
                 _polyLines = _selObjEditor.Objects;
                 // The context is told the selection ended before any polyline is built.
-                ctxt.OnEditorStopped(prev, (int)EditorResult.RES_OK);
+                ctxt.OnEditorStopped(prev, (int)EditorResult.OK);
                 _selObjEditor = null;
                 bCAD.objectUnMark(_polyLines);
                 //project points

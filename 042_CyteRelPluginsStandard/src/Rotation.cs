@@ -258,7 +258,7 @@ namespace CyteRel.Plugins.Standard
         public RotateObject(bCADEditor ctxt)
             : base(ctxt)
         {
-            OnExitToDo = OnExitBehaviour.EditorStop;
+            OnExitToDo = OnExitBehaviour.StopTools;
             ExitOnPointed = false;
             setOnKeyboardAction(Editor.onKeybValue);
             this._state = RotateEditorState.AxeStart;
@@ -394,7 +394,7 @@ namespace CyteRel.Plugins.Standard
         {
             if (this.objects.Length > 0)
                 bCAD.objectUnMark(objects);
-            onExit(EditorResult.Stop);
+            onExit(EditorResult.StopTool);
         }
         
         public override void drawCursor(int x, int y)

@@ -16,7 +16,7 @@ namespace CyteRel.Plugins.Standard
 		{
 			
 			// Stays active after each view change, so several axes can be picked in one run.
-			OnExitToDo = OnExitBehaviour.RunEditor;
+			OnExitToDo = OnExitBehaviour.DoNothing;
 			ExitOnPointed = false;
 		}
 		private ViewByAxes.ViewByAxesState _state;

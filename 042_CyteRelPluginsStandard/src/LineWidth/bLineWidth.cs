@@ -53,7 +53,7 @@ namespace CyteRel.Plugins.Standard.LineWidth
 			this._editor.MsgObjectFirst = Strings.IDS_SELECT_OBJECT;
 			this._editor.ObjectsType = bCAD.pickXpline + bCAD.pickElarc + bCAD.pickText + bCAD.pickHatch + bCAD.pickMesh;
 			this._editor.OnEditorStopped += edit_OnEditorStopped;
-			this._editor.OnExitToDo = drarebex.util.editor.OnExitBehaviour.CancelAll;
+			this._editor.OnExitToDo = drarebex.util.editor.OnExitBehaviour.Cancel;
 			this._editor.runEditor(this);
 		}
 

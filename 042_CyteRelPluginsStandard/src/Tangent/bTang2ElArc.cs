@@ -116,7 +116,7 @@ namespace CyteRel.Plugins.Standard.Tangent
 			// Можно приступить к выбору точек
 			_editorTangent = new LinesTang2ElArc(this, obj1, obj2);
 			_editorTangent.OnEditorStopped += new Editor.EditorStoppedHandler(tangent_OnEditorStopped);
-			_editorTangent.OnExitToDo = drarebex.util.editor.OnExitBehaviour.Continue;
+			_editorTangent.OnExitToDo = drarebex.util.editor.OnExitBehaviour.DoNothing;
 			_editorTangent.runEditor(this);
 		}
 

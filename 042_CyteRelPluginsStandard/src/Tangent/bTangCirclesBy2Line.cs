@@ -152,7 +152,7 @@ public class bTangCirclesBy2Line : bCADEditor
 			_editorTangent.ExitOnPointed = false;
 			_editorTangent.StatusString = Strings.ID_SET_POINT;
 			_editorTangent.OnEditorStopped += tangent_OnEditorStopped;
-			_editorTangent.OnExitToDo = OnExitBehaviour.accept;
+			_editorTangent.OnExitToDo = OnExitBehaviour.DoNothing;
 			_editorTangent.runEditor(this);
 		}
 		else

@@ -79,7 +79,7 @@ namespace CyteRel.Plugins.Standard.Tangent
             obj1 = objs[0];
             _editorTangent = new LineTangElArc(this, obj1, snapPoint);
             _editorTangent.OnEditorStopped += new EditorStoppedHandler(tangent_OnEditorStopped);
-            _editorTangent.OnExitToDo = OnExitBehaviour.TOOL_CONTINUE;
+            _editorTangent.OnExitToDo = OnExitBehaviour.DoNothing;
             _editorTangent.runEditor(this);
         }
         /// <summary>

@@ -80,7 +80,7 @@ namespace CyteRel.Plugins.Standard.Tangent
             obj1 = objs[0];
             _editorTangent = new LinesTangElArc(this, obj1);  // редактор линии - касательной к двум объектам
             _editorTangent.OnEditorStopped += new Editor.EditorStoppedHandler(tangent_OnEditorStopped);
-            _editorTangent.OnExitToDo = OnExitBehaviour.OnExitToStart;
+            _editorTangent.OnExitToDo = OnExitBehaviour.RestartTools;
             _editorTangent.runEditor(this);
         }
 

@@ -80,7 +80,7 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
 			double distance = Math.Sqrt((min[0] - max[0]) * (min[0] - max[0]) + 
                 (min[1] - max[1]) * (min[1] - max[1]) +
                 (min[2] - max[2]) * (min[2] - max[2]));
-			Geometry._epsilon = epsilonCoef * distance;
+			bCADLib.Geometry.Geometry._epsilon = epsilonCoef * distance;
 		}
 	}
 }

@@ -42,9 +42,9 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 // Switching between single and window picking drops any half-drawn window.
                 mode = 0;
                 if (single)
-                    setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.EditorsResource.ID_SEL_SING_OBJ);
+                    setStatusString(EditorsResource.ID_SEL_SING_OBJ);
                 else
-                    setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.EditorsResource.ID_SEL_MUL_OBJ_FC);
+                    setStatusString(EditorsResource.ID_SEL_MUL_OBJ_FC);
             }
         }
 
@@ -64,9 +64,9 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
             // Starts from the current CAD selection, so window picks add to it.
             objects = bCAD.getSelectedObjects();
             if (single)
-                setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.EditorsResource.ID_SEL_SING_OBJ);
+                setStatusString(EditorsResource.ID_SEL_SING_OBJ);
             else
-                setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.EditorsResource.ID_SEL_MUL_OBJ_FC);
+                setStatusString(EditorsResource.ID_SEL_MUL_OBJ_FC);
             initEditor();
         }
 
@@ -123,7 +123,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 fPoint[0] = world[0];
                 fPoint[1] = world[1];
                 fPoint[2] = world[2];
-                setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.EditorsResource.ID_SEL_MUL_OBJ_AC);
+                setStatusString(EditorsResource.ID_SEL_MUL_OBJ_AC);
                 mode = 1;
                 return;
             }
@@ -134,7 +134,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 sPoint[1] = world[1];
                 sPoint[2] = world[2];
                 selectObjects(fPoint, sPoint);
-                setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.EditorsResource.ID_SEL_MUL_OBJ_FC);
+                setStatusString(EditorsResource.ID_SEL_MUL_OBJ_FC);
                 mode = 0;
                 return;
             }
