@@ -3,6 +3,7 @@ using CyteRel.Plugins.Standard.Surfaces.Editors;
 using drarebex.util;
 using drarebex.geom;
 using CyteRel.Plugins.Standard.Surfaces;
+using CyteRel.Plugins.Standard.Surfaces.ObjEditor;
 namespace CyteRel.Plugins.Standard.Surfaces
 {
 

@@ -12,6 +12,12 @@ namespace CyteRel.Plugins.Standard.UnifyNormals
 	// класс поверхнотсти, в котором происходит "объединение" нормалей
 	public class Mesh
 	{
+		/// <summary> Colours the surface borders are drawn in (host colour numbers). </summary>
+		public enum Color
+		{
+			RED = 1
+		}
+
 		private ProgressBar m_progressBar;
 		private Label m_progressLabel;
 		
