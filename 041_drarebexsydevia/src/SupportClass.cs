@@ -2631,4 +2631,78 @@ public class SupportClass
             #endregion Manager methods
         }
     }
+
+    /*******************************/
+    /// <summary>
+    /// Formats numbers the way java.text.NumberFormat does: with or without grouping, and with the
+    /// smallest and largest number of integer and fraction digits set.
+    /// </summary>
+    public class TextNumberFormat
+    {
+        private readonly System.Globalization.NumberFormatInfo numberFormat;
+        private bool groupingUsed = true;
+        private int minIntDigits = 1;
+        private int maxIntDigits = 40;
+        private int minFractionDigits = 0;
+        private int maxFractionDigits = 3;
+
+        private TextNumberFormat(System.Globalization.CultureInfo culture)
+        {
+            numberFormat = (System.Globalization.NumberFormatInfo)culture.NumberFormat.Clone();
+        }
+
+        public static TextNumberFormat getTextNumberInstance(System.Globalization.CultureInfo culture)
+        {
+            return new TextNumberFormat(culture);
+        }
+
+        public bool GroupingUsed
+        {
+            get { return groupingUsed; }
+            set { groupingUsed = value; }
+        }
+
+        public void setMinimumFractionDigits(int newValue)
+        {
+            minFractionDigits = newValue;
+            if (maxFractionDigits < newValue) maxFractionDigits = newValue;
+        }
+
+        public void setMaximumFractionDigits(int newValue)
+        {
+            maxFractionDigits = newValue;
+            if (minFractionDigits > newValue) minFractionDigits = newValue;
+        }
+
+        public void setMinimumIntegerDigits(int newValue)
+        {
+            minIntDigits = newValue;
+            if (maxIntDigits < newValue) maxIntDigits = newValue;
+        }
+
+        public void setMaximumIntegerDigits(int newValue)
+        {
+            maxIntDigits = newValue;
+            if (minIntDigits > newValue) minIntDigits = newValue;
+        }
+
+        /// <summary>
+        /// The number with at least minimum and at most maximum fraction digits; integer digits
+        /// beyond the maximum are dropped from the high end, as Java does.
+        /// </summary>
+        public string FormatDouble(double number)
+        {
+            if (maxIntDigits < 40)
+            {
+                double limit = System.Math.Pow(10, maxIntDigits);
+                double whole = System.Math.Truncate(number);
+                number = (whole % limit) + (number - whole);
+            }
+            string intPart = new string('0', System.Math.Max(1, minIntDigits));
+            if (groupingUsed)
+                intPart = "#,##" + intPart;
+            string fraction = new string('0', minFractionDigits) + new string('#', System.Math.Max(0, maxFractionDigits - minFractionDigits));
+            return number.ToString(fraction.Length > 0 ? intPart + "." + fraction : intPart, numberFormat);
+        }
+    }
 }

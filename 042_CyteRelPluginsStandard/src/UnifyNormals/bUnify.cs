@@ -47,7 +47,7 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
 
 			MESH3 m3 = MESH3.attach(this, meshid, MESH3.attach_verts | MESH3.attach_faces | MESH3.attach_edges);
 			Mesh mesh = new Mesh(m3, this);
-			ProgressDlgForm dlgProg = new ProgressDlgForm(UnifyRes.IDS_WAIT);
+			ProgressDlg dlgProg = new ProgressDlg(UnifyRes.IDS_WAIT);
 			dlgProg.Show();
 			try
 			{
