@@ -4,7 +4,7 @@ namespace Geometry
 
 	public class CVector
 	{
-		private double [] vect;
+		public double [] vect;
 		private static int dimension = 3;
 		
 		/// <summary>
@@ -21,14 +21,14 @@ namespace Geometry
 			return false;
 		}
 
-		internal CVector():base()
+		public CVector():base()
 		{			
 			vect = new double[dimension];
 			for(int i =0; i < dimension; i++)
 				vect[i]=0;
 		}
 
-		internal CVector(CVector Vect):base()
+		public CVector(CVector Vect):base()
 		{			
 			vect = new double[dimension];
 			for(int i=0; i< dimension; i++)
@@ -262,6 +262,126 @@ namespace Geometry
 			}
 			tf.rotate(new double[] { 0, 0, 0 }, new double[] { axis.Value(0), axis.Value(1), axis.Value(2) }, angle);
 			return tf;
+		}
+	
+
+		// Members that 042 calls as well.
+
+		/// <summary>
+		/// Takes the components from src starting at offset (e.g. the i-th point of a flat x,y,z
+		/// array at offset 3*i).
+		/// </summary>
+		public CVector(double[] src, int offset) : this()
+		{
+			for (int i = 0; i < dimension; i++)
+				vect[i] = src[offset + i];
+		}
+
+		/// <summary>
+		/// The components themselves (not a copy), as Source.
+		/// </summary>
+		public double[] _vect
+		{
+			get { return vect; }
+		}
+
+		/// <summary>
+		/// Every component set to value (a uniform shift or scale).
+		/// </summary>
+		public CVector(double value) : this()
+		{
+			for (int i = 0; i < dimension; i++)
+				vect[i] = value;
+		}
+
+		/// <summary>
+		/// a + b as a new vector.
+		/// </summary>
+		public static CVector Add(CVector a, CVector b)
+		{
+			CVector res = new CVector(a);
+			res.Add(b);
+			return res;
+		}
+
+		public double[] GetSource()
+		{
+			return vect;
+		}
+
+		public void Clear()
+		{
+			SetZero();
+		}
+
+		/// <summary>
+		/// Angle between this vector and b in radians, 0 to pi.
+		/// </summary>
+		public double GetAngle(CVector b)
+		{
+			return GetAngle(this, b);
+		}
+
+		/// <summary>
+		/// True when the vectors differ by at most 1e-7 in every component.
+		/// </summary>
+		public virtual bool IsEqual(CVector pv)
+		{
+			for (int i = 0; i < dimension; i++)
+				if (System.Math.Abs(vect[i] - pv.Value(i)) > 1.0E-7)
+					return false;
+			return true;
+		}
+
+		/// <summary>
+		/// True when no component is smaller than that of pv.
+		/// </summary>
+		public virtual bool IsMoreEqual(CVector pv)
+		{
+			for (int i = 0; i < dimension; i++)
+				if (vect[i] < pv.Value(i))
+					return false;
+			return true;
+		}
+
+		/// <summary>
+		/// True when no component is greater than that of pv.
+		/// </summary>
+		public virtual bool IsLessEqual(CVector pv)
+		{
+			for (int i = 0; i < dimension; i++)
+				if (vect[i] > pv.Value(i))
+					return false;
+			return true;
+		}
+
+		/// <summary>
+		/// Widens a bound by the point v: each component becomes the smaller (min) or the greater
+		/// (!min) of the two.
+		/// </summary>
+		public virtual void ReInit(double[] v, bool min)
+		{
+			for (int i = 0; i < dimension; i++)
+				vect[i] = min ? System.Math.Min(vect[i], v[i]) : System.Math.Max(vect[i], v[i]);
+		}
+
+		/// <summary>
+		/// Multiplies component by component.
+		/// </summary>
+		public virtual void ScaleByVector(CVector pv)
+		{
+			for (int i = 0; i < dimension; i++)
+				vect[i] *= pv.Value(i);
+		}
+
+		/// <summary>
+		/// Turns each component into its sign (-1, 0 or 1): the axis directions the vector points
+		/// along.
+		/// </summary>
+		public virtual void Reper()
+		{
+			for (int i = 0; i < dimension; i++)
+				vect[i] = System.Math.Sign(vect[i]);
 		}
 	}
 }
