@@ -10,6 +10,11 @@ namespace fo {
 	/// Summary description for BoardUtil.
 	/// </summary>
 	public class BoardUtil {
+		/// <summary>
+		/// Index of the x and y coordinates in a vertex, for mirrorAxis.
+		/// </summary>
+		public const int X_COORD = 0;
+		public const int Y_COORD = 1;
         /// <summary>
         /// Shared static editor context, shared by all users of this class.
         /// </summary>

@@ -138,7 +138,7 @@ namespace fo
             get
             {
                 if (m_boundaryOut == null)
-                    m_boundaryOut = new BoxBoundary(Const.PointZero, new Point(RoomLength, RoomHeight, RoomWidth));
+                    m_boundaryOut = new BoxBoundary(drarebex.geom.g3D.Const.PointZero, new Point(RoomLength, RoomHeight, RoomWidth));
                 return m_boundaryOut;
             }
         }
@@ -311,7 +311,7 @@ namespace fo
         /// ровно по текущему смещению в данном потоке.</param>
         /// <returns>Возвращает объект Material, сформированный по считанным из потока данным, null 
         /// в том случае, если в данном потоке материал не был обнаружен.</returns>
-        private fo.material.Material CMaterialLoad(MemoryStream ms)
+        private fo.Material CMaterialLoad(MemoryStream ms)
         {
             const ulong g_l = 572588817922867431UL;
             const ulong g_h = 12667910181605524582UL;
@@ -327,7 +327,7 @@ namespace fo
                 return null;
             }
 
-            fo.material.Material mm = new fo.material.Material();
+            fo.Material mm = new fo.Material();
 
             int size = ms.ReadInt();
             // The size counts from this point. Jumping to initialPosition + size afterwards skips
