@@ -3,22 +3,15 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Text;
-using drarebex.math;
 using drarebex.geom;
-using drarebex.geom.f2D;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Editor;
 using CyteRel.Works.Core;
 using CyteRel.Plugins.Standard.Surfaces.Editors;
-using CyteRel.bCAD4.Editor.Messages;
-using CyteRel.bCAD4.Editor.render;
 using Char = System.Char;
 using Exception = System.Exception;
 using System.Reflection;
-using drarebex.system;
 using drarebex.util.editor;
-using CyteRel.bCAD4.Classes;
 namespace CyteRel.Plugins.Standard.Surfaces
 {
 	// class for saving Surface_Info obj_rep dimensions and other settings for plugin communication
@@ -252,10 +245,10 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			string name = null;
 			double val = 0d;
 			if (!GetFileSettings(true)) return;
-			drarebex.util.SupportClass.Tokenizer scs = new drarebex.util.SupportClass.Tokenizer(Filter(sets.ToString()), ";");
+			SupportClass.Tokenizer scs = new SupportClass.Tokenizer(Filter(sets.ToString()), ";");
 			while (scs.HasMoreTokens())
 			{
-				drarebex.util.SupportClass.Tokenizer par = new drarebex.util.SupportClass.Tokenizer(scs.NextToken(), "= ");
+				SupportClass.Tokenizer par = new SupportClass.Tokenizer(scs.NextToken(), "= ");
 				name = par.NextToken();
 				if (par.HasMoreTokens())
 				{

@@ -1,6 +1,5 @@
 using System;
-using CyteRel.bLib;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard.Tangent
 {

@@ -2,19 +2,22 @@ using System;
 
 using System.Windows.Forms;
 
-using CyteRel.Core;
-using bCADLib.Math.Geometry;
 using bCADLib.Containers;
 
 using drarebex.ui;
 
 namespace CyteRel.Plugins.Standard.UnifyNormals
 {
-	using ObjectData = CyteRel.bCAD4.ObjectData;
 	
 	// класс поверхнотсти, в котором происходит "объединение" нормалей
 	public class Mesh
 	{
+		/// <summary> Colours the surface borders are drawn in (host colour numbers). </summary>
+		public enum Color
+		{
+			RED = 1
+		}
+
 		private ProgressBar m_progressBar;
 		private Label m_progressLabel;
 		
