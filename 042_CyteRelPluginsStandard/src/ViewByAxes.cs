@@ -1,8 +1,6 @@
 using System;
 using drarebex.geom;
-using drarebex.graph;
 using drarebex.util.editor;
-using drarebex.util.point;
 using drarebex.util;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Utility3D;
@@ -18,7 +16,7 @@ namespace CyteRel.Plugins.Standard
 		{
 			
 			// Stays active after each view change, so several axes can be picked in one run.
-			OnExitToDo = OnExitBehaviour.RunEditor;
+			OnExitToDo = OnExitBehaviour.DoNothing;
 			ExitOnPointed = false;
 		}
 		private ViewByAxes.ViewByAxesState _state;

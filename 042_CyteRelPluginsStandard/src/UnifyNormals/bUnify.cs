@@ -47,7 +47,7 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
 
 			MESH3 m3 = MESH3.attach(this, meshid, MESH3.attach_verts | MESH3.attach_faces | MESH3.attach_edges);
 			Mesh mesh = new Mesh(m3, this);
-			ProgressDlgForm dlgProg = new ProgressDlgForm(UnifyRes.IDS_WAIT);
+			ProgressDlg dlgProg = new ProgressDlg(UnifyRes.IDS_WAIT);
 			dlgProg.Show();
 			try
 			{
@@ -80,7 +80,7 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
 			double distance = Math.Sqrt((min[0] - max[0]) * (min[0] - max[0]) + 
                 (min[1] - max[1]) * (min[1] - max[1]) +
                 (min[2] - max[2]) * (min[2] - max[2]));
-			Geometry._epsilon = epsilonCoef * distance;
+			bCADLib.Geometry.Geometry._epsilon = epsilonCoef * distance;
 		}
 	}
 }
