@@ -1,6 +1,6 @@
 // Stand-in for the native Offset.dll that fo.offset.Offset calls: the inner offsets of a plane
 // contour, computed with Debian's polyclipping (Clipper) library.
-// SetInitialContour takes the contour (size vertices as x, y, z triples). The contours are the
+// Built by 023_fo.csproj. SetInitialContour takes the contour (size vertices as x, y, z triples). The contours are the
 // pieces the contour falls into just inside its outline; GetTime gives how far a piece can be
 // offset inward before it vanishes, and GetVertices the piece offset inward by time.
 #include <polyclipping/clipper.hpp>
