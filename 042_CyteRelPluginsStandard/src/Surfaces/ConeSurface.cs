@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using bCADLib.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
+using CVector = Geometry.CVector;
 using CyteRel.bCAD4;
-using CyteRel.UILibrary.Library;
-using CyteRel.UILibrary.Library.Attributes;
-using drarebex.lg;
 using drarebex.geom.g3D;
 
 namespace CyteRel.Plugins.Standard.Surfaces

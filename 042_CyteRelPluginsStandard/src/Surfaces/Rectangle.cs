@@ -1,4 +1,5 @@
-using CyteRel.bCAD3;
+using CVector = Geometry.CVector;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Standard.Surfaces
 {

@@ -1,9 +1,9 @@
 using System;
 using CyteRel.Plugins.Standard.Surfaces.Geometry;
 using CyteRel.Plugins.Standard.Geometry.Spatial;
-using CyteRel.Plugins.Standard.MathHelp;
 
 using CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces;
+using CVector = Geometry.CVector;
 using drarebex.geom.g3D;
 
 
