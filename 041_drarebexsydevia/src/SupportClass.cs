@@ -236,6 +236,28 @@ public class SupportClass
     }
 
     /// <summary>
+    /// Calls the named public method of target (the most derived one) with the given arguments
+    /// and gives back its result.
+    /// </summary>
+    public static object InvokeMethodAsVirtual(object target, string methodName, params object[] args)
+    {
+        Type[] types = new Type[args.Length];
+        for (int i = 0; i < args.Length; i++)
+            types[i] = args[i] == null ? typeof(object) : args[i].GetType();
+        return target.GetType().GetMethod(methodName, types).Invoke(target, args);
+    }
+
+    /// <summary>
+    /// An exception whose message is meant for the log.
+    /// </summary>
+    public class LoggableException : Exception
+    {
+        public LoggableException(string message) : base(message)
+        {
+        }
+    }
+
+    /// <summary>
     /// A thread that runs Run, or the ThreadStart it was made with, once Start is called.
     /// </summary>
     public class ThreadClass
@@ -1970,6 +1992,23 @@ public class SupportClass
     /// </summary>
     public class File : DataStream, drarebex.util.IDataStream
     {
+        /// <summary>
+        /// The open modes the callers name, as FileMode values for File(path, mode).
+        /// </summary>
+        public enum Mode
+        {
+            READ = (int)FileMode.Open,
+            WRITE = (int)FileMode.Create,
+        }
+
+        /// <summary>
+        /// Mode, access and share of a data file opened for reading only, in the order of
+        /// File(path, mode, access, share): File(name, SF_RDONLY, SH_READ, SM_USER).
+        /// </summary>
+        public const int SF_RDONLY = (int)FileMode.Open;
+        public const int SH_READ = (int)FileAccess.Read;
+        public const int SM_USER = (int)FileShare.Read;
+
         public File(string path, int mode, int access, int share)
             : base(path, mode, access, share)
         {
