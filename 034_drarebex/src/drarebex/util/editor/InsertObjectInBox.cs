@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
-using bObject = CyteRel.bCAD4.DB.bObject;
 using drarebex.geom;
 using drarebex.geom.g3D;
 using ExtendedPoint = drarebex.geom.g3D.Point;
@@ -150,7 +149,7 @@ namespace drarebex.util.editor
 			if (m_InternalBoundaries != null && m_InternalBoundaries.Count > 0)
 			{
 				//Generates points
-				PointsSetLCS points = new PointsSetLCS(m_objectExtraPoints.ToPointsSetWCS());
+				PointsSetLCS points = new PointsSetLCS(m_objectExtraPoints.ToPointsSetWCS(), false);
 
 				// If the object does not overlap the first inner boundary, the clamped point is
 				// kept unchanged.
@@ -220,7 +219,7 @@ namespace drarebex.util.editor
 
 			if (m_useObjectBounds)
 			{
-				m_objectExtraPoints.LocalCS = new ExtendedCS(activEditor.m_CoordinateSystem);
+				m_objectExtraPoints.LocalCS = new ExtendedCS(activEditor.m_CoordinateSystem, false);
 			}
 			if (m_byUCS && m_UCS != null)
 			{
