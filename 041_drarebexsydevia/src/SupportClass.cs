@@ -871,6 +871,24 @@ public class SupportClass
         {
             return ReadAnsiToNull(this);
         }
+        /// <summary>
+        /// count bytes of ANSI characters; zero bytes at the end are dropped.
+        /// </summary>
+        public virtual string readStringCharsAnsi(int count)
+        {
+            return AnsiEncoding.GetString(ReadBytes(count)).TrimEnd((char)0);
+        }
+
+        /// <summary>
+        /// A count, then that many strings, each its length and its ANSI characters.
+        /// </summary>
+        public static string[] readStringArray(MemoryStream ms)
+        {
+            string[] res = new string[ms.ReadInt()];
+            for (int i = 0; i < res.Length; i++)
+                res[i] = ms.readStringCharsAnsi(ms.ReadInt());
+            return res;
+        }
 
         public long GetLength()
         {

@@ -10,6 +10,14 @@ namespace dim
 {
   public class DimensionDraw
   {
+    /// <summary>
+    /// Where a radius dimension puts its leader (the last argument of new_rad, which 3 names too).
+    /// </summary>
+    public enum Leader_MASK
+    {
+      LeaderXPlus = 3,
+    }
+
     public const int CALLOUT_LEFT = 1;
     public const int CALLOUT_RIGHT = 2;
 
