@@ -2,7 +2,6 @@ using CyteRel.bCAD4;
 using System;
 using System.Collections.Generic;
 using drarebex.geom;
-using WndDesignActions;
 namespace SalonDimentions
 {
     public class DimensionDraw
@@ -64,7 +63,7 @@ namespace SalonDimentions
 
         public static double COLLAUT_THICKNESS_TIMES = 1.0;
 
-        private const double rotateAngle = Const.M_PI_2;
+        private const double rotateAngle = Const.M_Pi_2;
         public DimensionDraw(dim.DimensionParam dim)
         {
             _dim = dim;
@@ -114,18 +113,18 @@ namespace SalonDimentions
                 if (!OXY)
                 {
                     if (text)
-                        rotateTform(tf, -Const.M_PI_2, 0.0, 0.0);
+                        rotateTform(tf, -Const.M_Pi_2, 0.0, 0.0);
                     else if (Settings.Default.XdimFront)
                     {
                         if (Settings.Default.XdimTop)
-                            rotateTform(tf, Const.M_PI_2, 0.0, 0.0);
+                            rotateTform(tf, Const.M_Pi_2, 0.0, 0.0);
                         else
-                            rotateTform(tf, -Const.M_PI_2, 0.0, 0.0);
+                            rotateTform(tf, -Const.M_Pi_2, 0.0, 0.0);
                     }
                     else if (Settings.Default.XdimTop)
-                        rotateTform(tf, -Const.M_PI_2, 0.0, 0.0);
+                        rotateTform(tf, -Const.M_Pi_2, 0.0, 0.0);
                     else
-                        rotateTform(tf, Const.M_PI_2, 0.0, 0.0);
+                        rotateTform(tf, Const.M_Pi_2, 0.0, 0.0);
                 }
             }
             else if (typ == LineOrientation.YDIM)
@@ -134,32 +133,32 @@ namespace SalonDimentions
                 {
                     if (text)
                         if (Settings.Default.Y_ViewLeft)
-                            rotateTform(tf, 0.0, -Const.M_PI_2, 0.0);
+                            rotateTform(tf, 0.0, -Const.M_Pi_2, 0.0);
                         else
-                            rotateTform(tf, 0.0, Const.M_PI_2, 0.0);
+                            rotateTform(tf, 0.0, Const.M_Pi_2, 0.0);
                     else if (Settings.Default.YdimLeft)
                         if (Settings.Default.YdimFront)
-                            rotateTform(tf, 0.0, Const.M_PI_2, 0.0);
+                            rotateTform(tf, 0.0, Const.M_Pi_2, 0.0);
                         else
-                            rotateTform(tf, 0.0, -Const.M_PI_2, 0.0);
+                            rotateTform(tf, 0.0, -Const.M_Pi_2, 0.0);
                     else if (Settings.Default.YdimFront)
-                        rotateTform(tf, 0.0, -Const.M_PI_2, 0.0);
+                        rotateTform(tf, 0.0, -Const.M_Pi_2, 0.0);
                     else
-                        rotateTform(tf, 0.0, Const.M_PI_2, 0.0);
+                        rotateTform(tf, 0.0, Const.M_Pi_2, 0.0);
                 }
             }
             else if (typ == LineOrientation.ZDIM)
             {
                 if (OXY)
                     if (Settings.Default.Z_ViewLeft)
-                        rotateTform(tf, 0.0, -Const.M_PI_2, -Const.M_PI_2);
+                        rotateTform(tf, 0.0, -Const.M_Pi_2, -Const.M_Pi_2);
                     else
-                        rotateTform(tf, 0.0, Const.M_PI_2, Const.M_PI_2);
+                        rotateTform(tf, 0.0, Const.M_Pi_2, Const.M_Pi_2);
                 else
                     if (Settings.Default.Z_ViewLeft)
-                    rotateTform(tf, Const.M_PI_2, -Const.M_PI_2, -Const.M_PI_2);
+                    rotateTform(tf, Const.M_Pi_2, -Const.M_Pi_2, -Const.M_Pi_2);
                 else
-                        rotateTform(tf, -Const.M_PI_2, Const.M_PI_2, -Const.M_PI_2);
+                        rotateTform(tf, -Const.M_Pi_2, Const.M_Pi_2, -Const.M_Pi_2);
             }
             return tf;
         }
