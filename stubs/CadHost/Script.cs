@@ -24,6 +24,7 @@ namespace CadHost
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
         int _tick;
         int _unanswered;
+        bool _pending;
 
         Script(string text, TextWriter output)
         {
@@ -420,7 +421,7 @@ namespace CadHost
         {
             _tick++;
             Form f = TopForm();
-            if (f == null || !f.Modal) return;
+            if (f == null || !f.Modal || _pending) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
             _acted[f] = _tick;
@@ -428,7 +429,14 @@ namespace CadHost
             if (head != null && IsDialogWord(Word(head)))
             {
                 KeyValuePair<int, string> l = _lines.Dequeue();
-                try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                // Run after this tick returns: a click may open a dialog of its own, whose loop must
+                // get the ticks for its lines.
+                _pending = true;
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    _pending = false;
+                    try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                });
             }
             else
             {

@@ -66,15 +66,15 @@ namespace CyteRel.bCAD4
             return Drawing.Add(x);
         }
 
-        static int Arc(double[] c, double[] xa, double[] ya, double b, double e, int type)
+        /// <summary>An arc or ellipse; its X_axis and Y_axis are the points at the ends of the semi-axes.</summary>
+        static int Arc(double[] c, double[] xEnd, double[] yEnd, double b, double e, int type)
         {
             ELARC a = new ELARC();
-            double[] o = W(new double[] { 0, 0, 0 });
-            double[] wx = W(xa), wy = W(ya);
-            for (int k = 0; k < 3; k++) { wx[k] -= o[k]; wy[k] -= o[k]; }
-            a.center = W(c); a.X_axis = wx; a.Y_axis = wy; a.b_angle = b; a.e_angle = e; a.ela_type = type;
+            a.center = W(c); a.X_axis = W(xEnd); a.Y_axis = W(yEnd); a.b_angle = b; a.e_angle = e; a.ela_type = type;
             return Drawing.Add(a);
         }
+
+        static double[] Off(double[] c, double dx, double dy) { return new[] { c[0] + dx, c[1] + dy, c.Length > 2 ? c[2] : 0 }; }
 
         static int Mesh(params EXT3D[] exts)
         {
@@ -142,15 +142,16 @@ namespace CyteRel.bCAD4
             return filled ? createHatch(v.ToArray(), "SOLID", 1, 0) : Line(WAll(v.ToArray()), XPLINE.pln_normal);
         }
 
-        public static int createArcA(double[] c, double r, double a1, double a2) { return Arc(c, new[] { r, 0, 0 }, new[] { 0, r, 0 }, a1, a2, 0); }
+        public static int createArcA(double[] c, double r, double a1, double a2) { return Arc(c, Off(c, r, 0), Off(c, 0, r), a1, a2, 0); }
 
-        public static int createCircleA(double[] c, double r) { return Arc(c, new[] { r, 0, 0 }, new[] { 0, r, 0 }, 0, 2 * Math.PI, ELARC.ela_circle); }
+        public static int createCircleA(double[] c, double r) { return Arc(c, Off(c, r, 0), Off(c, 0, r), 0, 2 * Math.PI, ELARC.ela_circle); }
 
         public static int createEllipse(double[] c, double a, double b, double angle)
         {
-            return Arc(c, new[] { a * Math.Cos(angle), a * Math.Sin(angle), 0 }, new[] { -b * Math.Sin(angle), b * Math.Cos(angle), 0 }, 0, 2 * Math.PI, ELARC.ela_complete);
+            return Arc(c, Off(c, a * Math.Cos(angle), a * Math.Sin(angle)), Off(c, -b * Math.Sin(angle), b * Math.Cos(angle)), 0, 2 * Math.PI, ELARC.ela_complete);
         }
 
+        /// <summary>Arc of an ellipse given by its centre and the ends of its semi-axes.</summary>
         public static int createElarc(double[] c, double[] xAxis, double[] yAxis, double b, double e)
         {
             return Arc(c, xAxis, yAxis, b, e, 0);
@@ -848,15 +849,7 @@ namespace CyteRel.bCAD4
             else if (o is TEXT2) MoveAll(((TEXT2)o).coord, tf);
             else if (o is POINT2) MoveAll(((POINT2)o).coord, tf);
             else if (o is MESH3) foreach (EXT3D x in ((MESH3)o).Exts) MoveAll(x.vertices, tf);
-            else if (o is ELARC)
-            {
-                ELARC a = (ELARC)o;
-                double[] c = (double[])a.center.Clone(), xe = new double[3], ye = new double[3];
-                for (int k = 0; k < 3; k++) { xe[k] = c[k] + a.X_axis[k]; ye[k] = c[k] + a.Y_axis[k]; }
-                MoveAll(c, tf); MoveAll(xe, tf); MoveAll(ye, tf);
-                for (int k = 0; k < 3; k++) { a.X_axis[k] = xe[k] - c[k]; a.Y_axis[k] = ye[k] - c[k]; }
-                a.center = c;
-            }
+            else if (o is ELARC) { MoveAll(((ELARC)o).center, tf); MoveAll(((ELARC)o).X_axis, tf); MoveAll(((ELARC)o).Y_axis, tf); }
         }
         #endregion
 
@@ -942,7 +935,8 @@ namespace CyteRel.bCAD4
         public static void setDimTextStyle(int v) { Drawing.Set("dimTextStyle", v, 0); }
         public static double getDimLineWidth() { return Drawing.Get("dimLineWidth", 0); }
         public static void ignoreMultilineText(bool v) { Drawing.Set("ignoreMultiline", v ? 1 : 0, 0); }
-        public static bool viewDraftMode() { return false; }
+        /// <summary>The host's one view is the drawing view the editors work in.</summary>
+        public static bool viewDraftMode() { return true; }
         /// <summary>Whether dialogs use the extended name list (fo.ui.ComboBoxEx): this host offers it.</summary>
         public static bool comboBoxEx() { return true; }
         /// <summary>The host's test hook; nothing to do here.</summary>

@@ -280,7 +280,7 @@ namespace CadHost
             for (int i = 0; i + 2 < v.Length; i += 3) pts.Add(new[] { v[i], v[i + 1], v[i + 2] });
         }
 
-        /// <summary>Points along an arc or ellipse: centre + cos(t)*X_axis + sin(t)*Y_axis.</summary>
+        /// <summary>Points along an arc or ellipse: centre + cos(t)*(X_axis - centre) + sin(t)*(Y_axis - centre).</summary>
         public static List<double[]> ArcPoints(ELARC a, int n)
         {
             double b = a.b_angle, e = a.e_angle;
@@ -290,7 +290,9 @@ namespace CadHost
             for (int i = 0; i <= n; i++)
             {
                 double t = b + (e - b) * i / n, c = Math.Cos(t), s = Math.Sin(t);
-                pts.Add(new[] { a.center[0] + c * a.X_axis[0] + s * a.Y_axis[0], a.center[1] + c * a.X_axis[1] + s * a.Y_axis[1], a.center[2] + c * a.X_axis[2] + s * a.Y_axis[2] });
+                double[] p = new double[3];
+                for (int k = 0; k < 3; k++) p[k] = a.center[k] + c * (a.X_axis[k] - a.center[k]) + s * (a.Y_axis[k] - a.center[k]);
+                pts.Add(p);
             }
             return pts;
         }
@@ -336,7 +338,7 @@ namespace CadHost
             {
                 List<double[]> pts = new List<double[]>();
                 if (e.Obj is XPLINE) AddTriples(pts, ((XPLINE)e.Obj).body);
-                else if (e.Obj is ELARC && ((ELARC)e.Obj).ela_type != 0) { ELARC a = (ELARC)e.Obj; sum += Math.PI * PolyArea(new List<double[]> { new double[3], a.X_axis, a.Y_axis }) * 2; continue; }
+                else if (e.Obj is ELARC && ((ELARC)e.Obj).ela_type != 0) { ELARC a = (ELARC)e.Obj; sum += Math.PI * PolyArea(new List<double[]> { a.center, a.X_axis, a.Y_axis }) * 2; continue; }
                 else if (e.Obj is ELARC) pts = ArcPoints((ELARC)e.Obj, 720);
                 else if (e.Obj is HATCH) { AddTriples(pts, ((HATCH)e.Obj).PContNodes); sum += PolyArea(pts); pts.Clear(); AddTriples(pts, ((HATCH)e.Obj).MContNodes); sum -= PolyArea(pts); continue; }
                 else if (e.Obj is MESH3) { sum += MeshArea((MESH3)e.Obj); continue; }
