@@ -128,7 +128,9 @@ namespace CadHost
         void Crash(Exception e)
         {
             while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
-            string at = (e.StackTrace ?? "").Split('\n').Select(s => s.Trim()).FirstOrDefault() ?? "";
+            string[] frames = (e.StackTrace ?? "").Split('\n').Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
+            string own = frames.FirstOrDefault(s => !s.StartsWith("at System.") && !s.StartsWith("at Mono.") && !s.StartsWith("at (wrapper"));
+            string at = (frames.FirstOrDefault() ?? "") + (own != null && own != frames[0] ? " ... " + own : "");
             Say("! exception " + e.GetType().Name + ": " + e.Message + " " + at);
         }
 
