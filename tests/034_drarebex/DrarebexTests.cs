@@ -149,6 +149,31 @@ public class DrarebexTests
         Assert.Equal(ContResult.ERR_NO_OBJECT, cc.createContours(new Ctx(), new int[0], false, new Contour(), new Tform()));
     }
 
+    [Fact]
+    public void RadiusDimensionIsDrawnAsOneGroup()
+    {
+        bCAD.newModel("t");
+        var param = new dim.DimensionParam();
+        param.mainDim = "R10";
+        var draw = new dim.DimensionDraw(param);
+        int grp = draw.new_rad(new double[] { 0, 0, 0 }, new double[] { 30, 20, 0 }, 10, 3);
+        Assert.True(grp >= 0);
+        int[] parts = bCAD.groupObjects(grp);
+        Assert.True(parts.Length > 1);
+        var texts = new System.Collections.Generic.List<string>();
+        var todo = new System.Collections.Generic.Stack<int>(parts);
+        var seen = new System.Collections.Generic.HashSet<int>();
+        while (todo.Count > 0)
+        {
+            int id = todo.Pop();
+            if (!seen.Add(id)) continue;
+            var t = OBJECT.attach(new Ctx(), id) as TEXT2;
+            if (t != null) texts.Add(t.str);
+            foreach (int sub in bCAD.groupObjects(id) ?? new int[0]) todo.Push(sub);
+        }
+        Assert.Contains("R10", texts);
+    }
+
     class Ctx : bCAD
     {
         public override void bcadmain() { }
