@@ -32,6 +32,8 @@ namespace MaterialConvertor.Tests
         /// <summary>Converts the bCAD 3 bank (the sample bank in the applet folder) by the form's Start button.</summary>
         private static ConvertorForm Convert(string wane)
         {
+            // An unread bank would stop the form at its error box: fail instead.
+            Assert.NotNull(new MaterialReader().tryReadData(true));
             ConvertorForm form = new ConvertorForm();
             ((RadioButton)form.Controls["rbt_bCAD3"]).Checked = true;
             form.Controls["edtWane"].Text = wane;
@@ -101,7 +103,7 @@ namespace MaterialConvertor.Tests
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(bank);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "material")))
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "material")))
                 File.Copy(file, bank + Path.GetFileName(file));
             File.Delete(bank + "visual.dat");
 
