@@ -236,6 +236,28 @@ public class SupportClass
     }
 
     /// <summary>
+    /// Calls the named public method of target (the most derived one) with the given arguments
+    /// and gives back its result.
+    /// </summary>
+    public static object InvokeMethodAsVirtual(object target, string methodName, params object[] args)
+    {
+        Type[] types = new Type[args.Length];
+        for (int i = 0; i < args.Length; i++)
+            types[i] = args[i] == null ? typeof(object) : args[i].GetType();
+        return target.GetType().GetMethod(methodName, types).Invoke(target, args);
+    }
+
+    /// <summary>
+    /// An exception whose message is meant for the log.
+    /// </summary>
+    public class LoggableException : Exception
+    {
+        public LoggableException(string message) : base(message)
+        {
+        }
+    }
+
+    /// <summary>
     /// A thread that runs Run, or the ThreadStart it was made with, once Start is called.
     /// </summary>
     public class ThreadClass
@@ -1970,6 +1992,23 @@ public class SupportClass
     /// </summary>
     public class File : DataStream, drarebex.util.IDataStream
     {
+        /// <summary>
+        /// The open modes the callers name, as FileMode values for File(path, mode).
+        /// </summary>
+        public enum Mode
+        {
+            READ = (int)FileMode.Open,
+            WRITE = (int)FileMode.Create,
+        }
+
+        /// <summary>
+        /// Mode, access and share of a data file opened for reading only, in the order of
+        /// File(path, mode, access, share): File(name, SF_RDONLY, SH_READ, SM_USER).
+        /// </summary>
+        public const int SF_RDONLY = (int)FileMode.Open;
+        public const int SH_READ = (int)FileAccess.Read;
+        public const int SM_USER = (int)FileShare.Read;
+
         public File(string path, int mode, int access, int share)
             : base(path, mode, access, share)
         {
@@ -2629,6 +2668,80 @@ public class SupportClass
             }
 
             #endregion Manager methods
+        }
+    }
+
+    /*******************************/
+    /// <summary>
+    /// Formats numbers the way java.text.NumberFormat does: with or without grouping, and with the
+    /// smallest and largest number of integer and fraction digits set.
+    /// </summary>
+    public class TextNumberFormat
+    {
+        private readonly System.Globalization.NumberFormatInfo numberFormat;
+        private bool groupingUsed = true;
+        private int minIntDigits = 1;
+        private int maxIntDigits = 40;
+        private int minFractionDigits = 0;
+        private int maxFractionDigits = 3;
+
+        private TextNumberFormat(System.Globalization.CultureInfo culture)
+        {
+            numberFormat = (System.Globalization.NumberFormatInfo)culture.NumberFormat.Clone();
+        }
+
+        public static TextNumberFormat getTextNumberInstance(System.Globalization.CultureInfo culture)
+        {
+            return new TextNumberFormat(culture);
+        }
+
+        public bool GroupingUsed
+        {
+            get { return groupingUsed; }
+            set { groupingUsed = value; }
+        }
+
+        public void setMinimumFractionDigits(int newValue)
+        {
+            minFractionDigits = newValue;
+            if (maxFractionDigits < newValue) maxFractionDigits = newValue;
+        }
+
+        public void setMaximumFractionDigits(int newValue)
+        {
+            maxFractionDigits = newValue;
+            if (minFractionDigits > newValue) minFractionDigits = newValue;
+        }
+
+        public void setMinimumIntegerDigits(int newValue)
+        {
+            minIntDigits = newValue;
+            if (maxIntDigits < newValue) maxIntDigits = newValue;
+        }
+
+        public void setMaximumIntegerDigits(int newValue)
+        {
+            maxIntDigits = newValue;
+            if (minIntDigits > newValue) minIntDigits = newValue;
+        }
+
+        /// <summary>
+        /// The number with at least minimum and at most maximum fraction digits; integer digits
+        /// beyond the maximum are dropped from the high end, as Java does.
+        /// </summary>
+        public string FormatDouble(double number)
+        {
+            if (maxIntDigits < 40)
+            {
+                double limit = System.Math.Pow(10, maxIntDigits);
+                double whole = System.Math.Truncate(number);
+                number = (whole % limit) + (number - whole);
+            }
+            string intPart = new string('0', System.Math.Max(1, minIntDigits));
+            if (groupingUsed)
+                intPart = "#,##" + intPart;
+            string fraction = new string('0', minFractionDigits) + new string('#', System.Math.Max(0, maxFractionDigits - minFractionDigits));
+            return number.ToString(fraction.Length > 0 ? intPart + "." + fraction : intPart, numberFormat);
         }
     }
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CyteRel.bCAD4;
-using CyteRel.Core.Assoc;
 using drarebex.geom;
+using CVector = Geometry.CVector;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
 

@@ -9,7 +9,6 @@ using System.Resources;
 using CyteRel.Plugins.Standard.Properties;
 using System.Threading;
 using drarebex.sys;
-using CyteRel.bCAD4.Editor;
 using drarebex.util.editor;
 
 namespace CyteRel.Plugins.Standard.Tangent
@@ -153,7 +152,7 @@ public class bTangCirclesBy2Line : bCADEditor
 			_editorTangent.ExitOnPointed = false;
 			_editorTangent.StatusString = Strings.ID_SET_POINT;
 			_editorTangent.OnEditorStopped += tangent_OnEditorStopped;
-			_editorTangent.OnExitToDo = OnExitBehaviour.accept;
+			_editorTangent.OnExitToDo = OnExitBehaviour.DoNothing;
 			_editorTangent.runEditor(this);
 		}
 		else
