@@ -1,5 +1,4 @@
 using System;
-using Shared;
 
 namespace drarebex.sydevia {
 	/// <summary>

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using ADODB;
 using drarebex.sydevia;
 using drarebex.sydevia.nonfood.objtypes;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 
 namespace drarebex.sydevia

@@ -1,4 +1,4 @@
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.util.editor;
 using drarebex.geom.g3D;
 using drarebex.sys;

@@ -1,6 +1,6 @@
 namespace drarebex.sydevia {
 
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	/// <summary>
 	/// Transform built from a shift to the end point combined with a rotation about a vertical axis

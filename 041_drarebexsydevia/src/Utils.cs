@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using Microsoft.Win32;
 
 namespace drarebex.sydevia
@@ -186,7 +186,7 @@ namespace drarebex.sydevia
         /// and stored as 0..1. Nested groups are not entered.
         /// </summary>
         public static void setMeshesColor(
-                        CyteRel.bCAD3.bCADEditor ctxt, int grID,
+                        CyteRel.bCAD4.bCADEditor ctxt, int grID,
                         int r, int g, int b)
         {
             int[] grObjArr = bCAD.analyseGroup(grID);
@@ -194,7 +194,7 @@ namespace drarebex.sydevia
                 return;
             for (int i = 0; i < grObjArr.Length; i ++)
             {
-                if (bCAD.getObjectType(grObjArr[i]) == CyteRel.bCAD3.bCAD.pickMesh)
+                if (bCAD.getObjectType(grObjArr[i]) == CyteRel.bCAD4.bCAD.pickMesh)
                 {
                     MATERIAL midMat = MATERIAL.attach(ctxt, grObjArr[i]);
                     if (midMat != null)
@@ -208,7 +208,7 @@ namespace drarebex.sydevia
             }
         }
 
-        public static void changeColor(CyteRel.bCAD3.bCADEditor ctxt,
+        public static void changeColor(CyteRel.bCAD4.bCADEditor ctxt,
                                         List<int> list, ColorItem newCi)
         {
             changeColor(ctxt, list.ToArray(), newCi);
@@ -218,7 +218,7 @@ namespace drarebex.sydevia
         /// Recolours only meshes whose current colour, rounded to 0..255 per channel, equals RAL
         /// 3002; meshes of any other colour keep it. Nested groups are walked recursively.
         /// </summary>
-        public static void changeColor(CyteRel.bCAD3.bCADEditor ctxt,
+        public static void changeColor(CyteRel.bCAD4.bCADEditor ctxt,
                                         int[] arr, ColorItem newCi)
         {
             ColorItem oldCi = ColorItem.RAL_3002;
@@ -235,7 +235,7 @@ namespace drarebex.sydevia
                 {
                     changeColor(ctxt, bCAD.analyseGroup(arr[i]), newCi);
                 }
-                else if (objType == CyteRel.bCAD3.bCAD.pickMesh)
+                else if (objType == CyteRel.bCAD4.bCAD.pickMesh)
                 {
                     MATERIAL cm = MATERIAL.attach(ctxt, arr[i]);
                     // Adding 0.5 before truncation rounds the stored 0..1 channel to the nearest

@@ -1,21 +1,17 @@
 using System.Collections.Generic;
 using Microsoft.Win32;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sydevia.cashdesk;
 using drarebex.sydevia.nonfood;
 using drarebex.sydevia.shelving;
-using drarebex.sydevia.plugin;
-using drarebex.sydevia.plugin.scripting;
 using drarebex.sydevia;
-using drarebex.sydevia.exception;
-using drarebex.sydevia.personalLocation;
 
 
 namespace SydeVia
 {
-    [CyteRel.bCAD3.Plugin("SydeVia.CashDesk")]
-    public class bCashDesk : CyteRel.bCAD3.bCADEditor
+    [CyteRel.bCAD4.Plugin("SydeVia.CashDesk")]
+    public class bCashDesk : CyteRel.bCAD4.bCADEditor
     {
         private CashDeskData cashDeskData;
         private drarebex.sydevia.InsertEditor _editInsert = null;
@@ -27,7 +23,7 @@ namespace SydeVia
          */
         public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
         {
-            CyteRel.bCAD3.bCAD.LanguageID = langID;
+            CyteRel.bCAD4.bCAD.LanguageID = langID;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
             yield return new ToolUIEnrty(
                 bcadVers.Standard,
@@ -51,13 +47,13 @@ namespace SydeVia
             AppSpecific.db = new DBAccess();
             AppSpecific.db.openConnection(true);
 
-            BlocksAlias.PATH = CyteRel.bCAD3.bCAD.getAppletDir() + "Briririx\\blocks\\";
+            BlocksAlias.PATH = CyteRel.bCAD4.bCAD.getAppletDir() + "Briririx\\blocks\\";
 
 
             InitCashDeskData initializer = new InitCashDeskData();
             cashDeskData = initializer._data;
 
-            CyteRel.bCAD3.bCAD.setTformIdentity();
+            CyteRel.bCAD4.bCAD.setTformIdentity();
             OnShowForm();
 		}
 
@@ -105,8 +101,8 @@ namespace SydeVia
             OnEditorStopped(prev, 0);
             _editInsert = null;
 
-            CyteRel.bCAD3.bCAD.objectUnMarkAll();
-            CyteRel.bCAD3.bCAD.clearTempBuf();
+            CyteRel.bCAD4.bCAD.objectUnMarkAll();
+            CyteRel.bCAD4.bCAD.clearTempBuf();
 
             // res -1 ends the tool; 0 or 1 opens the dialog again for the next counter.
             if (res == -1)
@@ -126,7 +122,7 @@ namespace SydeVia
         public override void StopTool()
 		{
             AppSpecific.db.closeConnection();
-			CyteRel.bCAD3.bCAD.clearTempBuf();
+			CyteRel.bCAD4.bCAD.clearTempBuf();
             base.StopTool();
             System.GC.Collect();
 		}

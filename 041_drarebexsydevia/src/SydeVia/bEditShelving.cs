@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.util.editor;
 using drarebex.sydevia;
 using drarebex.sydevia.nonfood;

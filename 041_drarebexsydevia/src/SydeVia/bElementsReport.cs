@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using fo.ui;
 
 using drarebex.sydevia.cashdesk;
-using drarebex.sydevia.cashdesk.move;
 using drarebex.sydevia.refrigerator;
 using drarebex.sydevia.report;
 using drarebex.sydevia.shelving;
-using bcad;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using _Office;
 
 

@@ -1,21 +1,17 @@
 using System.Collections.Generic;
 using Microsoft.Win32;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sys;
 using drarebex.sydevia.cashdesk;
 using drarebex.sydevia.nonfood;
 using drarebex.sydevia.shelving;
-using drarebex.sydevia.plugin;
 using drarebex.sydevia;
-using drarebex.sydevia.plugin.scripting;
-using drarebex.sydevia.exception;
-using drarebex.sydevia.personalLocation;
 
 namespace SydeVia
 {
-    [CyteRel.bCAD3.Plugin("SydeVia.FillTables")]
-    public class bFillTables : CyteRel.bCAD3.bCADEditor
+    [CyteRel.bCAD4.Plugin("SydeVia.FillTables")]
+    public class bFillTables : CyteRel.bCAD4.bCADEditor
     {
         /*
          * Apllication specific entry point
@@ -25,7 +21,7 @@ namespace SydeVia
         {
             // Sets the UI culture before any resource strings are read. No UI entry is produced,
             // only a single null.
-            CyteRel.bCAD3.bCAD.LanguageID = langID;
+            CyteRel.bCAD4.bCAD.LanguageID = langID;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
             yield return null;
         }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood;
 using drarebex.sydevia.nonfood.ui;
 using drarebex.sydevia.nonfood.objtypes;

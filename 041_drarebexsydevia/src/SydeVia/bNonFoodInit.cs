@@ -2,7 +2,7 @@ namespace SydeVia
 {
     using drarebex.sydevia.nonfood;
     using drarebex.sydevia.nonfood.objtypes;
-    using CyteRel.bCAD3;
+    using CyteRel.bCAD4;
 
     public class bNonFoodInit
     {

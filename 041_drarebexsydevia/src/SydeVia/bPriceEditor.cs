@@ -2,7 +2,7 @@ namespace SydeVia {
 	using System;
 	using System.Collections;
 	using System.Threading;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 	using SydeVia.Properties;
 	using drarebex.sydevia;
 	using drarebex.sydevia.report;

@@ -2,7 +2,7 @@ namespace SydeVia
 {
 	using System;
 	using System.Windows.Forms;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 	using drarebex.sydevia.shelving;
 	using drarebex.sydevia.nonfood;
 	using drarebex.sydevia;

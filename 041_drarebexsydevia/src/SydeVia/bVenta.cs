@@ -1,16 +1,16 @@
 using System;
 using System.Collections;
-using bCAD = CyteRel.bCAD3.bCAD;
-using ToolUIEnrty = CyteRel.bCAD3.ToolUIEnrty;
+using bCAD = CyteRel.bCAD4.bCAD;
+using ToolUIEnrty = CyteRel.bCAD4.ToolUIEnrty;
 using drarebex.sydevia.refrigerator;
 using System.Threading;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Windows.Forms;
 using drarebex.sydevia;
 
 namespace SydeVia
 {
-	[CyteRel.bCAD3.Plugin("SydeVia.VentaRefrigerator")]
+	[CyteRel.bCAD4.Plugin("SydeVia.VentaRefrigerator")]
 	public class bVenta : bCADEditor
 	{
 		private VentaForm _form;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace drarebex.sydevia.cashdesk {
-	using Shared;
 	
 	/// <summary>
 	/// Patterns keeps one template per counter type; Items[i] holds placed counters of Patterns[i],

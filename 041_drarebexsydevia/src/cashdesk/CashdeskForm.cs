@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.cashdesk
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using SupportClass;
+using static SupportClass;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.cashdesk
 {

@@ -3,8 +3,7 @@ namespace drarebex.sydevia.cashdesk {
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
-	using Shared;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 
 	/// <summary>
@@ -42,7 +41,7 @@ namespace drarebex.sydevia.cashdesk {
 
 		private static readonly ulong[] GUID = {11843131687276530566ul, 12541394536982687733ul};
 		
-		private static readonly Guid StreamDualGuid = CyteRel.bCAD3.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
+		private static readonly Guid StreamDualGuid = CyteRel.bCAD4.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
 		
 		public override ulong[] Ulongs {
 			get {
@@ -303,9 +302,9 @@ namespace drarebex.sydevia.cashdesk {
 			if (id > 0) list2.Add(id);
 			// Rotation centre: 220 past the front panel in X and 245 above the lowered base in Z.
 			double[] pos2 = new double[3] { point[0] + getFrontPanelSize() + 220, pos[1], point[2] - 496 + 245 };
-			Tform tform = new CyteRel.bCAD3.Tform(); 
+			Tform tform = new CyteRel.bCAD4.Tform(); 
 			tform.rotate(pos2, 0, Math.PI, 0);
-			CyteRel.bCAD3.bCAD.transform(list2, null, false, tform);
+			CyteRel.bCAD4.bCAD.transform(list2, null, false, tform);
 			list.AddRange(list2);
 		}
 

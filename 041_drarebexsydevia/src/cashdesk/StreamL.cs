@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using SupportClass;
-using CyteRel.bCAD3;
+using static SupportClass;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.cashdesk
 {

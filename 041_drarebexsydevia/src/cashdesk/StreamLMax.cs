@@ -2,7 +2,7 @@ namespace drarebex.sydevia.cashdesk
 {
 	using System;
 	using System.Collections.Generic;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	public class StreamLMax : Stream
 	{

@@ -2,12 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-using bCAD = CyteRel.bCAD3.bCAD;
-using bCADEditor = CyteRel.bCAD3.bCADEditor;
+using bCAD = CyteRel.bCAD4.bCAD;
+using bCADEditor = CyteRel.bCAD4.bCADEditor;
 
-using EnumMaterial = drarebex.sydevia.EnumMaterial;
 
-using SupportClass = Ecs2008_3.SupportClass;
 
 
 namespace drarebex.sydevia.cashdesk

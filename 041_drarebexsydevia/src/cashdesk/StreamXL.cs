@@ -2,8 +2,7 @@ namespace drarebex.sydevia.cashdesk {
 
 	using System;
 	using System.Collections.Generic;
-	using Shared;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 
 	/// <summary>
@@ -42,7 +41,7 @@ namespace drarebex.sydevia.cashdesk {
 		/// </summary>
 		private static readonly ulong[] GUID = {2620725354085304088ul, 12075769381178149058ul};
 
-		private static readonly Guid StreamXLGuid = CyteRel.bCAD3.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
+		private static readonly Guid StreamXLGuid = CyteRel.bCAD4.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
 
 		public override ulong[] Ulongs {
 			get {

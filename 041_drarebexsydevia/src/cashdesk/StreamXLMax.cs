@@ -10,7 +10,7 @@ namespace drarebex.sydevia.cashdesk
     public class StreamXLMax: Stream
     {
         private static readonly ulong[] GUID = { 3236483830376450549ul, 10245326180491935309ul };
-        private static readonly System.Guid StreamXLMaxGuid = CyteRel.bCAD3.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
+        private static readonly System.Guid StreamXLMaxGuid = CyteRel.bCAD4.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
 
         public StreamXLMax()
         {
@@ -94,7 +94,7 @@ namespace drarebex.sydevia.cashdesk
         /// each other, since every offset adds to p, so reordering them moves the later
         /// accessories.
         /// </summary>
-        private void loadAccessories(CyteRel.bCAD3.bCADEditor ctxt, double[] point, List<int> list)
+        private void loadAccessories(CyteRel.bCAD4.bCADEditor ctxt, double[] point, List<int> list)
 		{
             double[] p = { point[0], point[1], point[2] };
 
@@ -132,7 +132,7 @@ namespace drarebex.sydevia.cashdesk
 		/// loaded (id &gt; 0). The z offsets of 100 go up and down around parts that are placed at
 		/// floor level.
 		/// </summary>
-		public override int load(CyteRel.bCAD3.bCADEditor ctxt, double[] point)
+		public override int load(CyteRel.bCAD4.bCADEditor ctxt, double[] point)
 		{
             double[] p = { point[0], point[1], point[2] };
             List<int> list = new List<int>();

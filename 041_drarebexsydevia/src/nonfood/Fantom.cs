@@ -19,7 +19,7 @@ namespace drarebex.sydevia.nonfood
         /// m_vert is a flat x,y,z list, so its length must be a multiple of three; the result keeps
         /// that layout in rounded ints.
         /// </summary>
-        int[] transform(CyteRel.bCAD3.Tform tf)
+        int[] transform(CyteRel.bCAD4.Tform tf)
         {
             int[] res = new int[m_fd.m_vert.Length];
             double[] v = new double[3];
@@ -186,7 +186,7 @@ namespace drarebex.sydevia.nonfood
             return toRet;
         }
 
-        public virtual void transformFantomData(CyteRel.bCAD3.Tform tf)
+        public virtual void transformFantomData(CyteRel.bCAD4.Tform tf)
         {
             m_fd.transform(tf);
         }
@@ -195,14 +195,14 @@ namespace drarebex.sydevia.nonfood
         /// Recomputes m_fLines from the stored data without changing it; transformFantomData
         /// changes the stored data instead.
         /// </summary>
-        public virtual void applyTform(CyteRel.bCAD3.Tform tf)
+        public virtual void applyTform(CyteRel.bCAD4.Tform tf)
         {
             int[] vtf = transform(tf);
             FantomLine[] fll = createFantomLines(vtf, m_fd.m_line);
             m_fLines = removeCoincidentLines(fll);
         }
 
-        public virtual void drawFantom(CyteRel.bCAD3.Editor edt)
+        public virtual void drawFantom(CyteRel.bCAD4.Editor edt)
         {
             // Nothing is drawn until applyTform has run.
             if (m_fLines == null)

@@ -1,7 +1,6 @@
 namespace drarebex.sydevia.nonfood
 {
-    using Tform = CyteRel.bCAD3.Tform;
-    using SupportClass = Ecs2008_3.SupportClass;
+    using Tform = CyteRel.bCAD4.Tform;
 
 
     /// <summary>

@@ -1,7 +1,7 @@
 namespace drarebex.sydevia.nonfood
 {
 	using System;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	/// <summary>
 	/// Insert position fixed at one point; p is local, pWrd the same point in world coordinates.

@@ -1,8 +1,7 @@
 using System;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
-using drarebex.serialize;
 
 namespace drarebex.sydevia.nonfood
 {

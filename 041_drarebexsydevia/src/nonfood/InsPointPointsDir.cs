@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using CyteRel.bCAD3;
-using drarebex.sydevia.app;
-using drarebex.sydevia.nonfood.elements;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood
 {

@@ -1,6 +1,6 @@
 namespace drarebex.sydevia.nonfood
 {
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	/// <summary>
 	/// Shows the fantom under the cursor at the point chosen by the insert rule, and creates a

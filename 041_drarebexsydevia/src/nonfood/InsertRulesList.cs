@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood
 {

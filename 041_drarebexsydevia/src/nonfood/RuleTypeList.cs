@@ -2,8 +2,7 @@ namespace drarebex.sydevia.nonfood
 {
     using System;
     using System.Collections;
-    using SupportClass = Ecs2008_3.SupportClass;
-    using bCAD = CyteRel.bCAD3.bCAD;
+    using bCAD = CyteRel.bCAD4.bCAD;
 	
     /// <summary>
     /// Holds the list of placement rule types stored with a drawing object; each rule is a pair of

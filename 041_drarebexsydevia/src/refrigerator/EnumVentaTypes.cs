@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 
-using bcadNameSpaceProj = bCAD.BusinessAccessLayer;
-using bcad.drarebex;
-using bcad.drarebex.commonHelper;
 
 namespace drarebex.sydevia.refrigerator
 {

@@ -1,4 +1,3 @@
-using FurnitureMain.com.skyautocad.woodnet;
 
 namespace drarebex.sydevia.refrigerator
 	{

@@ -1,11 +1,9 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections.Generic;
 
-using mcSupport;
 
 
-using SupportClass = mcSupport.Support;
 
 namespace drarebex.sydevia.refrigerator
 {

@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.refrigerator {
     public class RefrigeratorVenta : Refrigerator {        
@@ -25,7 +25,7 @@ namespace drarebex.sydevia.refrigerator {
         /// </summary>
         public static bool checkType(int id) {
             return Refrigerator.checkType(id)
-                && CyteRel.bCAD3.bCAD.chkObjectData(id, VentaGuid) == 1;
+                && CyteRel.bCAD4.bCAD.chkObjectData(id, VentaGuid) == 1;
         }
 
     }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
-using SupportClass;
+using static SupportClass;
 
 namespace drarebex.sydevia.refrigerator
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using drarebex.bcad3.furntree;
 using bCAD_Controls;
 using drarebex;
 
@@ -38,7 +37,7 @@ namespace drarebex.sydevia.refrigerator
 		/// <summary>
 		/// initForm creates the controls that init() fills and reads, so it has to run first.
 		/// </summary>
-		public VentaForm(CyteRel.bCAD3.bCADEditor ctxt)
+		public VentaForm(CyteRel.bCAD4.bCADEditor ctxt)
 		{
 			initForm();
 			m_ctxt = ctxt;

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using drarebex.bcad3.furntree;
 using bCAD_Controls;
 using drarebex;
 
@@ -44,8 +43,8 @@ namespace drarebex.sydevia.refrigerator
 		/// </summary>
 		private int[] m_nextIdx;
 		private Venta m_curSec;
-		private CyteRel.bCAD3.bCADEditor m_ctxt;
-		private CyteRel.bCAD3.Tform m_tf;
+		private CyteRel.bCAD4.bCADEditor m_ctxt;
+		private CyteRel.bCAD4.Tform m_tf;
 		private System.Windows.Forms.RadioButton rbtRightDir;
 		private System.Windows.Forms.RadioButton rbtLeftDir;
 		private System.Windows.Forms.ToolTip toolTip;
@@ -462,7 +461,7 @@ namespace drarebex.sydevia.refrigerator
 		private void butInsert_click(object sender, System.EventArgs e)
 		{
 			Cursor = Cursors.WaitCursor;
-			CyteRel.bCAD3.bCAD.setTformIdentity();
+			CyteRel.bCAD4.bCAD.setTformIdentity();
 			Refrigerator ref_Renamed = getRefrigerator();
 			ref_Renamed.LeftDir = rbtLeftDir.Checked;
 
@@ -481,8 +480,8 @@ namespace drarebex.sydevia.refrigerator
 			{
 				// A new run is loaded at an identity transform and handed to InsertEditor with the
 				// chosen angle step.
-				id = ref_Renamed.load(m_ctxt, new CyteRel.bCAD3.Tform());
-				CyteRel.bCAD3.bCAD.toTempBuf(id);
+				id = ref_Renamed.load(m_ctxt, new CyteRel.bCAD4.Tform());
+				CyteRel.bCAD4.bCAD.toTempBuf(id);
 				Cursor = Cursors.Arrow;
 				_editor = new InsertEditor(m_ctxt);
 				_editor.AngleDelta = ANGLE_DELTA[cboAngStep.SelectedIndex];
@@ -490,7 +489,7 @@ namespace drarebex.sydevia.refrigerator
 				double[] p;
 				// New double arrays start at zero, so setFantom gets the point (0, 0, 0).
 				p = new double[3];
-				CyteRel.bCAD3.bCAD.setFantom(p, id);
+				CyteRel.bCAD4.bCAD.setFantom(p, id);
 				DialogResult=DialogResult.OK;
 				Close();
 			}

@@ -1,6 +1,6 @@
 using System;
-using CyteRel.bCAD3;
-using SupportClass;
+using CyteRel.bCAD4;
+using static SupportClass;
 using drarebex.sydevia;
 using System.Collections.Generic;
 

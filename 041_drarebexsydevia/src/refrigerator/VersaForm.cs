@@ -1,7 +1,7 @@
 namespace drarebex.sydevia.refrigerator {
     using System;
     using System.ComponentModel;
-    using CyteRel.bCAD3;
+    using CyteRel.bCAD4;
     using System.Resources;
     using System.Drawing;
     using System.Drawing.Drawing2D;

@@ -1,9 +1,8 @@
 using System;
 using System.ComponentModel;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections.Generic;
 
-using SupportClass = mcSupport.Support;
 
 namespace drarebex.sydevia.refrigerator
 {

@@ -4,9 +4,8 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using FurnitureMain;
 using bCAD_Controls;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sydevia.refrigerator;
 

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ADODB;
-using drarebex.dialog;
-using drarebex.custom;
 
 namespace drarebex.sydevia.report {
 	public class AddItemForm : Form, IAddItem {

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using bCADLib;
-using DbgTrace;
 using System.Drawing.Imaging;
 using ADODB;
 

@@ -4,7 +4,6 @@ namespace drarebex.sydevia.report
     using System.Windows.Forms;
 
     using Controls;
-    using SupportClass = Ecs2008_3.SupportClass;
 
 
     /// <summary>

@@ -8,11 +8,10 @@ using System.Resources;
 
 using bCAD_Controls;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sys;
 using drarebex.util;
-using drarebex.win;
 
 using SydeVia.Properties;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CyteRel.bCAD3;
-using CyteRel;
+using CyteRel.bCAD4;
 using drarebex.sys;
 using drarebex.sydevia.nonfood.objtypes;
 

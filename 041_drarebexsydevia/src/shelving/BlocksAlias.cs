@@ -1,9 +1,5 @@
 using System.Windows.Forms;
 
-using bcadNameSpaceProj = bCAD.BusinessAccessLayer;
-using bcad.drarebex;
-using bcad.drarebex.commonHelper;
-using bcad.drarebex.sydevia.shelving;
 
 namespace drarebex.sydevia.shelving
 {

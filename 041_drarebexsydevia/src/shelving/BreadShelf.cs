@@ -1,7 +1,5 @@
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections.Generic;
-using CyteRel;
-using BlocksAlias = drarebex.sydevia.BlocksAlias;
 using Utils = drarebex.sydevia.Utils;
 using drarebex.sydevia.shelving;
 

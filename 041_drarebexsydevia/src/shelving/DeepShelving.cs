@@ -1,13 +1,13 @@
 namespace drarebex.sydevia.shelving {
 
 	using System;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 
 	public class DeepShelving: Shelving {
 		public static readonly ulong[] GUID = {11517635315854101618ul, 11314453667857964242ul};
 
-		public static readonly Guid DeepShelvingGuid = CyteRel.bCAD3.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
+		public static readonly Guid DeepShelvingGuid = CyteRel.bCAD4.bCAD.GuidFromUlongs(GUID[0], GUID[1]);
 		
 		public DeepShelving(): base() {
 		}

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using bCAD_Controls;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using SydeVia.Properties;
 
 namespace drarebex.sydevia.shelving
@@ -30,8 +30,8 @@ namespace drarebex.sydevia.shelving
         /// Only ever grows, so a deleted section's number is not suggested again.
         /// </summary>
         private int m_nextIdx;
-        private CyteRel.bCAD3.bCADEditor m_ctxt;
-        private CyteRel.bCAD3.Tform m_tf;
+        private CyteRel.bCAD4.bCADEditor m_ctxt;
+        private CyteRel.bCAD4.Tform m_tf;
         private RadioButton rbtLeftDir;
         private RadioButton rbtRightDir;
         private ToolTip toolTip;
@@ -574,7 +574,7 @@ namespace drarebex.sydevia.shelving
             }
             // A new unit is loaded with a fresh transform and handed to InsertEditor for placement
             // in the drawing.
-            int id = shelving.load(this.m_ctxt, new CyteRel.bCAD3.Tform());
+            int id = shelving.load(this.m_ctxt, new CyteRel.bCAD4.Tform());
             this.Cursor = Cursors.Arrow;
             this._editor = new InsertEditor(this.m_ctxt);
             // ANGLE_DELTA is indexed by the combo position. The combo lists 5°, 10°, 15°, 30°, 45°
@@ -583,7 +583,7 @@ namespace drarebex.sydevia.shelving
             _editor.EditObjectsID(id);
             double[] p, f = { 0.0, 0.0, 0.0 };
             p = f;
-            CyteRel.bCAD3.bCAD.setFantom(p, id);
+            CyteRel.bCAD4.bCAD.setFantom(p, id);
 
             this.DialogResult = DialogResult.OK;
             this.Close();

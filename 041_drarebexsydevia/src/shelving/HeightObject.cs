@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using drarebex.util;
-using CyteRel.bCAD3;
-using drarebex.sydevia.nonfood.gui;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving
 {

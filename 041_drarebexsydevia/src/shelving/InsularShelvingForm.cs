@@ -1,3 +1,4 @@
+using ADODB;
 using System;
 using System.Drawing;
 using System.Resources;
@@ -5,8 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using CyteRel.bCAD3;
-using ADODB;
+using CyteRel.bCAD4;
 using bCAD_Controls;
 
 namespace drarebex.sydevia.shelving 

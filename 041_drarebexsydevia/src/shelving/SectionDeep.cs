@@ -1,6 +1,5 @@
 using System;
-using CyteRel.bCAD3;
-using drarebex.schedule;
+using CyteRel.bCAD4;
 
 
 namespace drarebex.sydevia.shelving

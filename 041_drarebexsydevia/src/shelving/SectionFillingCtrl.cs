@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;
 using System.ComponentModel;
-using drarebex.sydevia.data;
 
 namespace drarebex.sydevia.shelving
 {

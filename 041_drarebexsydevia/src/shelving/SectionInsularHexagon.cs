@@ -2,8 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 
-using drarebex.bCAD;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving {
     /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Win32;
-using CyteRel.bCAD3;
-using CyteRel.bCADU;
-using Utils = drarebex.sydevia.shelving.Utils;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving
 {

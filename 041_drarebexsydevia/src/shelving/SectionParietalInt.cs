@@ -1,6 +1,4 @@
 using System;
-using drarebex.sydevia.basket;
-using drarebex.sydevia.DRAREBEXFurnitureTrim;
 using System.Collections.Generic;
 namespace drarebex.sydevia.shelving
 {
@@ -136,20 +134,20 @@ namespace drarebex.sydevia.shelving
 		/// is the vertical support length plus 39.5. For sign &gt; 0 the result is turned -90
 		/// degrees about Y.
 		/// </summary>
-		private CyteRel.bCAD3.Tform getBackSideTform(int sign, CyteRel.bCAD3.Tform tf)
+		private CyteRel.bCAD4.Tform getBackSideTform(int sign, CyteRel.bCAD4.Tform tf)
 		{
 			double[] p1, p2, cntr;
-			var r90 = new CyteRel.bCAD3.Tform();
+			var r90 = new CyteRel.bCAD4.Tform();
 			p1 = new [] {4.5 * sign, 0.0, 30.0};
 			p2 = new [] {712.0 * sign, 0.0, 737.5};
 			
 			cntr = new [] { (p1[0] + p2[0])/2, (p1[1] + p2[1])/2, (p1[2] + p2[2])/2};
-			var ret = new CyteRel.bCAD3.Tform();
-			var tr = new CyteRel.bCAD3.Tform();
+			var ret = new CyteRel.bCAD4.Tform();
+			var tr = new CyteRel.bCAD4.Tform();
 			tr.shift(cntr[0], getVertSupportLen() + 39.5, cntr[2]);
 			if (sign > 0)
 			{
-				r90 = new CyteRel.bCAD3.Tform();
+				r90 = new CyteRel.bCAD4.Tform();
 				r90.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, -Math.PI/2);
 				tf.tformTform(ret, tr);
 				ret.tformTform(ret, r90);
@@ -160,7 +158,7 @@ namespace drarebex.sydevia.shelving
 		}
 
 
-		private void loadBackSide(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf, List<int> list)
+		private void loadBackSide(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf, List<int> list)
 		{
 			var b210 = "BACK_SIDE_SOLID_210_INT";
 			var b420 = "BACK_SIDE_SOLID_420_INT";
@@ -171,7 +169,7 @@ namespace drarebex.sydevia.shelving
 			loadBackSide(ctxt, tfrm, b420, h420, m_backSolid420Qty, list);
 		}
 		
-		private int loadPlinth(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		private int loadPlinth(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
 			var holderHeight = getHorzSupportLen(m_botD);
 			// The plinth runs from just below the horizontal support to the section corner. Its
@@ -180,12 +178,12 @@ namespace drarebex.sydevia.shelving
 			var plinth_size = holderHeight + 30 - 742;
 			var p1 = new [] {plinth_size, 0.0, 737.0};
 			var p2 = new [] {-5.0, 0.0, holderHeight + 30};
-			var r90 = new CyteRel.bCAD3.Tform();
-			var ret = new CyteRel.bCAD3.Tform();
-			var move = new CyteRel.bCAD3.Tform();
+			var r90 = new CyteRel.bCAD4.Tform();
+			var ret = new CyteRel.bCAD4.Tform();
+			var move = new CyteRel.bCAD4.Tform();
 			if (sign > 0)
 			{
-				r90 = new CyteRel.bCAD3.Tform();
+				r90 = new CyteRel.bCAD4.Tform();
 				r90.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, -Math.PI/2);
 				tf.tformTform(ret, r90);
 
@@ -198,9 +196,9 @@ namespace drarebex.sydevia.shelving
 			return BlocksAlias.LOADER.loadBlock(ctxt, getPlinthBlockName(), ret, m_color);
 		}
 
-		private CyteRel.bCAD3.Tform getFriezeBaseLeftTf(int sign, CyteRel.bCAD3.Tform tf)
+		private CyteRel.bCAD4.Tform getFriezeBaseLeftTf(int sign, CyteRel.bCAD4.Tform tf)
 		{
-			var res = new CyteRel.bCAD3.Tform();
+			var res = new CyteRel.bCAD4.Tform();
 			if (sign > 0)
 			{
 				res.shift(4.5, 0.0, 30.0);
@@ -208,21 +206,21 @@ namespace drarebex.sydevia.shelving
 			} else {
 				res.shift(-712.0, 0, 737.5);
 				tf.tformTform(res, res);
-				var r90 = new CyteRel.bCAD3.Tform();
+				var r90 = new CyteRel.bCAD4.Tform();
 				r90.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, Math.PI/2);
 				res.tformTform(res, r90);
 			}
 			return res;
 		}
 		
-		private CyteRel.bCAD3.Tform getFriezeBaseRightTf(int sign, CyteRel.bCAD3.Tform tf)
+		private CyteRel.bCAD4.Tform getFriezeBaseRightTf(int sign, CyteRel.bCAD4.Tform tf)
 		{
-			var res = new CyteRel.bCAD3.Tform();
+			var res = new CyteRel.bCAD4.Tform();
 			if (sign > 0)
 			{
 				res.shift(712.0, 0, 739.5);				
 				tf.tformTform(res, res);
-				var r90 = new CyteRel.bCAD3.Tform();
+				var r90 = new CyteRel.bCAD4.Tform();
 				r90.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, -Math.PI/2);
 				res.tformTform(res, r90);
 				
@@ -233,7 +231,7 @@ namespace drarebex.sydevia.shelving
 			return res;
 		}
 		
-		private int[] loadFriezeHolder(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		private int[] loadFriezeHolder(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
 			var res = new int[2];
 			var hldBlockName = getFriezeHolderBlockName();
@@ -242,12 +240,12 @@ namespace drarebex.sydevia.shelving
 			return res;
 		}
 		
-		private int[] loadFriezeSides(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		private int[] loadFriezeSides(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
 			var res = new int[] {-1, -1};
 			var r = getFriezeBaseRightTf(sign, tf);
 			var l = getFriezeBaseLeftTf(sign, tf);
-			var molding_corner_move = new CyteRel.bCAD3.Tform();
+			var molding_corner_move = new CyteRel.bCAD4.Tform();
 			// Holder corners are offset for the side moldings: left by (-4, 2), right by (2, 2).
 			molding_corner_move.shift(-4.0, 2.0, 0);
 			l.tformTform(l, molding_corner_move);
@@ -285,9 +283,9 @@ namespace drarebex.sydevia.shelving
 			return res;
 		}
 		
-		private int loadFriezeFrontPanel(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		private int loadFriezeFrontPanel(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
-			var res = new CyteRel.bCAD3.Tform();
+			var res = new CyteRel.bCAD4.Tform();
 			if (sign > 0)
 			{
 				var p1 = new double[] {0.5, 0, getHolderSize() + 8 + 30};
@@ -299,16 +297,16 @@ namespace drarebex.sydevia.shelving
 				var p2 = new double[] {getHolderSize() + 8 + 30 - 742, 0, 741.5};
 				res.shift((p1[0] + p2[0])/2, 2, (p1[2] + p2[2])/2);
 				tf.tformTform(res, res);
-				var r90 = new CyteRel.bCAD3.Tform();
+				var r90 = new CyteRel.bCAD4.Tform();
 				r90.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, Math.PI/2);
 				res.tformTform(res, r90);
 			}
 			return BlocksAlias.LOADER.loadBlock(ctxt, getFriezeFrontPanelBlockName(), res, m_color);
 		}
 		
-		private int[] loadFriezeTop(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		private int[] loadFriezeTop(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
-			var res = new CyteRel.bCAD3.Tform();
+			var res = new CyteRel.bCAD4.Tform();
 			// The top is moved outward by 5 times cos 45 degrees, about 3.54, along both X and Z.
 			var r45cos = Math.Cos(Math.PI/4) * 5.0;
 			if (sign > 0)
@@ -326,7 +324,7 @@ namespace drarebex.sydevia.shelving
 				p1[2] = (p1[2] + p2[2])/2 + r45cos;
 				res.shift(p1[0], 0, p1[2]);
 				tf.tformTform(res, res);
-				var r90 = new CyteRel.bCAD3.Tform();
+				var r90 = new CyteRel.bCAD4.Tform();
 				r90.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, Math.PI/2);
 				res.tformTform(res, r90);
 			}
@@ -347,10 +345,10 @@ namespace drarebex.sydevia.shelving
 			return ret;
 		}
 
-		private List<int> loadFrieze(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		private List<int> loadFrieze(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
 			List<int> ret = new List<int>();
-			var p = new CyteRel.bCAD3.Tform();
+			var p = new CyteRel.bCAD4.Tform();
 			// The frieze sits at the top of the vertical support, 2 below the back panel level at
 			// support length + 39.5.
 			p.shift(0, getVertSupportLen() + 39.5 - 2, 0);
@@ -375,7 +373,7 @@ namespace drarebex.sydevia.shelving
 		}
 		#endregion
 		
-		public override int[] load(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		public override int[] load(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
 			base.load(ctxt, sign, tf);
 			var ret = new List<int>();
@@ -394,9 +392,9 @@ namespace drarebex.sydevia.shelving
 			if (m_frieze) 
 				ret.AddRange(loadFrieze(ctxt, sign, tf));
 			
-			var hold = new CyteRel.bCAD3.Tform();
+			var hold = new CyteRel.bCAD4.Tform();
 			hold.shift(742 * sign, 0, 742);
-			var rot = new CyteRel.bCAD3.Tform();
+			var rot = new CyteRel.bCAD4.Tform();
 			rot.rotate(new double[] {0, 0, 0}, new double[] {0, 1, 0}, -Math.PI/2 * sign);
 			hold.tformTform(hold, rot);
 			// tf is changed in place, and the caller's transform ends at the corner that follows.

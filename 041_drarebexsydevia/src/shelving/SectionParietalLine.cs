@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving
 {
@@ -517,7 +517,7 @@ namespace drarebex.sydevia.shelving
 			return(res.ToArray());
 		}
 
-		public override int[] load(CyteRel.bCAD3.bCADEditor ctxt, int sign, CyteRel.bCAD3.Tform tf)
+		public override int[] load(CyteRel.bCAD4.bCADEditor ctxt, int sign, CyteRel.bCAD4.Tform tf)
 		{
 			return( load(ctxt, sign, tf, "SUPPORT") );
 		}

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using drarebex.sydevia.Pps;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
-using SupportClass;
+using static SupportClass;
 
 
 namespace drarebex.sydevia.shelving

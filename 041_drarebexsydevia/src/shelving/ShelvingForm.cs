@@ -6,7 +6,7 @@ namespace drarebex.sydevia.shelving {
   using System.Windows.Forms;
 
   using bCAD_Controls;
-  using CyteRel.bCAD3;
+  using CyteRel.bCAD4;
 
   /// <summary>Summary description for ShelvingForm.</summary>
   public class ShelvingForm : System.Windows.Forms.Form {

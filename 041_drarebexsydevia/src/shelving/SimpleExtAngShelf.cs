@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.refrigerator;
 
 namespace drarebex.sydevia.shelving

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving
 {

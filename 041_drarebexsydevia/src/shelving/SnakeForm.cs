@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using SydeVia.Properties;
 
 namespace drarebex.sydevia.shelving

@@ -4,7 +4,7 @@ using drarebex.sydevia.nonfood;
 using drarebex.sydevia.nonfood.creator;
 using drarebex.sydevia.nonfood.objtypes;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving
 {

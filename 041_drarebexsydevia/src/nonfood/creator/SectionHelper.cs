@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.creator
 {
@@ -126,7 +126,7 @@ namespace drarebex.sydevia.nonfood.creator
 				}
 				else
 				{
-                    shelving = CyteRel.bCAD3.bCAD.makeGroup(arr);
+                    shelving = CyteRel.bCAD4.bCAD.makeGroup(arr);
 					drarebex.sydevia.nonfood.objtypes.NonFoodShelving s = sec.getShelving();
 					s.ShelvingId = shelving;
 				}

@@ -6,7 +6,7 @@ namespace drarebex.sydevia.nonfood.creator
 	using System.Windows.Forms;
 	using System.Reflection;
 	using System.IO;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 	using drarebex.sydevia.nonfood.objtypes;
 	using bCAD_Controls;
 
@@ -51,7 +51,7 @@ namespace drarebex.sydevia.nonfood.creator
 			}
 		}
 		
-		private CyteRel.bCAD3.bCADEditor m_ctxt;
+		private CyteRel.bCAD4.bCADEditor m_ctxt;
 		internal System.Windows.Forms.Label label1;
 		internal System.Windows.Forms.TextBox edtCode;
 		internal System.Windows.Forms.CheckBox chBoxAddCoord;
@@ -79,7 +79,7 @@ namespace drarebex.sydevia.nonfood.creator
 		internal System.Windows.Forms.RadioButton rButFantomFromLayer;
 		internal System.Windows.Forms.CheckBox chBoxOneLayerRule;
 		internal System.ComponentModel.Container components = new System.ComponentModel.Container();
-		public SetObjectDataForm(CyteRel.bCAD3.bCADEditor ctxt, System.String ruleEnumClassName)
+		public SetObjectDataForm(CyteRel.bCAD4.bCADEditor ctxt, System.String ruleEnumClassName)
 		{
 			// Required for Windows Form Designer support
 			initForm();
@@ -111,7 +111,7 @@ namespace drarebex.sydevia.nonfood.creator
 		/// </summary>
 		private void  setStartState()
 		{
-			edtCode.Text = CyteRel.bCAD3.bCAD.getModelName(false);
+			edtCode.Text = CyteRel.bCAD4.bCAD.getModelName(false);
 			chBoxCreateAnchor_checkedChanged(chBoxCreateAnchor, System.EventArgs.Empty);
 			chBoxSaveFantom_checkedChanged(chBoxSaveFantom, System.EventArgs.Empty);
 			chBoxLayerObj_checkedChanged(chBoxLayerObj, System.EventArgs.Empty);
@@ -278,18 +278,18 @@ namespace drarebex.sydevia.nonfood.creator
 			{
 				Hide();
 				System.String prompt = "Выберите объекты для записи";
-				int[] objs = CyteRel.bCAD3.bCAD.pickObject(prompt, true, CyteRel.bCAD3.bCAD.pickAll, new double[3]);
+				int[] objs = CyteRel.bCAD4.bCAD.pickObject(prompt, true, CyteRel.bCAD4.bCAD.pickAll, new double[3]);
 				while (objs != null)
 				{
 					rets = combineArrays(rets, objs);
-					CyteRel.bCAD3.bCAD.addToMarked(rets, false);
-					objs = CyteRel.bCAD3.bCAD.pickObject(prompt, true, CyteRel.bCAD3.bCAD.pickAll, new double[3]);
+					CyteRel.bCAD4.bCAD.addToMarked(rets, false);
+					objs = CyteRel.bCAD4.bCAD.pickObject(prompt, true, CyteRel.bCAD4.bCAD.pickAll, new double[3]);
 				}
 				Show();
 			}
 			else
 			{
-				rets = CyteRel.bCAD3.bCAD.getLayerObjects(cboLayerObj.SelectedItem.ToString());
+				rets = CyteRel.bCAD4.bCAD.getLayerObjects(cboLayerObj.SelectedItem.ToString());
 			}
 			return rets;
 		}
@@ -522,15 +522,15 @@ namespace drarebex.sydevia.nonfood.creator
 			// AddToReport is the inverse of the "do not show in report" box.
 			buf.AddToReport = ((chBoxRemoveFromRep.Checked == false)?true:false);
 			buf.setCode(edtCode.Text);
-			int groupId = CyteRel.bCAD3.bCAD.makeGroup(selObj);
+			int groupId = CyteRel.bCAD4.bCAD.makeGroup(selObj);
 			buf.setObjectId(groupId);
 			buf.toBCAD();
-			System.String mcrFolder = CyteRel.bCAD3.bCAD.getAppletDir() + "Briririx\\mcr\\";
+			System.String mcrFolder = CyteRel.bCAD4.bCAD.getAppletDir() + "Briririx\\mcr\\";
 			Directory.CreateDirectory(mcrFolder);
-			CyteRel.bCAD3.bCAD.saveBlock(mcrFolder + edtCode.Text + ".mcr", edtCode.Text, new double[]{0, 0, 0}, groupId);
+			CyteRel.bCAD4.bCAD.saveBlock(mcrFolder + edtCode.Text + ".mcr", edtCode.Text, new double[]{0, 0, 0}, groupId);
 			if (chBoxSaveInsertData.Checked)
 			{
-				System.String insExtFolder = CyteRel.bCAD3.bCAD.getAppletDir() + "Briririx\\extdata\\";
+				System.String insExtFolder = CyteRel.bCAD4.bCAD.getAppletDir() + "Briririx\\extdata\\";
 				Directory.CreateDirectory(insExtFolder);
 				ObjExtData data = new ObjExtData();
 				data.setFantomData(fantomData);

@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood;
 using drarebex.sydevia.nonfood.objtypes;
 
@@ -158,7 +158,7 @@ namespace drarebex.sydevia.nonfood.editors
 					pushSelEditor();
 					return ;
 				}
-				CyteRel.bCAD3.bCAD.setStatusString(AppSpecific.db.getGUIString("msg_insert_point"));
+				CyteRel.bCAD4.bCAD.setStatusString(AppSpecific.db.getGUIString("msg_insert_point"));
 				setOnKeyboardAction(Editor.onKeybVertex);
 				
 				setFantom(m_sec.getFantom());
@@ -174,7 +174,7 @@ namespace drarebex.sydevia.nonfood.editors
 		/// the fantom object to the first or to the last (Left-Right) point
 		/// of the shelving object.
 		/// </summary>
-		/// <seealso cref="drarebex.sydevia.nonfood.objtypes.InsPointPointTform.isLeftInsert(CyteRel.bCAD3.Tform, double[])">
+		/// <seealso cref="drarebex.sydevia.nonfood.objtypes.InsPointPointTform.isLeftInsert(CyteRel.bCAD4.Tform, double[])">
 		/// </seealso>
 		protected internal override void  calculateEditorTform(int nFlags, double[] world)
 		{

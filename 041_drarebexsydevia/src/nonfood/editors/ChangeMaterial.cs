@@ -1,8 +1,6 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood.objtypes;
-using FurnitureMain.ctl_lib;
-using FurnitureMain.objtypes;
 
 namespace drarebex.sydevia.nonfood.editors
 {

@@ -1,5 +1,4 @@
-using CyteRel.bCAD3;
-using CyteRel;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood.objtypes;
 
 namespace drarebex.sydevia.nonfood.editors

@@ -8,7 +8,7 @@ namespace drarebex.sydevia.nonfood.editors
 	/// </summary>
 	public class InsertNewShelving : NonFoodBaseEditor
 	{
-		private CyteRel.bCAD3.Tform m_insTf;
+		private CyteRel.bCAD4.Tform m_insTf;
         private const int MAXROTQTY = 7;
 		/// <summary>
 		/// 45 degrees; with the counter running 0 to MAXROTQTY this gives eight turns covering a
@@ -43,14 +43,14 @@ namespace drarebex.sydevia.nonfood.editors
 		
 		public override void onInit()
 		{
-			m_insTf = new CyteRel.bCAD3.Tform();
+			m_insTf = new CyteRel.bCAD4.Tform();
 			m_coord = new double[3];
 			
-			setOnKeyboardAction(CyteRel.bCAD3.Editor.onKeybVertex);
-			CyteRel.bCAD3.bCAD.setStatusString(AppSpecific.db.getGUIString("msg_insert_point"));
+			setOnKeyboardAction(CyteRel.bCAD4.Editor.onKeybVertex);
+			CyteRel.bCAD4.bCAD.setStatusString(AppSpecific.db.getGUIString("msg_insert_point"));
 		}
 	
-		public virtual CyteRel.bCAD3.Tform getInsertTform()
+		public virtual CyteRel.bCAD4.Tform getInsertTform()
 		{
 			return m_insTf;
 		}
@@ -164,7 +164,7 @@ namespace drarebex.sydevia.nonfood.editors
 		}
 		
 		
-		private CyteRel.bCAD3.Tform calculateInsertTform(int nFlags, double[] world)
+		private CyteRel.bCAD4.Tform calculateInsertTform(int nFlags, double[] world)
 		{
 			m_coord[0] = world[0];
 			m_coord[1] = world[1];
@@ -175,9 +175,9 @@ namespace drarebex.sydevia.nonfood.editors
 			applyObjectSnap(nFlags, m_coord);
 			getIntersectionPlaneVisCoord(m_coord);
 			
-			var rot = new CyteRel.bCAD3.Tform();
+			var rot = new CyteRel.bCAD4.Tform();
 			rot.rotate(new double[3], 0, ANGDELTA * m_rotQty, 0);
-			var shift = new CyteRel.bCAD3.Tform();
+			var shift = new CyteRel.bCAD4.Tform();
 			shift.shift(m_coord[0], m_coord[1], m_coord[2]);
 			// Composes the transforms so that the rotation about Y is done around the insertion
 			// point and not around the origin.

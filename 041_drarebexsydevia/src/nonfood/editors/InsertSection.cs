@@ -3,10 +3,9 @@ using System.ComponentModel;
 
 using Controls;
 
-using SupportClass = Ecs2008_3.SupportClass;
 
-using bCAD = CyteRel.bCAD3.bCAD;
-using Editor = CyteRel.bCAD3.Editor;
+using bCAD = CyteRel.bCAD4.bCAD;
+using Editor = CyteRel.bCAD4.Editor;
 
 using Section = drarebex.sydevia.nonfood.objtypes.Section;
 using NonFoodShelving = drarebex.sydevia.nonfood.objtypes.NonFoodShelving;

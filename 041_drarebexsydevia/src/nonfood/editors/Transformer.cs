@@ -1,5 +1,4 @@
-using CyteRel.bCAD3;
-using bcad;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.editors
 {

@@ -1,7 +1,6 @@
 using System;
-using FurnitureMain;
 using drarebex.sydevia.nonfood.objtypes.cross.stainless;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood.objtypes.kaskad.stainless;
 
 namespace drarebex.sydevia.nonfood.objtypes

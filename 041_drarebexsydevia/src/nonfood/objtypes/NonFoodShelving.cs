@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
-using CyteRel.bCAD3;
-using CyteRel.bCAD3.Forms;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood.creator;
 
 namespace drarebex.sydevia.nonfood.objtypes

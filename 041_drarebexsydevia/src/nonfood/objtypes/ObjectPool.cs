@@ -29,7 +29,7 @@ namespace drarebex.sydevia.nonfood.objtypes
 
             }
             internal System.String alias;
-            internal objtypes.ObjExtData objData;
+            internal ObjExtData objData;
             private ObjectPool enclosingInstance;
             public ObjectPoolData(ObjectPool enclosingInstance)
             {
@@ -45,7 +45,7 @@ namespace drarebex.sydevia.nonfood.objtypes
             m_extData = new ArrayList();
         }
 
-        public virtual void addSectionObject(System.String alias, objtypes.ObjExtData objData)
+        public virtual void addSectionObject(System.String alias, ObjExtData objData)
         {
             ObjectPoolData tempObjectPoolData = new ObjectPoolData(this);
             tempObjectPoolData.alias = alias;
@@ -56,7 +56,7 @@ namespace drarebex.sydevia.nonfood.objtypes
         /// <summary>
         /// idx must be below Size; ArrayList throws for an index out of range.
         /// </summary>
-        public virtual objtypes.ObjExtData getObjExtData(int idx)
+        public virtual ObjExtData getObjExtData(int idx)
         {
             return ((ObjectPoolData)m_extData[idx]).objData;
         }

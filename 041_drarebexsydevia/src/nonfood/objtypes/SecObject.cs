@@ -1,10 +1,9 @@
 using System;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections;
 
-using bCAD = CyteRel.bCAD3.bCAD;
-using fo = drarebex.sydevia.nonfood.fo;
+using bCAD = CyteRel.bCAD4.bCAD;
 
 namespace drarebex.sydevia.nonfood.objtypes
 {
@@ -623,7 +622,7 @@ namespace drarebex.sydevia.nonfood.objtypes
             return m_ownedObj;
         }
 
-        public abstract void setMaterials(CyteRel.bCAD3.bCADEditor ctxt);
+        public abstract void setMaterials(CyteRel.bCAD4.bCADEditor ctxt);
         public abstract void updateMaterial(bCADEditor ctxt);
         public abstract int load(bCADEditor ctxt);
         public abstract int loadPriorDataForFantom(bCADEditor ctxt);

@@ -2,16 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using drarebex.bCAD3;
 
-using CyteRel.bCAD3;
-using SupportClass;
+using CyteRel.bCAD4;
+using static SupportClass;
 
-using drarebex.sydevia.nonfood.gui;
 using drarebex.sydevia.nonfood.creator;
 using System.Reflection;
 using System.Windows.Forms;
-using drarebex.sydevia.ui;
 
 namespace drarebex.sydevia.nonfood.objtypes
 {

@@ -1,4 +1,4 @@
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes
 {

@@ -1,14 +1,10 @@
 namespace drarebex.sydevia.nonfood.objtypes
 {
-	using ADODB;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 	using System.Collections;
 	using drarebex.sydevia.nonfood.creator;
 	using drarebex.sydevia.nonfood.editors;
 	using System.Windows.Forms;
-	using drarebex.sydevia.nonfood.creator.bcad;
-	using drarebex.sydevia.dialog;
-	using SetObjectsT;
 
 	/// <summary>
 	/// Drives the interactive shelving commands: each public method runs an editor, applies the

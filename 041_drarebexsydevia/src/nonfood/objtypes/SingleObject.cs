@@ -1,9 +1,8 @@
 using System;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
-using bCAD = CyteRel.bCAD3.bCAD;
-using fo = drarebex.sydevia.nonfood.fo;
+using bCAD = CyteRel.bCAD4.bCAD;
 
 namespace drarebex.sydevia.nonfood.objtypes
 {
@@ -64,7 +63,7 @@ namespace drarebex.sydevia.nonfood.objtypes
         /// current material; any other type clears it. Materials are re-applied only when they
         /// differ.
         /// </summary>
-        public override void updateMaterial(CyteRel.bCAD3.bCADEditor ctxt)
+        public override void updateMaterial(CyteRel.bCAD4.bCADEditor ctxt)
         {
             Material mat = null;
             switch (m_matType)
@@ -86,7 +85,7 @@ namespace drarebex.sydevia.nonfood.objtypes
             m_mat = mat;
             setMaterials(ctxt);
         }
-        public override void setMaterials(CyteRel.bCAD3.bCADEditor ctxt)
+        public override void setMaterials(CyteRel.bCAD4.bCADEditor ctxt)
         {
             if (m_mat == null)
                 return;
@@ -110,12 +109,12 @@ namespace drarebex.sydevia.nonfood.objtypes
             return m_matType;
         }
 
-        public override int load(CyteRel.bCAD3.bCADEditor ctxt)
+        public override int load(CyteRel.bCAD4.bCADEditor ctxt)
         {
             return -1;
         }
 
-        public override int loadPriorDataForFantom(CyteRel.bCAD3.bCADEditor ctxt)
+        public override int loadPriorDataForFantom(CyteRel.bCAD4.bCADEditor ctxt)
         {
             return -1;
         }

@@ -2,12 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using ADODB;
-using fo;
-using FurnitureMain;
-using drarebex.sydevia.furniture.report;
 using drarebex.sydevia.nonfood.objtypes;
 using drarebex.sydevia.report;
-using drarebex.sys.msdao;
 using drarebex.util;
 
 namespace drarebex.sydevia.nonfood.report

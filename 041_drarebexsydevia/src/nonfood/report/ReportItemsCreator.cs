@@ -1,7 +1,7 @@
 using System;
 using ADODB;
 using drarebex.sydevia.nonfood.objtypes;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections;
 using System.Windows.Forms;
 using drarebex.sydevia.report;

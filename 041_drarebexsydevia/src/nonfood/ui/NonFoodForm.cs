@@ -9,7 +9,6 @@ namespace drarebex.sydevia.nonfood.ui
     using System.Collections.Generic;
     using System.Collections;
     using fo.ui;
-    using ADODB;
     using System.Runtime.InteropServices;
 
     public class NonFoodForm : System.Windows.Forms.Form
@@ -257,7 +256,7 @@ namespace drarebex.sydevia.nonfood.ui
             }
             catch (COMException ex)
             {
-                CyteRel.bCAD3.bCAD.traceMessage(ex.Message);
+                CyteRel.bCAD4.bCAD.traceMessage(ex.Message);
             }
         }
 
@@ -294,7 +293,7 @@ namespace drarebex.sydevia.nonfood.ui
             }
             catch (COMException ex)
             {
-                CyteRel.bCAD3.bCAD.traceMessage(ex.Message);
+                CyteRel.bCAD4.bCAD.traceMessage(ex.Message);
             }
         }
 
@@ -408,8 +407,8 @@ namespace drarebex.sydevia.nonfood.ui
             }
             catch (System.Exception e)
             {
-                CyteRel.bCAD3.bCAD.traceMessage(e.GetType().FullName);
-                CyteRel.bCAD3.bCAD.traceMessage(e.Message);
+                CyteRel.bCAD4.bCAD.traceMessage(e.GetType().FullName);
+                CyteRel.bCAD4.bCAD.traceMessage(e.Message);
             }
         }
 
@@ -547,7 +546,7 @@ namespace drarebex.sydevia.nonfood.ui
             }
             catch (COMException ex)
             {
-                CyteRel.bCAD3.bCAD.traceMessage(ex.Message);
+                CyteRel.bCAD4.bCAD.traceMessage(ex.Message);
             }
             
             return null;
@@ -582,7 +581,7 @@ namespace drarebex.sydevia.nonfood.ui
             }
             catch (COMException ex)
             {
-                CyteRel.bCAD3.bCAD.traceMessage(ex.Message);
+                CyteRel.bCAD4.bCAD.traceMessage(ex.Message);
             }
 
             return false;
@@ -644,7 +643,7 @@ namespace drarebex.sydevia.nonfood.ui
             }
             catch (COMException ex)
             {
-                CyteRel.bCAD3.bCAD.traceMessage(ex.Message);
+                CyteRel.bCAD4.bCAD.traceMessage(ex.Message);
             }
 
             return null;

@@ -1,6 +1,5 @@
 using System;
-using CyteRel.bCAD3;
-using FurnitureMain.objtypes;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.classic
 {
@@ -66,7 +65,7 @@ namespace drarebex.sydevia.nonfood.objtypes.classic
 		/// Supports sit half the section width from the centre: 600 gives -300, 900 gives -450,
 		/// 1200 gives -600 along X.
 		/// </summary>
-		public override CyteRel.bCAD3.Tform getLeftSupportTform()
+		public override CyteRel.bCAD4.Tform getLeftSupportTform()
 		{
 			switch(m_type)
 			{
@@ -93,7 +92,7 @@ namespace drarebex.sydevia.nonfood.objtypes.classic
 		/// <summary>
 		/// Mirror of the left support: plus half the width along X.
 		/// </summary>
-		public override CyteRel.bCAD3.Tform getRightSupportTform()
+		public override CyteRel.bCAD4.Tform getRightSupportTform()
 		{
 			switch(m_type)
 			{
@@ -117,9 +116,9 @@ namespace drarebex.sydevia.nonfood.objtypes.classic
 			throw new System.ApplicationException("Unknown type");
 		}
 
-		public override CyteRel.bCAD3.Tform getBuckleTform() { return null; }
-		public override CyteRel.bCAD3.Tform getBottomTform() { return null; }
-		public override CyteRel.bCAD3.Tform getSewTform() { return null; }
+		public override CyteRel.bCAD4.Tform getBuckleTform() { return null; }
+		public override CyteRel.bCAD4.Tform getBottomTform() { return null; }
+		public override CyteRel.bCAD4.Tform getSewTform() { return null; }
 		public override bool HaveDiffSupport { get { return false; } }
 
 		/// <summary>

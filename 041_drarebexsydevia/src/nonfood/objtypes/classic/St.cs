@@ -1,10 +1,9 @@
 using System;
 
 using objtypes = drarebex.sydevia.nonfood.objtypes;
-using fo = drarebex.sydevia.nonfood.fo;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
-using bCAD = CyteRel.bCAD3.bCAD;
+using bCAD = CyteRel.bCAD4.bCAD;
 
 namespace drarebex.sydevia.nonfood.objtypes.classic
 {

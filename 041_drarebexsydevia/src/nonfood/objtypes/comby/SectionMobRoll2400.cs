@@ -1,6 +1,6 @@
 namespace drarebex.sydevia.nonfood.objtypes.comby
 {
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	/// <summary>
 	/// Section with no supports or attachments beyond one left support at its origin, read from the

@@ -14,11 +14,11 @@ namespace drarebex.sydevia.nonfood.objtypes.comby
 		public override string SewObjAlias { get { return null; } }
 		public override string BottomObjAlias { get { return null; } }
 
-		public override CyteRel.bCAD3.Tform getLeftSupportTform() { return new CyteRel.bCAD3.Tform(); }
-		public override CyteRel.bCAD3.Tform getRightSupportTform() { return null; }
-		public override CyteRel.bCAD3.Tform getBuckleTform() { return null; }
-		public override CyteRel.bCAD3.Tform getBottomTform() { return null; }
-		public override CyteRel.bCAD3.Tform getSewTform() { return null; }
+		public override CyteRel.bCAD4.Tform getLeftSupportTform() { return new CyteRel.bCAD4.Tform(); }
+		public override CyteRel.bCAD4.Tform getRightSupportTform() { return null; }
+		public override CyteRel.bCAD4.Tform getBuckleTform() { return null; }
+		public override CyteRel.bCAD4.Tform getBottomTform() { return null; }
+		public override CyteRel.bCAD4.Tform getSewTform() { return null; }
 		public override bool HaveDiffSupport { get { return false; } }
 		public override InsertRulesList getSectionInsRules() { return null; }				
 		public override InsertRulesList getSupportInsRules() { return null;	}

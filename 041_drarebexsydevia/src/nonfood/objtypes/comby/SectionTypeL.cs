@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using CyteRel.bCAD3;
-using CyteRel.bCAD3.Forms;
-using drarebex.sydevia.nonfood.dialog;
+using CyteRel.bCAD4;
 
 
 namespace drarebex.sydevia.nonfood.objtypes.comby

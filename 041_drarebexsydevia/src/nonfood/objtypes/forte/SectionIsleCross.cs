@@ -1,7 +1,7 @@
 namespace drarebex.sydevia.nonfood.objtypes.forte
 {
 	using System;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	/// <summary>
 	/// Only type 1 (SIZE_1471_900_900) is valid; every member throws for any other type.

@@ -1,8 +1,7 @@
 using System;
-using guid = drarebex.sydevia.nonfood.objtypes.guid;
 
 using IDataObject = System.Windows.Forms.IDataObject;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sydevia.nonfood;
 
@@ -215,15 +214,15 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
 		/// Supports sit at plus or minus half the width less one, so 600 gives 299, 900 gives 449
 		/// and 1200 gives 599. Corner supports are turned 45 degrees and shifted 380.129 along X.
 		/// </summary>
-		public override CyteRel.bCAD3.Tform getLeftSupportTform()
+		public override CyteRel.bCAD4.Tform getLeftSupportTform()
 		{
             switch (m_type)
             {
                 case CORNER_INT:
                 case CORNER_EXT:
-                    CyteRel.bCAD3.Tform tfRot = new CyteRel.bCAD3.Tform();
+                    CyteRel.bCAD4.Tform tfRot = new CyteRel.bCAD4.Tform();
                     tfRot.rotate(new double[] {0, 0, 0}, 0, Utils.value45AngleRad, 0);
-                    CyteRel.bCAD3.Tform tfShift = getShiftTform(-380.129, 0, 0);
+                    CyteRel.bCAD4.Tform tfShift = getShiftTform(-380.129, 0, 0);
                     // The shift is combined with the rotation into a single transform, and the
                     // result is written back into tfShift.
                     tfShift.tformTform(tfShift, tfRot);
@@ -253,17 +252,17 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
             }
 		}
 
-		public override CyteRel.bCAD3.Tform getRightSupportTform()
+		public override CyteRel.bCAD4.Tform getRightSupportTform()
 		{
             switch (m_type)
             {
                 case CORNER_INT:
                 case CORNER_EXT:
-                    CyteRel.bCAD3.Tform tfRot = new CyteRel.bCAD3.Tform();
+                    CyteRel.bCAD4.Tform tfRot = new CyteRel.bCAD4.Tform();
                     // The right corner support is rotated the opposite way from the left one,
                     // mirroring it about the section centre.
                     tfRot.rotate(new double[] {0, 0, 0}, 0, -Utils.value45AngleRad, 0);
-                    CyteRel.bCAD3.Tform tfShift = getShiftTform(380.129, 0, 0);
+                    CyteRel.bCAD4.Tform tfShift = getShiftTform(380.129, 0, 0);
                     tfShift.tformTform(tfShift, tfRot);
                     return tfShift;
                 case LDSP_INT_600:
@@ -291,7 +290,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
             }
 		}
 
-		public override CyteRel.bCAD3.Tform getBuckleTform()
+		public override CyteRel.bCAD4.Tform getBuckleTform()
 		{
             switch (m_type)
             {
@@ -314,12 +313,12 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
                 case NOSEW_600:
                 case NOSEW_900:
                 case NOSEW_1200:
-                    return new CyteRel.bCAD3.Tform();
+                    return new CyteRel.bCAD4.Tform();
                 default: throw new System.ApplicationException("Unknown type");
             }
 		}
 
-		public override CyteRel.bCAD3.Tform getBottomTform()
+		public override CyteRel.bCAD4.Tform getBottomTform()
 		{
             switch (m_type)
             {
@@ -338,7 +337,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
                 case GLASS_900:
                 case PERFORATED_600:
                 case PERFORATED_900:
-                    return new CyteRel.bCAD3.Tform();
+                    return new CyteRel.bCAD4.Tform();
                 // No-sew types have no bottom block, so null here matches the null BottomObjAlias.
                 case NOSEW_600:
                 case NOSEW_900:
@@ -348,7 +347,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
             }
 		}
 
-		public override CyteRel.bCAD3.Tform getSewTform()
+		public override CyteRel.bCAD4.Tform getSewTform()
 		{
             switch (m_type)
             {
@@ -363,7 +362,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
                 case EC_600:
                 case EC_900:
                 case EC_1200:
-                    return new CyteRel.bCAD3.Tform();
+                    return new CyteRel.bCAD4.Tform();
                 // Glass and perforated panels are raised 25 along Z compared with the other sew
                 // parts.
                 case GLASS_600:

@@ -1,8 +1,7 @@
 using System;
 
-using SupportClass = Ecs2008_3.SupportClass;
 
-using Tform = CyteRel.bCAD3.Tform;
+using Tform = CyteRel.bCAD4.Tform;
 
 
 namespace drarebex.sydevia.nonfood.objtypes.forte

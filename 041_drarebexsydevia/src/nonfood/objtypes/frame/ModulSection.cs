@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CyteRel.bCAD3;
-using CyteRel.bCAD3.Forms;
+using CyteRel.bCAD4;
 using Controls;
 using drarebex.sydevia.nonfood.objtypes;
 

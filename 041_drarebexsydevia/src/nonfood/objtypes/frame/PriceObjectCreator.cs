@@ -1,7 +1,5 @@
 using System;
-using bCADLib;
-using DbgTrace;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.frame
 {

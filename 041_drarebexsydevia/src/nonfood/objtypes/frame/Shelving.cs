@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 
 namespace drarebex.sydevia.nonfood.objtypes.frame
@@ -26,7 +26,7 @@ namespace drarebex.sydevia.nonfood.objtypes.frame
 		
 		private static bool isShelving(int id)
 		{
-			return (CyteRel.bCAD3.bCAD.chkObjectData(id, Shelving.guid) == 1)?true:false;
+			return (CyteRel.bCAD4.bCAD.chkObjectData(id, Shelving.guid) == 1)?true:false;
 		}
 		
 		protected internal override System.String getShelvingName()
@@ -54,7 +54,7 @@ namespace drarebex.sydevia.nonfood.objtypes.frame
 				return false;
 
             getCommonDataFromBCAD(id);
-            byte[] data = CyteRel.bCAD3.bCAD.getObjectData(id, guid);
+            byte[] data = CyteRel.bCAD4.bCAD.getObjectData(id, guid);
             if (!readData(data))
                 return false;
 

@@ -1,8 +1,7 @@
 using System;
 using drarebex.sydevia.nonfood.objtypes;
-using CyteRel.bCAD3;
-using drarebex.bCAD3;
-using SupportClass;
+using CyteRel.bCAD4;
+using static SupportClass;
 using drarebex.sydevia.nonfood.creator;
 using System.Windows.Forms;
 

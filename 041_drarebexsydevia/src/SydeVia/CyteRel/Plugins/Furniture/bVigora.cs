@@ -2,12 +2,12 @@ using System;
 using System.Collections;
 using System.Threading;
 using System.Windows.Forms;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using SydeVia.Properties;
 using drarebex.sydevia;
 using drarebex.sydevia.refrigerator;
 
-namespace SydeVia.CyteRel.Plugins.Furniture {
+namespace SydeVia {
 	[Plugin("SydeVia.VigoraRefrigerator")]
 	public class bVigora: bCADEditor {
 

@@ -1,7 +1,5 @@
 using System;
-using CyteRel.bCAD3;
-using DbgTrace;
-using bCADLib;
+using CyteRel.bCAD4;
 
 
 namespace drarebex.sydevia.nonfood.objtypes.cross.powder

@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.cross.powder
 {
@@ -97,29 +97,29 @@ namespace drarebex.sydevia.nonfood.objtypes.cross.powder
 			}		
 		}
 
-		public override CyteRel.bCAD3.Tform getLeftSupportTform()
+		public override CyteRel.bCAD4.Tform getLeftSupportTform()
 		{
 
 			// The support sits at the identity transform, and no other parts are placed.
 			return new Tform();
 		}
 		
-		public override CyteRel.bCAD3.Tform getRightSupportTform()
+		public override CyteRel.bCAD4.Tform getRightSupportTform()
 		{
 			return null;
 		}
 		
-		public override CyteRel.bCAD3.Tform getBuckleTform()
+		public override CyteRel.bCAD4.Tform getBuckleTform()
 		{
 			return null;
 		}
 		
-		public override CyteRel.bCAD3.Tform getBottomTform()
+		public override CyteRel.bCAD4.Tform getBottomTform()
 		{
 			return null;
 		}
 		
-		public override CyteRel.bCAD3.Tform getSewTform()
+		public override CyteRel.bCAD4.Tform getSewTform()
 		{
 			return null;
 		}

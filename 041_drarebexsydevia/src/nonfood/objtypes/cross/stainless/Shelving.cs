@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.cross.stainless
 {
@@ -25,7 +25,7 @@ namespace drarebex.sydevia.nonfood.objtypes.cross.stainless
 		
 		private static bool isShelving(int id)
 		{
-			return (CyteRel.bCAD3.bCAD.chkObjectData(id, Shelving.guid) == 1)?true:false;
+			return (CyteRel.bCAD4.bCAD.chkObjectData(id, Shelving.guid) == 1)?true:false;
 		}
 		
 		protected internal override System.String getShelvingName()
@@ -49,7 +49,7 @@ namespace drarebex.sydevia.nonfood.objtypes.cross.stainless
 				return false;
 
             getCommonDataFromBCAD(id);
-            byte[] data = CyteRel.bCAD3.bCAD.getObjectData(id, guid);
+            byte[] data = CyteRel.bCAD4.bCAD.getObjectData(id, guid);
             if (!readData(data))
                 return false;
 

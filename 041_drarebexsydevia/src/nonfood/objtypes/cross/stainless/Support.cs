@@ -1,6 +1,5 @@
 using System;
-using CyteRel.bCAD3;
-using Super;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.cross.stainless
 {

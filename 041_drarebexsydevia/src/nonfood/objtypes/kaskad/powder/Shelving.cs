@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using CyteRel.bCAD3;
-using CyteRel.bCAD3.Forms;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood.creator;
-using drarebex.sydevia.nonfood.dialog;
 using drarebex.sydevia.nonfood.objtypes.kaskad;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder

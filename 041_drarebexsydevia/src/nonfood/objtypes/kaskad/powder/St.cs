@@ -1,5 +1,4 @@
-using bCADLib;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 {

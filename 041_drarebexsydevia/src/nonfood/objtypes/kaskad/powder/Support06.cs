@@ -1,5 +1,5 @@
 using System;
-using Tform = CyteRel.bCAD3.Tform;
+using Tform = CyteRel.bCAD4.Tform;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 {

@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 {
@@ -123,10 +123,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 		}
 		
 		
-		/// <summary> Calculates <code>CyteRel.bCAD3.Tform</code> for left support
+		/// <summary> Calculates <code>CyteRel.bCAD4.Tform</code> for left support
 		/// 
 		/// </summary>
-		/// <returns><code>CyteRel.bCAD3.Tform</code> for left support
+		/// <returns><code>CyteRel.bCAD4.Tform</code> for left support
 		/// </returns>
 		/// <seealso cref="getRightSupportTform()">
 		/// </seealso>
@@ -156,10 +156,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			}
 		}
 		
-		/// <summary> Calculates <code>CyteRel.bCAD3.Tform</code> for right support
+		/// <summary> Calculates <code>CyteRel.bCAD4.Tform</code> for right support
 		/// 
 		/// </summary>
-		/// <returns><code>CyteRel.bCAD3.Tform</code> for right support
+		/// <returns><code>CyteRel.bCAD4.Tform</code> for right support
 		/// </returns>
 		/// <seealso cref="getLeftSupportTform()">
 		/// </seealso>
@@ -209,10 +209,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			}
 		}
 		
-		/// <summary> Calculates <code>CyteRel.bCAD3.Tform</code> for bottom
+		/// <summary> Calculates <code>CyteRel.bCAD4.Tform</code> for bottom
 		/// 
 		/// </summary>
-		/// <returns><code>CyteRel.bCAD3.Tform</code> for bottom
+		/// <returns><code>CyteRel.bCAD4.Tform</code> for bottom
 		/// </returns>
         override public Tform getBottomTform()
         {

@@ -1,7 +1,7 @@
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 {
 	using System;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 
 	/// <summary>
 	/// Section variant with types 1 to 4: odd types use the 600 delta, even the 900; types 1–2 use

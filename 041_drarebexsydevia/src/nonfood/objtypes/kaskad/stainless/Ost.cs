@@ -1,6 +1,5 @@
 using System;
-using guid = drarebex.sydevia.nonfood.objtypes.guid;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood;
 
 
@@ -97,30 +96,30 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			}
 		}
 
-		public override CyteRel.bCAD3.Tform getLeftSupportTform()
+		public override CyteRel.bCAD4.Tform getLeftSupportTform()
 		{
-			return new CyteRel.bCAD3.Tform();
+			return new CyteRel.bCAD4.Tform();
 		}
 
 		/// <summary>
 		/// Only the left support is placed; a null here means no right support is inserted.
 		/// </summary>
-		public override CyteRel.bCAD3.Tform getRightSupportTform()
+		public override CyteRel.bCAD4.Tform getRightSupportTform()
 		{
 			return null;
 		}
 
-		public override CyteRel.bCAD3.Tform getBuckleTform()
+		public override CyteRel.bCAD4.Tform getBuckleTform()
 		{
 			return null;
 		}
 
-		public override CyteRel.bCAD3.Tform getBottomTform()
+		public override CyteRel.bCAD4.Tform getBottomTform()
 		{
 			return null;
 		}
 
-		public override CyteRel.bCAD3.Tform getSewTform()
+		public override CyteRel.bCAD4.Tform getSewTform()
 		{
 			return null;
 		}

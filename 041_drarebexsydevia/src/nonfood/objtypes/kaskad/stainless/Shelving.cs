@@ -19,7 +19,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless {
         public Shelving() { }
 
         static bool isShelving( int id ) {
-            return CyteRel.bCAD3.bCAD.chkObjectData( id, guid ) == 1;
+            return CyteRel.bCAD4.bCAD.chkObjectData( id, guid ) == 1;
         }
 
         override protected internal String getShelvingName() {
@@ -40,7 +40,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless {
             if ( !isShelving( id ) )
                 return false;
             getCommonDataFromBCAD( id );
-            byte[] data = CyteRel.bCAD3.bCAD.getObjectData( id, guid );
+            byte[] data = CyteRel.bCAD4.bCAD.getObjectData( id, guid );
             if ( !readData( data ) ) {
                 return false;
             }

@@ -99,7 +99,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			}		
 		}
 
-		public override CyteRel.bCAD3.Tform getLeftSupportTform()
+		public override CyteRel.bCAD4.Tform getLeftSupportTform()
 		{
 			// Left and right supports are shifted symmetrically along X. Types 1 and 3 use the 600
 			// offset, and types 2 and 4 use the 900 offset.
@@ -122,7 +122,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			}
 		}
 		
-		public override CyteRel.bCAD3.Tform getRightSupportTform()
+		public override CyteRel.bCAD4.Tform getRightSupportTform()
 		{
 			switch( m_type ) 
 			{
@@ -143,7 +143,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			}
 		}
 		
-		public override CyteRel.bCAD3.Tform getBuckleTform()
+		public override CyteRel.bCAD4.Tform getBuckleTform()
 		{
 			switch( m_type ) 
 			{
@@ -159,7 +159,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			}
 		}
 		
-		public override CyteRel.bCAD3.Tform getBottomTform()
+		public override CyteRel.bCAD4.Tform getBottomTform()
 		{
 			switch( m_type ) 
 			{
@@ -175,7 +175,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			}
 		}
 		
-		public override CyteRel.bCAD3.Tform getSewTform()
+		public override CyteRel.bCAD4.Tform getSewTform()
 		{
 			switch( m_type ) 
 			{

@@ -1,6 +1,5 @@
 using objtypes = drarebex.sydevia.nonfood.objtypes;
-using fo = drarebex.sydevia.nonfood.fo;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 {

@@ -1,6 +1,5 @@
 using System;
-using Super;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 {

@@ -1,7 +1,7 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sydevia.nonfood.objtypes;
-using SupportClass;
+using static SupportClass;
 
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 {
