@@ -6,6 +6,7 @@ using drarebex.sydevia.cashdesk;
 using drarebex.sydevia.nonfood;
 using drarebex.sydevia.shelving;
 using drarebex.sydevia;
+using BlocksAlias = drarebex.sydevia.cashdesk.BlocksAlias;
 
 
 namespace SydeVia

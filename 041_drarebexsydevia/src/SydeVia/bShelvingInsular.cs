@@ -32,7 +32,7 @@ namespace SydeVia
 
 		protected override void OnEditorStarted()
 		{
-			AppSpecific.setAppType(AppType.BRIRIRIX_POS_NONFOOD);
+			AppSpecific.setAppType(AppSpecific.SHELVING);
 			AppSpecific.db = new DBAccess();
 			AppSpecific.db.openConnection(true);
 			bCAD.setTformIdentity();

@@ -33,7 +33,7 @@ namespace SydeVia
 		{
 			// The application type and database connection are set up before the form opens
 			// because the form reads from them; StopTool closes the connection again.
-			AppSpecific.setAppType(AppSpecific._VENTA);
+			AppSpecific.setAppType(AppSpecific.REFRIGERATOR);
 			AppSpecific.db = new DBAccess();
 			AppSpecific.db.openConnection(true);
 			bCAD.setTformIdentity();

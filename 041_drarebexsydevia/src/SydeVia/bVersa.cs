@@ -6,6 +6,7 @@ using CyteRel.bCAD4;
 using drarebex.sydevia;
 using drarebex.sydevia.cashdesk;
 using drarebex.sydevia.refrigerator;
+using BlocksAlias = drarebex.sydevia.refrigerator.BlocksAlias;
 
 namespace SydeVia
 {

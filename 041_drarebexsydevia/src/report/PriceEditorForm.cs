@@ -86,13 +86,13 @@ namespace drarebex.sydevia.report
 	  // of NonFoodCore, so the dynamic pages start at index 3.
 	  m_prGr = new PriceGroup[3 + names.Count];
       addPricePage(0, db,
-	  "Shelving", AppSpecific.getApplicationName(Product.SHELVING), false);
+	  "Shelving", AppSpecific.getApplicationName(AppSpecific.SHELVING), false);
       
 	  addPricePage(1, db, 
-		  "CashDesk", AppSpecific.getApplicationName(Product.CASHDESK), false);
+		  "CashDesk", AppSpecific.getApplicationName(AppSpecific.CASHDESK), false);
       
 	  addPricePage(2, db,  
-		  "Refrigerator", AppSpecific.getApplicationName(Product.REFRIGERATOR), false);
+		  "Refrigerator", AppSpecific.getApplicationName(AppSpecific.REFRIGERATOR), false);
 
 	  for(int i = 0;i < names.Count;i++)
 	  {

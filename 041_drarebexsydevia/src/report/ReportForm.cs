@@ -24,6 +24,21 @@ namespace drarebex.sydevia.report
 	/// </summary>
 	public class ReportForm : System.Windows.Forms.Form
 	{
+		/// <summary>
+		/// The report tabs, by the tool type codes of AppSpecific that name them.
+		/// </summary>
+		public enum Tabs
+		{
+			Shelving = AppSpecific.SHELVING,
+			SimpleShelving = AppSpecific.PARIETAL,
+			InsularShelving = AppSpecific.INSULAR,
+			DeepShelving = AppSpecific.DEEP,
+			SnakeShelving = AppSpecific.SNAKE,
+			CashDesk = AppSpecific.CASHDESK,
+			Refrigerator = AppSpecific.REFRIGERATOR,
+			NbObjects = AppSpecific.USERBND
+		}
+
 
         private bool __firstRun = true;
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using drarebex.util;
+using fo;
 
 
 namespace drarebex.sydevia.report 

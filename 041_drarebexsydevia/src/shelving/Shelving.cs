@@ -38,7 +38,7 @@ namespace drarebex.sydevia.shelving
 		private void prepareForDrawing()
 		{
 			for (var sec = m_sec; sec != null; sec = sec.Next) {
-				var shelf = sec.getShelf();
+				sec.getShelf();
 			}
 
 

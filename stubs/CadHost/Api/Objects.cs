@@ -73,7 +73,7 @@ namespace CyteRel.bCAD4
         public static int BMT_IMAGE = 1;
 
         public int Mmode;
-        public int Apply;
+        public double Apply;
         public int Type;
         public Tform tform = new Tform();
         public IMAGE Image;
