@@ -11,7 +11,7 @@ using fo.material;
 namespace fo
 {
 	/* stepped cylinder (screw) object */
-	public class StepCilinder : FurnitureObject
+	public partial class StepCilinder : FurnitureObject
 	{
 		public string comment;				//comment
 		public int _type;					//type of the screw
@@ -536,7 +536,7 @@ namespace fo
 
 		public override int ObjType
 		{
-			get { return (int)MKKSGuidsEnum.sk_steel_cylinder; }
+			get { return FurnitureObjectType.BINDING; }
 		}
 
 		/* test if this objID is the StepCilinder*/
