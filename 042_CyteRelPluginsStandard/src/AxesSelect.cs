@@ -1,12 +1,7 @@
 using System;
 using drarebex.geom;
 using drarebex.util;
-using drarebex.graph;
-using drarebex.point.lists;
-using drarebex.util.point;
 using drarebex.util.editor;
-using drarebex.util.editor.point_list;
-using drarebex.util.editor.point_list.send_points;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Standard.Utility3D;
 namespace CyteRel.Plugins.Standard
@@ -22,7 +17,7 @@ namespace CyteRel.Plugins.Standard
 		public AxesSelect(bCADEditor ctxt):base(ctxt)
 		{
 			
-			OnExitToDo = OnExitBehaviour.RunEditor;
+			OnExitToDo = OnExitBehaviour.DoNothing;
 			ExitOnPointed = false;
 			setOnKeyboardAction(Editor.onKeybValue);
 			// Axis picking starts straight away with whatever objects are already picked;
@@ -152,7 +147,7 @@ namespace CyteRel.Plugins.Standard
 				{
 					// Not to bother "Begin/Enter" once more
 					bCAD.addToMarked(objects, false);
-					onExit(EditorResult.ok);
+					onExit(EditorResult.OK);
 					return ;
 				}
 				// Otherwise a fresh selection is started for the next alignment.
@@ -182,7 +177,7 @@ namespace CyteRel.Plugins.Standard
 					}
 					else
 					{
-						onExit(EditorResult.error);
+						onExit(EditorResult.Cancel);
 						// no objects selected - simply exit;
 						return ;
 					}
@@ -203,7 +198,7 @@ namespace CyteRel.Plugins.Standard
 					break;
 				
 				default: 
-					onExit(EditorResult.error);
+					onExit(EditorResult.Cancel);
 					return ;
 				}
 			onState();
