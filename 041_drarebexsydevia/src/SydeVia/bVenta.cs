@@ -1,16 +1,16 @@
 using System;
 using System.Collections;
-using bCAD = CyteRel.bCAD3.bCAD;
-using ToolUIEnrty = CyteRel.bCAD3.ToolUIEnrty;
+using bCAD = CyteRel.bCAD4.bCAD;
+using ToolUIEnrty = CyteRel.bCAD4.ToolUIEnrty;
 using drarebex.sydevia.refrigerator;
 using System.Threading;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Windows.Forms;
 using drarebex.sydevia;
 
 namespace SydeVia
 {
-	[CyteRel.bCAD3.Plugin("SydeVia.VentaRefrigerator")]
+	[CyteRel.bCAD4.Plugin("SydeVia.VentaRefrigerator")]
 	public class bVenta : bCADEditor
 	{
 		private VentaForm _form;
@@ -33,7 +33,7 @@ namespace SydeVia
 		{
 			// The application type and database connection are set up before the form opens
 			// because the form reads from them; StopTool closes the connection again.
-			AppSpecific.setAppType(AppSpecific._VENTA);
+			AppSpecific.setAppType(AppSpecific.REFRIGERATOR);
 			AppSpecific.db = new DBAccess();
 			AppSpecific.db.openConnection(true);
 			bCAD.setTformIdentity();
