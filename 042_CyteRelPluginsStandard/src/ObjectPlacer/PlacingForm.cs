@@ -7,9 +7,9 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer {
     /// copies turn with the path. The values are kept in ObjectPlacerSettings.
     /// </summary>
     public class PlacingForm : Form {
-        /// <summary> Number of copies, or the step length when _stype is false. </summary>
+        /// <summary> Step length along the path, or the number of points when _stype is false. </summary>
         public double s_val;
-        /// <summary> True: s_val is a number of points; false: s_val is a step length. </summary>
+        /// <summary> True: s_val is a step length; false: s_val is a number of points. </summary>
         public bool _stype;
         /// <summary> The copies turn with the tangent of the path. </summary>
         public bool _rotate;
@@ -25,8 +25,8 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer {
         public PlacingForm() {
             InitializeComponent();
             txtValue.Text = ObjectPlacerSettings.Default.SlideDim.ToString();
-            rbCount.Checked = ObjectPlacerSettings.Default.Stype;
-            rbStep.Checked = !ObjectPlacerSettings.Default.Stype;
+            rbStep.Checked = ObjectPlacerSettings.Default.Stype;
+            rbCount.Checked = !ObjectPlacerSettings.Default.Stype;
             chkRotate.Checked = ObjectPlacerSettings.Default.Rotate;
         }
 
@@ -38,7 +38,7 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer {
                 return;
             }
             s_val = val;
-            _stype = rbCount.Checked;
+            _stype = rbStep.Checked;
             _rotate = chkRotate.Checked;
             ObjectPlacerSettings.Default.SlideDim = s_val;
             ObjectPlacerSettings.Default.Stype = _stype;

@@ -40,7 +40,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.Editors {
 
 			public bool Select() {
 				double[] pt = new double[3];
-				int selConditions = bCAD.pickElarc & bCAD.pickXpline;
+				int selConditions = bCAD.pickElarc | bCAD.pickXpline;
 				while( true) {
 					int[] selected = bCAD.pickObject( _status, true, selConditions, pt);
 					// Ending the picks gives success only if enough objects were chosen: exactly
