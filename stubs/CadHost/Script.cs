@@ -371,7 +371,7 @@ namespace CadHost
                     {
                         double[] v = Nums(line);
                         if (ed.KeyboardAction == Editor.onKeybVertex) ed.onKeyboard(Pt(v), v.Length);
-                        else ed.onValue(v[0]);
+                        else { ed.onKeyboard(Pt(v), 1); ed.onValue(v[0]); }
                         break;
                     }
                 case "key":

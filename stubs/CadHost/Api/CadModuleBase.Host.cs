@@ -92,7 +92,7 @@ namespace CyteRel.bCAD4
             return e.Obj.visible && (!Drawing.Layers.TryGetValue(e.Obj.layer ?? "0", out st) || (st & 1) != 0);
         }
 
-        static bool TypeOk(Entity e, int type) { return type == pickAll || (Drawing.PickType(e) & type) != 0; }
+        static bool TypeOk(Entity e, int type) { return type == pickAll || (Drawing.PickType(e) & type) != 0 || ((type & pickWire) != 0 && (Drawing.PickType(e) & (pickXpline | pickElarc)) != 0); }
 
         static bool HasAny(Entity e, Guid[] guids) { return guids == null || guids.Length == 0 || guids.Any(g => g == Guid.Empty || e.Has(g)); }
 
@@ -576,7 +576,8 @@ namespace CyteRel.bCAD4
 
         public static int[] getSelectedObjects(Guid guid)
         {
-            return Scope(false, true).Where(e => guid == Guid.Empty || e.Has(guid)).Select(e => e.Id).ToArray();
+            int[] r = Scope(false, true).Where(e => guid == Guid.Empty || e.Has(guid)).Select(e => e.Id).ToArray();
+            return r.Length == 0 ? null : r;
         }
 
         public static int[] getSelectedObjects(bool useGuid, ulong id0, ulong id1)
@@ -836,7 +837,7 @@ namespace CyteRel.bCAD4
             for (int i = 0; i + 2 < v.Length; i += 3)
             {
                 double[] p = { v[i], v[i + 1], v[i + 2] };
-                tf.tformVector(p, p, false);
+                tf.tformVector(p, p);
                 v[i] = p[0]; v[i + 1] = p[1]; v[i + 2] = p[2];
             }
         }
@@ -942,7 +943,7 @@ namespace CyteRel.bCAD4
         public static void setDimTextStyle(int v) { Drawing.Set("dimTextStyle", v, 0); }
         public static double getDimLineWidth() { return Drawing.Get("dimLineWidth", 0); }
         public static void ignoreMultilineText(bool v) { Drawing.Set("ignoreMultiline", v ? 1 : 0, 0); }
-        public static bool viewDraftMode() { return false; }
+        public static bool viewDraftMode() { return true; }
         /// <summary>Whether dialogs use the extended name list (fo.ui.ComboBoxEx): this host offers it.</summary>
         public static bool comboBoxEx() { return true; }
         /// <summary>The host's test hook; nothing to do here.</summary>

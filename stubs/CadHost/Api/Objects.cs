@@ -16,9 +16,10 @@ namespace CyteRel.bCAD4
         public int M;
         public int N;
 
-        public double[] get_vertices(int i)
+        /// <summary>The three vertex indexes of face i.</summary>
+        public int[] get_vertices(int i)
         {
-            return new double[] { vertices[i * 3], vertices[i * 3 + 1], vertices[i * 3 + 2] };
+            return new int[] { faces[i * 3], faces[i * 3 + 1], faces[i * 3 + 2] };
         }
     }
 
