@@ -2,7 +2,7 @@ namespace SydeVia
 {
 	using System;
 	using System.Windows.Forms;
-	using CyteRel.bCAD3;
+	using CyteRel.bCAD4;
 	using drarebex.sydevia.shelving;
 	using drarebex.sydevia.nonfood;
 	using drarebex.sydevia;
@@ -32,7 +32,7 @@ namespace SydeVia
 
 		protected override void OnEditorStarted()
 		{
-			AppSpecific.setAppType(AppType.BRIRIRIX_POS_NONFOOD);
+			AppSpecific.setAppType(AppSpecific.SHELVING);
 			AppSpecific.db = new DBAccess();
 			AppSpecific.db.openConnection(true);
 			bCAD.setTformIdentity();
