@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using bCADLib;
-using DbgTrace;
 using System.Drawing.Imaging;
 using ADODB;
 
@@ -88,13 +86,13 @@ namespace drarebex.sydevia.report
 	  // of NonFoodCore, so the dynamic pages start at index 3.
 	  m_prGr = new PriceGroup[3 + names.Count];
       addPricePage(0, db,
-	  "Shelving", AppSpecific.getApplicationName(Product.SHELVING), false);
+	  "Shelving", AppSpecific.getApplicationName(AppSpecific.SHELVING), false);
       
 	  addPricePage(1, db, 
-		  "CashDesk", AppSpecific.getApplicationName(Product.CASHDESK), false);
+		  "CashDesk", AppSpecific.getApplicationName(AppSpecific.CASHDESK), false);
       
 	  addPricePage(2, db,  
-		  "Refrigerator", AppSpecific.getApplicationName(Product.REFRIGERATOR), false);
+		  "Refrigerator", AppSpecific.getApplicationName(AppSpecific.REFRIGERATOR), false);
 
 	  for(int i = 0;i < names.Count;i++)
 	  {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace drarebex.sydevia.shelving
 {
@@ -38,7 +38,7 @@ namespace drarebex.sydevia.shelving
 		private void prepareForDrawing()
 		{
 			for (var sec = m_sec; sec != null; sec = sec.Next) {
-				var shelf = sec.getShelf();
+				sec.getShelf();
 			}
 
 
