@@ -1,11 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sydevia;
 using drarebex.sydevia.cashdesk;
 using drarebex.sydevia.refrigerator;
+using BlocksAlias = drarebex.sydevia.refrigerator.BlocksAlias;
 
 namespace SydeVia
 {
