@@ -98,6 +98,26 @@ namespace drarebex.Tests
         }
     
         [Fact]
+        public void ContourPath_BecomesOnePolylineJoinedHeadToTail_OrOneLinePerSegment()
+        {
+            var path = new ContBase.ContPath();
+            path.Add(new ContBase.PolyLine(new double[] { 0, 0, 5, 600, 0, 5 }));
+            // Stored the other way round: the polyline still runs on from (600, 0).
+            path.Add(new ContBase.PolyLine(new double[] { 600, 400, 5, 600, 0, 5 }));
+            var creator = new drarebex.dxf.util.EntityItemCreator();
+
+            Assert.Equal(2, creator.createEntityItems(path, false).OfType<LINE>().Count());
+            var doc = new DocDXF();
+            doc.tieObject(creator.createPolyLine(path, true));
+            var p = Write(doc);
+            int pl = p.FindIndex(x => x.Key == 0 && x.Value == "POLYLINE");
+            int end = p.FindIndex(pl, x => x.Value == "SEQEND");
+            var vertices = Enumerable.Range(pl, end - pl).Where(i => p[i].Key == 0 && p[i].Value == "VERTEX")
+                .Select(i => Record(p, "VERTEX", i)).Select(r => Get(r, 10) + " " + Get(r, 20) + " " + Get(r, 30));
+            Assert.Equal(new[] { "0.0 0.0 0.0", "600.0 0.0 0.0", "600.0 400.0 0.0" }, vertices);
+        }
+
+        [Fact]
         public void Cid3Program_HoldsTheAxes_ThePanelSizes_AndTheDrillInTheWorkBlock()
         {
             var doc = new drarebex.cid3.DocCID3();
