@@ -1005,7 +1005,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadInt32();
-                this.Position = this.myBinaryReader.BaseStream.Position + 4;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1024,7 +1024,7 @@ public class SupportClass
                 // BinaryReader.ReadBytes returns fewer than count bytes at the end of the file,
                 // without throwing.
                 result = this.myBinaryReader.ReadBytes(count);
-                this.Position = this.myBinaryReader.BaseStream.Position + count;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1042,7 +1042,7 @@ public class SupportClass
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 // Read may fill fewer than count bytes, and the number actually read is not kept.
                 this.myBinaryReader.Read(array, offset, count);
-                this.Position = this.myBinaryReader.BaseStream.Position + count;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1074,7 +1074,7 @@ public class SupportClass
                 // The reader decodes with its default UTF-8 encoding, so count is a number of
                 // characters, and a multi-byte character uses more than one byte.
                 result = this.myBinaryReader.ReadChars(count);
-                this.Position = this.myBinaryReader.BaseStream.Position + count;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1091,7 +1091,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 this.myBinaryReader.Read(array, offset, count);
-                this.Position = this.myBinaryReader.BaseStream.Position + count;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1106,7 +1106,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadDouble();
-                this.Position = this.myBinaryReader.BaseStream.Position + 8;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1131,7 +1131,7 @@ public class SupportClass
                 {
                     result[index++] = this.myBinaryReader.ReadDouble();
                 }
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1155,7 +1155,7 @@ public class SupportClass
                     array[index] = this.myBinaryReader.ReadDouble();
                 }
 
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1179,7 +1179,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadSingle();
-                this.Position = this.myBinaryReader.BaseStream.Position + 4;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1202,7 +1202,7 @@ public class SupportClass
                 {
                     result[index++] = this.myBinaryReader.ReadSingle();
                 }
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 4);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1226,7 +1226,7 @@ public class SupportClass
                     array[index] = this.myBinaryReader.ReadSingle();
                 }
 
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 4);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1241,7 +1241,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadInt32();
-                this.Position = this.myBinaryReader.BaseStream.Position + 4;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1264,7 +1264,7 @@ public class SupportClass
                 {
                     result[index++] = this.myBinaryReader.ReadInt32();
                 }
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 4);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1288,7 +1288,7 @@ public class SupportClass
                     array[index] = this.myBinaryReader.ReadInt32();
                 }
 
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 4);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1303,7 +1303,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadInt64();
-                this.Position = this.myBinaryReader.BaseStream.Position + 8;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1326,7 +1326,7 @@ public class SupportClass
                 {
                     result[index++] = this.myBinaryReader.ReadInt64();
                 }
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1350,7 +1350,7 @@ public class SupportClass
                     array[index] = this.myBinaryReader.ReadInt64();
                 }
 
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1367,7 +1367,7 @@ public class SupportClass
                 {
                     result[index++] = (ulong)this.myBinaryReader.ReadInt64();
                 }
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1384,7 +1384,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadInt16();
-                this.Position = this.myBinaryReader.BaseStream.Position + 2;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
             return result;
         }
@@ -1407,7 +1407,7 @@ public class SupportClass
                 {
                     result[index++] = this.myBinaryReader.ReadInt16();
                 }
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 2);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1431,7 +1431,7 @@ public class SupportClass
                     array[index] = this.myBinaryReader.ReadInt16();
                 }
 
-                this.Position = this.myBinaryReader.BaseStream.Position + (count * 2);
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
         }
 
@@ -1465,7 +1465,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadBoolean();
-                this.Position = this.myBinaryReader.BaseStream.Position + 1;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1483,7 +1483,7 @@ public class SupportClass
             {
                 this.myBinaryReader.BaseStream.Position = this.Position;
                 result = this.myBinaryReader.ReadString();
-                this.Position = this.myBinaryReader.BaseStream.Position + result.Length;
+                this.Position = this.myBinaryReader.BaseStream.Position;
             }
 
             return result;
@@ -1538,7 +1538,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 4;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1552,7 +1552,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 1;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1566,7 +1566,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(array);
-                this.Position = this.myBinaryWriter.BaseStream.Position + array.Length;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1593,7 +1593,7 @@ public class SupportClass
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 // The chars are encoded as UTF-8, so a non-ASCII char takes more than one byte.
                 this.myBinaryWriter.Write(array);
-                this.Position = this.myBinaryWriter.BaseStream.Position + array.Length;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1609,7 +1609,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(array, offset, count);
-                this.Position = this.myBinaryWriter.BaseStream.Position + count;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1623,7 +1623,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 8;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1642,7 +1642,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[index]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 8);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1665,7 +1665,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[arraYIndex]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1688,7 +1688,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 4;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1707,7 +1707,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[index]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 4);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1726,7 +1726,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[arrayIndex]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (count * 4);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1740,7 +1740,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 4;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1759,7 +1759,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[index]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 4);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1778,7 +1778,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[arrayIndex]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (count * 4);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1792,7 +1792,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 8;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1811,7 +1811,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[index]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 8);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1830,7 +1830,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[arrayIndex]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (count * 8);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1844,7 +1844,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + 2;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1863,7 +1863,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[index]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 2);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1882,7 +1882,7 @@ public class SupportClass
                     this.myBinaryWriter.Write(array[arrayIndex]);
                 }
 
-                this.Position = this.myBinaryWriter.BaseStream.Position + (count * 2);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1896,7 +1896,7 @@ public class SupportClass
             {
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 this.myBinaryWriter.Write(val);
-                this.Position = this.myBinaryWriter.BaseStream.Position + val.Length;
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 
@@ -1928,8 +1928,7 @@ public class SupportClass
             return result;
         }
 
-        // Members of drarebex.util.IDataStream that the class above lacks. Values keep the
-        // class's layout: like WriteLong and ReadLong, each moves on by its size once more.
+        // Members of drarebex.util.IDataStream that the class above lacks.
 
         public void Write(byte val)
         {
@@ -1949,7 +1948,7 @@ public class SupportClass
                 this.myBinaryWriter.BaseStream.Position = this.Position;
                 for (int index = 0; index < array.Length; index++)
                     this.myBinaryWriter.Write(array[index]);
-                this.Position = this.myBinaryWriter.BaseStream.Position + (array.Length * 8);
+                this.Position = this.myBinaryWriter.BaseStream.Position;
             }
         }
 

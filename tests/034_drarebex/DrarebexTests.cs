@@ -36,6 +36,28 @@ public class DrarebexTests
     }
 
     [Fact]
+    public void ContourTreeComesBackFromItsFile()
+    {
+        var root = new ContourTreeNode();
+        var c = new Contour("sq");
+        c.ObjType = IContConst_Fields.CONTOUR;
+        c.MainContour = new ContPath();
+        c.MainContour.Add(new PolyLine(Square(0, 0, 10, 10, 0)));
+        root.addNode(new ContourTreeNode(c));
+        string fn = System.IO.Path.GetTempFileName();
+        var f = SupportClass.File.Create(fn);
+        Assert.True(root.writeTree(f));
+        f.Close();
+        var read = SupportClass.File.OpenRead(fn);
+        ContourTreeNode back = ContourTreeNode.readTree(read);
+        read.Close();
+        System.IO.File.Delete(fn);
+        Assert.NotNull(back);
+        Assert.Equal("sq", back.FirstNode.Data.Name);
+        Assert.Equal(c.getMainContourShape(), back.FirstNode.Data.getMainContourShape());
+    }
+
+    [Fact]
     public void PlaneOfContourPoints()
     {
         // A square in the plane x = z, so its local system is tilted by 45 degrees.
