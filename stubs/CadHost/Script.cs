@@ -146,6 +146,8 @@ namespace CadHost
             if (state != "shown" && state != "no toolbar entry") { Say("  " + name + ": " + state + "; not started"); SkipTool(); return null; }
             Session.Tool = m;
             Session.Editors.Clear();
+            Drawing.Selection.Clear();
+            Drawing.Selection.UnionWith(Drawing.Marked);
             try { m.StartTool(); }
             catch (Exception e) { Crash(e); }
             return m;

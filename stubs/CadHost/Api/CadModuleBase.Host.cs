@@ -109,7 +109,7 @@ namespace CyteRel.bCAD4
 
         static IEnumerable<Entity> Scope(bool visible, bool selected)
         {
-            return Drawing.TopLevel().Where(e => (!visible || Visible(e)) && (!selected || Drawing.Marked.Contains(e.Id))).ToList();
+            return Drawing.TopLevel().Where(e => (!visible || Visible(e)) && (!selected || Drawing.Selection.Contains(e.Id))).ToList();
         }
 
         static double[] Tri(double[] p) { return new[] { p[0], p.Length > 1 ? p[1] : 0, p.Length > 2 ? p[2] : 0 }; }

@@ -43,6 +43,8 @@ namespace CadHost
         public static readonly Dictionary<string, int> Layers = new Dictionary<string, int>();
         public static readonly Dictionary<string, string> LayerComments = new Dictionary<string, string>();
         public static readonly HashSet<int> Marked = new HashSet<int>();
+        /// <summary>The user's selection when the tool started (the objects marked then); what the tool marks itself is not in it.</summary>
+        public static readonly HashSet<int> Selection = new HashSet<int>();
         public static readonly List<int> TempBuf = new List<int>();
         public static readonly Dictionary<string, double> Settings = new Dictionary<string, double>();
         public static string CurrentLayer = "0";
@@ -57,7 +59,7 @@ namespace CadHost
         /// <summary>Empties the drawing and resets the state.</summary>
         public static void Clear()
         {
-            Objects.Clear(); Layers.Clear(); LayerComments.Clear(); Marked.Clear(); TempBuf.Clear(); Settings.Clear();
+            Objects.Clear(); Layers.Clear(); LayerComments.Clear(); Marked.Clear(); Selection.Clear(); TempBuf.Clear(); Settings.Clear();
             Layers["0"] = 1;
             CurrentLayer = "0"; LinePattern = "CONTINUOUS"; ModelName = ""; Current = new Tform();
             _next = 1; LastId = -1;
