@@ -1,0 +1,259 @@
+using System;
+using System.Linq;
+using CadHost;
+using Xunit;
+
+namespace CyteRel.Plugins.Standard.Tests
+{
+    /// <summary>
+    /// Each tool of 042 run through the host stand-in by its [Plugin] name on a short script.
+    /// </summary>
+    [Collection("host")]
+    public class StandardToolsTests
+    {
+        static string Run(params string[] lines)
+        {
+            string output = Script.Run(string.Join("\n", lines));
+            Assert.DoesNotContain("! exception", output);
+            return output;
+        }
+
+        static double[] Box(int id)
+        {
+            double[] lo = new double[3], hi = new double[3];
+            Assert.True(Drawing.Bounds(new[] { id }, lo, hi));
+            return new[] { lo[0], lo[1], lo[2], hi[0], hi[1], hi[2] };
+        }
+
+        static void Near(double[] expected, double[] actual, int digits = 3)
+        {
+            Assert.Equal(expected.Length, actual.Length);
+            for (int i = 0; i < expected.Length; i++)
+                Assert.Equal(expected[i], actual[i], digits);
+        }
+
+        static string Kind(int id) { return Drawing.TypeName(Drawing.Find(id)); }
+
+        const string UnitBox = "add box 0 0 0 100 100 100";
+
+        [Fact]
+        public void Spiral_CylinderSpiralIsAPolylineAroundTheAxis()
+        {
+            Run("tool Standard.Spiral", "set amountOfTurns 3", "set curveApproximation 12", "press btnCylinderSpiral",
+                "point 0 0 0", "point 0 0 100", "point 50 0 100", "esc");
+            Assert.Equal("pline", Kind(1));
+            Near(new double[] { -50, -50, 100 }, new[] { Box(1)[0], Box(1)[1], Box(1)[5] });
+        }
+
+        [Fact]
+        public void Spiral_FlatSpiralInRingRunsFromInnerToOuterRadius()
+        {
+            Run("tool Standard.Spiral", "set amountOfTurns 2", "set curveApproximation 36", "press btnFlatSpiralInRing",
+                "point 0 0 0", "point 10 0 0", "point 50 0 0", "esc");
+            double[] p = Drawing.Points(1).Last(), q = Drawing.Points(1).First();
+            Near(new double[] { 50, 0 }, new[] { p[0], p[1] });
+            Assert.Equal(10, Math.Sqrt(q[0] * q[0] + q[1] * q[1]), 6);
+        }
+
+        [Fact]
+        public void Stairs_AreCreatedAndCopiedToThePickedPoints()
+        {
+            Run("tool Standard.Stairs", "ok", "point 100 0 0", "point 500 0 0", "esc", "cancel");
+            int[] ids = Drawing.TopLevel().Select(e => e.Id).ToArray();
+            Assert.Equal(2, ids.Length);
+            Assert.Equal(400, Box(ids[1])[0] - Box(ids[0])[0], 6);
+        }
+
+        [Fact]
+        public void LineWidth_SetsTheWidthOfPickedLinesAndArcs()
+        {
+            Run("add line 0 0 0 100 0 0", "add circle 200 0 30", "tool Standard.bLineWidth", "point 50 0 0", "point 230 0 0",
+                "key enter", "set rButEq true", "set edtWidth 0.7", "press butApply", "esc");
+            Assert.Equal(0.7, Drawing.Find(1).Obj.line_width, 6);
+            Assert.Equal(0.7, Drawing.Find(2).Obj.line_width, 6);
+        }
+
+        [Fact]
+        public void ObjectExplode_MovesObjectsAwayFromTheCommonCentre()
+        {
+            Run(UnitBox, "add box 200 0 0 100 100 100", "tool Standard.ObjectExplode", "set chkUseAll true", "set tntTrack 50",
+                "set cSaveOriginal false", "press btnOK");
+            Assert.Equal(-50, Box(1)[0], 6);
+            Assert.Equal(250, Box(2)[0], 6);
+        }
+
+        [Fact]
+        public void ObjectPlacer_CopiesTheObjectAlongThePath()
+        {
+            Run("add line 0 0 0 1000 0 0", "add box -10 -10 0 20 20 20", "tool Standard.ObjectPlacer", "point 500 0 0",
+                "point 0 0 10", "key enter", "set txtValue 5", "set rbCount true", "press btnOK");
+            Assert.Equal(6, Drawing.Objects.Count);
+            Assert.Equal(990, Box(6)[0], 3);
+        }
+
+        [Fact]
+        public void Angle3D_ReportsTheAngleAtTheVertex()
+        {
+            string output = Run("tool Standard.Angle3D", "point 0 0 0", "point 100 0 0", "point 0 100 0", "ok");
+            Assert.Contains("90.00", output);
+            Assert.Contains("90°00'00\"", output);
+        }
+
+        [Fact]
+        public void ObjectRotator_TurnsObjectsAboutThePickedAxis()
+        {
+            Run("add box 100 0 0 50 50 50", "tool Standard.ObjectRotator", "point 120 20 10", "key enter", "point 0 0 0",
+                "point 0 0 100", "set edtValue 90", "press butOK", "esc");
+            Near(new double[] { -50, 100, 0, 0, 150, 50 }, Box(1));
+        }
+
+        [Fact]
+        public void PolyLineProjector_ProjectsAPolylineOntoThePlaneOfThreePoints()
+        {
+            Run("add line 0 0 50 100 0 80 100 100 20", "tool Standard.PolyLineProjector", "point 0 0 0", "point 100 100 0",
+                "point 0 100 0", "point -10 -10 0", "point 200 200 0", "key enter");
+            Near(new double[] { 0, 0, 0, 100, 100, 0 }, Box(2));
+        }
+
+        [Fact]
+        public void VertexBMove_MovesOnlyTheVerticesInTheBlock()
+        {
+            Run(UnitBox, "tool Standard.VertexBMove", "point 50 50 0", "point -10 -10 0", "point 50 110 0", "point 0 0 0",
+                "point -50 0 0");
+            Near(new double[] { -50, 0, 0, 100, 100, 100 }, Box(1));
+        }
+
+        [Fact]
+        public void BlockScale_ScalesTheBlockFromTheBasePoint()
+        {
+            Run(UnitBox, "tool Standard.BlockScale", "point 50 50 0", "point -10 -10 0", "point 50 110 0", "point 0 0 0", "value 2");
+            Near(new double[] { 0, 0, 0, 100, 200, 200 }, Box(1));
+        }
+
+        [Fact]
+        public void BlockRotate_TurnsTheBlockByTheTypedAngle()
+        {
+            Run(UnitBox, "tool Standard.BlockRotate", "point 50 50 0", "point -10 -10 0", "point 50 110 0", "point 0 0 0",
+                "point 0 100 0", "value 30");
+            Assert.Equal(-5.303, Box(1)[0], 3);
+        }
+
+        [Fact]
+        public void BlockBend_BendsTheBlock()
+        {
+            Run(UnitBox, "tool Standard.BlockBend", "point 50 50 0", "point -10 -10 0", "point 110 110 0", "point 0 0 0",
+                "point 0 100 0", "value 100");
+            Assert.Equal(117.071, Box(1)[4], 3);
+        }
+
+        [Fact]
+        public void BlockTwist_TwistsTheBlock()
+        {
+            Run(UnitBox, "tool Standard.BlockTwist", "point 50 50 0", "point -10 -10 0", "point 110 110 0", "point 0 0 0",
+                "point 0 100 0", "value 100");
+            Assert.Equal(116.032, Box(1)[5], 3);
+        }
+
+        const string Square = "add line 0 0 0 100 0 0\nadd line 0 100 0 100 100 20\nadd line 0 0 0 0 100 0\nadd line 100 0 0 100 100 20";
+
+        [Fact]
+        public void FourBorders_MakesAMeshBetweenTheFourCurves()
+        {
+            Run(Square, "tool Standard.FourBorders", "pick 1", "pick 2", "pick 3", "pick 4", "ok");
+            Assert.Equal("mesh", Kind(5));
+            Assert.True(Box(5)[5] > 19);
+        }
+
+        [Fact]
+        public void ThreeBorders_MakesAMeshFromOneGeneratingAndTwoDirectingCurves()
+        {
+            Run("add line 0 0 0 100 0 0", "add line 0 0 0 0 100 0", "add line 100 0 0 100 100 0", "tool Standard.ThreeBorders",
+                "pick 1", "pick 2", "pick 3", "ok");
+            Assert.Equal(10000, Drawing.Area(4), 3);
+        }
+
+        [Fact]
+        public void TwoSliders_SlidesTheCurveAlongTheTwoDirectingCurves()
+        {
+            Run("add line 0 0 0 100 0 0", "add line 0 0 0 0 100 50", "add line 100 0 0 100 100 50", "tool Standard.TwoSliders",
+                "pick 1", "pick 2", "pick 3", "ok");
+            Assert.Equal("mesh", Kind(4));
+            Assert.True(Box(4)[5] > 45);
+        }
+
+        [Fact]
+        public void MultilineSurface_TakesAnyNumberOfCurvesEachWay()
+        {
+            Run(Square, "tool Standard.MultilineSurface", "pick 1", "pick 2", "esc", "pick 3", "pick 4", "esc", "ok");
+            Assert.Equal("mesh", Kind(5));
+        }
+
+        [Fact]
+        public void ConeMorpher_AndConeSweeper_MakeACone()
+        {
+            Run("add circle 0 0 50", "add line 50 0 0 60 0 50 0 0 100", "tool Standard.ConeMorpher", "pick 1", "pick 2", "ok");
+            Assert.Equal("mesh", Kind(3));
+            Run("add circle 0 0 50", "add line 50 0 0 60 0 50 0 0 100", "tool Standard.ConeSweeper", "pick 1", "pick 2", "ok");
+            Assert.Equal("mesh", Kind(3));
+        }
+
+        [Fact]
+        public void Equidistant_MakesAnOffsetCopyOfTheMesh()
+        {
+            Run(UnitBox, "tool Standard.Equidistant", "pick 1", "set txtOffset 10", "ok");
+            Assert.True(Box(2)[3] > 105);
+        }
+
+        [Fact]
+        public void Body_MakesTheOffsetCopyAndItsWalls()
+        {
+            Run(UnitBox, "tool Standard.Body", "pick 1", "set txtOffset 10", "ok");
+            Assert.Equal(3, Drawing.Objects.Count);
+        }
+
+        [Fact]
+        public void MeshBorder_DrawsTheOpenBorderOfASurface()
+        {
+            Run(Square, "tool Standard.FourBorders", "pick 1", "pick 2", "pick 3", "pick 4", "ok", "tool Standard.MeshBorder", "pick 5");
+            Assert.Equal("pline", Kind(6));
+        }
+
+        [Fact]
+        public void Align_MovesTheObjectsToTheTarget()
+        {
+            Run(UnitBox, "add box 300 200 0 50 50 50", "tool Standard.Align", "point 50 50 0", "point 320 220 0", "key enter",
+                "press Apply", "esc");
+            Assert.Equal(25, Box(2)[0], 6);
+        }
+
+        [Fact]
+        public void AxesComb_LaysTheOldAxisOntoTheNewOne()
+        {
+            Run("add box 0 0 0 100 10 10", "tool Standard.AxesComb", "point 50 5 0", "key enter", "point 0 0 0", "point 100 0 0",
+                "point 0 0 0", "point 0 100 0", "set rbFirst true", "set chkCopy false", "ok", "esc");
+            Near(new double[] { -10, 0, 0, 0, 100, 10 }, Box(1));
+        }
+
+        [Fact]
+        public void AxisView_TakesTwoPointsAndStartsAgain()
+        {
+            string output = Run("tool Standard.AxisView", "point 0 0 0", "point 0 0 100", "esc");
+            Assert.EndsWith("Specify axis start point", output.Split('\n').Where(l => l.Contains("status:")).Last().Trim());
+        }
+
+        [Fact]
+        public void MeshObjEditor_OpensItsPanelForThePickedMesh()
+        {
+            string output = Run(UnitBox, "tool Standard.MeshObjEditor", "point 50 50 0", "key enter", "cancel");
+            Assert.Contains("(EditorObjForm)", output);
+        }
+
+        [Fact]
+        public void Unify_RunsOnThePickedMesh()
+        {
+            string output = Run(UnitBox, "tool Standard.bUnify", "press okButton", "pick 1");
+            Assert.Contains("ask pick \"Select a mesh\" -> #1", output);
+            Assert.Equal(60000, Drawing.Area(1), 3);
+        }
+    }
+}
