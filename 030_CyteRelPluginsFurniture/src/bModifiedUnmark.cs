@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using drarebex.util.editor;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture;
-using CyteRel.Common;
-using Point3d = drarebex.geom.Point3d;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -114,6 +114,7 @@ namespace CadHost
                     }
                     else if (w == "add") Add(l.Key, l.Value);
                     else if (w == "print") Say(Drawing.Dump().TrimEnd());
+                    else if (w == "data" || w == "mark") Attach(l.Key, w, Rest(l.Value));
                     else if (IsDialogWord(w) && TopForm() != null) DoDialog(TopForm(), l.Key, l.Value);
                     else if (Session.Active != null && new[] { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" }.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
                     else Fail(l.Key, "nothing asks for \"" + l.Value + "\"");
@@ -276,6 +277,18 @@ namespace CadHost
                 default: Fail(n, "add what? line|rect|circle|point|box|text"); return;
             }
             Say("  added #" + id + " " + kind);
+        }
+
+        /// <summary>'data ID GUID': a data block under GUID on object ID; 'mark ID ...': objects selected before a tool.</summary>
+        void Attach(int n, string w, string args)
+        {
+            string[] a = args.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            try
+            {
+                if (w == "data") CadModuleBase.setObjectData(int.Parse(a[0].TrimStart('#'), Inv), new Guid(a[1]), new byte[4], false);
+                else foreach (string x in a) Drawing.Marked.Add(int.Parse(x.TrimStart('#'), Inv));
+            }
+            catch (Exception e) { Fail(n, w + ": " + e.Message); }
         }
         #endregion
 

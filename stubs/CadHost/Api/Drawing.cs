@@ -426,6 +426,7 @@ namespace CadHost
                 foreach (KeyValuePair<Guid, byte[]> d in e.Data) sb.Append(" data{").Append(d.Key).Append("}=").Append(d.Value == null ? 0 : d.Value.Length).Append('b');
                 foreach (KeyValuePair<Guid, double[]> d in e.Verts) sb.Append(" verts{").Append(d.Key).Append("}=").Append(d.Value == null ? 0 : d.Value.Length);
                 if (e.Material != null && e.Material.Pigm != null && e.Material.Pigm.Image != null) sb.Append(" texture=").Append(e.Material.Pigm.Image.patt);
+                if (e.Modified) sb.Append(" modified");
                 sb.AppendLine();
             }
             return sb.ToString();
