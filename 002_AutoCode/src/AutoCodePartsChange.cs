@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Reflection;
 
 using fo.ui;
-using IX;
 
 
 namespace AutoCode

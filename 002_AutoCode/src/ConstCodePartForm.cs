@@ -4,12 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 
-using FurnitureMain;
 using fo;
 using fo.ui;
-using IX;
-using SIF;
-using Auto_AL21;
 
 namespace AutoCode
 {

@@ -1932,11 +1932,14 @@ public class SupportClass
         /// The characters in the ANSI code page, with no length and no terminator, so a text file
         /// (such as a DXF file) can be written line by line.
         /// </summary>
+        /// <summary>The ANSI code page writeStringCharsAnsi writes in; callers set the host's (bCAD.encodingAnsi()).</summary>
+        public System.Text.Encoding EncodingAnsi = AnsiEncoding;
+
         public virtual void writeStringCharsAnsi(string str)
         {
             if (this.CanWrite)
             {
-                byte[] bytes = AnsiEncoding.GetBytes(str);
+                byte[] bytes = EncodingAnsi.GetBytes(str);
                 Write(bytes, 0, bytes.Length);
             }
         }
