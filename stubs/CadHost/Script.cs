@@ -24,6 +24,7 @@ namespace CadHost
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
         int _tick;
         int _unanswered;
+        bool _pending;
 
         Script(string text, TextWriter output)
         {
@@ -128,7 +129,9 @@ namespace CadHost
         void Crash(Exception e)
         {
             while (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
-            string at = (e.StackTrace ?? "").Split('\n').Select(s => s.Trim()).FirstOrDefault() ?? "";
+            string[] frames = (e.StackTrace ?? "").Split('\n').Select(s => s.Trim()).Where(s => s.Length > 0).ToArray();
+            string own = frames.FirstOrDefault(s => !s.StartsWith("at System.") && !s.StartsWith("at Mono.") && !s.StartsWith("at (wrapper"));
+            string at = (frames.FirstOrDefault() ?? "") + (own != null && own != frames[0] ? " ... " + own : "");
             Say("! exception " + e.GetType().Name + ": " + e.Message + " " + at);
         }
 
@@ -433,7 +436,7 @@ namespace CadHost
         {
             _tick++;
             Form f = TopForm();
-            if (f == null || !f.Modal) return;
+            if (f == null || !f.Modal || _pending) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
             _acted[f] = _tick;
@@ -441,7 +444,14 @@ namespace CadHost
             if (head != null && IsDialogWord(Word(head)))
             {
                 KeyValuePair<int, string> l = _lines.Dequeue();
-                try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                // Run after this tick returns: a click may open a dialog of its own, whose loop must
+                // get the ticks for its lines.
+                _pending = true;
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    _pending = false;
+                    try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                });
             }
             else
             {
