@@ -8,11 +8,10 @@ using System.Resources;
 
 using bCAD_Controls;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 using drarebex.sys;
 using drarebex.util;
-using drarebex.win;
 
 using SydeVia.Properties;
 
@@ -25,6 +24,21 @@ namespace drarebex.sydevia.report
 	/// </summary>
 	public class ReportForm : System.Windows.Forms.Form
 	{
+		/// <summary>
+		/// The report tabs, by the tool type codes of AppSpecific that name them.
+		/// </summary>
+		public enum Tabs
+		{
+			Shelving = AppSpecific.SHELVING,
+			SimpleShelving = AppSpecific.PARIETAL,
+			InsularShelving = AppSpecific.INSULAR,
+			DeepShelving = AppSpecific.DEEP,
+			SnakeShelving = AppSpecific.SNAKE,
+			CashDesk = AppSpecific.CASHDESK,
+			Refrigerator = AppSpecific.REFRIGERATOR,
+			NbObjects = AppSpecific.USERBND
+		}
+
 
         private bool __firstRun = true;
 
