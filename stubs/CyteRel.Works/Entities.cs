@@ -1,6 +1,7 @@
 // Stand-in for the catalogue items of the program's server (CyteRel.Works): the item kinds,
 // their builders and the few shared types 029's writers use. Each item keeps what its builder
-// is given and lists itself on one line (ToString) for the server's store.
+// is given and lists itself on one line (ToString) for the server's store. Sheet billets and
+// their wane are the manufacturing model's (CyteRel.Works.Manufacturing).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -152,24 +153,8 @@ namespace CyteRel.Works.Assets
 
 namespace CyteRel.Works.Manufacturing
 {
-    public interface ISheetBillet : IUnique
+    public interface IShapeBillet
     {
-        SquareDimension Dimension { get; }
-    }
-
-    public interface IShapeBillet : IUnique
-    {
-    }
-
-    /// <summary>Allowance trimmed off the sides of a sheet.</summary>
-    public class SheetWane
-    {
-        public readonly MeasuredValue Wane;
-
-        public SheetWane(MeasuredValue wane)
-        {
-            Wane = wane;
-        }
     }
 }
 
@@ -396,16 +381,23 @@ namespace CyteRel.Works.Server
         }
     }
 
+    /// <summary>A stock size of a catalogue sheet material.</summary>
     internal class SheetBillet : ISheetBillet
     {
-        public SheetMaterial Material;
+        public SheetMaterial Sheet;
         public SquareDimension Dimension { get; set; }
-        public SheetWane Wane;
+        public SheetWane Wane { get; set; }
+        public bool IsScrap { get { return false; } }
+
+        public CyteRel.PDM.Material Material
+        {
+            get { return new CyteRel.PDM.Material(Sheet.Name) { Thickness = Sheet.Thickness }; }
+        }
 
         public override string ToString()
         {
-            return string.Format("SheetBillet: {0}; {1} x {2}; wane {3}", Material.Name, Dimension.Length, Dimension.Width,
-                Wane == null ? "none" : Wane.Wane.ToString());
+            return string.Format("SheetBillet: {0}; {1} x {2}; wane {3}", Sheet.Name, Dimension.Length, Dimension.Width,
+                Wane == null ? "none" : Wane.Top.ToString());
         }
     }
 
@@ -415,9 +407,9 @@ namespace CyteRel.Works.Server
         public SquareDimension _dimension;
         public SheetWane Wane;
 
-        public IUnique NewEntity()
+        public ISheetBillet NewEntity()
         {
-            return new SheetBillet { Material = (SheetMaterial)_material, Dimension = _dimension, Wane = Wane };
+            return new SheetBillet { Sheet = (SheetMaterial)_material, Dimension = _dimension, Wane = Wane };
         }
     }
 
@@ -437,7 +429,7 @@ namespace CyteRel.Works.Server
         public IShapeMaterial _material;
         public MeasuredValue _length, _startWane, _endWane;
 
-        public IUnique NewEntity()
+        public IShapeBillet NewEntity()
         {
             return new ShapeBillet { Material = _material, Length = _length, StartWane = _startWane, EndWane = _endWane };
         }

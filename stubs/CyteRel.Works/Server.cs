@@ -86,7 +86,7 @@ namespace CyteRel.Works.Server
         IItemCatalogue GetCatalogue(string name);
         /// <summary>While set, created items are kept in memory and written to the store when it is cleared.</summary>
         bool MemoryOnlyUpdate { get; set; }
-        void CreateEntity(IUnique entity);
+        void CreateEntity(object entity);
         List<IAppearance> AppearanceList();
         List<ITexture> TextureList();
         List<IManufacturer> MaterialManufacturerList();
@@ -98,7 +98,7 @@ namespace CyteRel.Works.Server
     internal class ItemCatalogue : IItemCatalogue
     {
         public readonly string Name;
-        public readonly List<IUnique> Items = new List<IUnique>();
+        public readonly List<object> Items = new List<object>();
 
         public ItemCatalogue(string name)
         {
@@ -124,13 +124,13 @@ namespace CyteRel.Works.Server
         }
 
         /// <summary>Shape materials and their billets belong to the edge catalogue, the rest to the assets.</summary>
-        public void Add(IUnique entity)
+        public void Add(object entity)
         {
             string name = entity is IShapeMaterial || entity is IShapeBillet ? EdgeMaterials : Assets;
             Catalogues[name].Items.Add(entity);
             SheetBillet billet = entity as SheetBillet;
             if (billet != null)
-                billet.Material.Billets.Add(billet);
+                billet.Sheet.Billets.Add(billet);
         }
 
         public void Save()
@@ -178,7 +178,7 @@ namespace CyteRel.Works.Server
             }
         }
 
-        public void CreateEntity(IUnique entity)
+        public void CreateEntity(object entity)
         {
             if (!Connected)
                 throw new Remoting.MessageException("Not signed in.");
