@@ -198,6 +198,15 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void Ending_CapsTheContourUnderTheTwoCrossingArcs()
+        {
+            Run("add circle 0 0 50", "add line 50 0 0 35 0 35 0 0 50 -35 0 35 -50 0 0", "add line 0 50 0 0 35 35 0 0 50 0 -35 35 0 -50 0",
+                "tool Standard.Ending", "pick 1", "pick 2", "pick 3", "ok");
+            Assert.Equal("mesh", Kind(4));
+            Assert.Equal(50, Box(4)[5], 1);
+        }
+
+        [Fact]
         public void Equidistant_MakesAnOffsetCopyOfTheMesh()
         {
             Run(UnitBox, "tool Standard.Equidistant", "pick 1", "set txtOffset 10", "ok");
