@@ -1,7 +1,8 @@
 -- The store equipment database of 041 (Plugins\Briririx\sydevia.mdb) in its plainest working form: the tables
 -- and columns that 041's own SQL reads and writes (DBAccess, the price editor, the report, the non-food designer).
 -- The build makes the SQLite file from this script (the ADODB stand-in under stubs/ADODB opens it).
--- Catalogue rows: one a block alias the code names (BlocksAlias), block file = alias, price 0.
+-- Catalogue rows: one a block alias the code names (BlocksAlias), block file = alias, price 0; the rows that the
+-- one-off patch SydeVia.FillTables adds (SNAKE_LEFTSIDE1990, SNAKE_SUPPORT1990, BOX_560, CASHBOX_560) are left to it.
 
 CREATE TABLE Shelving (BlockAlias TEXT(50) DEFAULT NULL, BlockName TEXT(50) DEFAULT NULL, ObjectName TEXT(127) DEFAULT NULL, ObjectCode TEXT(10) DEFAULT NULL, BlockExist BIT DEFAULT TRUE, AddToReport BIT DEFAULT TRUE, ObjectComment TEXT(254) DEFAULT NULL, Price money NOT NULL DEFAULT 0.00);
 CREATE TABLE CashDesk (BlockAlias TEXT(50) DEFAULT NULL, BlockName TEXT(50) DEFAULT NULL, ObjectName TEXT(127) DEFAULT NULL, ObjectCode TEXT(10) DEFAULT NULL, BlockExist BIT DEFAULT TRUE, AddToReport BIT DEFAULT TRUE, ObjectComment TEXT(254) DEFAULT NULL, Price money NOT NULL DEFAULT 0.00);
@@ -292,9 +293,7 @@ INSERT INTO Shelving (BlockAlias, BlockName, ObjectName) VALUES
 ('SNAKE_SHELF','SNAKE_SHELF','SNAKE_SHELF'),
 ('SNAKE_MIRROR','SNAKE_MIRROR','SNAKE_MIRROR'),
 ('SNAKE_TOP','SNAKE_TOP','SNAKE_TOP'),
-('SNAKE_RIGHTSIDE1990','SNAKE_RIGHTSIDE1990','SNAKE_RIGHTSIDE1990'),
-('SNAKE_LEFTSIDE1990','SNAKE_LEFTSIDE1990','SNAKE_LEFTSIDE1990'),
-('SNAKE_SUPPORT1990','SNAKE_SUPPORT1990','SNAKE_SUPPORT1990');
+('SNAKE_RIGHTSIDE1990','SNAKE_RIGHTSIDE1990','SNAKE_RIGHTSIDE1990');
 INSERT INTO CashDesk (BlockAlias, BlockName, ObjectName) VALUES
 ('SCANNER_CASE_300_S','SCANNER_CASE_300_S','SCANNER_CASE_300_S'),
 ('SCANNER_CASE_300_F','SCANNER_CASE_300_F','SCANNER_CASE_300_F'),
