@@ -31,6 +31,11 @@ namespace CyteRel.Plugins.Standard.Tests
             output = Script.Run("add box 0 0 0 100 100 100\ntool Standard.StretchTexture\npoint 50 50 0\nkey enter\nesc\nend");
             Assert.DoesNotContain("StretchForm", output);
 
+            // Escape at the path pick ends the path array without a path.
+            output = Script.Run("add line 0 0 0 1000 0 0\ntool Standard.ObjectPlacer\nesc\nend");
+            Assert.DoesNotContain("! exception", output);
+            Assert.Single(Drawing.Objects);
+
             // An angle beyond a full turn is refused and nothing turns.
             output = Script.Run("add box 100 0 0 50 50 50\ntool Standard.ObjectRotator\npoint 120 20 10\nkey enter\npoint 0 0 0\n"
                 + "point 0 0 100\nset edtValue 400\npress butOK\ncancel\nend");

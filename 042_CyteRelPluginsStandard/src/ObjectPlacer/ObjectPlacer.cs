@@ -69,7 +69,7 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer
         {
 	        prev.OnEditorStopped -= new Editor.EditorStoppedHandler(selPath_OnEditorStopped);
 	        // A result of 1, or an empty pick, ends the whole tool without picking any objects.
-	        if ( res == 1 || _editor.Objects.Length < 1 )
+	        if ( res == 1 || _editor.Objects == null || _editor.Objects.Length < 1 )
             {
                 OnEditorStopped( prev, res );
                 StopTool();
@@ -110,7 +110,7 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer
 	        prev.OnEditorStopped -= new Editor.EditorStoppedHandler(selPlacedObj_OnEditorStopped);
 	        // Cancelling the object pick unmarks the path and restarts from path selection, rather
 	        // than stopping.
-	        if ( res == 1 || _editorObj.Objects.Length < 1 ) 
+	        if ( res == 1 || _editorObj.Objects == null || _editorObj.Objects.Length < 1 ) 
             {
                 bCAD.objectUnMark( path );
                 OnEditorStopped( prev, res );
