@@ -94,6 +94,19 @@ namespace CyteRel.bCAD4
 
         static bool TypeOk(Entity e, int type) { return type == pickAll || (Drawing.PickType(e) & type) != 0; }
 
+        /// <summary>The objects that fit the type; a group that does not (typeGroup not asked) gives its members that do.</summary>
+        static IEnumerable<int> Fit(IEnumerable<int> ids, int type)
+        {
+            foreach (int id in ids)
+            {
+                Entity e = Drawing.Find(id);
+                if (e == null) continue;
+                if (TypeOk(e, type)) yield return id;
+                else if (e.IsGroup && (type & typeGroup) == 0)
+                    foreach (int m in Fit(e.Members.ToArray(), type)) yield return m;
+            }
+        }
+
         static bool HasAny(Entity e, Guid[] guids) { return guids == null || guids.Length == 0 || guids.Any(g => g == Guid.Empty || e.Has(g)); }
 
         /// <summary>Objects carrying one of the guids, searched into groups except below a stop guid.</summary>
@@ -636,7 +649,7 @@ namespace CyteRel.bCAD4
         public static int[] getObject(double[] point, int type, bool single, bool dontAsk, Guid[] guids)
         {
             double d = searchArea();
-            int[] r = Drawing.TopLevel().Where(e => TypeOk(e, type) && HasAny(e, guids) && Near(e.Id, point, d)).Select(e => e.Id).ToArray();
+            int[] r = Fit(Drawing.TopLevel().Where(e => Near(e.Id, point, d)).Select(e => e.Id).ToList(), type).Where(id => HasAny(Drawing.Find(id), guids)).ToArray();
             return single && r.Length > 1 ? new[] { r[r.Length - 1] } : r;
         }
 
@@ -671,11 +684,12 @@ namespace CyteRel.bCAD4
             foreach (Entity e in Drawing.TopLevel().ToList())
             {
                 double[] lo = new double[3], hi = new double[3];
-                if (!TypeOk(e, type) || !HasAny(e, guids) || !Visible(e) || !Drawing.Bounds(new[] { e.Id }, lo, hi)) continue;
+                if (!Visible(e) || !Drawing.Bounds(new[] { e.Id }, lo, hi)) continue;
                 bool inside = lo[0] >= x0 && hi[0] <= x1 && lo[1] >= y0 && hi[1] <= y1;
                 bool touch = lo[0] <= x1 && hi[0] >= x0 && lo[1] <= y1 && hi[1] >= y0;
                 if (inside || (boxpart && touch)) r.Add(e.Id);
             }
+            r = Fit(r, type).Where(id => HasAny(Drawing.Find(id), guids)).ToList();
             return single && r.Count > 1 ? new[] { r[r.Count - 1] } : r.ToArray();
         }
 
@@ -1034,7 +1048,8 @@ namespace CyteRel.bCAD4
         {
             int[] r = Session.Input == null ? null : Session.Input.Pick(prompt, single, type, coord);
             if (r == null) return null;
-            r = r.Where(id => { Entity e = Drawing.Find(id); return e != null && TypeOk(e, type) && (!useGuid || e.Has(GuidFromUlongs(id0, id1))); }).ToArray();
+            r = Fit(r, type).Where(id => !useGuid || Drawing.Find(id).Has(GuidFromUlongs(id0, id1))).ToArray();
+            if (single && r.Length > 1) r = new[] { r[0] };
             return r.Length == 0 ? null : r;
         }
 
