@@ -36,6 +36,16 @@ namespace SalonDimentions.Tests
         }
 
         [Fact]
+        public void SelectedObjects_GetADimensionEach_WhenSeparate_ElseOneForTheirCommonBox()
+        {
+            string output = Script.Run("add box 0 0 0 600 400 18\nadd box 700 0 0 300 720 560\nmark 1 2\n" + Setup +
+                "set chkSelected true\nset chkSeparate true\nset chkX true\nset chkY false\nset chkZ false\nok\ncancel\nend\n" +
+                "mark 1 2\n" + Setup + "set chkSelected true\nset chkSeparate false\nok\ncancel\nend\n");
+
+            Assert.Equal(new[] { "600", "300", "1000" }, Texts(output).Distinct());
+        }
+
+        [Fact]
         public void AWrongDistance_KeepsTheLastGoodOne()
         {
             string output = Script.Run("add box 0 0 0 600 400 18\n" + Setup +
