@@ -9,7 +9,6 @@ using CyteRel.bCAD4;
 using System.Windows.Forms;
 
 using bcadCam = CyteRel.bCAD4.bCAD;
-using CyteRel.Core;
 using CyteRel.Plugins.Furniture;
 using fo.material;
 

@@ -809,9 +809,9 @@ namespace fo.bnd
             if (tf != null)
             {
                 int[] objs = new int[1]{blockCreated};
-                tf.TformInvers();
+                TformExt.TformInvers(tf);
                 CyteRel.bCAD4.bCAD.transform(objs, false, tf);
-                tf.TformInvers();
+                TformExt.TformInvers(tf);
             }
 
             return blockCreated;
