@@ -10,7 +10,7 @@ namespace ContBase
     /// maps world points into the plane through dir (local Z is the distance from the plane) and
     /// back through inv.
     /// </summary>
-    public class ContourCreator
+    public partial class ContourCreator
     {
         /// <summary>
         /// True when all the points (x, y, z triplets) lie in one plane parallel to tf's XY plane,

@@ -737,7 +737,7 @@ namespace fo.bnd
             // the transform counted from the stored base points, so it takes up the placement
             // those points record.
             CyteRel.bCAD4.Tform tform = new CyteRel.bCAD4.Tform();
-            tform.CountTform(m_basePoints);
+            TformExt.CountTform(tform, m_basePoints);
             int blockId = createBlock(new double[] {0, 0, 0}, path, 8);
 
             if (blockId == -1)
