@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.sys;
 using drarebex.util.editor;
 

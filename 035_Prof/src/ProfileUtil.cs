@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Windows.Forms;
 using ContBase;
 using drarebex.geom;

@@ -1,5 +1,5 @@
 using System;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.geom;
 
 /// <summary>
@@ -60,7 +60,7 @@ public class RotateProfileTform : Tform {
     public virtual void setWorkTform(Tform val) {
         m_tf = val;
         m_base[0] = m_base[1] = m_base[2] = 0;
-        m_tf.tform_Vector(m_base, m_base, true);
+        m_tf.tformVector(m_base, m_base, true);
         setNewBase(m_base);
     }
 
@@ -83,17 +83,17 @@ public class RotateProfileTform : Tform {
     public virtual Tform getTformFromOrig(double[] newBase) {   //newBase - в системе модели
         double[] shift = Vectmatr.Vsub(newBase, m_base); //сдвиг в системе модели
         double[] tmp = new double[3]; tmp[2] = 10; //вектор в запроцовской системе координат
-        m_tf.tform_Vector(tmp, tmp, true); //вектор в глобальной системе координат
+        m_tf.tformVector(tmp, tmp, true); //вектор в глобальной системе координат
         Tform tf1 = new Tform();
         tf1.rotate(m_base, tmp, m_angleZ);
         double[] tmp1 = new double[3]; tmp1[0] = 10;
-        m_tf.tform_Vector(tmp1, tmp1, true);
+        m_tf.tformVector(tmp1, tmp1, true);
         Tform tf2 = new Tform();
         tf2.rotate(m_base, tmp1, m_angleX);
         tf1.tformTform(tf1, tf2);
 
         double[] tmp2 = new double[3]; tmp2[1] = 10; //вектор в запроцовской системе координат
-        m_tf.tform_Vector(tmp2, tmp2, true); //вектор в глобальной системе координат
+        m_tf.tformVector(tmp2, tmp2, true); //вектор в глобальной системе координат
         Tform tf3 = new Tform();
         tf3.rotate(m_base, tmp2, m_angleY);
         tf1.tformTform(tf1, tf3);

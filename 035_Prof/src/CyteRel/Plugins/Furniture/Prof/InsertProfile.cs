@@ -68,7 +68,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 		private string[]				m_treeA				= null;
 		internal ContBase.Contour		m_bCAD_Path			= null;
 		internal Tform					m_bCAD_Path_tf		= null;
-		private PathMode				m_pathMode			= PathMode.BYVIEW;
+		private PathMode				m_pathMode			= PathMode.CONTOUR_MODE;
 		
 		private bool					m_editMode			= false;
 		private bool					m_oldPath			= false;
@@ -103,7 +103,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 		private System.Windows.Forms.ToolTip toolTip;
 		private System.Windows.Forms.Button btnCancelSearch;
 		private System.Windows.Forms.Button btnSearchBinding;
-		private InsertProfileDialogMode dialogMode	= InsertProfileDialogMode.eDefault;
+		private InsertProfileDialogMode dialogMode	= InsertProfileDialogMode.InsertNew;
 		private List<System.Windows.Forms.TreeNode> _findProfileList	= null;
 		private Font _markFont							= null;
 		internal System.Windows.Forms.Label lblCodeSections;
@@ -653,7 +653,7 @@ namespace CyteRel.Plugins.Furniture.Prof
                 // The path is stored from the contour tree whatever tab is active. The mode is
                 // switched to BYVIEW for the getPath call only and then restored.
                 PathMode _prevMode = this.m_pathMode;
-                m_pathMode = PathMode.BYVIEW;
+                m_pathMode = PathMode.CONTOUR_MODE;
                 ContBase.Contour[] _path= getPath();
                 _value					= getBytePath(this.m_treePath, _path == null ? null : _path[0].Name);
                 reg.setBytes(_key, REG_PATH, _value);
@@ -1005,15 +1005,15 @@ namespace CyteRel.Plugins.Furniture.Prof
 			}
 			switch (cn.ObjState) 
 			{
-				case Corner.LINE:
+				case Corner.stateChamfer:
 					g.DrawLine(pen, cx + a * size, cy, cx, cy + b * size);
 					return 1;
-				case Corner.ARC:
+				case Corner.stateRound:
 
                     g.DrawArc(pen, new Rectangle(cx - size, cy - size,
 					    2 * size, 2 * size), -st, -sw);
 					return 1;
-				case Corner.VERT:
+				case Corner.stateSimple:
 				default:
 					break;
 			}
@@ -1046,48 +1046,48 @@ namespace CyteRel.Plugins.Furniture.Prof
 				bP.X + _hStep, bP.Y + _vStep, _hStep / 2, false, true) + 1;
 
 			_i				= 0;
-			if (_cArr[0].ObjState != Corner.VERT) 
+			if (_cArr[0].ObjState != Corner.stateSimple) 
 			{
 				_i++;
 			}
 			int _y1, _y2, _x1, _x2;
 			_y1 = _y2		= bP.Y + 2 * _vStep + _vStep / 2;
-			_x1				= bP.X + _hStep - (_cArr[0].ObjState == Corner.VERT ?
+			_x1				= bP.X + _hStep - (_cArr[0].ObjState == Corner.stateSimple ?
 				_hStep / 2 : 0);
-			_x2				= bP.X + 2 * _hStep + (_cArr[1].ObjState == Corner.VERT ?
+			_x2				= bP.X + 2 * _hStep + (_cArr[1].ObjState == Corner.stateSimple ?
 				_hStep / 2 : 0);
 			g.DrawLine(sel[_i++] ? _selPen : _pen, _x1, _y1, _x2, _y2);
 
-			if (_cArr[1].ObjState != Corner.VERT) 
+			if (_cArr[1].ObjState != Corner.stateSimple) 
 			{
 				_i++;
 			}
 			_x1 = _x2		= bP.X + 2 * _hStep + _hStep / 2;
-			_y1				= bP.Y + _vStep - (_cArr[2].ObjState == Corner.VERT ?
+			_y1				= bP.Y + _vStep - (_cArr[2].ObjState == Corner.stateSimple ?
 				_vStep / 2 : 0);
-			_y2				= bP.Y + 2 * _vStep + (_cArr[1].ObjState == Corner.VERT ?
+			_y2				= bP.Y + 2 * _vStep + (_cArr[1].ObjState == Corner.stateSimple ?
 				_vStep / 2 : 0);
 			g.DrawLine(sel[_i++] ? _selPen : _pen, _x1, _y1, _x2, _y2);
 
-			if (_cArr[2].ObjState != Corner.VERT) 
+			if (_cArr[2].ObjState != Corner.stateSimple) 
 			{
 				_i++;
 			}
 			_y1 = _y2		= bP.Y + _vStep - _vStep / 2;
-			_x1				= bP.X + _hStep - (_cArr[3].ObjState == Corner.VERT ?
+			_x1				= bP.X + _hStep - (_cArr[3].ObjState == Corner.stateSimple ?
 				_hStep / 2 : 0);
-			_x2				= bP.X + 2 * _hStep + (_cArr[2].ObjState == Corner.VERT ?
+			_x2				= bP.X + 2 * _hStep + (_cArr[2].ObjState == Corner.stateSimple ?
 				_hStep / 2 : 0);
 			g.DrawLine(sel[_i++] ? _selPen : _pen, _x1, _y1, _x2, _y2);
 
-			if (_cArr[3].ObjState != Corner.VERT) 
+			if (_cArr[3].ObjState != Corner.stateSimple) 
 			{
 				_i++;
 			}
 			_x1 = _x2		= bP.X + _hStep - _hStep / 2;
-			_y1				= bP.Y + _vStep - (_cArr[3].ObjState == Corner.VERT ?
+			_y1				= bP.Y + _vStep - (_cArr[3].ObjState == Corner.stateSimple ?
 				_vStep / 2 : 0);
-			_y2				= bP.X + 2 * _vStep + (_cArr[0].ObjState == Corner.VERT ?
+			_y2				= bP.X + 2 * _vStep + (_cArr[0].ObjState == Corner.stateSimple ?
 				_vStep / 2 : 0);
 			g.DrawLine(sel[_i++] ? _selPen : _pen, _x1, _y1, _x2, _y2);
 		}
@@ -1258,7 +1258,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			switch (curIndex)
 			{
 				case 0: 
-					if (board.cnLB.ObjState == Corner.VERT) 
+					if (board.cnLB.ObjState == Corner.stateSimple) 
 					{
 						_arr	= new int[2] {getSideIndex(0, board), getSideIndex(3, board)};
 					}
@@ -1271,7 +1271,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					_arr	= new int[1] {getSideIndex(0, board)}; 
 					break;
 				case 2:
-					if (board.cnRB.ObjState == Corner.VERT) 
+					if (board.cnRB.ObjState == Corner.stateSimple) 
 					{
 						_arr	= new int[2] {getSideIndex(0, board), getSideIndex(1, board)};
 					}
@@ -1299,7 +1299,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					_arr	= new int[1] {getSideIndex(1, board)}; 
 					break;
 				case 6:
-					if (board.cnLT.ObjState == Corner.VERT) 
+					if (board.cnLT.ObjState == Corner.stateSimple) 
 					{
 						_arr	= new int[2] {getSideIndex(2, board), getSideIndex(3, board)};
 					}
@@ -1312,7 +1312,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					_arr	= new int[1] {getSideIndex(2, board)}; 
 					break;
 				case 8:
-					if (board.cnRT.ObjState == Corner.VERT) 
+					if (board.cnRT.ObjState == Corner.stateSimple) 
 					{
 						_arr	= new int[2] {getSideIndex(1, board), getSideIndex(2, board)};
 					}
@@ -1422,7 +1422,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 		private ContItem getCornerItem(double sizeA, double sizeB, Corner cn,
 			int cnIndex)
 		{
-			if (cn.ObjState == Corner.VERT) 
+			if (cn.ObjState == Corner.stateSimple) 
 			{
 				return null;
 			}
@@ -1482,7 +1482,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			ContItem _item;
 			try
 			{
-				if (cn.ObjState == Corner.LINE) 
+				if (cn.ObjState == Corner.stateChamfer) 
 				{
 					double[] _v	= new double[6] {_sx, _sy, 0, _ex, _ey, 0};
 					_item		= new PolyLine(_v);
@@ -1491,7 +1491,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 				{
 					double[] _st= new double[3] {_l[0] + cn.Radius, _l[1], _l[2]};
 					double[] _end=new double[3] {_l[0], _l[1] + cn.Radius, _l[2]};
-					_item		= new Arc(_l, _st, _end, _angS, _angE, Math.PI / 36);
+					_item		= new ContBase.Arc(_l, _st, _end, _angS, _angE, Math.PI / 36);
 				}
 			}
 			catch (Exception ex)
@@ -1879,11 +1879,11 @@ namespace CyteRel.Plugins.Furniture.Prof
 		private Tform getTform()
 		{
 			Tform _tform = null;
-			if (m_pathMode == PathMode.BY_OBJECT)
+			if (m_pathMode == PathMode.OBJECT_MODE)
 			{
 				_tform			= new Tform();
 			}
-			else if (m_pathMode == PathMode.BYVIEW)
+			else if (m_pathMode == PathMode.CONTOUR_MODE)
 			{
 				if (this.chBoxByView.Checked)
 				{
@@ -1894,7 +1894,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					_tform		= new Tform();
 				}
 			}
-			else if (m_pathMode == PathMode.BYBOARD)
+			else if (m_pathMode == PathMode.BOARD_MODE)
 			{
 				if (m_board != null)
 				{
@@ -1908,7 +1908,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					Tform.matrMatrix(_tform.inv, _tBoard.inv, _tform.inv);
 				}
 			}
-			else if (m_pathMode == PathMode.BY_OBJECT)
+			else if (m_pathMode == PathMode.OBJECT_MODE)
 			{
 				if (this.m_bCAD_Path_tf != null)
 				{
@@ -1998,7 +1998,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 		{
 			ContBase.Contour[] _path	= null;
 			this.m_treePath				= null;
-			if (m_pathMode == PathMode.BYVIEW) 
+			if (m_pathMode == PathMode.CONTOUR_MODE) 
 			{
 				TreeNode _node			= this.tVPath.SelectedNode;
 				if (_node != null) 
@@ -2022,11 +2022,11 @@ namespace CyteRel.Plugins.Furniture.Prof
 					}
 				}
 			}
-			else if (m_pathMode == PathMode.BYBOARD) 
+			else if (m_pathMode == PathMode.BOARD_MODE) 
 			{
 				_path						= getBoardPathes();
 			}
-			else if (m_pathMode == PathMode.BY_OBJECT) 
+			else if (m_pathMode == PathMode.OBJECT_MODE) 
 			{
 				if (this.m_bCAD_Path != null)
 				{
@@ -2051,7 +2051,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 		private void correctSectionMirror(ContBase.Contour section,
 			ContBase.Contour[] path, Assortment a)
 		{
-			if (m_pathMode == PathMode.BYBOARD && m_board != null) 
+			if (m_pathMode == PathMode.BOARD_MODE && m_board != null) 
 			{
 				ContBase.Contour _correct = null;
 				if (a != null) 
@@ -2381,7 +2381,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			_prof.setName(_name);
 			_prof.Code					= _code;
 			_prof.Comment				= _comment;
-			_prof.Mode					= PathMode.BY_OBJECT;
+			_prof.Mode					= PathMode.OBJECT_MODE;
 			if (this.m_editProf != null) 
 			{
 				_prof.EndSlantAngle		= this.m_editProf.EndSlantAngle;
@@ -2426,9 +2426,9 @@ namespace CyteRel.Plugins.Furniture.Prof
 			// no tree position.
 			if (this.chBoxByObj.Checked) 
 			{
-				if (this.m_pathMode == PathMode.BYVIEW) 
+				if (this.m_pathMode == PathMode.CONTOUR_MODE) 
 				{
-					_prof.Mode							= PathMode.BY_OBJECT;
+					_prof.Mode							= PathMode.OBJECT_MODE;
 				}
 				int	_number							= 1;
 				List<int> _profObjId				= new List<int>();
@@ -2576,7 +2576,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			// New profiles from a library contour or drawn objects are built in temporary mode,
 			// because the user still has to place them with the insert editor. Profiles built on a
 			// panel are final at once.
-			bool _temp	= !this.m_editMode && !(this.m_pathMode == PathMode.BYBOARD);
+			bool _temp	= !this.m_editMode && !(this.m_pathMode == PathMode.BOARD_MODE);
 			if (_temp)
 			{
 				bCAD.setTemp(true);
@@ -2626,7 +2626,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			}
 			this.cboName.addString();
 			
-			if (this.m_pathMode == PathMode.BYVIEW || this.m_pathMode == PathMode.BY_OBJECT)
+			if (this.m_pathMode == PathMode.CONTOUR_MODE || this.m_pathMode == PathMode.OBJECT_MODE)
 			{
                 this.edtInsert = new InsertObjectMulti(m_ctxt);
 				ContBase.Contour[] _path	= this.getPath();
@@ -2695,7 +2695,7 @@ namespace CyteRel.Plugins.Furniture.Prof
                 bCAD.toTempBuf(_objIndx);
 				this.edtInsert.ObjsID		= _objIndx;
 				Tform _tf;
-				if (m_pathMode == PathMode.BYVIEW)
+				if (m_pathMode == PathMode.CONTOUR_MODE)
 				{
 					this.edtInsert.ByUCS	= chBoxByView.Checked;
 					_tf						= new Tform();
@@ -2866,7 +2866,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			// and objects must match the PathMode values.
 			m_pathMode = (PathMode) (tabCtrl.SelectedIndex + 1);
 
-			if (m_pathMode != PathMode.BYVIEW)
+			if (m_pathMode != PathMode.CONTOUR_MODE)
 			{
 				chBoxByView.Enabled	= false;
 				if (m_previewPath != null && m_previewPath.Visible) 
@@ -2933,7 +2933,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					_section.MirrorY			= false;
 				}
 				m_previewSec.setContour(_section);
-				if (m_pathMode == PathMode.BYVIEW) 
+				if (m_pathMode == PathMode.CONTOUR_MODE) 
 				{
 					ContBase.Contour[] _path	= getPath();
 					if (_path == null) 
@@ -3178,11 +3178,11 @@ namespace CyteRel.Plugins.Furniture.Prof
 				return;
 			}
 			string _prefix;
-			if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.CODE_IDENT_PREFIX) 
+			if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.Identical) 
 			{
 				_prefix	= this.m_autoCodeParam.prefixIdentical;
 			}
-			else if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.CODE_PROFILE_PREFIX) 
+			else if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.SeparateByDetail) 
 			{
 				_prefix	= this.m_autoCodeParam.prefixProfile;
 			}

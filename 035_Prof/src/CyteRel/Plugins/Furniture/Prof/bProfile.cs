@@ -9,8 +9,6 @@ using fo;
 using fo.util;
 using drarebex.geom;
 using drarebex.ui;
-using drarebex.uio;
-using drarebex.converters;
 ////---------------------------------
 using System;
 using System.Collections;
@@ -132,7 +130,7 @@ namespace CyteRel.Plugins.Furniture.Prof
                 edtPoint.OnEditorStopped += new Editor.EditorStoppedHandler(selectBasePoint_OnEditorStopped);
                 // The point editor ends as soon as a point is picked, handing control to
                 // selectBasePoint_OnEditorStopped.
-                edtPoint.OnExitToDo = OnExitBehaviour.Exit;
+                edtPoint.OnExitToDo = OnExitBehaviour.DoNothing;
                 edtPoint.ExitOnPointed = true;
                 edtPoint.runEditor(this);
             }

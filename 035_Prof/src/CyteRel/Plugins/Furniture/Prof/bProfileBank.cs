@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using drarebex.db;
 using drarebex.util;
 using drarebex.geom.g3D;
 using drarebex.sys;
@@ -138,7 +137,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 
 			// An insert that ends with Nothing is kept and made visible, while any other result
 			// deletes the temporary objects.
-			bool ok = _edtInsert.Result == EditorResult.Nothing;
+			bool ok = _edtInsert.Result == EditorResult.OK;
 			if (ok)
 			{
 				FurUtil.setObjectVisibility(this, _edtInsert.ObjsID, true);
@@ -168,7 +167,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 			bCAD.objectUnMarkAll();
 			// Apply returns to the dialog and Cancel ends the command, while any other result
 			// carries the picked objects.
-			if (res == (int)EditorResult.Apply)
+			if (res == (int)EditorResult.NotDefine)
 			{
 				OnEditorStopped(prev, res);
 				bCAD.objectUnMarkAll();
@@ -212,7 +211,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 					edtPoint = new EditorGetPoint(this, foStrings.ID_GET_POINT);
 					edtPoint.OnEditorStopped += selectBasePoint_OnEditorStopped;
 					// The point editor ends as soon as a point is given.
-					edtPoint.OnExitToDo = OnExitBehaviour.RestoreNoCMD;
+					edtPoint.OnExitToDo = OnExitBehaviour.DoNothing;
 					edtPoint.ExitOnPointed = true;
 					edtPoint.runEditor(this);
 				}
@@ -226,7 +225,7 @@ namespace CyteRel.Plugins.Furniture.Prof
 
 			// Any result other than Nothing means no point was taken, so the dialog reopens with
 			// no contour saved.
-			if (res != (int)EditorResult.Nothing)
+			if (res != (int)EditorResult.OK)
 			{
 				OnEditorStopped(prev, res);
 				bCAD.objectUnMarkAll();
