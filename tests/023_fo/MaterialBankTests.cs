@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using fo.material;
+using Xunit;
+
+namespace fo.Tests
+{
+    public class MaterialBankTests
+    {
+        /// <summary>A bank with one producer, currency, texture, look, operation and board material.</summary>
+        internal static MatTreeNode makeBank(ListMat visual, ListMat texture, ListMat producer, ListMat currency, ListMat operation)
+        {
+            producer.addItem(new ListObject("Factory"));
+            CurrencyProp cur = new CurrencyProp("EUR", "E", "c");
+            cur.main = true;
+            currency.addItem(cur);
+            ListObject tex = new ListObject("oak.png");
+            texture.addItem(tex);
+            VisualProp look = new VisualProp();
+            look.Name = "Oak";
+            look.texture = tex;
+            visual.addItem(look);
+            OperationProp cut = new OperationProp();
+            cut.Name = "Cutting";
+            cut.price = 2.5;
+            cut.currency = cur;
+            operation.addItem(cut);
+
+            MatTreeNode tree = MaterialUtil.initMaterialTreeNode();
+            MaterialProp board = new MaterialProp();
+            board.Name = "Chipboard 16";
+            board._t = 16;
+            board.price = 12;
+            board.producer = producer.getItem(0);
+            board.currency = cur;
+            board.face = board.back = board.edge = look;
+            board.operation.Add(new AccOperationProp(cut));
+            tree.getNode(MatTreeNode.MATERIAL).addNode(new MatTreeNode(board));
+            return tree;
+        }
+
+        [Fact]
+        public void WrittenBankIsReadBack_WithItsReferencesResolvedByName()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fo023_bank_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            ListMat v = new ListMat(), t = new ListMat(), p = new ListMat(), c = new ListMat(), o = new ListMat();
+            MatTreeNode tree = makeBank(v, t, p, c, o);
+            // The bank is written only by whoever holds its lock.
+            Assert.True(ReadWriteMaterial.lockBD());
+            try
+            {
+                Assert.True(ReadWriteMaterial.writeMaterialData(dir, v, t, p, c, o, tree));
+            }
+            finally
+            {
+                ReadWriteMaterial.unlockBD();
+            }
+
+            ListMat v2 = new ListMat(), t2 = new ListMat(), p2 = new ListMat(), c2 = new ListMat(), o2 = new ListMat();
+            MatTreeNode read = MaterialUtil.initMaterialTreeNode();
+            Assert.True(ReadWriteMaterial.readMaterialData(dir, v2, t2, p2, c2, o2, read));
+
+            MaterialProp board = read.getNode(MatTreeNode.MATERIAL).find("Chipboard 16").Data as MaterialProp;
+            Assert.NotNull(board);
+            Assert.Equal(16, board._t);
+            Assert.Same(p2.findObject("Factory"), board.producer);
+            Assert.Same(c2.findObject("EUR"), board.currency);
+            Assert.Equal("Oak", board.face.Name);
+            Assert.Equal("oak.png", board.face.texture.Name);
+            OperationProp cut = (OperationProp)o2.findObject("Cutting");
+            Assert.Equal(2.5, cut.price);
+            Assert.Same(c2.findObject("EUR"), cut.currency);
+            Assert.True(cut.isEqual(board.operation[0].operation));
+        }
+    }
+}
