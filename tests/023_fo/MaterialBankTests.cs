@@ -75,3 +75,32 @@ namespace fo.Tests
         }
     }
 }
+
+namespace fo.Tests
+{
+    public class BindingCatalogueTests
+    {
+        [Fact]
+        public void WrittenCatalogueIsReadBack_AndFindsAnEntryByKindAndName()
+        {
+            SimpleBnd.Binding b = new SimpleBnd.Binding();
+            SimpleBnd.Dowel d = new SimpleBnd.Dowel();
+            d.Name = "Dowel 8x30"; d.type = BindingType.DOWEL; d.d = 8; d.bL = 30; d.l = 15;
+            SimpleBnd.Screw s = new SimpleBnd.Screw();
+            s.Name = "Confirmat 7x50"; s.type = BindingType.CSUNKSCREW; s.d = 7; s.bL = 50; s.k = 5;
+            b.dowel = new[] { d };
+            b.cSunkScrew = new[] { s };
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fo023_bnd_" + System.Guid.NewGuid().ToString("N") + ".dat");
+            Assert.True(new SimpleBnd.ReadWriteSmpBinding().writeBinding(b, file));
+
+            SimpleBnd.Binding read = new SimpleBnd.ReadWriteSmpBinding().readBinding(file);
+            SimpleBnd.Screw screw = (SimpleBnd.Screw)read.find(s);
+            Assert.Equal(5, screw.k);
+            Assert.Equal(BindingType.CSUNKSCREW, screw.type);
+            Assert.Equal(15, ((SimpleBnd.Dowel)read.find(d)).l);
+            SimpleBnd.Dowel other = new SimpleBnd.Dowel();
+            other.Name = "Dowel 8x30"; other.type = BindingType.WOODSCREW;
+            Assert.Null(read.find(other));
+        }
+    }
+}
