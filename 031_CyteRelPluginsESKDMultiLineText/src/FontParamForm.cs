@@ -188,7 +188,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
             string filter = String.Empty;
             string filedir = CyteRel.bCAD4.bCAD.getbCADDir() + @"Fonts\";
 
-            CyteRel.fo.FileSelector fileInfo = new CyteRel.fo.FileSelector(
+            fo.FileSelector fileInfo = new fo.FileSelector(
                 filter,
                 filedir,
                 default_ext,

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using drarebex.geom.g3D;
-using drarebex.util.SupportClass;
+using static SupportClass;
 
 namespace CyteRel.Plugins.ESKD.MultiLineText
 {
@@ -165,17 +165,17 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
 			// The stored rotation is snapped to one of three directions: within ±PI/4 of zero is
 			// normal, PI/4 or more is up, -PI/4 or less is down. For example, 1.0 rad becomes up
 			// and is then rewritten as PI/2 by OnTextDirection.
-			if (Math.Abs(_MLText.FontProperty.fontRotate) < MathConst.PIDIV4)
+			if (Math.Abs(_MLText.FontProperty.fontRotate) < drarebex.geom.Const.M_Pi_4)
 			{
 				rBut = rbtTextNormal;
 			}
 			else
 			{
-				if (_MLText.FontProperty.fontRotate >= MathConst.PIDIV4)
+				if (_MLText.FontProperty.fontRotate >= drarebex.geom.Const.M_Pi_4)
 				{
 					rBut = rbtTextUp;
 				}
-				else if (_MLText.FontProperty.fontRotate <= -MathConst.PIDIV4)
+				else if (_MLText.FontProperty.fontRotate <= -drarebex.geom.Const.M_Pi_4)
 				{
 					rBut = rbtTextDown;
 				}

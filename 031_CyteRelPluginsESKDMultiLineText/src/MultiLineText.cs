@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using CyteRel.bCAD4;
 using drarebex;
 using drarebex.sys;
-using drarebex.util.math;
 using drarebex.util.editor;
 
 using CyteRel.Plugins.ESKD.MultiLineText.Properties;

@@ -804,7 +804,7 @@ namespace CyteRel.bCAD4
                 Entity e = Drawing.Find(objs[i]);
                 if (e == null) return -1;
                 int id = copy ? Copy(e.Id) : e.Id;
-                foreach (Entity x in Drawing.Tree(id)) Move(x.Obj, tf);
+                foreach (Entity x in Drawing.Tree(id)) { Move(x.Obj, tf); foreach (double[] v in x.Verts.Values) MoveAll(v, tf); }
                 if (copies != null && i < copies.Length) copies[i] = id;
                 Drawing.Find(id).Modified = true;
             }

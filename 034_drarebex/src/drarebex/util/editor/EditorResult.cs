@@ -9,5 +9,6 @@ namespace drarebex.util.editor
 		OK = 0,
 		Cancel = 1,
 		StopTool = 2,
+		Fail = 3,
 	}
 }

@@ -8,6 +8,11 @@ namespace drarebex.util.editor
 		DoNothing,
 		Cancel,
 		StopTools,
-		RestartTools
+		RestartTools,
+		/// <summary>
+		/// The tool reads the editor's Result itself (031); nothing else is done on exit.
+		/// </summary>
+		EditorResult,
+		EditorResultMsg
 	}
 }
