@@ -12,7 +12,7 @@ namespace CyteRel.bCAD4
         public double[] vertices;
         public int[] faces;
         public int[] edges;
-        public double[] textureVerts;
+        public float[] textureVerts;
         public int M;
         public int N;
 
