@@ -355,7 +355,7 @@ namespace drarebex.sydevia.nonfood.objtypes
             ;
             SupportClass.MemoryStream ms =
                 new SupportClass.MemoryStream(bCAD.getObjectData(id, guid));
-            string s = objtypes.ElementReader.getElementName(ms);
+            string s = ElementReader.getElementName(ms);
             SecObject so;
             if (s.Equals("SecGroupObj"))
             {

@@ -73,13 +73,13 @@ namespace drarebex.sydevia.nonfood.report
 				// An empty group, or one whose leaves mix material types, is priced as plain wood
 				// with no colour name.
 				if (vecTypes.Count == 0) {
-					return create(tblName, secObj.getCode(), getMaterialName(Material.TYPE_WOOD, null), Material.TYPE_WOOD);
+					return create(tblName, secObj.getCode(), getMaterialName(MaterialType.MAT_WOOD, null), MaterialType.MAT_WOOD);
 				}
 				else {
 					int firstType = (int) vecTypes[0];
 					for (int i = 1; i < vecTypes.Count; i++) {
 						if (firstType != (int) vecTypes[i]) {
-							return create(tblName, secObj.getCode(), getMaterialName(Material.TYPE_WOOD, null), Material.TYPE_WOOD);
+							return create(tblName, secObj.getCode(), getMaterialName(MaterialType.MAT_WOOD, null), MaterialType.MAT_WOOD);
 						}
 					}
 					// All leaves share one type, so the first leaf's material name stands for the
@@ -117,13 +117,13 @@ namespace drarebex.sydevia.nonfood.report
 		/// </summary>
 		string getMaterialName(int matType, Material mat)
 		{
-			if (matType == Material.TYPE_WOOD) {
+			if (matType == MaterialType.MAT_WOOD) {
 				return null;
 			}
-			else if (matType == Material.TYPE_WOOD_FROSTED_GLASS) {
+			else if (matType == MaterialType.MAT_GLASS_MATT) {
 				return "Стекло матовое";
 			}
-			else if (matType == Material.TYPE_WOOD_TRANSPARENT_GLASS) {
+			else if (matType == MaterialType.MAT_GLASS_CLEAR) {
 				return "Стекло прозрачное";
 			}
 			else if (mat != null) {
