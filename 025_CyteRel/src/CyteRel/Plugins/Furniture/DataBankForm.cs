@@ -3,11 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using CyteRel;
 using CyteRel.bCAD4;
-using CyteRel.math;
-using CyteRel.bCAD4.Palette;
-using CyteRel.AppExtended;
-using ui= Ui;
-using ipool= CyteRel.bCAD4.Interfaces.ipool;
 using fo;
 using fo.ui;
 
