@@ -1,23 +1,10 @@
 using System;
 using System.Collections;
 using CyteRel.bCAD4;
-using FurnitureMain;
-using GuidStuff;
-using drarebex.str;
 using drarebex.sys;
-using drarebex.draw3d;
-using bCAD;
-using ReadWriteExt;
 using drarebex.util;
 using CyteRel.UILibrary;
-using drarebex.geom2d;
-using drarebex.geom3d;
-using drarebex.matrix;
 using SimpleBnd;
-using Controls;
-using CyteRel.Plugins.Furniture.Wardrobe;
-using FurToBom;
-using FurnitureMain.Base;
 using fo;
 namespace CyteRel.Plugins.Furniture
 {
@@ -40,7 +27,7 @@ namespace CyteRel.Plugins.Furniture
 		/// <summary>
 		/// Collects the ids of every created object, as 4-byte ints, in creation order.
 		/// </summary>
-		private drarebex.util.SupportClass.MemoryStream ms;
+		private global::SupportClass.MemoryStream ms;
 		private Tform _tf;
 		private fo.Edges.EdgeSimple seCreator;
 		private DrawBinding bndDraw;
@@ -86,7 +73,7 @@ namespace CyteRel.Plugins.Furniture
 			board = new SmpBoard(ctxt);
             this.board.DrawCenterLine = drawCenter;
 			bndDraw = new DrawBinding(ctxt, m_BndColor);
-			ms = new drarebex.util.SupportClass.MemoryStream();
+			ms = new global::SupportClass.MemoryStream();
 			seCreator = new fo.Edges.EdgeSimple();
 			delta = 0;
 			setLanguage();
@@ -1798,7 +1785,7 @@ namespace CyteRel.Plugins.Furniture
 			double[] pt2 = new double[]{bp[X], bp[Y], bp[Z]};
 			double[] pt3 = new double[]{bp[X], bp[Y], bp[Z]};
 		    double[] pt4 = new double[]{bp[X], bp[Y], bp[Z]};
-			var msBind = new drarebex.util.SupportClass.MemoryStream();
+			var msBind = new global::SupportClass.MemoryStream();
 			int begDir = 0;
 			int endDir = 0;
 			int[] ids = new int[1];
@@ -1947,7 +1934,7 @@ namespace CyteRel.Plugins.Furniture
 			double[] pt3 = new double[]{bp[X], bp[Y], bp[Z]};
 			double[] pt4 = new double[]{bp[X], bp[Y], bp[Z]};
 			
-			var msBind = new drarebex.util.SupportClass.MemoryStream();
+			var msBind = new global::SupportClass.MemoryStream();
 			int begDir = 0;
 			int endDir = 0;
 			int[] ids = new int[1];
@@ -2732,7 +2719,7 @@ namespace CyteRel.Plugins.Furniture
                 if (wCupe._sec.Length > 2)
                 {
 				    int[] ids1 = new int[ids.Length];
-				    drarebex.util.SupportClass.MemoryStream ms2 = new drarebex.util.SupportClass.MemoryStream();
+				    global::SupportClass.MemoryStream ms2 = new global::SupportClass.MemoryStream();
 				    ms2.WriteInts(ids);	
 				    pt3[Y] = pt2[Y];
 				    pt3[Z] = pt2[Z];
@@ -2818,7 +2805,7 @@ namespace CyteRel.Plugins.Furniture
 					if (wCupe._sec.Length > 2)
 					{
 					    int[] ids1 = new int[ids.Length];
-					    drarebex.util.SupportClass.MemoryStream ms2 = new drarebex.util.SupportClass.MemoryStream();
+					    global::SupportClass.MemoryStream ms2 = new global::SupportClass.MemoryStream();
 					    ms2.WriteInts(ids);	
 					    pt3[Y] = pt2[Y];
 					    pt3[Z] = pt2[Z];
@@ -2982,7 +2969,7 @@ namespace CyteRel.Plugins.Furniture
 				id[3] = createSimpleBnd(ptM4, type, index, begDirR1);
 
 				ms.WriteInts(id);
-				var ms1 = new drarebex.util.SupportClass.MemoryStream();
+				var ms1 = new global::SupportClass.MemoryStream();
 				ms1.WriteInts(id);
 				
 				int firstIndex = 1;
@@ -3221,7 +3208,7 @@ namespace CyteRel.Plugins.Furniture
 			{
 				group = bCAD.makeGroup(ids);
 				FurUtil.setSameObjectCommentName(ctxt, group, wCupe.name);
-                drarebex.util.SupportClass.MemoryStream msd = new drarebex.util.SupportClass.MemoryStream();
+                global::SupportClass.MemoryStream msd = new global::SupportClass.MemoryStream();
                 msd.WriteDouble(wCupe.cupeW);
                 msd.WriteDouble(wCupe.cupeH);
                 msd.WriteDouble(wCupe.cupeD);

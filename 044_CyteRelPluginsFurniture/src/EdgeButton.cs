@@ -94,10 +94,10 @@ namespace CyteRel.Plugins.Furniture
 			int grid = (new System.Drawing.Point(bmp.Size)).X - 1;
 			grid /= 3;
 			Graphics g = System.Drawing.Graphics.FromImage(bmp);
-			drarebex.util.SupportClass.GraphicsManager.manager.SetBackColor(g, m_imageList.TransparentColor);
+			global::SupportClass.GraphicsManager.manager.SetBackColor(g, m_imageList.TransparentColor);
 			// Fills beyond the bitmap (29 px) so the whole image becomes the transparent colour
 			// after MakeTransparent.
-			g.FillRectangle(new System.Drawing.SolidBrush(drarebex.util.SupportClass.GraphicsManager.manager.GetBackColor(g)), 0, 0, grid * 3 + 5, grid * 3 + 5);
+			g.FillRectangle(new System.Drawing.SolidBrush(global::SupportClass.GraphicsManager.manager.GetBackColor(g)), 0, 0, grid * 3 + 5, grid * 3 + 5);
 			Pen PenBold = new Pen(Color.Black, 3f);
 			PenBold.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 			Pen PenNormal = new Pen(Color.Black, 1f);

@@ -1,4 +1,3 @@
-using fo = CyteRel.UILibrary.Option;
 
 namespace CyteRel.Plugins.Furniture
 {

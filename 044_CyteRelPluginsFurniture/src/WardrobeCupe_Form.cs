@@ -1,12 +1,10 @@
 using System.Drawing;
 using drarebex.ui;
-using drarebex.ui.control;
 using drarebex.util.editor;
 using bCAD_Controls;
 using fo.ui;
 using SimpleBnd;
 using drarebex.sys;
-using CyteRel.config;
 namespace CyteRel.Plugins.Furniture
 {
 	using System;
@@ -339,10 +337,10 @@ namespace CyteRel.Plugins.Furniture
 			// read Max value
 			if (System.IO.File.Exists(wcupeMv))
 			{
-				drarebex.util.SupportClass.File file = null;
+				global::SupportClass.File file = null;
 				try
 				{
-					file = drarebex.util.SupportClass.File.OpenRead(wcupeMv);
+					file = global::SupportClass.File.OpenRead(wcupeMv);
 					h_max = file.ReadDouble();
 					w_max = file.ReadDouble();
 					d_max = file.ReadDouble();
@@ -377,10 +375,10 @@ namespace CyteRel.Plugins.Furniture
 		{
 			System.String wcupeMv = baseDir.getINITdir() + "wCupeMV.ini";
 			
-			drarebex.util.SupportClass.File file = null;
+			global::SupportClass.File file = null;
 			try
 			{
-				file = drarebex.util.SupportClass.File.Create(wcupeMv);
+				file = global::SupportClass.File.Create(wcupeMv);
 				file.WriteDouble(h_max);
 				file.WriteDouble(w_max);
 				file.WriteDouble(d_max);
@@ -942,7 +940,7 @@ namespace CyteRel.Plugins.Furniture
 			byte[] data;
 			try
 			{
-				drarebex.util.SupportClass.File file = drarebex.util.SupportClass.File.OpenRead(fname);
+				global::SupportClass.File file = global::SupportClass.File.OpenRead(fname);
 				data = file.ReadBytes((Int32)file.Length);
 				file.Close();
 				w = setWardroabeCupeData(data);
@@ -1066,7 +1064,7 @@ namespace CyteRel.Plugins.Furniture
 			// serialized wardrobe. Only the depth is kept, for placing on insert.
 			objPos = fForm.getSelectedObjectIndex();
 			_oldWadrobe = fForm.objID[objPos];
-			drarebex.util.SupportClass.MemoryStream ms1 = new drarebex.util.SupportClass.MemoryStream(bCAD4.bCAD.getObjectData(_oldWadrobe, DrawWardroabeCupe.WCUPE_GUID));
+			global::SupportClass.MemoryStream ms1 = new global::SupportClass.MemoryStream(bCAD4.bCAD.getObjectData(_oldWadrobe, DrawWardroabeCupe.WCUPE_GUID));
 			System.Double tmpW = ms1.ReadDouble();
 			System.Double tmpH = ms1.ReadDouble();
 			d = ms1.ReadDouble();
@@ -1416,7 +1414,7 @@ namespace CyteRel.Plugins.Furniture
 				if (bCAD4.bCAD.chkObjectVertices(fForm.objID[objPos], DrawWardroabeCupe.WCUPE_VERT) != 1)
 				{
 					// delete old wardroabe cupe
-					drarebex.util.SupportClass.MemoryStream ms2 = new drarebex.util.SupportClass.MemoryStream(bCAD4.bCAD.getObjectData(fForm.objID[objPos], DrawWardroabeCupe.WCUPE_GUID));
+					global::SupportClass.MemoryStream ms2 = new global::SupportClass.MemoryStream(bCAD4.bCAD.getObjectData(fForm.objID[objPos], DrawWardroabeCupe.WCUPE_GUID));
 					ms2.Seek(24, System.IO.SeekOrigin.Begin);
 					System.Int32 scrCount = ms2.ReadInt();
 					for (System.Int32 i = 0; i < scrCount; i++)

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using CyteRel.bCAD4;
-using drarebex.material;
-using drarebex.part;
 using drarebex.util.editor;
 
 namespace CyteRel.Plugins.Furniture
