@@ -17,6 +17,15 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         }
 
         [Fact]
+        public void ProfileBank_ToDrawingWithNoProfileChosen_KeepsTheDialogOpen()
+        {
+            string o = CadHost.Script.Run(
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butToDraw\npress butExit\nend");
+            Assert.Contains("(EditProfile) <- press butExit", o);
+            Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
+        }
+
+        [Fact]
         public void TreeImages_FolderBitsWinAndUnknownTypesThrow()
         {
             // Folder (16) before path (1) before section (2); milling (64) shows as a section.
