@@ -70,6 +70,15 @@ namespace _Office
         /// </summary>
         public void ArrayToWorksheet(int sheetIdx, ListView lv, string caption)
         {
+            ArrayToWorksheet(sheetIdx, lv, caption, null);
+        }
+
+        /// <summary>
+        /// As above; the cells of the columns in textColumns (indexes from 0, e.g. a material or designation
+        /// column whose names may read as numbers) go in as text.
+        /// </summary>
+        public void ArrayToWorksheet(int sheetIdx, ListView lv, string caption, System.Collections.Generic.List<int> textColumns)
+        {
             Worksheets sheets = _workbook.Worksheets;
             while (sheets.Count < sheetIdx)
                 sheets.Add();
@@ -88,7 +97,7 @@ namespace _Office
                 {
                     string text = col < item.SubItems.Count ? item.SubItems[col].Text : "";
                     double number;
-                    if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                    if ((textColumns == null || !textColumns.Contains(col)) && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                         cells[row, col] = number;
                     else
                         cells[row, col] = text;

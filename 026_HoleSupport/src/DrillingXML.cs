@@ -1,5 +1,4 @@
 using System;
-using bCAD.Points;
 
 namespace HoleSupport
 {

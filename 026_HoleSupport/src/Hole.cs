@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using fo = FurnitureMain.Objects;
 using CyteRel.bCAD4;
 using drarebex.util;
 using drarebex.geom;
@@ -1350,7 +1349,7 @@ namespace HoleSupport
 
         private double[] getIntersectionPoints(double[] boardAxes, double[] extCont, double[][] holeCont)
         {
-            drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+            SupportClass.MemoryStream ms = new SupportClass.MemoryStream();
 
             double[] low = new double[3], high = new double[3];
             createHoleEdgeBound(boardAxes, low, high);

@@ -1,5 +1,4 @@
 using System;
-using bCAD.CDK;
 using fo;
 using fo.util;
 using drarebex.geom;

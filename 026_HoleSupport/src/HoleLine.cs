@@ -1,7 +1,6 @@
 using System;
 using CyteRel.bCAD4;
 using drarebex.geom;
-using bCAD.Points;
 
 namespace HoleSupport
 {

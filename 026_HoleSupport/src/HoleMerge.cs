@@ -133,7 +133,7 @@ namespace HoleSupport {
       double[] start = new double[3];
       double[] curr = new double[3];
 
-      drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+      SupportClass.MemoryStream ms = new SupportClass.MemoryStream();
 
       int len = vert.Length;
       fo.FurUtil.copy_vect(start, vert, 0, 0);
@@ -181,7 +181,7 @@ namespace HoleSupport {
     /// off the axis are always kept.
     /// </summary>
     private double[] removeXAzisPoints(double[] vert) {
-      drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+      SupportClass.MemoryStream ms = new SupportClass.MemoryStream();
       double[] low = new double[3];
       double[] high = new double[3];
       this.getBounds(vert, low, high);
@@ -246,7 +246,7 @@ namespace HoleSupport {
     /// points.
     /// </summary>
     private double[] removeOneLinePoints(double[] vert) {
-      drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+      SupportClass.MemoryStream ms = new SupportClass.MemoryStream();
       double[] v1 = new double[3];
       double[] v2 = new double[3];
       double[] v3 = new double[3];

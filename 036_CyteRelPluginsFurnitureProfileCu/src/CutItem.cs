@@ -1,6 +1,7 @@
 using System;
 using fo;
 using ContBase;
+using Arc = ContBase.Arc;
 
 
 namespace CyteRel.Plugins.Furniture.ProfileCutting

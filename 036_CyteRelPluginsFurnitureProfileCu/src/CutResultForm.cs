@@ -354,9 +354,9 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting {
 		private void butPrint_click(object source, EventArgs e) {
 			// Fixed name, so each print overwrites the previous report.
 			String tempName = drarebex.sys.baseDir.getTmpDir() + "ProfileCutting.html";
-			drarebex.util.SupportClass.File file = null;
+			SupportClass.File file = null;
 			try {
-				file = drarebex.util.SupportClass.File.Create(tempName);
+				file = SupportClass.File.Create(tempName);
 				file.writeStringCharsAnsi("<HTML><HEAD>\r\n");
 				file.writeStringCharsAnsi("<style type=\"text/css\">");
 				file.writeStringCharsAnsi("<!--");

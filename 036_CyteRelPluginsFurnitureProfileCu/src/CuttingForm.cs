@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using com.drarebex.Furniture;
 using ContBase;
-using bricscad.ApplicationServices;
-using bricscad.EditorInput;
-using bricscad.DatabaseServices;
 using fo.ui;
-using MoveCalcPart;
 
 namespace CyteRel.Plugins.Furniture.ProfileCutting
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
-using foStrings = fo.StringTable;
 
 namespace CyteRel.Plugins.Furniture.ProfileCutting
 {

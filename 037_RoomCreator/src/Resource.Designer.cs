@@ -119,6 +119,13 @@ namespace RoomCreator {
             }
         }
         
+        internal static System.Drawing.Bitmap Room {
+            get {
+                object obj = ResourceManager.GetObject("Room", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap RightWall {
             get {
                 object obj = ResourceManager.GetObject("RightWall", resourceCulture);

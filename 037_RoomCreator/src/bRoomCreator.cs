@@ -1,6 +1,4 @@
 using CyteRel.bCAD4;
-using CyteRel.Works.Data;
-using CyteRel.UILibrary.FormEx;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -305,18 +305,32 @@ namespace CyteRel.bCAD4
             return Mesh(new EXT3D { vertices = vertices, faces = faces, edges = edges });
         }
 
-        public static void createRoom(string name, int walls, int corners, double width, double length, double height, bool floor, bool ceiling, bool wallsOn, double x, double y, double z, double thickness, double angle, string layer, string floorMat, string ceilingMat, string wallMat, int color, int flags)
+        /// <summary>
+        /// A room as RoomCreator asks for it: the floor (length x width) and the rear wall, the left and right walls by
+        /// type (2 left, 4 right, 6 both), as thin boxes; the top and bottom level lines along the walls (one line a wall,
+        /// wallColor; the dash of levelLineLength every lineStep is not drawn) and the floor grid (lines every floorStep,
+        /// floorColor). One group named after the room. Units and materials are not used.
+        /// </summary>
+        public static void createRoom(string name, int type, int units, double length, double width, double height, bool top, bool bottom, bool floorGrid, double bottomLevel, double topLevel, double levelLineLength, double lineStep, double floorStep, string matLeft, string matRight, string matRear, string matFloor, int floorColor, int wallColor)
         {
+            const double t = 1;
+            bool left = type == 2 || type == 6, right = type == 4 || type == 6;
             List<int> parts = new List<int>();
-            double[] o = { x, y, z };
-            if (floor) parts.Add(createBox(o, width, length, thickness, 1, 1, 1));
-            if (ceiling) parts.Add(createBox(new[] { x, y, z + height }, width, length, thickness, 1, 1, 1));
-            if (wallsOn)
+            parts.Add(createBox(new[] { 0, 0, -t }, length, width, t, 1, 1, 1));
+            parts.Add(createBox(new[] { 0, width, 0 }, length, t, height, 1, 1, 1));
+            if (left) parts.Add(createBox(new[] { -t, 0, 0 }, t, width, height, 1, 1, 1));
+            if (right) parts.Add(createBox(new[] { length, 0, 0 }, t, width, height, 1, 1, 1));
+            Func<double[], double[], int, int> line = (p1, p2, color) => { int id = createLine(p1, p2); Drawing.Find(id).Obj.color = color; return id; };
+            foreach (double z in new[] { top ? topLevel : double.NaN, bottom ? bottomLevel : double.NaN }.Where(v => !double.IsNaN(v)))
             {
-                parts.Add(createBox(o, width, thickness, height, 1, 1, 1));
-                parts.Add(createBox(new[] { x, y + length - thickness, z }, width, thickness, height, 1, 1, 1));
-                parts.Add(createBox(o, thickness, length, height, 1, 1, 1));
-                parts.Add(createBox(new[] { x + width - thickness, y, z }, thickness, length, height, 1, 1, 1));
+                if (left) parts.Add(line(new[] { 0, 0, z }, new[] { 0, width, z }, wallColor));
+                parts.Add(line(new[] { 0, width, z }, new[] { length, width, z }, wallColor));
+                if (right) parts.Add(line(new[] { length, width, z }, new[] { length, 0, z }, wallColor));
+            }
+            if (floorGrid && floorStep > 0)
+            {
+                for (double x = floorStep; x < length; x += floorStep) parts.Add(line(new[] { x, 0, 0 }, new[] { x, width, 0 }, floorColor));
+                for (double y = floorStep; y < width; y += floorStep) parts.Add(line(new[] { 0, y, 0 }, new[] { length, y, 0 }, floorColor));
             }
             int g = Drawing.AddGroup(parts);
             Drawing.Find(g).Obj.name = name;
