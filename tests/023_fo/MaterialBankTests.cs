@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using fo.material;
+using Xunit;
+
+namespace fo.Tests
+{
+    public class MaterialBankTests
+    {
+        /// <summary>A bank with one producer, currency, texture, look, operation and board material.</summary>
+        internal static MatTreeNode makeBank(ListMat visual, ListMat texture, ListMat producer, ListMat currency, ListMat operation)
+        {
+            producer.addItem(new ListObject("Factory"));
+            CurrencyProp cur = new CurrencyProp("EUR", "E", "c");
+            cur.main = true;
+            currency.addItem(cur);
+            ListObject tex = new ListObject("oak.png");
+            texture.addItem(tex);
+            VisualProp look = new VisualProp();
+            look.Name = "Oak";
+            look.texture = tex;
+            visual.addItem(look);
+            OperationProp cut = new OperationProp();
+            cut.Name = "Cutting";
+            cut.price = 2.5;
+            cut.currency = cur;
+            operation.addItem(cut);
+
+            MatTreeNode tree = MaterialUtil.initMaterialTreeNode();
+            MaterialProp board = new MaterialProp();
+            board.Name = "Chipboard 16";
+            board._t = 16;
+            board.price = 12;
+            board.producer = producer.getItem(0);
+            board.currency = cur;
+            board.face = board.back = board.edge = look;
+            board.operation.Add(new AccOperationProp(cut));
+            tree.getNode(MatTreeNode.MATERIAL).addNode(new MatTreeNode(board));
+            return tree;
+        }
+
+        [Fact]
+        public void WrittenBankIsReadBack_WithItsReferencesResolvedByName()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fo023_bank_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            ListMat v = new ListMat(), t = new ListMat(), p = new ListMat(), c = new ListMat(), o = new ListMat();
+            MatTreeNode tree = makeBank(v, t, p, c, o);
+            // The bank is written only by whoever holds its lock.
+            Assert.True(ReadWriteMaterial.lockBD());
+            try
+            {
+                Assert.True(ReadWriteMaterial.writeMaterialData(dir, v, t, p, c, o, tree));
+            }
+            finally
+            {
+                ReadWriteMaterial.unlockBD();
+            }
+
+            ListMat v2 = new ListMat(), t2 = new ListMat(), p2 = new ListMat(), c2 = new ListMat(), o2 = new ListMat();
+            MatTreeNode read = MaterialUtil.initMaterialTreeNode();
+            Assert.True(ReadWriteMaterial.readMaterialData(dir, v2, t2, p2, c2, o2, read));
+
+            MaterialProp board = read.getNode(MatTreeNode.MATERIAL).find("Chipboard 16").Data as MaterialProp;
+            Assert.NotNull(board);
+            Assert.Equal(16, board._t);
+            Assert.Same(p2.findObject("Factory"), board.producer);
+            Assert.Same(c2.findObject("EUR"), board.currency);
+            Assert.Equal("Oak", board.face.Name);
+            Assert.Equal("oak.png", board.face.texture.Name);
+            OperationProp cut = (OperationProp)o2.findObject("Cutting");
+            Assert.Equal(2.5, cut.price);
+            Assert.Same(c2.findObject("EUR"), cut.currency);
+            Assert.True(cut.isEqual(board.operation[0].operation));
+        }
+    }
+}
+
+namespace fo.Tests
+{
+    public class BindingCatalogueTests
+    {
+        [Fact]
+        public void WrittenCatalogueIsReadBack_AndFindsAnEntryByKindAndName()
+        {
+            SimpleBnd.Binding b = new SimpleBnd.Binding();
+            SimpleBnd.Dowel d = new SimpleBnd.Dowel();
+            d.Name = "Dowel 8x30"; d.type = BindingType.DOWEL; d.d = 8; d.bL = 30; d.l = 15;
+            SimpleBnd.Screw s = new SimpleBnd.Screw();
+            s.Name = "Confirmat 7x50"; s.type = BindingType.CSUNKSCREW; s.d = 7; s.bL = 50; s.k = 5;
+            b.dowel = new[] { d };
+            b.cSunkScrew = new[] { s };
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fo023_bnd_" + System.Guid.NewGuid().ToString("N") + ".dat");
+            Assert.True(new SimpleBnd.ReadWriteSmpBinding().writeBinding(b, file));
+
+            SimpleBnd.Binding read = new SimpleBnd.ReadWriteSmpBinding().readBinding(file);
+            SimpleBnd.Screw screw = (SimpleBnd.Screw)read.find(s);
+            Assert.Equal(5, screw.k);
+            Assert.Equal(BindingType.CSUNKSCREW, screw.type);
+            Assert.Equal(15, ((SimpleBnd.Dowel)read.find(d)).l);
+            SimpleBnd.Dowel other = new SimpleBnd.Dowel();
+            other.Name = "Dowel 8x30"; other.type = BindingType.WOODSCREW;
+            Assert.Null(read.find(other));
+        }
+    }
+}
