@@ -24,20 +24,20 @@ namespace HoleSupport {
 		/// <summary>
 		/// Only the first matching criterion bit counts, in the order start diameter, end diameter,
 		/// length, start position. With neither direction bit, the multiplier is 0 and every pair
-		/// compares equal. If the type cannot be found, the exception is swallowed and the method
-		/// stays null.
+		/// compares equal. The values are read through the properties StartDiam, EndDiam,
+		/// SegmentLen and StartPos.
 		/// </summary>
 		private void createSortMethod(int type) {
 			try {
-				Type t=Type.GetType("paneldrawing.HoleSegment");
+				Type t=typeof(HoleSegment);
 				if((type & SORT_BY_START_DIAM)>0) {
-					m_invokeMethod=t.GetMethod("getStartDiam", new Type[0]);
+					m_invokeMethod=t.GetMethod("get_StartDiam", new Type[0]);
 				} else if((type & SORT_BY_END_DIAM)>0) {
-					m_invokeMethod=t.GetMethod("getEndDiam", new Type[0]);
+					m_invokeMethod=t.GetMethod("get_EndDiam", new Type[0]);
 				} else if((type & SORT_BY_LEN)>0) {
-					m_invokeMethod=t.GetMethod("getSegmentLen", new Type[0]);
+					m_invokeMethod=t.GetMethod("get_SegmentLen", new Type[0]);
 				} else if((type & SORT_BY_START_POS)>0) {
-					m_invokeMethod=t.GetMethod("getStartPos", new Type[0]);
+					m_invokeMethod=t.GetMethod("get_StartPos", new Type[0]);
 				}
 				if((type & SORT_BY_INCREASE)>0) {
 					m_multiplier=1;
