@@ -104,3 +104,53 @@ namespace fo.Tests
         }
     }
 }
+
+namespace fo.Tests
+{
+    public class BoardTests
+    {
+        /// <summary>The plug-in context the furniture objects draw through (the host stand-in's drawing).</summary>
+        class Context : CyteRel.bCAD4.bCADEditor
+        {
+            protected override void OnEditorStarted() { }
+            public override void bcadmain() { }
+            public override System.Collections.Generic.IEnumerable<CyteRel.bCAD4.ToolUIEnrty> GetUIInfo(int lang, int used) { return null; }
+        }
+
+        [Fact]
+        public void SimpleBoardIsDrawnAndReadBackFromTheDrawing()
+        {
+            Context ctxt = new Context();
+            SmpBoardData data = new SmpBoardData();
+            data.aSize = 600;
+            data.bSize = 400;
+            data.thickness = 18;
+            SmpBoard board = new SmpBoard(ctxt);
+            board.setSmpBoardData(data);
+            // Plain edges as the board forms take them from the edge bank, made for the thickness.
+            Edge[] edges = new Edge[4];
+            for (int i = 0; i < 4; i++)
+            {
+                fo.Edges.IEdge plain = new fo.Edges.EdgeSimple();
+                plain.setBoardThickness(18);
+                edges[i] = plain.getEdge();
+            }
+            board.setEdges(edges);
+            int id = board.createBoard();
+            Assert.True(id > 0);
+            Assert.True(SmpBoard.isThisType(id));
+            // The faces and the edges swept along the outline make a 600 x 400 x 18 body.
+            double[] low = new double[3], high = new double[3];
+            CyteRel.bCAD4.bCAD.getObjectBound(id, low, high);
+            Assert.Equal(600, high[0] - low[0], 3);
+            Assert.Equal(400, high[1] - low[1], 3);
+            Assert.Equal(18, high[2] - low[2], 3);
+
+            SmpBoard read = new SmpBoard(ctxt);
+            Assert.True(read.fromBCAD(id));
+            Assert.Equal(600, read.SizeA, 3);
+            Assert.Equal(400, read.SizeB, 3);
+            Assert.Equal(18, read.Thickness, 3);
+        }
+    }
+}

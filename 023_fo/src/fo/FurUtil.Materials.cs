@@ -75,7 +75,9 @@ namespace fo
         public static IEdge getIEdgeObject(IEdge root, Edge edge, double t)
         {
             IEdge group = findEdgeGroup(root, edge);
-            IEdge res = (group != null ? group : new EdgeSimple()).getEdgeForParameters();
+            IEdge res = null;
+            if (group != null) res = group.GroupEdge ? group.getEdgeForParameters() : group.Copy();
+            if (res == null) res = new EdgeSimple();
             res.fromEdge(edge);
             res.setBoardThickness(t);
             return res;
