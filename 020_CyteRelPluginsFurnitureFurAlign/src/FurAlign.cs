@@ -9,11 +9,9 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 	using fo;
 	using fo.material;
 	using System.Collections;
-	using fo.FurKernel;
 	using drarebex.sys;
 	using drarebex.ui;
 	using System.Windows.Forms;
-	using fo.FurMath;
 
 	/// <summary>
 	/// Class for axis board align
@@ -88,7 +86,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 		/// <returns>True if everything OK</returns>
 		private bool initMaterial()
 		{
-			string path = sys.baseDir.getDataBankDir() + "material\\";
+			string path = drarebex.sys.baseDir.getDataBankDir() + "material\\";
 			string MAT_BANK = foStrings.ID_MAT_BANK;
 			string BOARD_MAT = foStrings.ID_BOARD_MAT;
 			string PLANE_MAT = foStrings.ID_PLANE_MAT;

@@ -32,7 +32,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign {
 			_selectBoundEditor.ObjectsType = bCAD.pickAll;
 			_selectBoundEditor.ObjectGuids = new Guid[] { StdGuids.SimpleBoardGuid, StdGuids.FiguredBoardGuid };
 			_selectBoundEditor.OnEditorStopped += new Editor.EditorStoppedHandler(edit_OnAlignBoundEditorStopped);
-			_selectBoundEditor.OnExitToDo = OnExitBehaviour.Nothing;
+			_selectBoundEditor.OnExitToDo = OnExitBehaviour.DoNothing;
 			_selectBoundEditor.runEditor(_ctxt);
 		}
 
@@ -60,7 +60,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign {
 			_selectObjectsEditor.MsgObjectFirst = FurAlignStrings.ID_SELOBJ;
 			_selectObjectsEditor.ObjectsType = bCAD.pickAll;
 			_selectObjectsEditor.OnEditorStopped += new Editor.EditorStoppedHandler(edit_OnSelectObjectsEditorStopped);
-			_selectObjectsEditor.OnExitToDo = OnExitBehaviour.Nothing;
+			_selectObjectsEditor.OnExitToDo = OnExitBehaviour.DoNothing;
 			_selectObjectsEditor.runEditor(_ctxt);
 		}
 
@@ -97,7 +97,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign {
 			// Removes the select-objects handler, not the zone handler, so the zone handler stays
 			// attached to prev.
 			prev.OnEditorStopped -= edit_OnSelectObjectsEditorStopped;
-			if (_selectZoneEditor.Result == EditorResult.Success) {
+			if (_selectZoneEditor.Result == EditorResult.OK) {
 				_first = _selectZoneEditor.Points[0].Triplet;
 				_second = _selectZoneEditor.Points[1].Triplet;
 				vtf = _selectZoneEditor.TfView;

@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                 StdGuids.FiguredBoardGuid
             };
             _selectBoundEditor.OnEditorStopped += new Editor.EditorStoppedHandler(this.edit_OnAlignBoundEditorStopped);
-            _selectBoundEditor.OnExitToDo = OnExitBehaviour.StepBack;
+            _selectBoundEditor.OnExitToDo = OnExitBehaviour.DoNothing;
             _selectBoundEditor.runEditor(_ctxt);
         }
 
@@ -96,7 +96,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                 StdGuids.FiguredBoardGuid
             };
             _selectBoardEditor.OnEditorStopped += new Editor.EditorStoppedHandler(this.edit_OnAlignBoardEditorStopped);
-            _selectBoardEditor.OnExitToDo = OnExitBehaviour.StepBack;
+            _selectBoardEditor.OnExitToDo = OnExitBehaviour.DoNothing;
             _selectBoardEditor.runEditor(_ctxt);
         }
 
@@ -135,7 +135,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
             _selectObjectsEditor.MsgObjectFirst = FurAlignStrings.ID_SELOBJ;
             _selectObjectsEditor.ObjectsType = bCAD.pickAll;
             _selectObjectsEditor.OnEditorStopped += new Editor.EditorStoppedHandler(this.edit_OnSelectObjectsEditorStopped);
-            _selectObjectsEditor.OnExitToDo = OnExitBehaviour.StepBack;
+            _selectObjectsEditor.OnExitToDo = OnExitBehaviour.DoNothing;
             _selectObjectsEditor.runEditor(_ctxt);
         }
 
@@ -170,7 +170,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
             _selectZoneEditor = new GetTwoPoints(_ctxt);
             _selectZoneEditor.MsgFirst = FurAlignStrings.ID_MOVE_RECT_FIRST;
             _selectZoneEditor.MsgSecond = FurAlignStrings.ID_MOVE_RECT_SECOND;
-            _selectZoneEditor.CursorType = drarebex.util.editor.GetPointsCursorType.Band;
+            _selectZoneEditor.CursorType = drarebex.util.editor.GetPointsCursorType.Rectangle;
             _selectZoneEditor.OnEditorStopped += new Editor.EditorStoppedHandler(this.edit_OnSelectZoneEditorStopped);
             _selectZoneEditor.runEditor(_ctxt);
         }
@@ -183,7 +183,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
         {
             // This detaches the objects handler, not the zone handler.
             prev.OnEditorStopped -= new Editor.EditorStoppedHandler(this.edit_OnSelectObjectsEditorStopped);
-            bool flag = _selectZoneEditor.Result == EditorResult.Success;
+            bool flag = _selectZoneEditor.Result == EditorResult.OK;
             if (flag)
             {
                 _first = _selectZoneEditor.Points[0].Triplet;

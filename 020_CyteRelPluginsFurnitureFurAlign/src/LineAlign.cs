@@ -53,8 +53,8 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 			_selectBoundEditor.MsgFirst = FurAlignStrings.ID_LINE_BEGIN;
 			_selectBoundEditor.MsgSecond = FurAlignStrings.ID_LINE_END;
 
-			_selectBoundEditor.CursorType = drarebex.util.editor.GetPointsCursorType.CursorLineBoundOrtho;
-			_selectBoundEditor.UseOrtho = drarebex.util.editor.OrthoTypes.ORTHO2D;
+			_selectBoundEditor.CursorType = drarebex.util.editor.GetPointsCursorType.Line;
+			_selectBoundEditor.UseOrtho = drarebex.util.editor.OrthoTypes.Ortho;
 
 			_selectBoundEditor.OnEditorStopped += edit_OnAlignBoundEditorStopped;
             _selectBoundEditor.runEditor(_ctxt);
@@ -104,7 +104,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 			_selectObjectsEditor.ObjectsType = bCAD.pickAll;
 
 			_selectObjectsEditor.OnEditorStopped += edit_OnSelectObjectsEditorStopped;
-			_selectObjectsEditor.OnExitToDo = drarebex.util.editor.OnExitBehaviour.EXIT_ALWAYS;
+			_selectObjectsEditor.OnExitToDo = drarebex.util.editor.OnExitBehaviour.DoNothing;
             _selectObjectsEditor.runEditor(_ctxt);
 		}
 
@@ -139,7 +139,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 			_selectZoneEditor.MsgFirst = FurAlignStrings.ID_MOVE_RECT_FIRST;
 			_selectZoneEditor.MsgSecond = FurAlignStrings.ID_MOVE_RECT_SECOND;
 
-			_selectZoneEditor.CursorType = drarebex.util.editor.GetPointsCursorType.CursorRangeRect;
+			_selectZoneEditor.CursorType = drarebex.util.editor.GetPointsCursorType.Rectangle;
 
 			_selectZoneEditor.OnEditorStopped += edit_OnSelectZoneEditorStopped;
             _selectZoneEditor.runEditor(_ctxt);

@@ -1,3 +1,4 @@
+using CyteRel.bCAD4;
 using System.Collections.Generic;
 using foStrings = CyteRel.Plugins.Furniture.foStrings;
 using System.Threading;
