@@ -1,6 +1,5 @@
 using fo_I = fo;
 using fcad = CyteRel.bCAD4.bCAD;
-using def = fo.Define;
 using CyteRel.Plugins.Furniture.ChangeMaterials.Properties;
 
 public class SelBoardImport : BoardImport

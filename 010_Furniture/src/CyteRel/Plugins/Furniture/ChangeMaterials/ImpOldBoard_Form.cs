@@ -14,7 +14,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 		
 		private const string STR_APP_NAME = "ChangeMaterial";
 		
-		private CyteRel.bCAD3.bCADEditor m_ctxt;
+		private CyteRel.bCAD4.bCADEditor m_ctxt;
 		
 		private MatTreeNode	m_materialTree;
 		private ListMat		m_favList;
@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 		private int WND_H_MIN;
 		#endregion
 		
-		protected internal ImpOldBoard_Form(CyteRel.bCAD3.bCADEditor ctxt, bool changeMat) {
+		protected internal ImpOldBoard_Form(CyteRel.bCAD4.bCADEditor ctxt, bool changeMat) {
 			
 			InitializeComponent();
 			
@@ -326,7 +326,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 		/// Returns null when there is nothing to import, so the caller must check the result before
 		/// showing the form.
 		/// </summary>
-		public static ImpOldBoard_Form initApp(CyteRel.bCAD3.bCADEditor ctxt, BoardImport boardImport, bool changeMat) {
+		public static ImpOldBoard_Form initApp(CyteRel.bCAD4.bCADEditor ctxt, BoardImport boardImport, bool changeMat) {
 			
 			if(boardImport == null)
 				return null;
@@ -355,7 +355,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			// Redraw is switched off for the whole batch and switched back on afterwards in the
 			// same order.
 			BoardObject.setRedrawManageEnabled(false);
-			CyteRel.bCAD3.bCAD.enableRedraw(false);
+			CyteRel.bCAD4.bCAD.enableRedraw(false);
 			
 			// Every field here was created by setBoardImport. A category with no materials passes
 			// its node's default m_chMat.
@@ -366,8 +366,8 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			List<FurnitureObject> errBoard = m_boardImport.updateBoards(chBoxGeom.Checked);
 			
 			BoardObject.setRedrawManageEnabled(true);
-			CyteRel.bCAD3.bCAD.enableRedraw(true);
-			CyteRel.bCAD3.bCAD.fixState(0);
+			CyteRel.bCAD4.bCAD.enableRedraw(true);
+			CyteRel.bCAD4.bCAD.fixState(0);
 			
 			wait.Close();
 			
