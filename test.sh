@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds every project and runs every test assembly under Mono; prints "N passed, N failed".
+# Builds every project and runs every test assembly under Mono, one test at a time (tools share the host stand-in and settings files); prints "N passed, N failed".
 set -o pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -8,7 +8,7 @@ runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.
 passed=0; failed=0; rc=0
 for dll in out/tests/*/*.Tests.dll; do
   xml=$(mktemp)
-  xvfb-run -a mono "$runner" "$dll" -noshadow -nologo -xml "$xml" || rc=1
+  xvfb-run -a mono "$runner" "$dll" -noshadow -nologo -parallel none -xml "$xml" || rc=1
   p=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9); f=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
   [ -z "$p$f" ] && rc=1
   passed=$((passed + ${p:-0})); failed=$((failed + ${f:-0})); rm -f "$xml"
