@@ -100,6 +100,34 @@ namespace _Office
                 sheet.get_Range("A1:" + ColumnName(cols) + (lv.Items.Count + 1)).Value = cells;
         }
 
+        /// <summary>
+        /// Writes rows (null: none) into sheet sheetIdx (from 1), named caption: row r in sheet row r, only the
+        /// row's fields at the indexes in columns, in that order.
+        /// </summary>
+        public void ArrayToWorksheet(int sheetIdx, string[][] rows, string caption, System.Collections.Generic.List<int> columns)
+        {
+            Worksheets sheets = _workbook.Worksheets;
+            while (sheets.Count < sheetIdx)
+                sheets.Add();
+            Worksheet sheet = sheets.getWorksheet(sheetIdx);
+            if (!string.IsNullOrEmpty(caption))
+                sheet.Name = caption;
+            if (rows == null || rows.Length == 0 || columns.Count == 0)
+                return;
+            object[,] cells = new object[rows.Length, columns.Count];
+            for (int row = 0; row < rows.Length; row++)
+                for (int col = 0; col < columns.Count; col++)
+                {
+                    string text = columns[col] < rows[row].Length ? rows[row][columns[col]] : "";
+                    double number;
+                    if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                        cells[row, col] = number;
+                    else
+                        cells[row, col] = text;
+                }
+            sheet.get_Range("A1:" + ColumnName(columns.Count) + rows.Length).Value = cells;
+        }
+
         private static string ColumnName(int col)
         {
             string s = "";

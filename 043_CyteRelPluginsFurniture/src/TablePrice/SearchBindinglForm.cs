@@ -6,7 +6,6 @@ using System.Data;
 
 using fo.material;
 using CyteRel.Plugins.Furniture;
-using bCAD.FoundationService;
 namespace CyteRel.Plugins.Furniture.TablePrice
 {
 	/// <summary>

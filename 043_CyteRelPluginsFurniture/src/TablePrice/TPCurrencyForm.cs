@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 	/// </summary>
 	private void init(fo.material.ListMat cList)
 	{
-	    Text = fo.foStrings.ID_SEL_CUR_CAP;
+	    Text = foStrings.ID_SEL_CUR_CAP;
 
 	    toolTip.SetToolTip(butSet, foStrings.ID_SAVE_ITEM);
 

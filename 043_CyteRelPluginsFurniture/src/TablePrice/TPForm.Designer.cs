@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CyteRel.UILibrary;
 using fo.util;
-using drarebex.util.SupportClass;
+using static SupportClass;
 using drarebex.ui;
 using drarebex.sys;
 using fo.material;

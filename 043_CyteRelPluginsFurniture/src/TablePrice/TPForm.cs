@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using CyteRel.UILibrary;
 using fo.util;
-using drarebex.util.SupportClass;
+using static SupportClass;
 using drarebex.ui;
 using drarebex.sys;
 using fo.material;
@@ -466,10 +466,10 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 
 		private void saveCsvFile( string fileName )
 		{
-			drarebex.util.SupportClass.File saveFile = null;
+			SupportClass.File saveFile = null;
 			try 
 			{
-				saveFile = drarebex.util.SupportClass.File.Create( fileName );
+				saveFile = SupportClass.File.Create( fileName );
 				ArrayList storage = ArrayList.Synchronized( new ArrayList( 100 ) );
 				addToVector( m_matGrp, storage );
 				addToVector( m_bndGrp, storage );

@@ -40,14 +40,14 @@ namespace CyteRel.Plugins.Furniture.TablePrice
         {
             // Reads the whole file as ANSI text in one call. Any read error or a file with no
             // lines leaves the groups untouched and returns without notice.
-            drarebex.util.SupportClass.File file = null;
+            SupportClass.File file = null;
             string[] data = null;
 
             try
             {
 
-                file = drarebex.util.SupportClass.File.OpenRead(m_fileName);
-                data = getStrings(((drarebex.util.SupportClass.DataStream)file).ReadStringCharsAnsi((int)file.Length));
+                file = SupportClass.File.OpenRead(m_fileName);
+                data = getStrings(((SupportClass.DataStream)file).ReadStringCharsAnsi((int)file.Length));
             }
             catch (System.Exception)
             {
