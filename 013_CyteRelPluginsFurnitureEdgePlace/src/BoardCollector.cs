@@ -1,14 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using bCAD;
-using bCAD.CAD;
 using drarebex;
-using bStd.Dat;
-using bGeom.Math;
-using bGeom.GeomObject;
-using Soho.UI.Controls;
 using CyteRel.Plugins.Furniture;
-using fo = CyteRel.Plugins.Furniture;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

@@ -1,4 +1,3 @@
-using fo = CyteRel.Plugins.Furniture.FigureObjects;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

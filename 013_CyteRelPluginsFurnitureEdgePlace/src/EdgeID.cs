@@ -1,9 +1,3 @@
-using bCAD.CabinetMaker;
-using bCAD.CommandSystem;
-using bCAD.Database;
-using bCAD.Exceptions;
-using bCAD.Geometry;
-using bCAD.XDataSchema;
 
 using System.Windows.Forms;
 using System.Xml.Serialization;

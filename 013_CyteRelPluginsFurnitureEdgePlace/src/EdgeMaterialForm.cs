@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using fo = FurnitureMain;
 using System.Reflection;
-using CyteRel.Utillity;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

@@ -8,7 +8,6 @@ using drarebex;
 using fom = fo.material;
 
 using CyteRel.bCAD4;
-using CyteRel.Controls;
 using CyteRel.Plugins;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using drarebex.sys;
-using bCAD.CAD;    
 
 
-using fo = bCAD.foBasic;
 using foObj = bCAD.FurnitureObject;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using fo;
 using fo.Edges;
-using fo.CamData;
 using CyteRel.bCAD4;
 using drarebex.util;
 

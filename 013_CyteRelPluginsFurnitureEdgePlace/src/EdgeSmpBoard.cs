@@ -1,7 +1,5 @@
-using drarebex.geometry;
 using System;
 using System.Collections.Generic;
-using fo = drarebex.furniture;
 namespace CyteRel.Plugins.Furniture.EdgePlacer {
 	/// <summary>
 	/// Board wrapper for a plain board: keeps a selection state for each of the four sides and four

@@ -1,13 +1,6 @@
 using System.Windows.Forms;
-using bCAD;
-using bCAD.CAD;
 using drarebex;
-using bStd.Dat;
-using bGeom.Math;
-using bGeom.GeomObject;
-using Soho.UI.Controls;
 using CyteRel.Plugins.Furniture;
-using fo = CyteRel.Plugins.Furniture;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

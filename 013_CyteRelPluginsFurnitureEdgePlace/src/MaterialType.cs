@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using bCAD;
-using bCAD.CAD;
 using drarebex;
-using bStd.Dat;
-using Soho.UI.Controls;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
 
-using fo = FurnitureMain;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

@@ -1,15 +1,9 @@
-using bCAD.FurnitureMain.Furniture;
-using bCAD.FurnitureMain.Furniture.Materials;
 using bCAD_Controls;
 using fo.material;
 using fo.ui;
-using GridViewData;
 using drarebex.sys;
 using drarebex.util;
-using drarebex.win;
 using CyteRel.bCAD4;
-using CyteRel.ProPlugins.BoardImpl.Data;
-using CyteRel.ProPlugins.ControlsData.UI;
 using System;
 using System.ComponentModel;
 using System.Reflection;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using fo = FurnitureMain;
 using CyteRel.bCAD4;
 using bc = bCAD;
-using CyteRel.Utillity;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {
