@@ -32,6 +32,33 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void ImportedPrices_AreWrittenToTheBankOnApply()
+        {
+            // A row as the export writes it: the currency by its indication (EUR), not its name (Euro).
+            string csv = Path.GetTempFileName() + ".csv";
+            File.WriteAllText(csv, "\"ID_BOARD_MAT\",\"Chipboard\\\",\"Oak 16\",\"H1145\",\"15.25\",\"EUR\",\"ID_SQUARE_METER\",\"Egger\",\"\",\"1.00\"\n");
+            string bank;
+            string o = RunOnBank("tool Furniture.bTablePrice\npress butFromCVS\nfile " + csv + "\npress butApply\ncancel\nend", out bank);
+            Assert.DoesNotContain("! ", o);
+            byte[] data = File.ReadAllBytes(bank + "material" + Path.DirectorySeparatorChar + "MatData.dat");
+            Assert.True(Holds(data, 15.25));
+            Assert.False(Holds(data, 12.5));
+            Assert.True(Holds(data, 9.8));
+        }
+
+        static bool Holds(byte[] data, double price)
+        {
+            byte[] b = BitConverter.GetBytes(price);
+            for (int i = 0; i + b.Length <= data.Length; i++)
+            {
+                int j = 0;
+                while (j < b.Length && data[i + j] == b[j]) j++;
+                if (j == b.Length) return true;
+            }
+            return false;
+        }
+
+        [Fact]
         public void CancelledFileRequest_WritesNoFile()
         {
             string bank;

@@ -217,8 +217,14 @@ namespace CyteRel.Plugins.Furniture.TablePrice
         */
         private CurrencyProp findCurrencyProp(string ind)
         {
-            ListObject obj = m_cList.findObject(ind);
-            return obj as CurrencyProp;
+            // The table writes a currency by its indication (TPItem keeps cp.indication), not by its name.
+            for (int i = 0; i < m_cList.Count; i++)
+            {
+                CurrencyProp cp = m_cList.getItem(i) as CurrencyProp;
+                if (cp != null && cp.indication == ind)
+                    return cp;
+            }
+            return null;
         }
 
         /*

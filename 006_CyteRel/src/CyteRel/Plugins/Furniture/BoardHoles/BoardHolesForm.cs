@@ -7,7 +7,6 @@ using System.Resources;
 using bCAD_Controls;
 using drarebex.sys;
 using drarebex;
-using drarebex.com;
 using drarebex.ui;
 using CyteRel.bCAD4;
 

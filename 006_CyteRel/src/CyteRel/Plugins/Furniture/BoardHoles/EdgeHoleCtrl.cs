@@ -4,13 +4,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using bCAD.Controls;
 using fo.Edges;
 using fo.material;
-using foCAD.ControlsB;
-using foCAD.ControlsF;
 using CyteRel.bCAD4;
-using CyteRel.Plugins.Furniture.Boards;
 using CyteRel.UILibrary;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles

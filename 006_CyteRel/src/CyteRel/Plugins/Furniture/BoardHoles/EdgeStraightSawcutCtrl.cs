@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using bm;
-using bmDB;
 using ContBase;
 using fo;
 using fo.Edges;
 using fo.util;
-using drarebex.affix;
 using drarebex.sys;
 using drarebex.util;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
-using bCAD.CoreObjects.Types;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles
 {

@@ -7,11 +7,8 @@ using System.Reflection;
 using drarebex.ui;
 using drarebex.util;
 using drarebex.geom;
-using drarebex.geom.curve;
 using fo;
 using fo.Edges;
-using fo.Board;
-using fo.Edges.Contour;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles {
 	/// <summary>

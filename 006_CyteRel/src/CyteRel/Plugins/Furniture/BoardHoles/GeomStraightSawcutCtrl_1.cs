@@ -5,15 +5,11 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using BCAD;
 using drarebex.ui;
-using drarebex.ui.dialog;
 using drarebex.util;
 using drarebex.geom;
-using drarebex.base3d;
 using bvis = drarebex.visual;
 
-using BoardHolesUILib;
 using CyteRel.UILibrary;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles {	

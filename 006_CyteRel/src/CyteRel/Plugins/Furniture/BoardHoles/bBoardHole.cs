@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 
 using Microsoft.Win32;
-using bCAD.Foundation;
 using CyteRel.bCAD4;
 using fo;
 
