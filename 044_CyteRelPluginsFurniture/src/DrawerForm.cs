@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using System.Resources;
 using System.Drawing;
 
@@ -13,12 +14,9 @@ using fo.material;
 using fo.ui;
 
 using CyteRel.bCAD4;
-using CyteRel.PluginSupport;
 
 using CyteRel.UILibrary;
-using CyteRel.UILibrary.Format;
 
-using CyteRel.UILibraryWrapper;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -1,6 +1,5 @@
 using fo;
 using fo.material;
-using fo.material.type;
 using fo.ui;
 
 using System;

@@ -646,10 +646,10 @@ namespace CyteRel.Plugins.Furniture
     {
       // Creates or truncates the file. If writeData returns null, WriteBytes receives null, and
       // the exception that follows makes this method return false.
-      drarebex.util.SupportClass.File f = null;
+      global::SupportClass.File f = null;
       try
       {
-        f = drarebex.util.SupportClass.File.Create(filename);
+        f = global::SupportClass.File.Create(filename);
         f.WriteBytes(writeData(d));
         f.Close();
       }
@@ -1761,11 +1761,11 @@ namespace CyteRel.Plugins.Furniture
       // A missing file gives null, the same result as an unreadable or newer-version file.
       if (!(System.IO.File.Exists(filename))) return null;
 
-      drarebex.util.SupportClass.File f = null;
+      global::SupportClass.File f = null;
       WardroabeCupe wCupe = null;
       try
       {
-        f = drarebex.util.SupportClass.File.OpenRead(filename);
+        f = global::SupportClass.File.OpenRead(filename);
         // The length is cast to int, so files of 2 GB or more cannot be read whole this way.
         wCupe = readData(f.ReadBytes((int)f.Length));
         f.Close();
@@ -1786,7 +1786,7 @@ namespace CyteRel.Plugins.Furniture
     /// interleave and corrupt each other's data, and each entry point clears it with SetLength(0)
     /// before or after use.
     /// </summary>
-    private static drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+    private static global::SupportClass.MemoryStream ms = new global::SupportClass.MemoryStream();
     /// <summary>
     /// Shared material table: the writer fills it before emitting indices, and the reader rebuilds
     /// it from the stream before resolving indices. Each public read or write clears it first.

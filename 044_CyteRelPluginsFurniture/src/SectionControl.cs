@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Windows.Forms;
 
 
-using fo = CyteRel.Plugins.Furniture;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -171,10 +171,10 @@ namespace CyteRel.Plugins.Furniture {
 			Graphics g = this.chBoxTopCeiling.CreateGraphics();
 			// Each width is the text width, plus the box height for the check glyph, plus 5 pixels
 			// of padding. The texts must already be set by setLanguage before this runs.
-			this.chBoxTopCeiling.Width = drarebex.util.SupportClass.GraphicsManager.GetTextSize(g, this.chBoxTopCeiling.Font, this.chBoxTopCeiling.Text).X + this.chBoxTopCeiling.Height + 5;
-			this.chBoxBottomFloor.Width = drarebex.util.SupportClass.GraphicsManager.GetTextSize(g, this.chBoxBottomFloor.Font, this.chBoxBottomFloor.Text).X + this.chBoxBottomFloor.Height + 5;
-			this.chBoxTCover.Width = drarebex.util.SupportClass.GraphicsManager.GetTextSize(g, this.chBoxTCover.Font, this.chBoxTCover.Text).X + this.chBoxTCover.Height + 5;
-			this.chBoxBCover.Width = drarebex.util.SupportClass.GraphicsManager.GetTextSize(g, this.chBoxBCover.Font, this.chBoxBCover.Text).X + this.chBoxBCover.Height + 5;
+			this.chBoxTopCeiling.Width = global::SupportClass.GraphicsManager.GetTextSize(g, this.chBoxTopCeiling.Font, this.chBoxTopCeiling.Text).X + this.chBoxTopCeiling.Height + 5;
+			this.chBoxBottomFloor.Width = global::SupportClass.GraphicsManager.GetTextSize(g, this.chBoxBottomFloor.Font, this.chBoxBottomFloor.Text).X + this.chBoxBottomFloor.Height + 5;
+			this.chBoxTCover.Width = global::SupportClass.GraphicsManager.GetTextSize(g, this.chBoxTCover.Font, this.chBoxTCover.Text).X + this.chBoxTCover.Height + 5;
+			this.chBoxBCover.Width = global::SupportClass.GraphicsManager.GetTextSize(g, this.chBoxBCover.Font, this.chBoxBCover.Text).X + this.chBoxBCover.Height + 5;
 			g.Dispose();
 		}
 

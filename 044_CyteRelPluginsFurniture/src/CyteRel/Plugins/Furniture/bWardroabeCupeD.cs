@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using System.Threading;
 
 using CyteRel.bCAD4;
-using drarebex.entities;
 using drarebex.util.editor;
 
-namespace CyteRel.Plugins.Furniture.CyteRel.Plugins.Furniture
+namespace CyteRel.Plugins.Furniture
 {
     [Plugin("Furniture.bWardroabeCupeD")]
     public class bWardroabeCupeD : bCADEditor
