@@ -65,6 +65,20 @@ namespace _Office
         }
 
         /// <summary>
+        /// Sheet sheetIdx (from 1), added where the book has fewer, named caption unless that is empty.
+        /// </summary>
+        private Worksheet NamedSheet(int sheetIdx, string caption)
+        {
+            Worksheets sheets = _workbook.Worksheets;
+            while (sheets.Count < sheetIdx)
+                sheets.Add();
+            Worksheet sheet = sheets.getWorksheet(sheetIdx);
+            if (!string.IsNullOrEmpty(caption))
+                sheet.Name = caption;
+            return sheet;
+        }
+
+        /// <summary>
         /// Writes the list view into sheet sheetIdx (from 1), named caption: the column headers in row 1,
         /// item r in row r + 1. A cell that reads as a number goes in as a number.
         /// </summary>
@@ -79,12 +93,7 @@ namespace _Office
         /// </summary>
         public void ArrayToWorksheet(int sheetIdx, ListView lv, string caption, System.Collections.Generic.List<int> textColumns)
         {
-            Worksheets sheets = _workbook.Worksheets;
-            while (sheets.Count < sheetIdx)
-                sheets.Add();
-            Worksheet sheet = sheets.getWorksheet(sheetIdx);
-            if (!string.IsNullOrEmpty(caption))
-                sheet.Name = caption;
+            Worksheet sheet = NamedSheet(sheetIdx, caption);
 
             int cols = lv.Columns.Count;
             object[,] cells = new object[lv.Items.Count + 1, cols];
@@ -115,12 +124,7 @@ namespace _Office
         /// </summary>
         public void ArrayToWorksheet(int sheetIdx, string[][] rows, string caption, System.Collections.Generic.List<int> columns)
         {
-            Worksheets sheets = _workbook.Worksheets;
-            while (sheets.Count < sheetIdx)
-                sheets.Add();
-            Worksheet sheet = sheets.getWorksheet(sheetIdx);
-            if (!string.IsNullOrEmpty(caption))
-                sheet.Name = caption;
+            Worksheet sheet = NamedSheet(sheetIdx, caption);
             if (rows == null || rows.Length == 0 || columns.Count == 0)
                 return;
             object[,] cells = new object[rows.Length, columns.Count];
