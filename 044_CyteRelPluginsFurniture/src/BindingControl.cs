@@ -707,7 +707,7 @@ namespace CyteRel.Plugins.Furniture
                 switch (bndFur.bindingType)
                 {
                     case 1: // Угловой крепеж типа А
-                        bnd = ((SimpleBnd.FasteningAngleB)this.bnd.fAngleA[bndFur.bindingIndex]).b;
+                        bnd = this.bnd.fAngleA[bndFur.bindingIndex].b;
                         break;
                     case 2: // Угловой крепеж типа В
                         bnd = this.bnd.fAngleB[bndFur.bindingIndex].b;

@@ -190,7 +190,7 @@ namespace CyteRel.Plugins.Furniture
 			// adds a fifth edge to the panel outline.
 			if (!wCupe.create_floor || (wCupe.botFacet > 0 && Math.Abs(wCupe.botFacet) > 0.1 && wCupe.bottomStyle != WardroabeCupe.FLOOR_ABOVE))
 			{
-				boardData.cnLB.ObjState = SmpBoardData.FACET_CUT;
+				boardData.cnLB.ObjState = Corner.stateChamfer;
 				boardData.cnLB.ChamferH = wCupe.botFacet;
 				boardData.cnLB.ChamferV = wCupe.botFacet;
 				edgesNumber = 5;
@@ -224,7 +224,7 @@ namespace CyteRel.Plugins.Furniture
                 seO[0].material_type = 0;
             }
 
-            if ((wCupe.korp_vert_edges & 2) == 0 && boardData.cnLB.ObjState == SmpBoardData.FACET_CUT)
+            if ((wCupe.korp_vert_edges & 2) == 0 && boardData.cnLB.ObjState == Corner.stateChamfer)
             {
                 seO[1]._material = null;
                 seO[1].material_type = 0;
@@ -319,7 +319,7 @@ namespace CyteRel.Plugins.Furniture
 			// later boards.
 			if (wCupe.create_floor && wCupe.bottomStyle != WardroabeCupe.FLOOR_IN_SECTION)
 			{
-				boardData.cnLB.ObjState = SmpBoardData.NO_CUT;
+				boardData.cnLB.ObjState = Corner.stateSimple;
 				edgesNumber = 4;
 			}
 
@@ -337,7 +337,7 @@ namespace CyteRel.Plugins.Furniture
 				seO[0]._material = null;
 			
 			seO[0].material_type = 0;			
-			if (boardData.cnLB.ObjState == SmpBoardData.FACET_CUT && (wCupe.korp_vert_edges & 2) == 0)
+			if (boardData.cnLB.ObjState == Corner.stateChamfer && (wCupe.korp_vert_edges & 2) == 0)
 				seO[1]._material = null;
 			
 			seO[1].material_type = 0;			
@@ -406,7 +406,7 @@ namespace CyteRel.Plugins.Furniture
 			
 			boardOneSide1 -= boardL + delta;
 			
-			boardData.cnLB.ObjState = SmpBoardData.NO_CUT;
+			boardData.cnLB.ObjState = Corner.stateSimple;
 			oneSide = wCupe.botThickness;
 			pt1[Z] += boardL;
 			boardData.materialBack = getMaterial(wCupe.backBotMaterial);

@@ -36,16 +36,16 @@ namespace CyteRel.Plugins.Furniture
 		/// </summary>
 		private double[] textureAngle = new double[3];
 
-		private string NOMAT = fo.foStrings.ID_NOMAT_ABSENT;
-		private string CORE = fo.foStrings.ID_CORE;
-		private string FACE = fo.foStrings.IDS_FACE;
-		private string BACK = fo.foStrings.IDS_BACK;
-		private string EDGE = fo.combine.CupeMessage.MSG_EDGE;
-		private string EDGEFACE = fo.foStrings.ID_EDGE_FACE_MAT;
-		private string EDGEBACK = fo.foStrings.ID_EDGE_BACK_MAT;
+		private string NOMAT = foStrings.ID_NOMAT_ABSENT;
+		private string CORE = foStrings.ID_CORE;
+		private string FACE = foStrings.IDS_FACE;
+		private string BACK = foStrings.IDS_BACK;
+		private string EDGE = CupeMessage.MSG_EDGE;
+		private string EDGEFACE = foStrings.ID_EDGE_FACE_MAT;
+		private string EDGEBACK = foStrings.ID_EDGE_BACK_MAT;
 
-		private string error = fo.combine.CupeMessage.MSG_ERROR;
-		private string message = fo.foStrings.ID_GRP_MAT;
+		private string error = CupeMessage.MSG_ERROR;
+		private string message = foStrings.ID_GRP_MAT;
 
 		private string[] NODECAPTION = new string[3];
 		#endregion

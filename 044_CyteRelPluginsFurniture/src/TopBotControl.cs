@@ -156,15 +156,15 @@ namespace CyteRel.Plugins.Furniture {
 			lblEdgeCD.Text = CupeMessage.MSG_EDGE;
 			lblTCT.Text =CupeMessage.MSG_THICKNESS;
 			lblBCT.Text = CupeMessage.MSG_THICKNESS;
-			chBoxTopCeiling.Text = drarebex.foundation.misc.foStrings.ID_CEIL_APP;
-			chBoxBottomFloor.Text = drarebex.foundation.misc.foStrings.ID_FLOOR_APP;
-			label15.Text = drarebex.foundation.misc.foStrings.ID_CEIL_T;
-			label6.Text = drarebex.foundation.misc.foStrings.ID_PEAK_REL;
-			chBoxTCover.Text = drarebex.foundation.misc.foStrings.ID_DEC_COVER;
-			chBoxBCover.Text = drarebex.foundation.misc.foStrings.ID_SOCLE;
-			lblDeltaDown.Text = drarebex.foundation.misc.foStrings.ID_DIPPING;
-			lblDeltaUp.Text = drarebex.foundation.misc.foStrings.ID_DIPPING;
-			label2.Text = drarebex.foundation.misc.foStrings.ID_FLOOR_T;
+			chBoxTopCeiling.Text = foStrings.ID_CEIL_APP;
+			chBoxBottomFloor.Text = foStrings.ID_FLOOR_APP;
+			label15.Text = foStrings.ID_CEIL_T;
+			label6.Text = foStrings.ID_PEAK_REL;
+			chBoxTCover.Text = foStrings.ID_DEC_COVER;
+			chBoxBCover.Text = foStrings.ID_SOCLE;
+			lblDeltaDown.Text = foStrings.ID_DIPPING;
+			lblDeltaUp.Text = foStrings.ID_DIPPING;
+			label2.Text = foStrings.ID_FLOOR_T;
 		}
 
 		private void setCheckBoxesWidth() {

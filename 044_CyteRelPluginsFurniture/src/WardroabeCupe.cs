@@ -2,6 +2,13 @@ namespace CyteRel.Plugins.Furniture
 {
     public class WardroabeCupe
     {
+        // topStyle: the ceiling between the sides and over the partitions, over the sides, or one
+        // piece a section. bottomStyle: the floor at floorLevel between the sides, one piece a
+        // section, or under the sides. doorStyle: doors over the front, sliding, or inset.
+        public const byte CEILING_BELOW = 1, CEILING_ABOVE = 2;
+        public const byte FLOOR_BELOW = 1, FLOOR_IN_SECTION = 2, FLOOR_ABOVE = 3;
+        public const byte OVERLAP = 1, SLIDER = 2;
+
         /// <summary>
         /// Overall outer size of the wardrobe, starting at 2200 high, 1000 wide and 500 deep; every
         /// part is sized against these three values.
