@@ -179,9 +179,11 @@ namespace CyteRel.Plugins.Furniture
 			Rows[row].Cells[column].Value = value;
 		}
 
+		/// <summary>A row past the grid's rows is left alone.</summary>
 		public void ValueRowSet(int row, string value)
 		{
-			CellSetValue(row, ColValue, value);
+			if (row >= 0 && row < Rows.Count)
+				CellSetValue(row, ColValue, value);
 		}
 
 		/// <summary>The column's values; an entry that cannot be read counts 0.</summary>

@@ -75,7 +75,7 @@ namespace CyteRel.Plugins.Furniture
 			btnMirror.Text = "...";
 			btnMirror.Click += new EventHandler(btnMirror_click);
 			addRow(chBoxMirror, string.Empty);
-			btnMirror.SetBounds(295, m_y - 27, 60, 21);
+			btnMirror.SetBounds(295, m_y - 27, 60, 25);
 			Controls.Add(btnMirror);
 			chBoxDoor.CheckedChanged += new EventHandler(chBoxDoor_checkedChanged);
 		}
@@ -91,7 +91,7 @@ namespace CyteRel.Plugins.Furniture
 			}
 			if (c != null)
 			{
-				c.SetBounds(175, m_y, 115, 21);
+				c.SetBounds(175, m_y, 115, c is Button ? 25 : 21);
 				Controls.Add(c);
 			}
 			m_y += 27;
@@ -111,7 +111,7 @@ namespace CyteRel.Plugins.Furniture
 			RadioButton r = new RadioButton();
 			r.Name = name;
 			r.Text = text;
-			r.SetBounds(x, m_y + 27, 45, 21);
+			r.SetBounds(x, m_y, 45, 21);
 			r.CheckedChanged += new EventHandler(upDownCount_valueChanged);
 			Controls.Add(r);
 			return r;
