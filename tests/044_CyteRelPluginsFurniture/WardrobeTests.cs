@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace CyteRel.Plugins.Furniture.Tests
+{
+    public class WardrobeTests
+    {
+        // The pages up to the doors: sizes, sections, top and bottom, doors.
+        const string ToDoors = "press butNext\npress butNext\npress butNext\n";
+
+        /// <summary>
+        /// Runs the script on a fresh copy of the sample bank; the designer's saved defaults are put back afterwards.
+        /// </summary>
+        static string RunOnBank(string script)
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            CopyDir(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank"), bank);
+            string old = drarebex.sys.reg.readDataPath();
+            string dir = drarebex.sys.baseDir.getINITdir().Replace('\\', Path.DirectorySeparatorChar);
+            string[] ini = { Path.Combine(dir, "WardroabeCupe.ini"), Path.Combine(dir, "wCupeMV.ini") };
+            byte[][] saved = Array.ConvertAll(ini, f => File.Exists(f) ? File.ReadAllBytes(f) : null);
+            Array.ForEach(ini, File.Delete);
+            drarebex.sys.reg.writeDataPath(bank);
+            try { return CadHost.Script.Run(script); }
+            finally
+            {
+                drarebex.sys.reg.writeDataPath(old ?? "");
+                for (int i = 0; i < ini.Length; i++)
+                    if (saved[i] != null) File.WriteAllBytes(ini[i], saved[i]); else File.Delete(ini[i]);
+            }
+        }
+
+        static void CopyDir(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+            foreach (string d in Directory.GetDirectories(from)) CopyDir(d, Path.Combine(to, Path.GetFileName(d)));
+        }
+
+        [Fact]
+        public void Wardrobe_IsInsertedWithTheDoorsSetInTheDialog()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupe\nset edtW 1600\n" + ToDoors + "set upDownCount 3\n"
+                + "press butNext\npress butNext\npress butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            Assert.DoesNotContain("! ", o);
+            // The wardrobe is one group carrying its design; three doors over the front, each a third of 1600.
+            Assert.Contains("box=(-1600 -2200 -484)-(1600 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            Assert.Contains("box=(0 0 484)-(533.3 2200 500)", o);
+            Assert.Contains("box=(1066.7 0 484)-(1600 2200 500)", o);
+        }
+
+        [Fact]
+        public void DesignMode_InsertsTheWardrobeWithoutFastenerPages()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\n" + ToDoors + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("box=(-1000 -2200 -484)-(1000 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+        }
+
+        [Fact]
+        public void HeightThatIsNoNumber_KeepsTheLastGoodHeight()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\nset edtH abc\n" + ToDoors + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            Assert.Contains("box=(0 0 484)-(500 2200 500)", o);
+        }
+
+        [Fact]
+        public void SlidingDoors_ShareTheInnerWidth()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\n" + ToDoors + "set rButSlider true\n"
+                + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            // Two doors between the 16 mm sides of a 1000 wide wardrobe, (1000 - 32) / 2 each, between top and floor.
+            Assert.Contains("box=(16 0 484)-(500 2168 500)", o);
+            Assert.Contains("box=(500 0 484)-(984 2168 500)", o);
+        }
+    }
+}
