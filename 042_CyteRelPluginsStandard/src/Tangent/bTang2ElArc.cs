@@ -23,10 +23,10 @@ namespace CyteRel.Plugins.Standard.Tangent
 			bCAD.LanguageID = langID;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
 			
-			string category = Strings.DraftString;
-			string panel = Strings.Tangent;
+			string category = Properties.Strings.DraftString;
+			string panel = Properties.Strings.Tangent;
 
-			string toolName = Strings.TangentBy2Arcs;
+			string toolName = Properties.Strings.TangentBy2Arcs;
 			System.Drawing.Bitmap icon = Resources.LinesTang2ElArc_x16;
 			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
 			

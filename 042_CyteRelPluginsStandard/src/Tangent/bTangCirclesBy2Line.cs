@@ -10,6 +10,7 @@ using CyteRel.Plugins.Standard.Properties;
 using System.Threading;
 using drarebex.sys;
 using drarebex.util.editor;
+using drarebex.geom.g2D;
 
 namespace CyteRel.Plugins.Standard.Tangent
 { 
@@ -60,7 +61,7 @@ public class bTangCirclesBy2Line : bCADEditor
 	/// </summary>
 	void StartSelectObj(string message, Editor.EditorStoppedHandler editorStoppedHandler)
 	{
-		_editor = new SelObjs(this, isModal: false);
+		_editor = new SelObjs(this, false);
 		_editor.OnEditorStopped += editorStoppedHandler.Invoke;
 		_editor.SingeObjectSelect = true;
 		_editor.DontAsk = false;

@@ -38,7 +38,7 @@ namespace CyteRel.Plugins.Standard.Tangent
         {
             // The selector accepts a single object, only elliptical arcs, and no frame selection.
             _editor = new SelObjs(this, false);
-            _editor.OnEditorStopped += new EditorStoppedHandler(select_OnEditorStopped);
+            _editor.OnEditorStopped += new Editor.EditorStoppedHandler(select_OnEditorStopped);
             _editor.SingeObjectSelect = true;
             _editor.DontAsk = false;
             _editor.UseFrame = false;
@@ -56,7 +56,7 @@ namespace CyteRel.Plugins.Standard.Tangent
         /// </summary>
         void select_OnEditorStopped(Editor prev, int res)
         {
-            prev.OnEditorStopped -= new EditorStoppedHandler(select_OnEditorStopped);
+            prev.OnEditorStopped -= new Editor.EditorStoppedHandler(select_OnEditorStopped);
             if (res == (int)result.RES_CANCEL)
             {
                 base.OnEditorStopped(prev, res);
@@ -78,7 +78,7 @@ namespace CyteRel.Plugins.Standard.Tangent
             }
             obj1 = objs[0];
             _editorTangent = new LineTangElArc(this, obj1, snapPoint);
-            _editorTangent.OnEditorStopped += new EditorStoppedHandler(tangent_OnEditorStopped);
+            _editorTangent.OnEditorStopped += new Editor.EditorStoppedHandler(tangent_OnEditorStopped);
             _editorTangent.OnExitToDo = OnExitBehaviour.DoNothing;
             _editorTangent.runEditor(this);
         }
@@ -88,7 +88,7 @@ namespace CyteRel.Plugins.Standard.Tangent
         /// </summary>
         void tangent_OnEditorStopped(Editor prev, int res)
         {
-            prev.OnEditorStopped -= new EditorStoppedHandler(tangent_OnEditorStopped);
+            prev.OnEditorStopped -= new Editor.EditorStoppedHandler(tangent_OnEditorStopped);
             bCAD.objectUnMark(obj1);
             base.OnEditorStopped(prev, res);
             this.StartTool();

@@ -13,7 +13,7 @@ namespace drarebex.geom.g2D
 		/// <summary>
 		/// Ð¾Ð½ÑÑÑÑÐºÑоÑÑ Ð¿Ð¾ ÑмолÑаниÑ
 		/// </summary>
-		internal DoubleMy()
+		public DoubleMy()
 		{
 		}
 		
@@ -21,7 +21,7 @@ namespace drarebex.geom.g2D
 		/// Ð¾Ð½ÑÑÑÑÐºÑоÑÑ Ñ Ð´ÐµÐ¹ÑÑÐ²Ð¸ÐµÐ¼
 		/// </summary>
 		/// <param name="Value">иниÑиалиÐ·Ð¸ÑÑемÐ¾Ðµ ÑиÑло</param>
-		internal DoubleMy(double Value)
+		public DoubleMy(double Value)
 		{
 			// Holds a single double that can be reset through ReInit; the parameterless
 			// constructor leaves it at 0.

@@ -7,6 +7,13 @@ namespace drarebex.geom.g2D
 	/// </summary>
 	public class PGeoSnap
 	{
+		/// <summary>
+		/// ZERO_COMPUTER is the near-zero test for determinants and distances; EPSILON is a looser
+		/// tolerance.
+		/// </summary>
+		public static double ZERO_COMPUTER = 0.000000000000001;
+		public static double EPSILON = 0.000000000001;
+
 		internal PGeoSnap()
 		{
 		}

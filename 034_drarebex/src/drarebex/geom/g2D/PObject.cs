@@ -7,6 +7,7 @@ namespace drarebex.geom.g2D {
 /// </summary>
 public class PObject {
 	private int index;
+	internal static double ZERO_COMPUTER = 1.0E-15;
 	protected internal int color = 1;
 					
 	internal PObject (int Index){

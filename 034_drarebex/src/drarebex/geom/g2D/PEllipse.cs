@@ -1,5 +1,5 @@
 using System;
-namespace CyteRel.Plugins.Standard.Tangent
+namespace drarebex.geom.g2D
 {
 	
 	//********************************************************
@@ -115,7 +115,7 @@ namespace CyteRel.Plugins.Standard.Tangent
 			C = (double) (A[0][0] * (center_Renamed_Field.x * center_Renamed_Field.x)) + 2.0 * (double) (A[1][0] * (center_Renamed_Field.y * center_Renamed_Field.x)) + (double) (A[1][1] * (center_Renamed_Field.y * center_Renamed_Field.y)) - 1.0;
 			
 		}
-		internal PEllipse(double x, double y, double a, double b, double Angle) : base(3)
+		public PEllipse(double x, double y, double a, double b, double Angle) : base(3)
 		{
 			InitBlock();
 			center_Renamed_Field = new PVector(x, y);
@@ -153,21 +153,21 @@ namespace CyteRel.Plugins.Standard.Tangent
 		//********************************************
 		// "public:"
 		//********************************************
-		public virtual PVector center()
+		public virtual PVector center
 		{
-			return center_Renamed_Field;
+			get { return center_Renamed_Field; }
 		}
-		public virtual double radius_a()
+		public virtual double radius_a
 		{
-			return radius_a_Renamed_Field;
+			get { return radius_a_Renamed_Field; }
 		}
-		public virtual double radius_b()
+		public virtual double radius_b
 		{
-			return radius_b_Renamed_Field;
+			get { return radius_b_Renamed_Field; }
 		}
-		public virtual double angle()
+		public virtual double angle
 		{
-			return angle_Renamed_Field;
+			get { return angle_Renamed_Field; }
 		}
 		
 		//********************************************

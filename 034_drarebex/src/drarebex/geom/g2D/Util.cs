@@ -1,9 +1,14 @@
 using System;
 
-namespace CyteRel.Plugins.Standard.Tangent
+namespace drarebex.geom.g2D
 {
     public class Util
     {
+        public static double Distance(PVector p1, PVector p2)
+        {
+            return p1.Distance(p2);
+        }
+
         /// <summary>
         /// Solves A*t^2 + 2*B*t + C = 0 using the reduced discriminant B^2 - A*C. Returns the
         /// number of roots written, 0, 1 or 2. For A=1, B=-3, C=8: disc=1, t1=4, t2=2.

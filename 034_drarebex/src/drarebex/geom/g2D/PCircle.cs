@@ -1,7 +1,7 @@
 using System;
 using CyteRel.bCAD4;
 
-namespace CyteRel.Plugins.Standard.Tangent
+namespace drarebex.geom.g2D
 {
 
                          /////////////////////////////////////////////////////////
@@ -19,7 +19,7 @@ namespace CyteRel.Plugins.Standard.Tangent
     private double radius_Renamed_Field;
 
     // Constructor for Primitive of Circle
-    internal PCircle(double x, double y, double R) : base(bCAD.gcCIRCLE)
+    public PCircle(double x, double y, double R) : base(bCAD.gcCIRCLE)
     {
       center_x_Renamed_Field = x;
       center_y_Renamed_Field = y;

@@ -1,6 +1,6 @@
 using System;
 
-namespace CyteRel.Plugins.Standard.Tangent
+namespace drarebex.geom.g2D
 {
     /// <summary>
     /// Helpers for points stored as double arrays; only the x and y elements are read, so z is
