@@ -45,6 +45,26 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void TangentTools_MakeNothingWhereNoTangentExists()
+        {
+            // A base point inside the circle has no tangent: the editor cancels.
+            Script.Run("add circle 0 0 50\ntool Standard.TangElArcFromExtPoint\npoint 50 0 0\npoint 10 0 0\nesc\nend");
+            Assert.Single(Drawing.Objects);
+            // Parallel lines have no bisector: no circle touches both.
+            Script.Run("add line 0 0 0 200 0 0\nadd line 0 100 0 200 100 0\ntool Standard.TangCirclesBy2Line\npoint 150 0 0\n"
+                + "point 150 100 0\npoint 50 40 0\nesc\nesc\nend");
+            Assert.Equal(2, Drawing.Objects.Count);
+            // Nested circles have no common tangent.
+            Script.Run("add circle 0 0 50\nadd circle 0 0 20\ntool Standard.Tang2ElArc\npoint 50 0 0\npoint 20 0 0\npoint 0 35 0\n"
+                + "esc\nesc\nend");
+            Assert.Equal(2, Drawing.Objects.Count);
+            // A pick off every arc selects nothing and the tool ends.
+            string output = Script.Run("add circle 0 0 50\ntool Standard.TangElArcByArcPoint\npoint 500 500 0\nesc\nend");
+            Assert.DoesNotContain("! exception", output);
+            Assert.Single(Drawing.Objects);
+        }
+
+        [Fact]
         public void Intersections_OfLinesAndArcs_LieOnBothCurves()
         {
             Line line = Line.NewLine(new Vector(-100, 10, 0), new Vector(100, 10, 0));

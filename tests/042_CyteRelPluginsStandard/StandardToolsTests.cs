@@ -264,5 +264,46 @@ namespace CyteRel.Plugins.Standard.Tests
             Assert.Contains("ask pick \"Select a mesh\" -> #1", output);
             Assert.Equal(60000, Drawing.Area(1), 3);
         }
+        [Fact]
+        public void TangElArcFromExtPoint_DrawsTheKeptTangentFromThePoint()
+        {
+            // From (100,0) to a circle of radius 50: touch points (25, +-43.301); the click keeps the upper line.
+            Run("add circle 0 0 50", "tool Standard.TangElArcFromExtPoint", "point 50 0 0", "point 100 0 0", "point 40 30 0", "esc");
+            int[] lines = Drawing.TopLevel().Select(e => e.Id).Where(id => id != 1).ToArray();
+            Assert.Single(lines);
+            Near(new double[] { 25, 0, 0, 100, 43.301, 0 }, Box(lines[0]));
+        }
+
+        [Fact]
+        public void TangElArcByArcPoint_DrawsTheTangentAtThePickedArcPoint()
+        {
+            // The tangent at 45 degrees is x + y = 70.711; it ends at the foot of (0,80) on it.
+            Run("add circle 0 0 50", "tool Standard.TangElArcByArcPoint", "point 35.35534 35.35534 0", "point 0 80 0", "esc");
+            int line = Drawing.TopLevel().Select(e => e.Id).Single(id => id != 1);
+            Near(new double[] { -4.645, 35.355, 0, 35.355, 75.355, 0 }, Box(line));
+        }
+
+        [Fact]
+        public void Tang2ElArc_OffersTheFourCommonTangentsAndKeepsThePickedOne()
+        {
+            string output = Run("add circle 0 0 50", "add circle 200 0 30", "tool Standard.Tang2ElArc", "point 50 0 0",
+                "point 230 0 0", "print", "point 200 30.5 0", "esc");
+            // Offered (marker colour 13): two outer tangents of length sqrt(200^2 - 20^2), two inner of sqrt(200^2 - 80^2).
+            Assert.Equal(2, output.Split('\n').Count(l => l.Contains("color=13") && l.Contains("length=198.997")));
+            Assert.Equal(2, output.Split('\n').Count(l => l.Contains("color=13") && l.Contains("length=183.303")));
+            int kept = Drawing.TopLevel().Select(e => e.Id).Single(id => id > 2);
+            Near(new double[] { 5, 29.85, 0, 203, 49.749, 0 }, Box(kept));
+        }
+
+        [Fact]
+        public void TangCirclesBy2Line_DrawsCirclesThroughThePointTouchingBothLines()
+        {
+            // Centres (r, r) with (50 - r)^2 + (40 - r)^2 = r^2: r = 26.754 and 153.246; the click keeps the larger.
+            string output = Run("add line 0 0 0 200 0 0", "add line 0 0 0 0 200 0", "tool Standard.TangCirclesBy2Line",
+                "point 150 0 0", "point 0 150 0", "point 50 40 0", "print", "point 300 153 0", "esc");
+            Assert.Contains("box=(0 0 0)-(53.509 53.509 0)", output);
+            int kept = Drawing.TopLevel().Select(e => e.Id).Single(id => id > 2);
+            Near(new double[] { 0, 0, 306.491, 306.491 }, new[] { Box(kept)[0], Box(kept)[1], Box(kept)[3], Box(kept)[4] });
+        }
     }
 }
