@@ -51,6 +51,23 @@ namespace _Office
     }
     #endregion
 
+    #region Workbooks
+    public class Workbooks
+    {
+        private object _workbooks;
+
+        public Workbooks(object workbooks)
+        {
+            this._workbooks = workbooks;
+        }
+
+        public Workbook Open(string fileName)
+        {
+            return new Workbook(_workbooks.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, this._workbooks, new object[] { fileName }));
+        }
+    }
+    #endregion
+
     #region Worksheets
     public class Worksheets
     {

@@ -24,8 +24,11 @@ namespace _Office
 
         public Excel()
         {
-            Type type = Type.GetTypeFromProgID("Excel.Application")
-                ?? Type.GetType("Microsoft.Office.Interop.Excel.ApplicationClass, Microsoft.Office.Interop.Excel", true);
+            Type type = null;
+            try { type = Type.GetTypeFromProgID("Excel.Application"); }
+            catch (NotImplementedException) { } // Mono has no COM activation
+            if (type == null)
+                type = Type.GetType("Microsoft.Office.Interop.Excel.ApplicationClass, Microsoft.Office.Interop.Excel", true);
             _app = Activator.CreateInstance(type);
         }
 
@@ -33,6 +36,12 @@ namespace _Office
         {
             get { return (bool)_app.GetType().InvokeMember("Visible", BindingFlags.GetProperty, null, _app, null); }
             set { _app.GetType().InvokeMember("Visible", BindingFlags.SetProperty, null, _app, new object[] { value }); }
+        }
+
+        /// <summary>The application's open workbooks (027 opens a price list through it).</summary>
+        public Workbooks Workbooks
+        {
+            get { return new Workbooks(_app.GetType().InvokeMember("Workbooks", BindingFlags.GetProperty, null, _app, null)); }
         }
 
         /// <summary>Opens a new workbook; the sheets are then filled from 1.</summary>

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 
 using CyteRel.bCAD4;
 
-using _Office = Microsoft.Office.Interop.Excel;
 
 using fo.material;
-using fo.appl;
 using fo.util;
-using fo.RpItems;
 
 using CyteRel.Plugins.Furniture.ImportPrice;
 

@@ -1,7 +1,8 @@
 // Stand-in for Excel automation (Excel.Application and the workbook, sheet and range objects), which cannot be had
 // here. Only the members that 001's late-bound wrappers call, by the names they call them. Cells are kept in memory;
 // a workbook is written as an .xlsx with DocumentFormat.OpenXml by SaveAs, and when the application is made visible
-// (where a user would see it) each open workbook is written to the working folder as BookN.xlsx.
+// (where a user would see it) each open workbook is written to the working folder as BookN.xlsx. Workbooks.Open reads
+// an .xls or .xlsx file with ExcelDataReader.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -57,6 +58,31 @@ namespace Microsoft.Office.Interop.Excel
         public Workbook Add()
         {
             var wb = new Workbook(this, "Book" + (++made));
+            List.Add(wb);
+            return wb;
+        }
+
+        /// <summary>Reads the file's sheets and cells (numbers as double, text as string).</summary>
+        public Workbook Open(string fileName)
+        {
+            var wb = new Workbook(this, Path.GetFileNameWithoutExtension(fileName));
+            wb.Worksheets.List.Clear();
+            using (var stream = File.OpenRead(fileName))
+            using (var reader = ExcelDataReader.ExcelReaderFactory.CreateReader(stream))
+            {
+                do
+                {
+                    Worksheet ws = wb.Worksheets.Add();
+                    ws.Name = reader.Name;
+                    for (int row = 1; reader.Read(); row++)
+                        for (int col = 0; col < reader.FieldCount; col++)
+                        {
+                            object v = reader.GetValue(col);
+                            if (v != null && !(v is string && (string)v == ""))
+                                ws.Cells[Tuple.Create(row, col + 1)] = v is string || v is double ? v : Convert.ToDouble(v, CultureInfo.InvariantCulture);
+                        }
+                } while (reader.NextResult());
+            }
             List.Add(wb);
             return wb;
         }
@@ -148,14 +174,13 @@ namespace Microsoft.Office.Interop.Excel
 
         internal Worksheet(string name) { Name = name; }
 
-        /// <summary>The cells in use, from A1 to the last row and column that hold a value.</summary>
+        /// <summary>The cells in use, from the first to the last row and column that hold a value (A1 when none do).</summary>
         public Range UsedRange
         {
             get
             {
-                int rows = Cells.Count == 0 ? 1 : Cells.Keys.Max(k => k.Item1);
-                int cols = Cells.Count == 0 ? 1 : Cells.Keys.Max(k => k.Item2);
-                return new Range(this, 1, 1, rows, cols);
+                if (Cells.Count == 0) return new Range(this, 1, 1, 1, 1);
+                return new Range(this, Cells.Keys.Min(k => k.Item1), Cells.Keys.Min(k => k.Item2), Cells.Keys.Max(k => k.Item1), Cells.Keys.Max(k => k.Item2));
             }
         }
 
@@ -179,6 +204,7 @@ namespace Microsoft.Office.Interop.Excel
         public int Row { get; private set; }
         public int Column { get; private set; }
         private readonly int lastRow, lastCol;
+        private bool rows;
         public int Orientation { get; set; }
 
         internal Range(Worksheet ws, int row, int col, int lastRow, int lastCol)
@@ -186,9 +212,10 @@ namespace Microsoft.Office.Interop.Excel
             this.ws = ws; Row = row; Column = col; this.lastRow = lastRow; this.lastCol = lastCol;
         }
 
-        public int Count { get { return (lastRow - Row + 1) * (lastCol - Column + 1); } }
+        /// <summary>The cells of the range, or of its Rows the rows.</summary>
+        public int Count { get { return rows ? lastRow - Row + 1 : (lastRow - Row + 1) * (lastCol - Column + 1); } }
 
-        public Range Rows { get { return this; } }
+        public Range Rows { get { return new Range(ws, Row, Column, lastRow, lastCol) { rows = true }; } }
 
         /// <summary>A cell relative to this range, from (1, 1).</summary>
         public Range this[int row, int col]

@@ -13,7 +13,7 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
     /// <summary>
     /// Settings bundle handed to ProgressForm for both preview and apply. One instance is reused
     /// for the life of the form, so a field set by only one path keeps its last value. Preview
-    /// alone sets lv and addColumn; apply alone sets the update flags.
+    /// alone sets lv; apply alone sets the update flags.
     /// </summary>
     public class HelperData {
         internal ListView lv;
@@ -379,12 +379,12 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
 
         private void butApply_click(object source, System.EventArgs e) {
             ProgressForm frm = new ProgressForm();
-            // Same refresh as in preview. addColumn is not set here and keeps whatever value
-            // preview last stored.
+            // Same refresh as in preview.
             listBoxZones_SelectedIndexChanged(null, System.EventArgs.Empty);
             m_data.obj = (SheetObject)listBoxZones.SelectedItem;
             m_data.sheets = m_sheets;
             m_data.startIdx = _startRow;
+            m_data.addColumn = _addColumn;
             m_data.useCode = chkCode.Checked;
             m_data.useName = chkName.Checked;
             m_data.code = m_codeIdx;
