@@ -47,6 +47,42 @@ namespace SydeVia.Tests
             Assert.DoesNotContain("! ", output);
         }
 
+        // A refrigerator tool: its form makes SECTIONS sections, Insert hands them to the editor, a click places
+        // them at x = 1000, a right click ends the editor and the form (back or not) is cancelled.
+        private static string PlaceRefrigerator(string tool, int sections)
+        {
+            string set = string.Concat(System.Linq.Enumerable.Repeat("press butSet\n", sections));
+            string output = CadHost.Script.Run("tool SydeVia." + tool + "\n" + set + "press butInsert\npoint 1000 0 0\nmouse rdown 1000 0 0\ncancel\nend\n");
+            Assert.DoesNotContain("! exception", output);
+            return output;
+        }
+
+        [Fact]
+        public void Vigora_places_a_case_with_its_two_glass_sides()
+        {
+            string output = PlaceRefrigerator("VigoraRefrigerator", 1);
+            Assert.Contains("name=\"VIGORA_M_190_BODY RAL 3002\"", output);
+            Assert.Contains("name=\"VIGORA_LEFT_GLASS\" kind=\"VIGORA_LEFT_GLASS\" layer=0 color=0 in=#29 members=[#54] box=(1000 0 0)", output);
+            Assert.Contains("name=\"VIGORA_RIGHT_GLASS\" kind=\"VIGORA_RIGHT_GLASS\" layer=0 color=0 in=#29 members=[#56] box=(2900 0 0)", output);
+        }
+
+        [Fact]
+        public void Venta_joins_two_cases_with_a_connector()
+        {
+            string output = PlaceRefrigerator("VentaRefrigerator", 2);
+            Assert.Contains("name=\"VENTACONNNOGLASS\" kind=\"VENTACONNNOGLASS\" layer=0 color=0 in=#12 members=[#18] box=(2250 0 0)", output);
+            Assert.Contains("name=\"VENTARIGHTSIDE\" kind=\"VENTARIGHTSIDE\" layer=0 color=0 in=#12 members=[#22] box=(3500 0 0)", output);
+        }
+
+        [Fact]
+        public void Versa_joins_two_cases_and_their_superstructures()
+        {
+            string output = PlaceRefrigerator("VersaRefrigerator", 2);
+            Assert.Equal(2, output.Split(new[] { "name=\"VERSA_250_STRUCT_BOT RAL 3002\"" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("name=\"VERSA_CONN\" kind=\"VERSA_CONN\" layer=0 color=0 in=#16 members=[#24] box=(3500 0 0)", output);
+            Assert.Contains("name=\"VERSA_SIDE_R RAL 3002\" kind=\"VERSA_SIDE_R RAL 3002\" layer=0 color=0 in=#16 members=[#30] box=(6000 0 0)", output);
+        }
+
         [Fact]
         public void Lookups_need_exactly_one_row_and_prices_round_trip()
         {

@@ -25,8 +25,8 @@ namespace drarebex.sydevia.refrigerator
 
 		public Venta()
 		{
-			m_type = EnumVentaTypes.C125;
-			m_connector = EnumConnectorTypes.GLASS;
+			m_type = EnumVentaTypes.VENTA_125;
+			m_connector = EnumConnectorTypes.WITH_GLASS;
 			m_color = ColorItem.RAL_1018;
 			m_sectionNumber = -1;
 		}
@@ -163,15 +163,15 @@ namespace drarebex.sydevia.refrigerator
 		{
 			switch(m_type)
 			{
-				case EnumVentaTypes.C125:
+				case EnumVentaTypes.VENTA_125:
 					return "VENTA_125";
-				case EnumVentaTypes.C250:
+				case EnumVentaTypes.VENTA_250:
 					return "VENTA_250";
-				case EnumVentaTypes.C375:
+				case EnumVentaTypes.VENTA_375:
 					return "VENTA_375";
-				case EnumVentaTypes.OPEN:
+				case EnumVentaTypes.VENTA_OPEN:
 					return "VENTA_OPEN";
-				case EnumVentaTypes.CLOSE:
+				case EnumVentaTypes.VENTA_CLOSE:
 					return "VENTA_CLOSE";
 				default:
 					throw new InvalidEnumArgumentException("m_type", m_type,typeof(EnumVentaTypes));
@@ -183,9 +183,9 @@ namespace drarebex.sydevia.refrigerator
 		{
 			switch(m_connector)
 			{
-				case EnumConnectorTypes.GLASS:
+				case EnumConnectorTypes.WITH_GLASS:
 					return "VENTACONNGLASS";
-				case EnumConnectorTypes.NO_GLASS:
+				case EnumConnectorTypes.WITHOUT_GLASS:
 					return "VENTACONNNOGLASS";
 				default:
 					throw new InvalidEnumArgumentException("m_connector", m_connector, typeof(EnumConnectorTypes));
@@ -200,15 +200,15 @@ namespace drarebex.sydevia.refrigerator
 		{
 			switch(m_type)
 			{
-				case EnumVentaTypes.C125:
+				case EnumVentaTypes.VENTA_125:
 					return 625;
-				case EnumVentaTypes.C250:
+				case EnumVentaTypes.VENTA_250:
 					return 1250;
-				case EnumVentaTypes.C375:
+				case EnumVentaTypes.VENTA_375:
 					return 1875;
-				case EnumVentaTypes.OPEN:
+				case EnumVentaTypes.VENTA_OPEN:
 					return 114.41;
-				case EnumVentaTypes.CLOSE:
+				case EnumVentaTypes.VENTA_CLOSE:
 					return 563.2475;
 				default:
 					throw new InvalidEnumArgumentException("m_type",m_type,typeof(EnumVentaTypes));
@@ -223,14 +223,14 @@ namespace drarebex.sydevia.refrigerator
 			
 			switch(m_type)
 			{
-				case EnumVentaTypes.OPEN:
+				case EnumVentaTypes.VENTA_OPEN:
 				{
 					Tform rt = new Tform();
 					rt.rotate(new double[3], 0, (Math.PI / 4) * sign, 0);
 					rt.tformTform(tf, tf);
 					break;
 				}
-				case EnumVentaTypes.CLOSE:
+				case EnumVentaTypes.VENTA_CLOSE:
 				{
 					// Corner cases are turned by 45°, so the offset is applied along X and then Z
 					// before the rotation.
@@ -253,14 +253,14 @@ namespace drarebex.sydevia.refrigerator
 			
 			switch(m_type)
 			{
-				case EnumVentaTypes.OPEN:
+				case EnumVentaTypes.VENTA_OPEN:
 				{
 					Tform rt = new Tform();
 					rt.rotate(new double[3], 0, (Math.PI / 4) * sign, 0);
 					tf.tformTform(tf, rt);
 					break;
 				}
-				case EnumVentaTypes.CLOSE:
+				case EnumVentaTypes.VENTA_CLOSE:
 				{
 					// Z here is +398.2762, while getAddInsertTform uses -398.2762. The signs of
 					// the two are not interchangeable.

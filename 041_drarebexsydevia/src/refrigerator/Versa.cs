@@ -136,9 +136,9 @@ namespace drarebex.sydevia.refrigerator
 			{
 				// Types A and G add their letter and then fall into the size step; type A with
 				// SIZE_250 gives the alias "VERSAA_250".
-				case EnumVersaTypes.TYPE_A: alias += "A"; goto case EnumVersaTypes.TYPE_O;
-				case EnumVersaTypes.TYPE_G: alias += "G"; goto case EnumVersaTypes.TYPE_O;
-				case EnumVersaTypes.TYPE_O:
+				case EnumVersaTypes.VERSA_A: alias += "A"; goto case EnumVersaTypes.VERSA;
+				case EnumVersaTypes.VERSA_G: alias += "G"; goto case EnumVersaTypes.VERSA;
+				case EnumVersaTypes.VERSA:
 					switch ( m_size )
 					{
 						case EnumVersaSizes.SIZE_190: alias += "_190"; break;
@@ -156,9 +156,9 @@ namespace drarebex.sydevia.refrigerator
 		{
 			switch ( m_type )
 			{
-				case EnumVersaTypes.TYPE_A: return "VERSAA_CONN";
-				case EnumVersaTypes.TYPE_G: return "VERSAG_CONN";
-				case EnumVersaTypes.TYPE_O: return "VERSA_CONN";
+				case EnumVersaTypes.VERSA_A: return "VERSAA_CONN";
+				case EnumVersaTypes.VERSA_G: return "VERSAG_CONN";
+				case EnumVersaTypes.VERSA: return "VERSA_CONN";
 			    default: throw new System.ComponentModel.InvalidEnumArgumentException("m_type", (int)m_type, typeof( EnumVersaTypes ));
 			}
 		}
@@ -168,9 +168,9 @@ namespace drarebex.sydevia.refrigerator
 			string alias;
 			switch ( m_type )
 			{
-				case EnumVersaTypes.TYPE_A: alias = "VERSAA_SIDE"; break;
-				case EnumVersaTypes.TYPE_G: alias = "VERSAG_SIDE"; break;
-				case EnumVersaTypes.TYPE_O: alias = "VERSA_SIDE"; break;
+				case EnumVersaTypes.VERSA_A: alias = "VERSAA_SIDE"; break;
+				case EnumVersaTypes.VERSA_G: alias = "VERSAG_SIDE"; break;
+				case EnumVersaTypes.VERSA: alias = "VERSA_SIDE"; break;
 				default: throw new System.ComponentModel.InvalidEnumArgumentException("m_type", (int)m_type, typeof( EnumVersaTypes ));
 			}
 
@@ -203,7 +203,7 @@ namespace drarebex.sydevia.refrigerator
 			switch ( m_size )
 			{
 				case EnumVersaSizes.SIZE_190: return 937.5;
-				case EnumVersaSizes.SIZE_250: return (m_type==EnumVersaTypes.TYPE_A ? 1250.5 : 1250.0);
+				case EnumVersaSizes.SIZE_250: return (m_type==EnumVersaTypes.VERSA_A ? 1250.5 : 1250.0);
 				case EnumVersaSizes.SIZE_375: return 1875.0;
 				default: throw new System.ComponentModel.InvalidEnumArgumentException("m_size", (int)m_size, typeof( EnumVersaSizes ));
 			}

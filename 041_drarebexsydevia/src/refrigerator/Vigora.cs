@@ -28,11 +28,11 @@ namespace drarebex.sydevia.refrigerator
 		public Vigora():base()
 		{
 			m_color = ColorItem.RAL_3002;
-			m_type = EnumVigoraType.MERCATOR;
-			m_size = EnumVigoraSize.VIGORA_190;
-			m_leftSideType = EnumVigoraSideType.GLASS;
-			m_rightSideType = EnumVigoraSideType.GLASS;
-			m_separatorType = EnumVigoraSeparatorType.SEPARATOR;
+			m_type = EnumVigoraType.TYPE_M;
+			m_size = EnumVigoraSize.SIZE_190;
+			m_leftSideType = EnumVigoraSideType.GLASS_SIDE;
+			m_rightSideType = EnumVigoraSideType.GLASS_SIDE;
+			m_separatorType = EnumVigoraSeparatorType.SIMPLE;
 			m_addCurtain = false;
 			m_botSepQty = 0;
 			m_addFrontFence = false;
@@ -281,13 +281,13 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					return 1900;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					return 2500;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					return 3750;
 				
 				default: 
@@ -324,15 +324,15 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					retr = "VIGORA_190";
 					break;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					retr = "VIGORA_250";
 					break;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					retr = "VIGORA_375";
 					break;
 				
@@ -349,19 +349,19 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_type)
 			{
 				
-				case EnumVigoraType.MERCATOR: 
+				case EnumVigoraType.TYPE_M: 
 					switch (m_size)
 					{
 						
-						case EnumVigoraSize.VIGORA_190: 
+						case EnumVigoraSize.SIZE_190: 
 							retr = "VIGORA_M_190_BODY";
 							break;
 						
-						case EnumVigoraSize.VIGORA_250: 
+						case EnumVigoraSize.SIZE_250: 
 							retr = "VIGORA_M_250_BODY";
 							break;
 						
-						case EnumVigoraSize.VIGORA_375: 
+						case EnumVigoraSize.SIZE_375: 
 							retr = "VIGORA_M_375_BODY";
 							break;
 						
@@ -371,19 +371,19 @@ namespace drarebex.sydevia.refrigerator
 					}
 					break;
 				
-				case EnumVigoraType.MERCATOR_PLUS: 
+				case EnumVigoraType.TYPE_MF: 
 					switch (m_size)
 					{
 						
-						case EnumVigoraSize.VIGORA_190: 
+						case EnumVigoraSize.SIZE_190: 
 							retr = "VIGORA_MF_190_BODY";
 							break;
 						
-						case EnumVigoraSize.VIGORA_250: 
+						case EnumVigoraSize.SIZE_250: 
 							retr = "VIGORA_MF_250_BODY";
 							break;
 						
-						case EnumVigoraSize.VIGORA_375: 
+						case EnumVigoraSize.SIZE_375: 
 							retr = "VIGORA_MF_375_BODY";
 							break;
 						
@@ -415,15 +415,15 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					retr = "VIGORA_CURTAIN_190";
 					break;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					retr = "VIGORA_CURTAIN_250";
 					break;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					retr = "VIGORA_CURTAIN_375";
 					break;
 				
@@ -440,15 +440,15 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					retr = "VIGORA_MIRROR_190";
 					break;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					retr = "VIGORA_MIRROR_250";
 					break;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					retr = "VIGORA_MIRROR_375";
 					break;
 				
@@ -465,12 +465,12 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					retr = "VIGORA_SHELF_190";
 					break;
 				
-				case EnumVigoraSize.VIGORA_250:
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_250:
+				case EnumVigoraSize.SIZE_375: 
 					retr = "VIGORA_SHELF_125";
 					// The two longer sizes share the short shelf block and place several copies of
 					// it, as getShelfQty sets.
@@ -489,12 +489,12 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					retr = "VIGORA_PH_190";
 					break;
 				
-				case EnumVigoraSize.VIGORA_250:
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_250:
+				case EnumVigoraSize.SIZE_375: 
 					retr = "VIGORA_PH_125";
 					break;
 				
@@ -511,12 +511,12 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					retr = "VIGORA_SHELF_FENCE_930";
 					break;
 				
-				case EnumVigoraSize.VIGORA_250:
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_250:
+				case EnumVigoraSize.SIZE_375: 
 					retr = "VIGORA_SHELF_FENCE_1240";
 					break;
 				
@@ -533,15 +533,15 @@ namespace drarebex.sydevia.refrigerator
 			switch (tp)
 			{
 				
-				case EnumVigoraSideType.NONE: 
+				case EnumVigoraSideType.NO_SIDE: 
 					return null;
 				
-				case EnumVigoraSideType.GLASS: 
+				case EnumVigoraSideType.GLASS_SIDE: 
 					if (!left)
 						return "VIGORA_RIGHT_GLASS";
 					return "VIGORA_LEFT_GLASS";
 				
-				case EnumVigoraSideType.MIRROR: 
+				case EnumVigoraSideType.MIRROR_SIDE: 
 					if (!left)
 						return "VIGORA_RIGHT_MIRROR";
 					return "VIGORA_LEFT_MIRROR";
@@ -556,10 +556,10 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_separatorType)
 			{
 				
-				case EnumVigoraSeparatorType.SEPARATOR: 
+				case EnumVigoraSeparatorType.SIMPLE: 
 					return "VIGORA_SEPARATOR";
 				
-				case EnumVigoraSeparatorType.SEPARATOR_GLASS: 
+				case EnumVigoraSeparatorType.GLASS: 
 					return "VIGORA_SEPARATOR_GLASS";
 				
 				default: 
@@ -575,7 +575,7 @@ namespace drarebex.sydevia.refrigerator
 		private void  loadBody(bCADEditor ctxt, Tform tf, List<int> list)
 		{
 			list.Add(loadBlock(ctxt, getBodyBlockName(), null, tf, false));
-			if (m_type == EnumVigoraType.MERCATOR_PLUS)
+			if (m_type == EnumVigoraType.TYPE_MF)
 			{
 				list.Add(loadBlock(ctxt, getMirrorBlockName(), null, tf, false));
 			}
@@ -599,11 +599,11 @@ namespace drarebex.sydevia.refrigerator
 		{
 			if (sign > 0)
 			{
-				if (getPrev() == null && m_leftSideType != EnumVigoraSideType.NONE)
+				if (getPrev() == null && m_leftSideType != EnumVigoraSideType.NO_SIDE)
 				{
 					list.Add(loadBlock(ctxt, getSideBlockName(true), null, tf));
 				}
-				if (getNext() == null && m_rightSideType != EnumVigoraSideType.NONE)
+				if (getNext() == null && m_rightSideType != EnumVigoraSideType.NO_SIDE)
 				{
 					Tform myTf = getNextTform(sign);
 					// Composes the one-length shift with the case start so the far panel lands at
@@ -614,13 +614,13 @@ namespace drarebex.sydevia.refrigerator
 			}
 			else
 			{
-				if (getNext() == null && m_leftSideType != EnumVigoraSideType.NONE)
+				if (getNext() == null && m_leftSideType != EnumVigoraSideType.NO_SIDE)
 				{
 					Tform myTf = getNextTform(sign);
 					tf.tformTform(myTf, myTf);
 					list.Add(loadBlock(ctxt, getSideBlockName(true), null, myTf));
 				}
-				if (getPrev() == null && m_rightSideType != EnumVigoraSideType.NONE)
+				if (getPrev() == null && m_rightSideType != EnumVigoraSideType.NO_SIDE)
 				{
 					list.Add(loadBlock(ctxt, getSideBlockName(false), null, tf));
 				}
@@ -635,7 +635,7 @@ namespace drarebex.sydevia.refrigerator
 		{
 			if (getNext() == null)
 				return - 1;
-			double offs = getVigoraLen() + ((m_separatorType == EnumVigoraSeparatorType.SEPARATOR)?0:20);
+			double offs = getVigoraLen() + ((m_separatorType == EnumVigoraSeparatorType.SIMPLE)?0:20);
 			Tform myTf = new Tform();
 			myTf.shift(offs * sign, 0, 0);
 			tf.tformTform(myTf, myTf);
@@ -647,13 +647,13 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					return 1;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					return 2;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					return 3;
 				
 				default: 
@@ -667,13 +667,13 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					return 1870;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					return 1240;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					return 1240;
 				
 				default: 
@@ -689,10 +689,10 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_type)
 			{
 				
-				case EnumVigoraType.MERCATOR: 
+				case EnumVigoraType.TYPE_M: 
 					return GeomConst.VIGORA_M_SHELF_START + add;
 				
-				case EnumVigoraType.MERCATOR_PLUS: 
+				case EnumVigoraType.TYPE_MF: 
 					return GeomConst.VIGORA_MF_SHELF_START + add;
 				
 				default: 
@@ -706,10 +706,10 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_type)
 			{
 				
-				case EnumVigoraType.MERCATOR: 
+				case EnumVigoraType.TYPE_M: 
 					return 292.5;
 				
-				case EnumVigoraType.MERCATOR_PLUS: 
+				case EnumVigoraType.TYPE_MF: 
 					return 438.75;
 				
 				default: 
@@ -723,10 +723,10 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_type)
 			{
 				
-				case EnumVigoraType.MERCATOR: 
+				case EnumVigoraType.TYPE_M: 
 					return 5;
 				
-				case EnumVigoraType.MERCATOR_PLUS: 
+				case EnumVigoraType.TYPE_MF: 
 					return 3;
 				
 				default: 
@@ -740,13 +740,13 @@ namespace drarebex.sydevia.refrigerator
 			switch (m_size)
 			{
 				
-				case EnumVigoraSize.VIGORA_190: 
+				case EnumVigoraSize.SIZE_190: 
 					return 2;
 				
-				case EnumVigoraSize.VIGORA_250: 
+				case EnumVigoraSize.SIZE_250: 
 					return 1;
 				
-				case EnumVigoraSize.VIGORA_375: 
+				case EnumVigoraSize.SIZE_375: 
 					return 1;
 				
 				default: 
@@ -950,7 +950,7 @@ namespace drarebex.sydevia.refrigerator
 			addTf = getNextTform(sign);
 			Tform nextTf = new Tform();
 			m_tf.tformTform(nextTf, addTf);
-			if (m_separatorType != EnumVigoraSeparatorType.SEPARATOR)
+			if (m_separatorType != EnumVigoraSeparatorType.SIMPLE)
 			{
 				// A glass separator widens the joint by 40 in all, so the next case begins that
 				// much further along.

@@ -1007,13 +1007,48 @@ namespace CyteRel.bCAD4
         public static int loadBlock(string file, double[] basePoint, double[] scale, double[] rotvec, double angle, bool group)
         {
             KeyValuePair<string, int[]> b;
-            if (!Blocks.TryGetValue(file ?? "", out b)) { Session.Trace("loadBlock: no block " + file); return -1; }
+            if (!Blocks.TryGetValue(file ?? "", out b)) return LoadBlockFile(file, basePoint);
             int[] copies = new int[b.Value.Length];
             Tform t = new Tform();
             t.shift(basePoint[0], basePoint[1], basePoint[2]);
             if (transform(b.Value.Where(o => Drawing.Find(o) != null).ToArray(), copies, true, t) != 0) return -1;
             int g = Drawing.AddGroup(copies);
             Drawing.Find(g).Obj.name = b.Key;
+            return g;
+        }
+
+        /// <summary>
+        /// A block file on disk (one not saved in this session): plain text, one object a line, "box X Y Z DX DY DZ" or
+        /// "line X1 Y1 Z1 X2 Y2 Z2 ..."; "#" starts a comment. Its objects are inserted as a group at base; -1 when the
+        /// file is missing or unreadable.
+        /// </summary>
+        static int LoadBlockFile(string file, double[] basePoint)
+        {
+            string path = (file ?? "").Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            if (!System.IO.File.Exists(path)) { Session.Trace("loadBlock: no block " + file); return -1; }
+            List<int> ids = new List<int>();
+            try
+            {
+                foreach (string raw in System.IO.File.ReadAllLines(path))
+                {
+                    string line = raw.Split('#')[0].Trim();
+                    if (line.Length == 0) continue;
+                    string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    double[] v = w.Skip(1).Select(x => double.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                    for (int i = 0; i < v.Length && w[0] == "line"; i++) v[i] += basePoint[i % 3];
+                    if (w[0] == "box") ids.Add(createBox(new[] { basePoint[0] + v[0], basePoint[1] + v[1], basePoint[2] + v[2] }, v[3], v[4], v[5], 1, 1, 1));
+                    else if (w[0] == "line") ids.Add(createPLine(v, 0, -1));
+                    else throw new FormatException(w[0]);
+                }
+            }
+            catch (Exception e)
+            {
+                foreach (int id in ids) Drawing.Delete(id);
+                Session.Trace("loadBlock: " + file + ": " + e.Message);
+                return -1;
+            }
+            int g = Drawing.AddGroup(ids);
+            Drawing.Find(g).Obj.name = System.IO.Path.GetFileNameWithoutExtension(path);
             return g;
         }
 
