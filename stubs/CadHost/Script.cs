@@ -565,6 +565,12 @@ namespace CadHost
             else if (c is RadioButton) ((RadioButton)c).Checked = Bool(value);
             else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(value, Inv);
             else if (c is TrackBar) ((TrackBar)c).Value = int.Parse(value, Inv);
+            else if (c is TabControl)
+            {
+                TabControl t = (TabControl)c;
+                int i = t.TabPages.Cast<TabPage>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
+                t.SelectedIndex = i >= 0 ? i : int.Parse(value, Inv);
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;

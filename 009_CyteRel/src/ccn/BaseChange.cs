@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture;
 
 using drarebex.util;
 
-using fo = CyteRel.Plugins.Furniture.Objects;
-using CodePrefix = ccn.CodePrefixTypeEnum;
-using ApplyType = ccn.ApplyTypeEnum;
+using CodePrefix = AutoCode.CodePrefixTypeEnum;
+using ApplyType = AutoCode.ApplyTypeEnum;
+using AutoNumParam = AutoCode.AutoNumParam;
 
 namespace ccn {
     /// <summary>

@@ -3,10 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture;
 
-using drarebex.bCAD.plugin;
 using drarebex.util;
 
 namespace ccn {

@@ -6,7 +6,7 @@ using System.Reflection;
 
 using Win32Api;
 
-using drarebex.util.SupportClass;
+using GraphicsManager = SupportClass.GraphicsManager;
 
 namespace ccn
 {

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture;
-using CyteRel.Plugins.Furniture.Objects;
+using fo;
 
-using fo = CyteRel.Plugins.Furniture.Objects;
 
 namespace ccn {
     /// <summary>

@@ -8,7 +8,7 @@ namespace ccn
 	{
 		public ProfileChange(fo.Profile profile) :base(profile.Name, profile.Code)
 		{
-			m_type = ChangeTypeEnum.PROFILE;
+			m_type = FurnitureObjectType.PROFILE;
 			m_img = type_img;
 			m_objects.Add(profile);
 		}
@@ -44,7 +44,7 @@ namespace ccn
                 bp.updateProfile(false);
 			}
 		}
-		public override int setNewCode(AutoNumParam param, int curCode)
+		public override int setNewCode(AutoCode.AutoNumParam param, int curCode)
 		{
 			// Returning -1 tells the caller that no number was used.
 			if (!param.applyToProfiles)
@@ -54,15 +54,15 @@ namespace ccn
 			Profile bp = (Profile)m_objects[0];
 			// With StartWithPrefix, a profile whose code already starts with the prefix keeps its
 			// code and consumes no number.
-			if (param.applyType == ApplyTypeEnum.StartWithPrefix && bp.Code.StartsWith(param.codeBeginWith))
+			if (param.applyType == AutoCode.ApplyTypeEnum.StartWithPrefix && bp.Code.StartsWith(param.codeBeginWith))
 				return -1;
 
 			String strPref = String.Empty;
-			if (param.codePrefixType == CodePrefixTypeEnum.Identical)
+			if (param.codePrefixType == AutoCode.CodePrefixTypeEnum.Identical)
 			{
 				strPref = param.prefixIdentical;
 			}
-			else if (param.codePrefixType == CodePrefixTypeEnum.SeparateByDetail)
+			else if (param.codePrefixType == AutoCode.CodePrefixTypeEnum.SeparateByDetail)
 			{
 				strPref = param.prefixProfile;
 			}

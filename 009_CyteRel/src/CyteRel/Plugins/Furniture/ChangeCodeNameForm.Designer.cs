@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using fo.ui;
 using drarebex.sys;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -25,8 +25,8 @@ namespace CyteRel.Plugins.Furniture
         ccn.BaseChange[] m_profiles;
         ccn.ObjectCreator m_objCreator;
         bool m_objCreated;
-        ccn.AutoCodePartsChange autoCodePart;
-        ccn.AutoNumParam m_autoNumParam;
+        AutoCode.AutoCodePartsChange autoCodePart;
+        AutoCode.AutoNumParam m_autoNumParam;
         #endregion
 
         #region Constructor
@@ -57,8 +57,8 @@ namespace CyteRel.Plugins.Furniture
 
         private void init()
         {
-            m_autoNumParam = new ccn.AutoNumParam();
-            string userDataDir = base_Renamed.getUserDataDir();
+            m_autoNumParam = new AutoCode.AutoNumParam();
+            string userDataDir = baseDir.getUserDataDir();
 
             cboPrefixName.setDropDownData(userDataDir + PREFIX_NAME_F);
             cboCoreName.setDropDownData(userDataDir + CORE_NAME_F);
@@ -209,8 +209,8 @@ namespace CyteRel.Plugins.Furniture
 
             List<ccn.BaseChange> res = new List<ccn.BaseChange>();
             for (int i = 0; i < data.Length; i++)
-                if (ccn.Token.IsMaskMatching(data[i].NameOld, mName) &&
-                    ccn.Token.IsMaskMatching(data[i].CodeOld, mCode))
+                if (ChangeCodeName.Token.IsMaskMatching(data[i].NameOld, mName) &&
+                    ChangeCodeName.Token.IsMaskMatching(data[i].CodeOld, mCode))
                 {
                     data[i].Checked = true;
                     res.Add(data[i]);
@@ -289,6 +289,14 @@ namespace CyteRel.Plugins.Furniture
         }
 
         /// <summary>
+        /// The rows ticked in the preview, null when none is (as getMaskMatching gives them)
+        /// </summary>
+        private static ccn.BaseChange[] toArray(List<ccn.BaseChange> list)
+        {
+            return list.Count == 0 ? null : list.ToArray();
+        }
+
+        /// <summary>
         /// Применяет новые данные
         /// </summary>
         /// <param name="data"></param>
@@ -345,12 +353,12 @@ namespace CyteRel.Plugins.Furniture
                 return returnValue;
             if (chBoxShow.Checked)
             {
-                ccn.PreviewForm formPreview = new ccn.PreviewForm();
+                ccn.CodeNameForm formPreview = new ccn.CodeNameForm();
                 formPreview.setObjectsData(boards, profiles, false, true, false, true);
                 if (formPreview.ShowDialog() == DialogResult.OK)
                 {
-                    boards = formPreview.getSelectedBoards();
-                    profiles = formPreview.getSelectedProfiles();
+                    boards = toArray(formPreview.getSelectedBoards());
+                    profiles = toArray(formPreview.getSelectedProfiles());
                     if (!isCanChangeData(boards, profiles))
                         return returnValue;
                 }
@@ -401,13 +409,13 @@ namespace CyteRel.Plugins.Furniture
 
             if (chBoxShow.Checked)
             {
-                ccn.PreviewForm formPreview = new ccn.PreviewForm();
+                ccn.CodeNameForm formPreview = new ccn.CodeNameForm();
                 formPreview.setObjectsData(getEditBoards(), getEditProfiles(), chBoxName.Checked,
                                            chBoxCode.Checked, chBoxName.Checked, chBoxCode.Checked);
                 if (formPreview.ShowDialog() == DialogResult.OK)
                 {
-                    boards = formPreview.getSelectedBoards();
-                    profiles = formPreview.getSelectedProfiles();
+                    boards = toArray(formPreview.getSelectedBoards());
+                    profiles = toArray(formPreview.getSelectedProfiles());
                     if (!isCanChangeData(boards, profiles))
                         return returnValue;
                 }
@@ -658,7 +666,7 @@ namespace CyteRel.Plugins.Furniture
             this.cboCoreName = new fo.ui.ComboBoxEx();
             this.cboSuffixName = new fo.ui.ComboBoxEx();
             this.cboMaskName = new fo.ui.ComboBoxEx();
-            this.autoCodePart = new ccn.AutoCodePartsChange();
+            this.autoCodePart = new AutoCode.AutoCodePartsChange();
             this.tabPage2.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.grBoxApplyTo.SuspendLayout();

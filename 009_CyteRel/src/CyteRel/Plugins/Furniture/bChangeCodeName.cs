@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
 using drarebex.sys;
-using drarebex.geo;
 using fo;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -14,7 +13,7 @@ namespace CyteRel.Plugins.Furniture
 	{
         public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
 		{
-			CyteRel.bCAD3.bCAD.LanguageID = langID;
+			CyteRel.bCAD4.bCAD.LanguageID = langID;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
 
 			yield return new ToolUIEnrty(bcadVers.Furniture, foStrings.EngineeringCategory, foStrings.PanelEdit,

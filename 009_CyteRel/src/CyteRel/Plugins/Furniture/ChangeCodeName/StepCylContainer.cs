@@ -1,7 +1,6 @@
 using System;
 using CyteRel.bCAD4;
 
-using fo = CyteRel.Plugins.Furniture.FurUtil;
 using drarebex = drarebex.geom;
 
 namespace CyteRel.Plugins.Furniture.ChangeCodeName
