@@ -14,10 +14,28 @@ namespace SydeVia.Tests
     {
         private readonly string dbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "Briririx", "sydevia.mdb");
         private readonly string saved = Path.GetTempFileName();
+        // The dialogs keep their last choices in the user settings: they are put back too.
+        private readonly string userConfig = System.Configuration.ConfigurationManager.OpenExeConfiguration(
+            System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+        private readonly string savedConfig = Path.GetTempFileName();
+        private readonly bool hadConfig;
 
-        public SydeViaTests() { File.Copy(dbFile, saved, true); }
+        public SydeViaTests()
+        {
+            File.Copy(dbFile, saved, true);
+            hadConfig = File.Exists(userConfig);
+            if (hadConfig) File.Copy(userConfig, savedConfig, true);
+        }
 
-        public void Dispose() { File.Copy(saved, dbFile, true); File.Delete(saved); }
+        public void Dispose()
+        {
+            File.Copy(saved, dbFile, true);
+            File.Delete(saved);
+            if (hadConfig) File.Copy(savedConfig, userConfig, true);
+            else if (File.Exists(userConfig)) File.Delete(userConfig);
+            File.Delete(savedConfig);
+            SydeVia.Settings.Default.Reload();
+        }
 
         private static DBAccess Open()
         {
@@ -81,6 +99,16 @@ namespace SydeVia.Tests
             Assert.Equal(2, output.Split(new[] { "name=\"VERSA_250_STRUCT_BOT RAL 3002\"" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("name=\"VERSA_CONN\" kind=\"VERSA_CONN\" layer=0 color=0 in=#16 members=[#24] box=(3500 0 0)", output);
             Assert.Contains("name=\"VERSA_SIDE_R RAL 3002\" kind=\"VERSA_SIDE_R RAL 3002\" layer=0 color=0 in=#16 members=[#30] box=(6000 0 0)", output);
+        }
+
+        [Fact]
+        public void CashDesk_places_the_number_asked_at_the_distance_asked()
+        {
+            string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 0\nset edtQty 2\nset edtDistance 500\n" +
+                "press butInsert\npoint 1000 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("#7 group name=\"Stream-M-150 VRN Правый RAL 3002\" kind=\"Stream-M-150 VRN Правый RAL 3002\" layer=0 color=0 members=[#8] box=(900 0 0)", output);
+            Assert.Contains("#10 group name=\"Stream-M-150 VRN Правый RAL 3002\" kind=\"Stream-M-150 VRN Правый RAL 3002\" layer=0 color=0 members=[#11] box=(2504 0 0)", output);
         }
 
         [Fact]

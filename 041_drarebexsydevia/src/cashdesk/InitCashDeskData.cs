@@ -41,19 +41,19 @@ namespace drarebex.sydevia.cashdesk
             StreamM cashdesk = new StreamM();
             // The enum value is stored as an int, so the enum member and the name string on the
             // next line must be kept in step by hand.
-            cashdesk.CashDeskType = (int)enumCashDeskType.Stream_M_150;
+            cashdesk.CashDeskType = EnumStreamMTypes.SIMPLE;
             cashdesk.Name = "Stream-M-150";
             _data.addCashDesk(cashdesk);
             cashdesk = new StreamM();
-            cashdesk.CashDeskType = (int)enumCashDeskType.Stream_M_150_E;
+            cashdesk.CashDeskType = EnumStreamMTypes.E;
             cashdesk.Name = "Stream-M-150-E";
             _data.addCashDesk(cashdesk);
             cashdesk = new StreamM();
-            cashdesk.CashDeskType = (int)enumCashDeskType.Stream_M_150_EN;
+            cashdesk.CashDeskType = EnumStreamMTypes.EN;
             cashdesk.Name = "Stream-M-150-EN";
             _data.addCashDesk(cashdesk);
             cashdesk = new StreamM();
-            cashdesk.CashDeskType = (int)enumCashDeskType.Stream_M_150_N;
+            cashdesk.CashDeskType = EnumStreamMTypes.N;
             cashdesk.Name = "Stream-M-150-N";
             _data.addCashDesk(cashdesk);
         }

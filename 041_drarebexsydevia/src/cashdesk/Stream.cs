@@ -485,19 +485,19 @@ namespace drarebex.sydevia.cashdesk
             string res;
             switch (m_scannerCase)
             {
-                case EnumScannerCase.Radsys:
+                case EnumScannerCase.CASE_300:
                     res = "SCANNER_CASE_300";
                     break;
-                case EnumScannerCase.SizeCustom_Radsys:
+                case EnumScannerCase.CASE_CASHBOX:
                     res = "SCANNER_CASE_CB";
                     break;
-                case EnumScannerCase.SizeCustom_KDK:
+                case EnumScannerCase.CASE_SIMPLE:
                     res = "SCANNER_CASE";
                     break;
-                case EnumScannerCase.SizeCustom_Radsys_FM:
+                case EnumScannerCase.CASE_CASHBOX_FM:
                     res = "SCANNER_CASE_FM_CB";
                     break;
-                case EnumScannerCase.SizeCustom_KDK_FM:
+                case EnumScannerCase.CASE_FM:
                     res = "SCANNER_CASE_FM";
                     break;
                 default:
@@ -505,10 +505,10 @@ namespace drarebex.sydevia.cashdesk
             }
             switch (m_material)
             {
-                case EnumMaterial.SteelChromeNickel:
+                case EnumMaterial.STAINLESS:
                     res += "_S";
                     break;
-                case EnumMaterial.Fiberglass:
+                case EnumMaterial.FLAX:
                     res += "_F";
                     break;
                 default:
@@ -522,10 +522,10 @@ namespace drarebex.sydevia.cashdesk
             string res;
             switch (m_buyerPlane)
             {
-                case EnumBuyerPlane.ConveyerLeft:
+                case EnumBuyerPlane.CONVEYER:
                     res = "CONVEYER";
                     break;
-                case EnumBuyerPlane.TableLeft:
+                case EnumBuyerPlane.TABLE:
                     res = "TABLE";
                     break;
                 default:
@@ -533,10 +533,10 @@ namespace drarebex.sydevia.cashdesk
             }
             switch (m_material)
             {
-                case EnumMaterial.SteelChromeNickel:
+                case EnumMaterial.STAINLESS:
                     res += "_S";
                     break;
-                case EnumMaterial.Fiberglass:
+                case EnumMaterial.FLAX:
                     res += "_F";
                     break;
                 default:
@@ -550,10 +550,10 @@ namespace drarebex.sydevia.cashdesk
             string res;
             switch (m_material)
             {
-                case EnumMaterial.SteelChromeNickel:
+                case EnumMaterial.STAINLESS:
                     res = "STORAGE_S";
                     break;
-                case EnumMaterial.Fiberglass:
+                case EnumMaterial.FLAX:
                     res = "STORAGE_F";
                     break;
                 default:
@@ -569,15 +569,15 @@ namespace drarebex.sydevia.cashdesk
             string res;
             switch (m_scannerCase)
             {
-                case EnumScannerCase.Radsys:
+                case EnumScannerCase.CASE_300:
                     res = "COVERPLATE_FRONT_300";
                     break;
-                case EnumScannerCase.SizeCustom_Radsys:
-                case EnumScannerCase.SizeCustom_KDK:
+                case EnumScannerCase.CASE_CASHBOX:
+                case EnumScannerCase.CASE_SIMPLE:
                     res = "COVERPLATE_FRONT_560";
                     break;
-                case EnumScannerCase.SizeCustom_Radsys_FM:
-                case EnumScannerCase.SizeCustom_KDK_FM:
+                case EnumScannerCase.CASE_CASHBOX_FM:
+                case EnumScannerCase.CASE_FM:
                     res = "COVERPLATE_FRONT_FM";
                     break;
                 default:
@@ -611,12 +611,12 @@ namespace drarebex.sydevia.cashdesk
         {
             switch (m_scannerCase)
             {
-                case EnumScannerCase.Radsys:
+                case EnumScannerCase.CASE_300:
                     return 300;
-                case EnumScannerCase.SizeCustom_Radsys:
-                case EnumScannerCase.SizeCustom_KDK:
-                case EnumScannerCase.SizeCustom_Radsys_FM:
-                case EnumScannerCase.SizeCustom_KDK_FM:
+                case EnumScannerCase.CASE_CASHBOX:
+                case EnumScannerCase.CASE_SIMPLE:
+                case EnumScannerCase.CASE_CASHBOX_FM:
+                case EnumScannerCase.CASE_FM:
                     return 560;
                 default:
                     throw new InvalidEnumArgumentException("m_scannerCase", m_scannerCase, typeof(EnumScannerCase));
@@ -627,9 +627,9 @@ namespace drarebex.sydevia.cashdesk
         {
             switch (m_buyerPlane)
             {
-                case EnumBuyerPlane.ConveyerLeft:
+                case EnumBuyerPlane.CONVEYER:
                     return 1000;
-                case EnumBuyerPlane.TableLeft:
+                case EnumBuyerPlane.TABLE:
                     return 770;
                 default:
                     throw new InvalidEnumArgumentException("m_buyerPlane", m_buyerPlane, typeof(EnumBuyerPlane));
@@ -709,6 +709,11 @@ namespace drarebex.sydevia.cashdesk
             }
             tf.prepareForTransform();
             transform(id, tf);
+        }
+
+        internal virtual void transformZ(int id, int val, double moveZone)
+        {
+            transformZ(id, val, moveZone, double.NaN);
         }
 
         /// <summary>
@@ -858,8 +863,8 @@ namespace drarebex.sydevia.cashdesk
         internal virtual int loadFrontMaster(bCADEditor ctxt, double[] bp)
         {
             int err = -1;
-            if (m_scannerCase == EnumScannerCase.SizeCustom_Radsys_FM ||
-                m_scannerCase == EnumScannerCase.SizeCustom_KDK_FM)
+            if (m_scannerCase == EnumScannerCase.CASE_CASHBOX_FM ||
+                m_scannerCase == EnumScannerCase.CASE_FM)
             {
                 err = loadBlockAndSetName(ctxt, bp, "FRONT_MASTER", m_color.Name);
             }
@@ -876,22 +881,22 @@ namespace drarebex.sydevia.cashdesk
             string alias;
             switch (m_scannerProtectionType)
             {
-                case EnumScannerProtection.G300GPortaL_300:
+                case EnumScannerProtection.PROT_300:
                     alias = "SCANNER_PROT_300";
                     break;
-                case EnumScannerProtection.G300G2PortaL_300:
+                case EnumScannerProtection.PROT_300_L:
                     alias = "SCANNER_PROT_300_L";
                     break;
-                case EnumScannerProtection.GPorta560S_560_S:
+                case EnumScannerProtection.PROT_560_S_L:
                     alias = "SCANNER_PROT_560_S_L";
                     break;
-                case EnumScannerProtection.G2Porta560S_560_S:
+                case EnumScannerProtection.PROT_560_S:
                     alias = "SCANNER_PROT_560_S";
                     break;
-                case EnumScannerProtection.GPorta560L_560_L:
+                case EnumScannerProtection.PROT_560_L:
                     alias = "SCANNER_PROT_560_L";
                     break;
-                case EnumScannerProtection.G2Porta560L_560_L:
+                case EnumScannerProtection.PROT_560:
                     alias = "SCANNER_PROT_560";
                     break;
                 default:
@@ -920,7 +925,7 @@ namespace drarebex.sydevia.cashdesk
 
         internal virtual void loadPedal(double[] bp, List<int> list)
         {
-            if (m_buyerPlane == EnumBuyerPlane.TableLeft)
+            if (m_buyerPlane == EnumBuyerPlane.TABLE)
             {
                 return;
             }
@@ -933,7 +938,7 @@ namespace drarebex.sydevia.cashdesk
 
         internal virtual void loadControlPanel(double[] bp, List<int> list)
         {
-            if (m_buyerPlane == EnumBuyerPlane.TableLeft)
+            if (m_buyerPlane == EnumBuyerPlane.TABLE)
             {
                 return;
             }
@@ -977,10 +982,10 @@ namespace drarebex.sydevia.cashdesk
             string fn;
             switch (m_thingSepType)
             {
-                case EnumThingSeparatorType.NewModeling:
+                case EnumThingSeparatorType.NEW:
                     fn = "THINGS_SEP_NEW";
                     break;
-                case EnumThingSeparatorType.Old:
+                case EnumThingSeparatorType.OLD:
                     fn = "THINGS_SEP";
                     break;
                 default:

@@ -106,10 +106,10 @@ namespace drarebex.sydevia.cashdesk {
 		internal virtual string getStorageDualBlockName() {
 			string name;
 			switch (m_material) {
-				case EnumMaterial.STEEL:
+				case EnumMaterial.STAINLESS:
 					name = "STORAGE_DUAL_S";
 					break;
-				case EnumMaterial.ALUMINIUM:
+				case EnumMaterial.FLAX:
 					name = "STORAGE_DUAL_F";
 					break;
 				default:
@@ -122,17 +122,17 @@ namespace drarebex.sydevia.cashdesk {
 		internal virtual string getBuyerPlaneDualBlockName() {
 			string name;
 			int buyerPlane = m_buyerPlane;
-			if (buyerPlane == EnumBuyerPlane.CONVEYOR)
+			if (buyerPlane == EnumBuyerPlane.CONVEYER)
 				name = "CONVEYER_DUAL";
 			else if (buyerPlane == EnumBuyerPlane.TABLE)
 				name = "TABLE_DUAL";
 			else
 				throw new InvalidEnumArgumentException("m_buyerPlane", (int) m_buyerPlane, typeof(EnumBuyerPlane));
 			switch (m_material) {
-				case EnumMaterial.STEEL:
+				case EnumMaterial.STAINLESS:
 					name += "_S";
 					break;
-				case EnumMaterial.ALUMINIUM:
+				case EnumMaterial.FLAX:
 					name += "_F";
 					break;
 				default:
@@ -173,7 +173,7 @@ namespace drarebex.sydevia.cashdesk {
 		/// </summary>
 		internal virtual int getBuyerPlaneDualBaseSizeX() {
 			switch (m_buyerPlane) {
-				case EnumBuyerPlane.CONVEYOR:
+				case EnumBuyerPlane.CONVEYER:
 					return 660;
 				case EnumBuyerPlane.TABLE:
 					return 770;

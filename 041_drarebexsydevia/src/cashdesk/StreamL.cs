@@ -89,7 +89,7 @@ namespace drarebex.sydevia.cashdesk
             // From here on, accessories are placed relative to the scanner case position.
             point[0] += 845;
             loadScannerProtection(ctxt, point, list);
-            point[1] += 844 + (m_buyerPlane == EnumBuyerPlane.ConveyerLeft ? 5 : 0);
+            point[1] += 844 + (m_buyerPlane == EnumBuyerPlane.CONVEYER ? 5 : 0);
             //
             point[2] += 243;
 

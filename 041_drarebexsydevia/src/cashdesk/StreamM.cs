@@ -21,7 +21,7 @@ namespace drarebex.sydevia.cashdesk
         public StreamM():base()
         {
             m_scannerCaseEn = false;
-            m_cashDeskType = StreamMTypes.StreamM150N;
+            m_cashDeskType = EnumStreamMTypes.N;
         }
         //---------------------------------------------------------------------
         public override int ZPlusSize
@@ -30,7 +30,7 @@ namespace drarebex.sydevia.cashdesk
             // 588, or 516 when m_type is 2. ZMinusSize is the mirror of this.
             get
             {
-                if (m_cashDeskType == StreamMTypes.StreamM150E || m_cashDeskType == StreamMTypes.StreamM150EN)
+                if (m_cashDeskType == EnumStreamMTypes.E || m_cashDeskType == EnumStreamMTypes.EN)
                 {
                     if (m_type != 2)
                         return 0;
@@ -51,7 +51,7 @@ namespace drarebex.sydevia.cashdesk
         {
             get
             {
-                if (m_cashDeskType == StreamMTypes.StreamM150E || m_cashDeskType == StreamMTypes.StreamM150EN)
+                if (m_cashDeskType == EnumStreamMTypes.E || m_cashDeskType == EnumStreamMTypes.EN)
                 {
                     if (m_type != 2)
                         return 516;
@@ -130,16 +130,16 @@ namespace drarebex.sydevia.cashdesk
             String blockName;
             switch (m_cashDeskType)
             {
-                case StreamMTypes.StreamM150:
+                case EnumStreamMTypes.SIMPLE:
                     blockName = "M150";
                     break;
-                case StreamMTypes.StreamM150E:
+                case EnumStreamMTypes.E:
                     blockName = "M150E";
                     break;
-                case StreamMTypes.StreamM150N:
+                case EnumStreamMTypes.N:
                     blockName = "M150N";
                     break;
-                case StreamMTypes.StreamM150EN:
+                case EnumStreamMTypes.EN:
                     blockName = "M150EN";
                     break;
                 default:

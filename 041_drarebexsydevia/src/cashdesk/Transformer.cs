@@ -47,9 +47,9 @@ namespace drarebex.sydevia.cashdesk
 
 		public virtual void clear()
 		{
-			m_typeX = EnumMoveZone._MOVE;
-			m_typeY = EnumMoveZone._MOVE;
-			m_typeZ = EnumMoveZone._MOVE;
+			m_typeX = EnumMoveZone.BY_SIGN;
+			m_typeY = EnumMoveZone.BY_SIGN;
+			m_typeZ = EnumMoveZone.BY_SIGN;
 			// NaN means no move is set on that axis; getZones returns no zones for it, so
 			// tformVector leaves that coordinate unchanged.
 			m_moveValX	= double.NaN;
@@ -94,7 +94,7 @@ namespace drarebex.sydevia.cashdesk
 
 		public virtual void moveX(double val, double moveZone, double centerZone)
 		{
-			moveX(val, moveZone, centerZone, EnumMoveZone._MOVE);
+			moveX(val, moveZone, centerZone, EnumMoveZone.BY_SIGN);
 		}
 
 		public virtual void moveY(double val, double moveZone, double centerZone, int type)
@@ -107,7 +107,7 @@ namespace drarebex.sydevia.cashdesk
 
 		public virtual void moveY(double val, double moveZone, double centerZone)
 		{
-			moveY(val, moveZone, centerZone, EnumMoveZone._MOVE);
+			moveY(val, moveZone, centerZone, EnumMoveZone.BY_SIGN);
 		}
 
 		public virtual void moveZ(double val, double moveZone, double centerZone, int type)
@@ -120,7 +120,12 @@ namespace drarebex.sydevia.cashdesk
 
 		public virtual void moveZ(double val, double moveZone, double centerZone)
 		{
-			moveZ(val, moveZone, centerZone, EnumMoveZone._MOVE);
+			moveZ(val, moveZone, centerZone, EnumMoveZone.BY_SIGN);
+		}
+
+		public virtual void moveZ(double val, double moveZone)
+		{
+			moveZ(val, moveZone, double.NaN);
 		}
 
 		/// <summary>
@@ -137,15 +142,15 @@ namespace drarebex.sydevia.cashdesk
 			arrRes = new TransformZone[(double.IsNaN(cZone) ? 1 : 2)];
 			switch (type)
 			{
-				case EnumMoveZone._MOVE:
+				case EnumMoveZone.BY_SIGN:
 					// _MOVE chooses the end from the sign of val: a positive val stretches the
 					// high end, anything else the low end.
 					arrRes[0] = new TransformZone(val > 0 ? h-mZone-0.2 : l, val > 0 ? h : l+mZone+0.2, val);
 					break;
-				case EnumMoveZone._HIGH:
+				case EnumMoveZone.HIGH_SIDE:
 					arrRes[0] = new TransformZone(h-mZone-0.2, h, val);
 					break;
-				case EnumMoveZone._LOW:
+				case EnumMoveZone.LOW_SIDE:
 					arrRes[0] = new TransformZone(l, l+mZone+0.2, val);
 					break;
 				default:
