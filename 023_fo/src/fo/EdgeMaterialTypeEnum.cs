@@ -17,6 +17,9 @@ namespace fo
 		
 		// !враппер для обозначения "материал кромки такой же, что и у детали (материал и толщина)".
 		public const int NO_MATERIAL			= 4;
+
+		// The names the holes editor gives its own material and no material chosen yet.
+		public const int MATERIAL = EDGE_MATERIAL, MATERIAL_INDETISIARI = NO_MATERIAL;
 		
 		/// <summary>
 		/// Accepts 0 through 4, so 3 passes although no constant names it.

@@ -104,6 +104,9 @@ namespace fo
   {
     public const int FACE = 1;
     public const int BACK = 2;
+    // The names the holes editor's controls give the two sides.
+    public const int Face = FACE, FacePlane = FACE;
+    public const int Back = BACK, BackPlane = BACK;
     public static bool valid(int val)
     {
       return FACE <= val && BACK >= val;

@@ -18,6 +18,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 	using fo.ui;
 	using fo.util;
 	using fo.material;
+	using Label = System.Windows.Forms.Label;
 	using Properties;
 	using bm;
 

@@ -7,6 +7,8 @@ using fo.material;
 using fo.ui;
 using fo.util;
 using fo;
+using Label = System.Windows.Forms.Label;
+using MaterialTypeEnum = fo.EdgeMaterialTypeEnum;
 
 
 namespace CyteRel.Plugins.Furniture.BoardHoles
@@ -271,8 +273,8 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 		}
 
 		/// <summary>
-		/// The form is closed with OK and NONE, and the groove editor is left on _mainForm to be
-		/// shown after it. butOK then calls butEditEdgeOk_click.
+		/// The form is closed with OK and insert state 12, and the groove editor is left on _mainForm
+		/// to be shown after it. butOK then calls butEditEdgeOk_click.
 		/// </summary>
 		private void butEdit_click(object source, EventArgs e)
 		{
@@ -285,7 +287,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 				_mainForm._grooveForm.butOK.Click += new EventHandler(butEditEdgeOk_click);
 				Utils.setModalFormLocation(_mainForm._grooveForm, _mainForm);
 				_mainForm.DialogResult = DialogResult.OK;
-				_mainForm.InsertState = BoardHolesForm.NONE;
+				_mainForm.InsertState = 12;
 				_mainForm.Close();
 			}
 			else
@@ -309,6 +311,13 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 		{
 			setEdgeData(m_rootEdge);
 			m_new_edge = true;
+		}
+
+		/// <summary>
+		/// Before the edge material changes: the change goes ahead (cancel stays as raised).
+		/// </summary>
+		private void selEdgeMat_matBeforeChangeEvent(object sender, fo.ui.MatBeforeChangeEvent e)
+		{
 		}
 
 		/// <summary>

@@ -8,6 +8,7 @@ using fo.Edges;
 using fo.material;
 using CyteRel.bCAD4;
 using CyteRel.UILibrary;
+using CyteRel.Plugins.Furniture.Boards;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles
 {
@@ -554,6 +555,13 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
         private Button butEdit;
         private System.ComponentModel.Container components = new System.ComponentModel.Container();
         BoardHolesForm _mainForm;
+
+        /// <summary>
+        /// Before the edge material changes: the change goes ahead (cancel stays as raised).
+        /// </summary>
+        private void selEdgeMat_matBeforeChangeEvent(object sender, fo.ui.MatBeforeChangeEvent e)
+        {
+        }
 
         /// <summary>
         /// The selector's choice becomes the hole edge's material, and material_type records

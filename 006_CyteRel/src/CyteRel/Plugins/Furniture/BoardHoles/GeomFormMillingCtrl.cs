@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Reflection;
+using fo;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles
 {
@@ -16,13 +17,13 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
         /// <summary>
         /// These texts are read once, when the class is first used.
         /// </summary>
-        private static string VAL_BETWEEN = FurnitureMain.GlobalStrings.ID_VAL_BETWEEN;
-        private static string AND = FurnitureMain.GlobalStrings.IDS_AND;
-        private static string BIG_CONTOUR = FurnitureMain.GlobalStrings.IDS_BIG_CONTOUR;
-        private static string STR_NO_CONT = FurnitureMain.GlobalStrings.ID_NO_CONT;
-        private static string STR_OBJ_CONT = FurnitureMain.GlobalStrings.ID_OBJ_CONT;
-        private static string STR_SEL_2D_OBJ = FurnitureMain.GlobalStrings.ID_SEL_2D_OBJ;
-        private static string STR_ANOTHER_C = FurnitureMain.GlobalStrings.IDS_ANOTHER_C;
+        private static string VAL_BETWEEN = foStrings.ID_VAL_BETWEEN;
+        private static string AND = foStrings.IDS_AND;
+        private static string BIG_CONTOUR = foStrings.IDS_BIG_CONTOUR;
+        private static string STR_NO_CONT = foStrings.ID_NO_CONT;
+        private static string STR_OBJ_CONT = foStrings.ID_OBJ_CONT;
+        private static string STR_SEL_2D_OBJ = foStrings.ID_SEL_2D_OBJ;
+        private static string STR_ANOTHER_C = foStrings.IDS_ANOTHER_C;
         #endregion //for localization
 
         private const int DIGITS = 1;
@@ -298,22 +299,22 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
         public void setMillingHeader()
         {
             bool showPlateControl = m_fm.ShowPlateControl;
-            this.grBoxMill.Text = showPlateControl ? FurnitureMain.GlobalStrings.ID_MILLING : FurnitureMain.GlobalStrings.ID_FREE_HOLE_NAME_DEF;
+            this.grBoxMill.Text = showPlateControl ? foStrings.ID_MILLING : foStrings.ID_FREE_HOLE_NAME_DEF;
         }
 
         private void setLanguage()
         {
-            grBoxMill.Text = FurnitureMain.GlobalStrings.ID_MILLING;
-            lblHorz.Text = FurnitureMain.GlobalStrings.ID_HORZ_POS;
-            lblVert.Text = FurnitureMain.GlobalStrings.ID_VERT_POS;
-            lblCont.Text = FurnitureMain.GlobalStrings.IDS_CONT;
-            lblPlace.Text = FurnitureMain.GlobalStrings.ID_PLANE_POS;
+            grBoxMill.Text = foStrings.ID_MILLING;
+            lblHorz.Text = foStrings.ID_HORZ_POS;
+            lblVert.Text = foStrings.ID_VERT_POS;
+            lblCont.Text = foStrings.IDS_CONT;
+            lblPlace.Text = foStrings.ID_PLANE_POS;
             // Replaces the items loaded from the designer resources with localized ones, keeping
             // face first and back second.
             cboPlace.Items.Clear();
             cboPlace.Items.AddRange(new object[] {
-                FurnitureMain.GlobalStrings.IDS_FACE_PLANE,
-                FurnitureMain.GlobalStrings.IDS_BACK_PLANE});
+                foStrings.IDS_FACE_PLANE,
+                foStrings.IDS_BACK_PLANE});
         }
 
 		/// <summary>
@@ -837,7 +838,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
                     // nothing is changed.
                     if ((maxPt[0] - minPt[0] >= m_boardA) || (maxPt[1] - minPt[1] >= m_boardB))
                     {
-                        MessageBox.Show(this.ParentForm, BIG_CONTOUR, FurnitureMain.GlobalStrings.IDS_ERROR,
+                        MessageBox.Show(this.ParentForm, BIG_CONTOUR, foStrings.IDS_ERROR,
                             MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
@@ -889,7 +890,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
                 // On failure the caller's array is cleared through the ref parameter, and no state
                 // of this control changes.
                 contour = null;
-                MessageBox.Show(FurnitureMain.GlobalStrings.IDS_CONT_INVALID, FurnitureMain.GlobalStrings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(foStrings.IDS_CONT_INVALID, foStrings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             // Hole contours of the created outline are dropped.
@@ -901,7 +902,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
             if (minPt[0] < 0.0 || minPt[1] < 0.0)
             {
                 contour = null;
-                MessageBox.Show(FurnitureMain.GlobalStrings.IDS_CONT_INVALID, FurnitureMain.GlobalStrings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(foStrings.IDS_CONT_INVALID, foStrings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             // Moves the contour so its bound minimum sits at the origin. The removed shift is kept

@@ -665,7 +665,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles {
 			// The board side is stored as an int and cast back, so it must match the value written
 			// in writeStraightSawcut.
 			ss.Name = BoardHolesSettings.Default.SawcutName;
-			ss.BoardSide = (BoardSideEnum)BoardHolesSettings.Default.SawcutBoardSide;
+			ss.BoardSide = BoardHolesSettings.Default.SawcutBoardSide;
 			ss.SnapPoint = BoardHolesSettings.Default.SawcutSnapPoint;
 			ss.SawcutLength = BoardHolesSettings.Default.SawcutLength;
 

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using drarebex.ui;
 using drarebex.util;
 using drarebex.geom;
-using bvis = drarebex.visual;
 
 using CyteRel.UILibrary;
 

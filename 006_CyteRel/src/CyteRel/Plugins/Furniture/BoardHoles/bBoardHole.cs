@@ -8,6 +8,7 @@ using System.Globalization;
 using Microsoft.Win32;
 using CyteRel.bCAD4;
 using fo;
+using material = fo.material;
 
 namespace CyteRel.Plugins.Furniture.BoardHoles
 {
@@ -276,7 +277,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
                     edtPoint.OnEditorStopped += new Editor.EditorStoppedHandler(edtSelectContourBasePoint_OnRestore);
                     // returnTo brings the flow back to this tool after the point is picked.
                     // ExitOnPointed ends the point editor on the first point.
-                    edtPoint.OnExitToDo = drarebex.util.editor.OnExitBehaviour.returnTo;
+                    edtPoint.OnExitToDo = drarebex.util.editor.OnExitBehaviour.DoNothing;
                     edtPoint.ExitOnPointed = true;
                     edtPoint.UseApply = true;
                     edtPoint.runEditor(this);
