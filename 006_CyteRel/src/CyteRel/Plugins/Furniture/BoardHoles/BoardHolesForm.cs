@@ -557,6 +557,20 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 			return lst;
 		}
 
+		/// <summary>
+		/// Rebuilds the board in the drawing with its holes, millings and saw cuts (a simple board
+		/// in place of the old one, a figured board at its old place), then deletes the source
+		/// contours when asked. False when the board could not be built.
+		/// </summary>
+		private bool updateBoard()
+		{
+			int id = _board is SmpBoard ? ((SmpBoard)_board).updateBoard(true, true) : ((FigBoard)_board).updateBoard(true);
+			if (id <= 0)
+				return false;
+			OnClearContours();
+			return true;
+		}
+
 		private void OnClearContours()
 		{
 			// Source contours are deleted only when the user ticked the checkbox.
