@@ -2159,10 +2159,15 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 			this.tIGeom.AccessibleName = null;
 			resources.ApplyResources(this.tIGeom, "tIGeom");
 			this.tIGeom.BackgroundImage = null;
-			this.errorProvider.SetError(this.tIGeom, resources.GetString("tIGeom.Error"));
 			this.tIGeom.Font = null;
-			this.errorProvider.SetIconAlignment(this.tIGeom, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tIGeom.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tIGeom, ((int)(resources.GetObject("tIGeom.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tIGeom, resources.GetString("tIGeom.Error"));
+				this.errorProvider.SetIconAlignment(this.tIGeom, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tIGeom.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tIGeom, ((int)(resources.GetObject("tIGeom.IconPadding"))));
+			}
 			this.tIGeom.Name = "tIGeom";
 			this.toolTip.SetToolTip(this.tIGeom, resources.GetString("tIGeom.ToolTip"));
 			// 
@@ -2172,10 +2177,15 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 			this.tIEdge.AccessibleName = null;
 			resources.ApplyResources(this.tIEdge, "tIEdge");
 			this.tIEdge.BackgroundImage = null;
-			this.errorProvider.SetError(this.tIEdge, resources.GetString("tIEdge.Error"));
 			this.tIEdge.Font = null;
-			this.errorProvider.SetIconAlignment(this.tIEdge, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tIEdge.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tIEdge, ((int)(resources.GetObject("tIEdge.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tIEdge, resources.GetString("tIEdge.Error"));
+				this.errorProvider.SetIconAlignment(this.tIEdge, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tIEdge.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tIEdge, ((int)(resources.GetObject("tIEdge.IconPadding"))));
+			}
 			this.tIEdge.Name = "tIEdge";
 			this.toolTip.SetToolTip(this.tIEdge, resources.GetString("tIEdge.ToolTip"));
 			// 
