@@ -36,39 +36,24 @@ namespace bm
 
         public void setAllDataToObject(double boardA, double boardB)
         {
+            bool centreH = m_snapHorz == SnapHorzEnum.Center, right = m_snapHorz == SnapHorzEnum.Right;
+            bool centreV = m_snapVert == SnapVertEnum.Center, top = m_snapVert == SnapVertEnum.Top;
+            m_hole.m_xPos = place(centreH, right, m_posHorz, boardA, m_hole.m_xSize);
+            m_hole.m_yPos = place(centreV, top, m_posVert, boardB, m_hole.m_ySize);
             int snap = m_hole.m_snapType & ~(BoardHole.SNAP_LEFT | BoardHole.SNAP_RIGHT | BoardHole.SNAP_C_HORZ
                                              | BoardHole.SNAP_TOP | BoardHole.SNAP_BOTTOM | BoardHole.SNAP_C_VERT);
-            if (m_snapHorz == SnapHorzEnum.Center)
-            {
-                snap |= BoardHole.SNAP_C_HORZ;
-                m_hole.m_xPos = (boardA - m_hole.m_xSize) / 2;
-            }
-            else if (m_snapHorz == SnapHorzEnum.Right)
-            {
-                snap |= BoardHole.SNAP_RIGHT;
-                m_hole.m_xPos = boardA - m_posHorz - m_hole.m_xSize;
-            }
-            else
-            {
-                snap |= BoardHole.SNAP_LEFT;
-                m_hole.m_xPos = m_posHorz;
-            }
-            if (m_snapVert == SnapVertEnum.Center)
-            {
-                snap |= BoardHole.SNAP_C_VERT;
-                m_hole.m_yPos = (boardB - m_hole.m_ySize) / 2;
-            }
-            else if (m_snapVert == SnapVertEnum.Top)
-            {
-                snap |= BoardHole.SNAP_TOP;
-                m_hole.m_yPos = boardB - m_posVert - m_hole.m_ySize;
-            }
-            else
-            {
-                snap |= BoardHole.SNAP_BOTTOM;
-                m_hole.m_yPos = m_posVert;
-            }
+            snap |= centreH ? BoardHole.SNAP_C_HORZ : right ? BoardHole.SNAP_RIGHT : BoardHole.SNAP_LEFT;
+            snap |= centreV ? BoardHole.SNAP_C_VERT : top ? BoardHole.SNAP_TOP : BoardHole.SNAP_BOTTOM;
             m_hole.m_snapType = snap;
+        }
+
+        /// <summary>
+        /// The hole's lower corner along one board side: centred, at a gap from the far edge, or at
+        /// the position from the near edge.
+        /// </summary>
+        private static double place(bool centre, bool far, double pos, double board, double size)
+        {
+            return centre ? (board - size) / 2 : far ? board - pos - size : pos;
         }
 
         public int BoardSide { get { return BoardSideEnum.FACE; } set { } }
