@@ -30,7 +30,8 @@ namespace _Office
             // Releases the wrapped COM object after closing it, so this wrapper must not be used
             // again. Worksheets, ranges and other objects obtained from it are never released by
             // these classes.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(this._workbook);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(this._workbook)) // the stand-in's are not
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(this._workbook);
             // Passing true forces a full garbage collection before returning, so wrappers that are
             // no longer referenced can be finalized and let go of their COM references.
             GC.GetTotalMemory(true);
