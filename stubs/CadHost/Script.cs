@@ -170,6 +170,10 @@ namespace CadHost
                 try { f.Close(); } catch (Exception e) { Crash(e); }
             }
             Application.DoEvents();
+            // A closed dialog the tool keeps is released here, not later by the finalizer, away from the window thread.
+            foreach (Form f in ToolDialogs.Where(f => !f.IsDisposed).ToArray())
+                try { f.Dispose(); } catch (Exception e) { Crash(e); }
+            ToolDialogs.Clear();
             Session.Tool = null;
             Say("< " + name);
             Say(Drawing.Dump().TrimEnd());
@@ -428,9 +432,14 @@ namespace CadHost
         #endregion
 
         #region dialogs
+        /// <summary>The dialogs the running tool has shown; released when it ends.</summary>
+        static readonly HashSet<Form> ToolDialogs = new HashSet<Form>();
+
         static Form TopForm()
         {
-            return Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).LastOrDefault();
+            Form top = Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).LastOrDefault();
+            if (top != null) ToolDialogs.Add(top);
+            return top;
         }
 
         /// <summary>While a modal dialog runs, the script's dialog lines are applied to it.</summary>

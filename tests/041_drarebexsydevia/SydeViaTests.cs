@@ -111,6 +111,40 @@ namespace SydeVia.Tests
             Assert.Contains("#10 group name=\"Stream-M-150 VRN Правый RAL 3002\" kind=\"Stream-M-150 VRN Правый RAL 3002\" layer=0 color=0 members=[#11] box=(2504 0 0)", output);
         }
 
+        private static int Count(string output, string what)
+        {
+            return output.Split(new[] { what }, StringSplitOptions.None).Length - 1;
+        }
+
+        [Fact]
+        public void ShelvingInsular_builds_a_section_of_its_blocks()
+        {
+            string output = CadHost.Script.Run("tool SydeVia.ShelvingInsular\npress butSet\npress butInsert\npoint 0 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("#35 group layer=0 color=0 members=[", output);
+            Assert.Equal(2, Count(output, "name=\"SUPPORT_INSULAR_1250\""));
+            Assert.Equal(1, Count(output, "name=\"INSULAR_COVER_750\""));
+        }
+
+        [Fact]
+        public void ShelvingSnake_builds_a_snake_of_its_blocks()
+        {
+            string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\nset cboH 1\npress butInsert\npoint 0 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Equal(12, Count(output, "name=\"SNAKE_BASKET\""));
+            Assert.Equal(6, Count(output, "name=\"SNAKE_MIRROR\""));
+        }
+
+        [Fact]
+        public void EditShelving_reopens_a_placed_showcase_and_rebuilds_it()
+        {
+            string output = CadHost.Script.Run("tool SydeVia.VigoraRefrigerator\npress butSet\npress butInsert\npoint 1000 0 0\nmouse rdown 1000 0 0\ncancel\n" +
+                "tool SydeVia.EditShelving\npoint 1500 50 50\nset cboSecLen 1\npress butSet\npress butInsert\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            // The 1900 case gets a 2500 case beside it: the showcase reaches from 1000 to 5500.
+            Assert.Contains("members=[#79 #81 #83 #126 #128] box=(1000 0 0)-(5500 1929 214)", output);
+        }
+
         [Fact]
         public void Lookups_need_exactly_one_row_and_prices_round_trip()
         {

@@ -75,8 +75,8 @@ namespace SydeVia
             // Only groups carrying one of these GUIDs can be picked.
             _editor.ObjectGuids = PartsGuids;
             _editor.StopGuids = StopGuids;
-            _editor.OnEditorStopped += new EditorStoppedHandler(edit_OnEditorStopped);
-            _editor.OnExitToDo = OnExitBehaviour.simpleExit;
+            _editor.OnEditorStopped += new Editor.EditorStoppedHandler(edit_OnEditorStopped);
+            _editor.OnExitToDo = OnExitBehaviour.DoNothing;
             _editor.runEditor(this);
         }
 

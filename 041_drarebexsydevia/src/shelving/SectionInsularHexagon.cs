@@ -16,7 +16,7 @@ namespace drarebex.sydevia.shelving {
 
         public SectionInsularHexagon() { 
             m_leftSec = true;
-            m_type = (int)shelfSectionTypes.INSU_LINE;
+            m_type = ShelvingSection.SEC_INSULAR;
         }
         /// <summary>
         /// Clears options that the base copy brings over and that a hexagon section does not use.
@@ -132,9 +132,9 @@ namespace drarebex.sydevia.shelving {
 
         string getHexHorzSupportBlockName() {
             switch (m_botD) {
-                case (int)shelfDepthIndex.eDepth300: // 0:
+                case ShelvingConst.SHLV_300MM: // 0:
                     return "SUPPORT_HEX_300";
-                case (int)shelfDepthIndex.eDepth400://1:
+                case ShelvingConst.SHLV_400MM://1:
                     return "SUPPORT_HEX_400";
                 // Depths 2 and 3 use raw indices, which match eDepth500 and eDepth600 in
                 // getPlinthBlockName.
@@ -150,16 +150,16 @@ namespace drarebex.sydevia.shelving {
             string b = "PLINTH_HEX_" + (left ? "L_" : "R_");
 
             switch (m_botD) {
-                case (int)shelfDepthIndex.eDepth300: // 0:
+                case ShelvingConst.SHLV_300MM: // 0:
                     b += "300";
                     break;
-                case (int)shelfDepthIndex.eDepth400://1:
+                case ShelvingConst.SHLV_400MM://1:
                     b += "400";
                     break;
-                case (int)shelfDepthIndex.eDepth500://2:
+                case ShelvingConst.SHLV_500MM://2:
                     b += "500";
                     break;
-                case (int)shelfDepthIndex.eDepth600://3:
+                case ShelvingConst.SHLV_600MM://3:
                     b += "600";
                     break;
             }

@@ -99,7 +99,7 @@ namespace drarebex.sydevia.shelving
     /// </summary>
     public SectionInsularLine()
     {
-      m_type = (int)ShelvingType.INSULAR_LINE;
+      m_type = ShelvingSection.SEC_INSULAR;
       m_frieze = false;
 
       m_addCover = true;
@@ -734,7 +734,7 @@ namespace drarebex.sydevia.shelving
 
       // This is forced after the base read, so a different type stored under the key cannot change
       // this section's type.
-      left.m_type = (int)ShelvingType.INSULAR_LINE;
+      left.m_type = ShelvingSection.SEC_INSULAR;
     }
 
     public override void toRegistry()
@@ -749,7 +749,7 @@ namespace drarebex.sydevia.shelving
     /// </summary>
     protected internal override void toRegistry(RegistryKey key)
     {
-      m_type = (int)ShelvingType.INSULAR_LINE;
+      m_type = ShelvingSection.SEC_INSULAR;
       base.toRegistry(key);
 
       drarebex.sys.reg.setBoolean(key, "SetHorzSupport_LEFT",

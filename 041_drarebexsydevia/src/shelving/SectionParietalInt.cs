@@ -11,7 +11,7 @@ namespace drarebex.sydevia.shelving
 	{
 		public SectionParietalInt() : base()
 		{
-			m_type = ShelvingSection.PARIETAL_INT;
+			m_type = ShelvingSection.SEC_ANG_INT;
 		}
 
 		/// <summary>
@@ -43,13 +43,13 @@ namespace drarebex.sydevia.shelving
 		{
 			switch (m_botD)
 			{
-				case SHLV_300MM:
+				case ShelvingConst.SHLV_300MM:
 						return "PLINTH_INT_300";
-				case SHLV_400MM:
+				case ShelvingConst.SHLV_400MM:
 						return "PLINTH_INT_400";
-				case SHLV_500MM:
+				case ShelvingConst.SHLV_500MM:
 						return "PLINTH_INT_500";
-				case SHLV_600MM:
+				case ShelvingConst.SHLV_600MM:
 						return "PLINTH_INT_600";
 			}
 			// Only the four depth constants are accepted; any other m_botD throws.
@@ -64,13 +64,13 @@ namespace drarebex.sydevia.shelving
 		{
 			switch (m_friezeD)
 			{
-				case SHLV_300MM:
+				case ShelvingConst.SHLV_300MM:
 						return "FRIEZE_FRONT_INT_300";
-				case SHLV_400MM:
+				case ShelvingConst.SHLV_400MM:
 						return "FRIEZE_FRONT_INT_400";
-				case SHLV_500MM:
+				case ShelvingConst.SHLV_500MM:
 						return "FRIEZE_FRONT_INT_500";
-				case SHLV_600MM:
+				case ShelvingConst.SHLV_600MM:
 						return "FRIEZE_FRONT_INT_600";
 			}
 			throw new ApplicationException("Unknown width index");
@@ -80,13 +80,13 @@ namespace drarebex.sydevia.shelving
 		{
 			switch (m_friezeD)
 			{
-				case SHLV_300MM:
+				case ShelvingConst.SHLV_300MM:
 						return "FRIEZE_TOP_INT_300";
-				case SHLV_400MM:
+				case ShelvingConst.SHLV_400MM:
 						return "FRIEZE_TOP_INT_400";
-				case SHLV_500MM:
+				case ShelvingConst.SHLV_500MM:
 						return "FRIEZE_TOP_INT_500";
-				case SHLV_600MM:
+				case ShelvingConst.SHLV_600MM:
 						return "FRIEZE_TOP_INT_600";
 			}
 			throw new ApplicationException("Unknown width index");
@@ -96,13 +96,13 @@ namespace drarebex.sydevia.shelving
 		{
 			switch (m_friezeD)
 			{
-				case SHLV_300MM:
+				case ShelvingConst.SHLV_300MM:
 						return "FRIEZE_TOP_M_INT_300";
-				case SHLV_400MM:
+				case ShelvingConst.SHLV_400MM:
 						return "FRIEZE_TOP_M_INT_400";
-				case SHLV_500MM:
+				case ShelvingConst.SHLV_500MM:
 						return "FRIEZE_TOP_M_INT_500";
-				case SHLV_600MM:
+				case ShelvingConst.SHLV_600MM:
 						return "FRIEZE_TOP_M_INT_600";
 			}
 			throw new ApplicationException("Unknown width index");
@@ -112,13 +112,13 @@ namespace drarebex.sydevia.shelving
 		{
 			switch (m_friezeD)
 			{
-				case SHLV_300MM:
+				case ShelvingConst.SHLV_300MM:
 						return "FRIEZE_MIR_INT_300";
-				case SHLV_400MM:
+				case ShelvingConst.SHLV_400MM:
 						return "FRIEZE_MIR_INT_400";
-				case SHLV_500MM:
+				case ShelvingConst.SHLV_500MM:
 						return "FRIEZE_MIR_INT_500";
-				case SHLV_600MM:
+				case ShelvingConst.SHLV_600MM:
 						return "FRIEZE_MIR_INT_600";
 			}
 			throw new ApplicationException("Unknown width index");
@@ -258,7 +258,7 @@ namespace drarebex.sydevia.shelving
 			// neighbour has no frieze. When the next section has a frieze of the same depth, a
 			// latch joins them instead. Ends with no part stay -1 in the result.
 			if (Next == null || !Next.m_frieze) {
-				var leftSide = (m_friezeType == FRIEZE_MIRROR);
+				var leftSide = (m_friezeType == ShelvingConst.FRIEZE_MIRROR);
 				sideName = getFriezeSideBlockName(leftSide, (sign > 0));
 				res[0] = BlocksAlias.LOADER.loadBlock(ctxt, sideName, 
 				                                   sign > 0 ? r : l,
@@ -275,7 +275,7 @@ namespace drarebex.sydevia.shelving
 				res[0] = BlocksAlias.LOADER.loadBlock(ctxt, "FRIEZE_LATCH", move);
 			}
 			if (Prev == null || !Prev.m_frieze) {
-				sideName = getFriezeSideBlockName(m_friezeType == FRIEZE_MIRROR, (sign < 0));
+				sideName = getFriezeSideBlockName(m_friezeType == ShelvingConst.FRIEZE_MIRROR, (sign < 0));
 				res[1] = BlocksAlias.LOADER.loadBlock(ctxt, sideName,
 				                                   sign > 0 ? l : r,
 				                                   m_color);
@@ -330,11 +330,11 @@ namespace drarebex.sydevia.shelving
 			}
 			int[] ret = null;
 			switch (m_friezeType) {
-				case FRIEZE_SIMPLE:
+				case ShelvingConst.FRIEZE_SIMPLE:
 					ret = new int[1];
 					ret[0] = BlocksAlias.LOADER.loadBlock(ctxt, getFriezeSimpleTopBlockName(), res);
 					break;
-				case FRIEZE_MIRROR:
+				case ShelvingConst.FRIEZE_MIRROR:
 					ret = new int[2];
 					ret[0] = BlocksAlias.LOADER.loadBlock(ctxt, getFriezeMirrorTopBlockName(), res);
 					ret[1] = BlocksAlias.LOADER.loadBlock(ctxt, getMirrorTopBlockName(), res);

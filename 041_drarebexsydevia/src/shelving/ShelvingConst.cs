@@ -16,6 +16,14 @@ namespace drarebex.sydevia.shelving
         public const int FRIEZE_MIRROR = 2;
 
         /// <summary>
+        /// Depth indexes of the bottom shelf and the frieze (m_botD, m_friezeD): 300, 400, 500 and 600 mm.
+        /// </summary>
+        public const int SHLV_300MM = 0;
+        public const int SHLV_400MM = 1;
+        public const int SHLV_500MM = 2;
+        public const int SHLV_600MM = 3;
+
+        /// <summary>
         /// Same identifier as the guid field below, held as two ulongs for code that reads or
         /// writes raw ulong pairs; keep both forms in step.
         /// </summary>

@@ -6,6 +6,15 @@ namespace drarebex.sydevia.shelving
 {
     public class SimpleShelf : Shelf
     {
+        /// <summary>
+        /// Depth indexes of a shelf (m_d): none, 300, 400, 500 and 600 mm.
+        /// </summary>
+        public enum shelfType { NotUsed = 0, E300 = 1, E400 = 2, E500 = 3, E600 = 4 }
+
+        /// <summary>
+        /// Tags of a shelf's saved fields, as writeData writes them.
+        /// </summary>
+        public enum simpleShelfValues { depth = 3, color = 4, botShelf = 5, angularly = 6, addFenceL = 7, addFenceR = 8, addFenceF = 9, addPriceHolder = 10 }
 
         private bool m_bottomShelf;
 
