@@ -580,6 +580,11 @@ namespace CadHost
                 int i = t.TabPages.Cast<TabPage>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
                 t.SelectedIndex = i >= 0 ? i : int.Parse(value, Inv);
             }
+            else if (c is TreeView)
+            {
+                TreeView t = (TreeView)c;
+                t.SelectedNode = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;
@@ -590,6 +595,15 @@ namespace CadHost
                 lc.SelectedIndex = i;
             }
             else c.Text = value;
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode m in Nodes(n.Nodes)) yield return m;
+            }
         }
 
         static bool Bool(string v) { return v == "1" || string.Equals(v, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "on", StringComparison.OrdinalIgnoreCase); }
