@@ -69,6 +69,19 @@ namespace CyteRel.Plugins.Furniture.BoardHoles.Tests
         }
 
         [Fact]
+        public void SettingAFreeFormHoleWithoutAContourWarnsAndLeavesTheBoard()
+        {
+            string o = CadHost.Script.Run("tool Test.SimpleBoard\ntool BoardHoles.bBoardHole\npoint 0 200\n" +
+                "set tVItems Free hole\npress butSet\nok\npress butInsert\nok\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(MessageBoxForm) \"" + foStrings.IDS_CONT_FM, o);
+            // Nothing was set, so the board is built again without a hole.
+            string after = After(o, "BoardHoles.bBoardHole");
+            Assert.DoesNotContain("HOLE_NAME", after);
+            Assert.Contains("drawing: 7 objects", after);
+        }
+
+        [Fact]
         public void TheGrooveFormTakesAnOpenPathAsANewFreeEdgeAndRefusesAClosedOne()
         {
             fo.Edges.EdgeFreeBoard group = new fo.Edges.EdgeFreeBoard();
