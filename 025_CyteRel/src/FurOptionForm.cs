@@ -37,16 +37,16 @@ public class FurOptionForm : Form
     {
         InitializeComponent();
 
-        m_dataPath = drarebex.sys.base_Renamed.getDataBankDir();
+        m_dataPath = drarebex.sys.baseDir.getDataBankDir();
         if (m_dataPath == null)
             m_dataPath = string.Empty;
 
-        m_usrPath = drarebex.sys.base_Renamed.getUserProfile();
+        m_usrPath = drarebex.sys.baseDir.getUserProfile();
 
         {
             // The file name is appended directly, so the user data folder is expected to end with
             // a separator.
-            string userConfig = drarebex.sys.base_Renamed.getUserDataDir() + "RecentDataPath.dat";
+            string userConfig = drarebex.sys.baseDir.getUserDataDir() + "RecentDataPath.dat";
             bankPath.setDropDownData(userConfig);
             bankPath.addString(m_dataPath);
             bankPath.SelectedIndex = bankPath.Items.IndexOf(m_dataPath);

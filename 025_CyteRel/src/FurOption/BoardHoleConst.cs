@@ -32,9 +32,9 @@ namespace FurOption {
                 skey = sk.CreateSubKey(CN_RB);
                 CornerConst.writeCorner(skey, hole._cnRB);
                 skey = sk.CreateSubKey(EDGE);
-                // Only the first edge is stored, so m_edge must hold at least one element or the
+                // Only the first edge is stored, so _edge must hold at least one element or the
                 // write fails and returns false.
-                EdgeConst.writeEdge(skey, hole.m_edge[0]);
+                EdgeConst.writeEdge(skey, hole._edge[0]);
                 
                 drarebex.sys.reg.setDouble(sk, SIZE_X, hole.m_xSize);
                 drarebex.sys.reg.setDouble(sk, SIZE_Y, hole.m_ySize);
@@ -67,12 +67,12 @@ namespace FurOption {
                 CornerConst.readCorner(skey, hole._cnRB);
                 skey = sk.OpenSubKey(EDGE);
 				// A missing Edge subkey or a failed edge read reports false while the rest of the
-				// fields still load; after a failed read m_edge is null.
+				// fields still load; after a failed read _edge is null.
 				if(skey != null) {
-					hole.m_edge = new fo.Edge[1];
-					hole.m_edge[0] = new fo.Edge();
-					if(!EdgeConst.readEdge(skey, hole.m_edge[0])) {
-						hole.m_edge = null;
+					hole._edge = new fo.Edge[1];
+					hole._edge[0] = new fo.Edge();
+					if(!EdgeConst.readEdge(skey, hole._edge[0])) {
+						hole._edge = null;
 						ret = false;
 					}
 				}

@@ -25,7 +25,7 @@ namespace FurOption
             }
             catch (Exception e)
             {
-                drarebex.sys.base_Renamed.traceErrorMessage(e);
+                drarebex.sys.baseDir.traceErrorMessage(e);
                 return false;
             }
 

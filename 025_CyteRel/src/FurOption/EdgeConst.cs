@@ -40,19 +40,19 @@ namespace FurOption
                 drarebex.sys.reg.setString(key, NAME, edge.name);
 
                 RegistryKey subkey;
-                if (edge.material != null)
+                if (edge._material != null)
                 {
                     // The material subkey is written only when a material exists; its absence
                     // tells the reader to set no material.
                     subkey = key.CreateSubKey(MATERIAL);
-                    MaterialConst.writeMaterial(subkey, edge.material);
+                    MaterialConst.writeMaterial(subkey, edge._material);
                 }
 
                 drarebex.sys.reg.setDouble(key, TEXTURE_ANG, edge.textureAngle);
                 // The flag chooses which type field is stored: an integer type for old edges, a
                 // Guid for the rest. Reading must check the same flag first.
-                drarebex.sys.reg.setBoolean(key, OLD_TYPE, edge.isOldEdge());
-                if (edge.isOldEdge())
+                drarebex.sys.reg.setBoolean(key, OLD_TYPE, edge.isOldEdge);
+                if (edge.isOldEdge)
                 {
                     drarebex.sys.reg.setInt(key, TYPE, edge.EdgeType);
                 }
@@ -131,15 +131,15 @@ namespace FurOption
                 RegistryKey subkey = (RegistryKey)key.OpenSubKey(MATERIAL);
                 if (subkey == null)
                 {
-                    edge.material = null;
+                    edge._material = null;
                 }
                 else
                 {
-                    edge.material = new fo.Material();
+                    edge._material = new fo.Material();
                     // A material that fails to read is dropped instead of being kept half-filled.
-                    if (!MaterialConst.readMaterial(subkey, edge.material))
+                    if (!MaterialConst.readMaterial(subkey, edge._material))
                     {
-                        edge.material = null;
+                        edge._material = null;
                     }
                 }
 

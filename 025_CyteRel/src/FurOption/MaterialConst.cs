@@ -37,11 +37,11 @@ namespace FurOption
 			else {
 				drarebex.sys.reg.setInt(key, PATH_LEN, 0);
 			}
-			drarebex.sys.reg.setInt(key, TYPE, mat.type);
+			drarebex.sys.reg.setInt(key, TYPE, mat._type);
 			drarebex.sys.reg.setDouble(key, THICKNESS, mat.m_thickness);
 			}
 			catch(Exception e) {
-				drarebex.sys.base_Renamed.traceErrorMessage(e);
+				drarebex.sys.baseDir.traceErrorMessage(e);
 				return false;
 			}
 			
@@ -67,7 +67,7 @@ namespace FurOption
 				else {
 					((fo.FurObjectMat)mat).m_path = null;
 				}
-				mat.type = drarebex.sys.reg.getInt(key, TYPE, 0);
+				mat._type = drarebex.sys.reg.getInt(key, TYPE, 0);
 				// Thickness defaults to 16 when the key holds none.
 				mat.m_thickness = drarebex.sys.reg.getDouble(key, THICKNESS, 16);
 			}
