@@ -10,6 +10,8 @@ namespace drarebex.sydevia
     public class Utils
     {
         public static String modulString = null;
+        /// <summary>45 degrees in radians.</summary>
+        public static readonly double value45AngleRad = Math.PI / 4;
         public static String ShtrihKey =
             "Software\\CyteRel Group\\bCAD4\\sydevia";
         private Utils()

@@ -27,6 +27,15 @@ namespace drarebex.sydevia.nonfood.objtypes
         protected internal const string objName = "Section";
 
         /// <summary>
+        /// Which supports a section gets when it is placed (the data mask of NonFoodShelving): a section added to the
+        /// left of the shelving makes its left support and shares its right one, one added to the right the other way
+        /// round, and the first section makes both.
+        /// </summary>
+        public const int PARENT_VIEW_LEFT = 1;
+        public const int PARENT_VIEW_RIGHT = 2;
+        public const int PARENT_VIEW_3D = 3;
+
+        /// <summary>
         /// Источник секции - т.е. Стеллаж, к которому принадлежит Секция
         /// </summary>
         private NonFoodShelving  m_parent = null;

@@ -5,6 +5,7 @@ namespace drarebex.sydevia.nonfood.objtypes
 	using drarebex.sydevia.nonfood.creator;
 	using drarebex.sydevia.nonfood.editors;
 	using System.Windows.Forms;
+	using ADODB;
 
 	/// <summary>
 	/// Drives the interactive shelving commands: each public method runs an editor, applies the
@@ -279,7 +280,7 @@ namespace drarebex.sydevia.nonfood.objtypes
 
 		public virtual void deleteSectionObject(Form form)
 		{
-			DeleteSectionObject delSecObjEdt = new DeleteSectionObject();
+			DeleteSection delSecObjEdt = new DeleteSection();
 			SecObject objSel;
 			do 
 			{

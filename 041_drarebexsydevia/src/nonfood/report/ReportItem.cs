@@ -256,7 +256,7 @@ namespace drarebex.sydevia.nonfood.report
 		{
 			if (obj is ReportItem) {
 				bool res = @alias.Equals(((ReportItem) obj).@alias);
-				res = res && (FurUtil.compareObjects(color, ((ReportItem) obj).color));
+				res = res && (fo.FurUtil.compareObjects(color, ((ReportItem) obj).color));
 			
 				return res;
 			}

@@ -10,6 +10,7 @@ namespace drarebex.sydevia.nonfood.ui
     using System.Collections;
     using fo.ui;
     using System.Runtime.InteropServices;
+    using ADODB;
 
     public class NonFoodForm : System.Windows.Forms.Form
     {

@@ -44,7 +44,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
 
 		public override ulong[] getSectionsInsGuid()
 		{
-			return objtypes.forte.RuleTypeEnum.FORTE_SEC_TYPE;
+			return drarebex.sydevia.nonfood.RuleTypeEnum.FORTE_SEC_TYPE;
 		}
 	}
 

@@ -33,45 +33,45 @@ namespace drarebex.sydevia.nonfood.objtypes.cross.powder
 				// Types 1..20 each map to one alias, and any other value throws.
 				switch( m_type ) 
 				{
-					case TYPE_1:
+					case HALL_TREE_10_58:
 						return "64595";
-					case TYPE_2:
+					case HALL_TREE_10_55:
 						return "64586";
-					case TYPE_3:
+					case HALL_TREE_10_52:
 						return "64548";
-					case TYPE_4:
+					case HALL_TREE_10_57:
 						return "64591";
-					case TYPE_5:
+					case HALL_TREE_11_56:
 						return "64530";
-					case TYPE_6:
+					case HALL_TREE_11_56_58:
 						return "64642";
-					case TYPE_7:
+					case HALL_TREE_11_54_56:
 						return "64640";
-					case TYPE_8:
+					case HALL_TREE_11_54:
 						return "64629";
-					case TYPE_9:
+					case HALL_TREE_12_56:
 						return "64535";
-					case TYPE_10:
+					case HALL_TREE_12_58:
 						return "64538";
-					case TYPE_11:
+					case HALL_TREE_1_57:
 						return "64560";
-					case TYPE_12:
+					case HALL_TREE_2_56:
 						return "64612";
-					case TYPE_13:
+					case HALL_TREE_12_56_58:
 						return "64638";
-					case TYPE_14:
+					case HALL_TREE_2_54_56:
 						return "64621";
-					case TYPE_15:
+					case HALL_TREE_2_54_58:
 						return "64637";
-					case TYPE_16:
+					case HALL_TREE_2_54:
 						return "64602";
-					case TYPE_17:
+					case HALL_TREE_3_56:
 						return "64525";
-					case TYPE_18:
+					case HALL_TREE_3_58:
 						return "64540";
-					case TYPE_19:
+					case HALL_TREE_3_51_53:
 						return "64541";
-					case TYPE_20:
+					case HALL_TREE_4_58:
 						return "64539";
 
 					default:

@@ -23,10 +23,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
                 // here.
                 switch (m_type)
                 {
-                    case Type_1800_Left_9600:
-                    case Type_1800_Right_9600:
-                    case Type_2300_Left_9600:
-                    case Type_2300_Right_9600:
+                    case SEC_1800_600:
+                    case SEC_1800_900:
+                    case SEC_2300_600:
+                    case SEC_2300_900:
                         return null;
                     default:
                         throw new ApplicationException("Unknown type");
@@ -40,10 +40,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             {
                 switch (m_type)
                 {
-                    case Type_1800_Left_9600 : return POWDER05_1800;
-                    case Type_1800_Right_9600 : return POWDER05_1800;
-                    case Type_2300_Left_9600 : return POWDER05_2300;
-                    case Type_2300_Right_9600 : return POWDER05_2300;
+                    case SEC_1800_600 : return POWDER05_1800;
+                    case SEC_1800_900 : return POWDER05_1800;
+                    case SEC_2300_600 : return POWDER05_2300;
+                    case SEC_2300_900 : return POWDER05_2300;
                     default:
                         throw new ApplicationException("Unknown type");
                 }
@@ -56,10 +56,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             {
                 switch (m_type)
                 {
-                    case Type_1800_Left_9600:
-                    case Type_1800_Right_9600:
-                    case Type_2300_Left_9600:
-                    case Type_2300_Right_9600:
+                    case SEC_1800_600:
+                    case SEC_1800_900:
+                    case SEC_2300_600:
+                    case SEC_2300_900:
                         return null;
                     default:
                         throw new ApplicationException("Unknown type");
@@ -73,10 +73,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             {
                 switch (m_type)
                 {
-                    case Type_1800_Left_9600:
-                    case Type_1800_Right_9600:
-                    case Type_2300_Left_9600:
-                    case Type_2300_Right_9600:
+                    case SEC_1800_600:
+                    case SEC_1800_900:
+                    case SEC_2300_600:
+                    case SEC_2300_900:
                         return null;
                     default:
                         throw new ApplicationException("Unknown type");
@@ -90,13 +90,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             // SUPPORT_DELTAX_900; length does not affect the shift.
             switch (m_type)
             {
-                case Type_1800_Left_9600:
+                case SEC_1800_600:
                     return getShiftTform(-SUPPORT_DELTAX_600, 0, 0);
-                case Type_1800_Right_9600:
+                case SEC_1800_900:
                     return getShiftTform(-SUPPORT_DELTAX_900, 0, 0);
-                case Type_2300_Left_9600:
+                case SEC_2300_600:
                     return getShiftTform(-SUPPORT_DELTAX_600, 0, 0);
-                case Type_2300_Right_9600:
+                case SEC_2300_900:
                     return getShiftTform(-SUPPORT_DELTAX_900, 0, 0);
                 default:
                     throw new ApplicationException("Unknown type");
@@ -109,13 +109,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             {
                 // Mirrors getLeftSupportTform with a positive shift, so the supports are symmetric
                 // about the section origin.
-                case Type_1800_Left_9600:
+                case SEC_1800_600:
                     return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
-                case Type_1800_Right_9600:
+                case SEC_1800_900:
                     return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
-                case Type_2300_Left_9600:
+                case SEC_2300_600:
                     return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
-                case Type_2300_Right_9600:
+                case SEC_2300_900:
                     return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
                 default:
                     throw new ApplicationException("Unknown type");
@@ -126,10 +126,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
         {
             switch (m_type)
             {
-                case Type_1800_Left_9600:
-                case Type_1800_Right_9600:
-                case Type_2300_Left_9600:
-                case Type_2300_Right_9600:
+                case SEC_1800_600:
+                case SEC_1800_900:
+                case SEC_2300_600:
+                case SEC_2300_900:
                     return null;
                 default:
                     throw new ApplicationException("Unknown type");
@@ -140,10 +140,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
         {
             switch (m_type)
             {
-                case Type_1800_Left_9600:
-                case Type_1800_Right_9600:
-                case Type_2300_Left_9600:
-                case Type_2300_Right_9600:
+                case SEC_1800_600:
+                case SEC_1800_900:
+                case SEC_2300_600:
+                case SEC_2300_900:
                     return null;
                 default:
                     throw new ApplicationException("Unknown type");
@@ -154,10 +154,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
         {
             switch (m_type)
             {
-                case Type_1800_Left_9600:
-                case Type_1800_Right_9600:
-                case Type_2300_Left_9600:
-                case Type_2300_Right_9600:
+                case SEC_1800_600:
+                case SEC_1800_900:
+                case SEC_2300_600:
+                case SEC_2300_900:
                     return null;
                 default:
                     throw new ApplicationException("Unknown type");
@@ -183,24 +183,24 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             double endY;
             switch (m_type)
             {
-                case Type_1800_Left_9600:
+                case SEC_1800_600:
                     bID = RuleTypeEnum.KP_INS_BUCKLE_600;
                     obj_guid = RuleTypeEnum.KP_INS_SEC_OBJ_600;
                     // For example, a 1800 section ends its insert range at LEN_1800 -
                     // INS_ENDDELTAY1.
                     endY = LEN_1800 - INS_ENDDELTAY1;
                     break;
-                case Type_2300_Left_9600:
+                case SEC_2300_600:
                     bID = RuleTypeEnum.KP_INS_BUCKLE_600;
                     obj_guid = RuleTypeEnum.KP_INS_SEC_OBJ_600;
                     endY = LEN_2300 - INS_ENDDELTAY1;
                     break;
-                case Type_1800_Right_9600:
+                case SEC_1800_900:
                     bID = RuleTypeEnum.KP_INS_BUCKLE_900;
                     obj_guid = RuleTypeEnum.KP_INS_SEC_OBJ_900;
                     endY = LEN_1800 - INS_ENDDELTAY1;
                     break;
-                case Type_2300_Right_9600:
+                case SEC_2300_900:
                     bID = RuleTypeEnum.KP_INS_BUCKLE_900;
                     obj_guid = RuleTypeEnum.KP_INS_SEC_OBJ_900;
                     endY = LEN_2300 - INS_ENDDELTAY1;

@@ -27,10 +27,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 				switch (m_type)
 				{
 					
-					case WIDTH_600: 
-					case WIDTH_900: 
-					case WIDTH_600_SW: 
-					case WIDTH_900_SW: 
+					case SEC_1800_600: 
+					case SEC_1800_900: 
+					case SEC_2300_600: 
+					case SEC_2300_900: 
 						return null;
 					
 					default: 
@@ -50,16 +50,16 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 				switch (m_type)
 				{
 					
-					case WIDTH_600: 
+					case SEC_1800_600: 
 						return POWDER08_1800;
 					
-					case WIDTH_900: 
+					case SEC_1800_900: 
 						return POWDER08_1800;
 					
-					case WIDTH_600_SW: 
+					case SEC_2300_600: 
 						return POWDER08_2300;
 					
-					case WIDTH_900_SW: 
+					case SEC_2300_900: 
 						return POWDER08_2300;
 					
 					default: 
@@ -82,10 +82,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 				switch (m_type)
 				{
 					
-					case WIDTH_600: 
-					case WIDTH_900: 
-					case WIDTH_600_SW: 
-					case WIDTH_900_SW: 
+					case SEC_1800_600: 
+					case SEC_1800_900: 
+					case SEC_2300_600: 
+					case SEC_2300_900: 
 						return null;
 					
 					default: 
@@ -107,10 +107,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 				switch (m_type)
 				{
 					
-					case WIDTH_600: 
-					case WIDTH_900: 
-					case WIDTH_600_SW: 
-					case WIDTH_900_SW: 
+					case SEC_1800_600: 
+					case SEC_1800_900: 
+					case SEC_2300_600: 
+					case SEC_2300_900: 
 						return null;
 					
 					default: 
@@ -137,16 +137,16 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			switch (m_type)
 			{
 				
-				case WIDTH_600: 
+				case SEC_1800_600: 
 					return getShiftTform(- SUPPORT_DELTAX_600, 0, 0);
 				
-				case WIDTH_900: 
+				case SEC_1800_900: 
 					return getShiftTform(- SUPPORT_DELTAX_900, 0, 0);
 				
-				case WIDTH_600_SW: 
+				case SEC_2300_600: 
 					return getShiftTform(- SUPPORT_DELTAX_600, 0, 0);
 				
-				case WIDTH_900_SW: 
+				case SEC_2300_900: 
 					return getShiftTform(- SUPPORT_DELTAX_900, 0, 0);
 				
 				default: 
@@ -169,16 +169,16 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			switch (m_type)
 			{
 				
-				case WIDTH_600: 
+				case SEC_1800_600: 
 					return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
 				
-				case WIDTH_900: 
+				case SEC_1800_900: 
 					return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
 				
-				case WIDTH_600_SW: 
+				case SEC_2300_600: 
 					return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
 				
-				case WIDTH_900_SW: 
+				case SEC_2300_900: 
 					return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
 				
 				default: 
@@ -196,10 +196,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			switch (m_type)
 			{
 				
-				case WIDTH_600: 
-				case WIDTH_900: 
-				case WIDTH_600_SW: 
-				case WIDTH_900_SW: 
+				case SEC_1800_600: 
+				case SEC_1800_900: 
+				case SEC_2300_600: 
+				case SEC_2300_900: 
 					return null;
 				
 				default: 
@@ -219,10 +219,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             switch (m_type)
             {
 
-                case WIDTH_600:
-                case WIDTH_900:
-                case WIDTH_600_SW:
-                case WIDTH_900_SW:
+                case SEC_1800_600:
+                case SEC_1800_900:
+                case SEC_2300_600:
+                case SEC_2300_900:
                     return null;
 
 
@@ -238,10 +238,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             switch (m_type)
             {
 
-                case WIDTH_600:
-                case WIDTH_900:
-                case WIDTH_600_SW:
-                case WIDTH_900_SW:
+                case SEC_1800_600:
+                case SEC_1800_900:
+                case SEC_2300_600:
+                case SEC_2300_900:
                     return null;
 
 
@@ -278,7 +278,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
             switch (m_type)
             {
 
-                case WIDTH_600:
+                case SEC_1800_600:
                     buckleRule = RuleTypeEnum.KP_INS_BUCKLE_600;
                     secRule = RuleTypeEnum.KP_INS_SEC_OBJ_600;
                     // The insertion range ends INS_ENDDELTAY1 below the support length, so the
@@ -287,19 +287,19 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
                     break;
 
 
-                case WIDTH_600_SW:
+                case SEC_2300_600:
                     buckleRule = RuleTypeEnum.KP_INS_BUCKLE_600;
                     secRule = RuleTypeEnum.KP_INS_SEC_OBJ_600;
                     absY = LEN_2300 - INS_ENDDELTAY1;
                     break;
 
-                case WIDTH_900:
+                case SEC_1800_900:
                     buckleRule = RuleTypeEnum.KP_INS_BUCKLE_900;
                     secRule = RuleTypeEnum.KP_INS_SEC_OBJ_900;
                     absY = LEN_1800 - INS_ENDDELTAY1;
                     break;
 
-                case WIDTH_900_SW:
+                case SEC_2300_900:
                     buckleRule = RuleTypeEnum.KP_INS_BUCKLE_900;
                     secRule = RuleTypeEnum.KP_INS_SEC_OBJ_900;
                     absY = LEN_2300 - INS_ENDDELTAY1;

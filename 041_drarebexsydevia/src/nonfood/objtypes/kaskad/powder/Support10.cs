@@ -27,10 +27,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			{
 				switch ( m_type )
 				{
-					case EnumKaskadSectionTypes.TYPE_1800_600:
-					case EnumKaskadSectionTypes.TYPE_1800_900:
-					case EnumKaskadSectionTypes.TYPE_2300_600:
-					case EnumKaskadSectionTypes.TYPE_2300_900: 
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900: 
 						return null;
 					default: throw new ApplicationException("Unknown type");
 				}
@@ -45,10 +45,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 				{
 					// The support block depends only on the length (1800 or 2300). The 600 or 900
 					// part does not change it.
-					case EnumKaskadSectionTypes.TYPE_1800_600: return POWDER10_1800;
-					case EnumKaskadSectionTypes.TYPE_1800_900: return POWDER10_1800;
-					case EnumKaskadSectionTypes.TYPE_2300_600: return POWDER10_2300;
-					case EnumKaskadSectionTypes.TYPE_2300_900: return POWDER10_2300;
+					case SEC_1800_600: return POWDER10_1800;
+					case SEC_1800_900: return POWDER10_1800;
+					case SEC_2300_600: return POWDER10_2300;
+					case SEC_2300_900: return POWDER10_2300;
 					default: throw new ApplicationException("Unknown type");
 				}
 				
@@ -60,10 +60,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			{
 				switch ( m_type )
 				{
-					case EnumKaskadSectionTypes.TYPE_1800_600:
-					case EnumKaskadSectionTypes.TYPE_1800_900:
-					case EnumKaskadSectionTypes.TYPE_2300_600:
-					case EnumKaskadSectionTypes.TYPE_2300_900:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 					default: throw new ApplicationException("Unknown type");
 				}
@@ -75,10 +75,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 			{
 				switch ( m_type )
 				{
-					case EnumKaskadSectionTypes.TYPE_1800_600:
-					case EnumKaskadSectionTypes.TYPE_1800_900:
-					case EnumKaskadSectionTypes.TYPE_2300_600:
-					case EnumKaskadSectionTypes.TYPE_2300_900: 
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900: 
 						return null;
 					default: throw new ApplicationException("Unknown type");
 				}
@@ -94,10 +94,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 		{
 			switch ( m_type )
 			{
-				case EnumKaskadSectionTypes.TYPE_1800_600: return getShiftTform( -SUPPORT_DELTAX_600, 0, 0 );
-				case EnumKaskadSectionTypes.TYPE_1800_900: return getShiftTform( -SUPPORT_DELTAX_900, 0, 0 );
-				case EnumKaskadSectionTypes.TYPE_2300_600: return getShiftTform( -SUPPORT_DELTAX_600, 0, 0 );
-				case EnumKaskadSectionTypes.TYPE_2300_900: return getShiftTform( -SUPPORT_DELTAX_900, 0, 0 );
+				case SEC_1800_600: return getShiftTform( -SUPPORT_DELTAX_600, 0, 0 );
+				case SEC_1800_900: return getShiftTform( -SUPPORT_DELTAX_900, 0, 0 );
+				case SEC_2300_600: return getShiftTform( -SUPPORT_DELTAX_600, 0, 0 );
+				case SEC_2300_900: return getShiftTform( -SUPPORT_DELTAX_900, 0, 0 );
 				default: throw new ApplicationException("Unknown type");
 			}
 		}
@@ -105,10 +105,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 		{
 			switch ( m_type )
 			{
-				case EnumKaskadSectionTypes.TYPE_1800_600: return getShiftTform( SUPPORT_DELTAX_600, 0, 0 );
-				case EnumKaskadSectionTypes.TYPE_1800_900: return getShiftTform( SUPPORT_DELTAX_900, 0, 0 );
-				case EnumKaskadSectionTypes.TYPE_2300_600: return getShiftTform( SUPPORT_DELTAX_600, 0, 0 );
-				case EnumKaskadSectionTypes.TYPE_2300_900: return getShiftTform( SUPPORT_DELTAX_900, 0, 0 );
+				case SEC_1800_600: return getShiftTform( SUPPORT_DELTAX_600, 0, 0 );
+				case SEC_1800_900: return getShiftTform( SUPPORT_DELTAX_900, 0, 0 );
+				case SEC_2300_600: return getShiftTform( SUPPORT_DELTAX_600, 0, 0 );
+				case SEC_2300_900: return getShiftTform( SUPPORT_DELTAX_900, 0, 0 );
 				default: throw new ApplicationException("Unknown type");
 			}
 		}
@@ -116,10 +116,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 		{
 			switch ( m_type )
 			{
-				case EnumKaskadSectionTypes.TYPE_1800_600:
-				case EnumKaskadSectionTypes.TYPE_1800_900:
-				case EnumKaskadSectionTypes.TYPE_2300_600:
-				case EnumKaskadSectionTypes.TYPE_2300_900:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 				default: throw new ApplicationException("Unknown type");
 			}
@@ -128,10 +128,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 		{
 			switch ( m_type )
 			{
-				case EnumKaskadSectionTypes.TYPE_1800_600:
-				case EnumKaskadSectionTypes.TYPE_1800_900:
-				case EnumKaskadSectionTypes.TYPE_2300_600:
-				case EnumKaskadSectionTypes.TYPE_2300_900: 
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900: 
 					return null;
 				default: throw new ApplicationException("Unknown type");
 			}
@@ -140,10 +140,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 		{
 			switch ( m_type )
 			{
-				case EnumKaskadSectionTypes.TYPE_1800_600:
-				case EnumKaskadSectionTypes.TYPE_1800_900:
-				case EnumKaskadSectionTypes.TYPE_2300_600:
-				case EnumKaskadSectionTypes.TYPE_2300_900:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 				default: throw new ApplicationException("Unknown type");
 			}
@@ -170,23 +170,23 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 
 			switch ( m_type )
 			{
-				case EnumKaskadSectionTypes.TYPE_1800_600:
+				case SEC_1800_600:
 					buckleGuid = RuleTypeEnum.KP_INS_BUCKLE_600;
 					sectionGuid = RuleTypeEnum.KP_INS_SEC_OBJ_600;
 					// The last position stops INS_ENDDELTAY1 short of the section length.
 					end = LEN_1800-INS_ENDDELTAY1;
 					break;
-				case EnumKaskadSectionTypes.TYPE_2300_600:
+				case SEC_2300_600:
 					buckleGuid = RuleTypeEnum.KP_INS_BUCKLE_600;
 					sectionGuid = RuleTypeEnum.KP_INS_SEC_OBJ_600;
 					end = LEN_2300-INS_ENDDELTAY1;
 					break;
-				case EnumKaskadSectionTypes.TYPE_1800_900:
+				case SEC_1800_900:
 					buckleGuid = RuleTypeEnum.KP_INS_BUCKLE_900;
 					sectionGuid = RuleTypeEnum.KP_INS_SEC_OBJ_900;
 					end = LEN_1800-INS_ENDDELTAY1;
 					break;
-				case EnumKaskadSectionTypes.TYPE_2300_900:
+				case SEC_2300_900:
 					buckleGuid = RuleTypeEnum.KP_INS_BUCKLE_900;
 					sectionGuid = RuleTypeEnum.KP_INS_SEC_OBJ_900;
 					end = LEN_2300-INS_ENDDELTAY1;

@@ -20,13 +20,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			get	
 			{
 
-				// Every member throws for any m_type outside TYPE_1..TYPE_4.
+				// Every member throws for any m_type outside SEC_1800_600..SEC_2300_900.
 				switch( m_type ) 
 				{
-					case TYPE_1:
-					case TYPE_2:
-					case TYPE_3:
-					case TYPE_4:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 
 					default:
@@ -44,13 +44,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 				// Types 1 and 2 use the 1800 support and types 3 and 4 the 2300 support.
 				switch( m_type ) 
 				{
-					case TYPE_1:
+					case SEC_1800_600:
 						return STAINLESS05_1800;
-					case TYPE_2:
+					case SEC_1800_900:
 						return STAINLESS05_1800;
-					case TYPE_3:
+					case SEC_2300_600:
 						return STAINLESS05_2300;
-					case TYPE_4:
+					case SEC_2300_900:
 						return STAINLESS05_2300;
 					default:
 						throw new System.ApplicationException( "Unknown type" );
@@ -66,10 +66,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 
 				switch( m_type ) 
 				{
-					case TYPE_1:
-					case TYPE_2:
-					case TYPE_3:
-					case TYPE_4:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 
 					default:
@@ -86,10 +86,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 
 				switch( m_type ) 
 				{
-					case TYPE_1:
-					case TYPE_2:
-					case TYPE_3:
-					case TYPE_4:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 
 					default:
@@ -105,16 +105,16 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			// offset, and types 2 and 4 use the 900 offset.
 			switch( m_type ) 
 			{
-				case TYPE_1:
+				case SEC_1800_600:
 					return getShiftTform( -SUPPORT_DELTAX_600, 0, 0 );
 
-				case TYPE_2:
+				case SEC_1800_900:
 					return getShiftTform( -SUPPORT_DELTAX_900, 0, 0 );
 
-				case TYPE_3:
+				case SEC_2300_600:
 					return getShiftTform( -SUPPORT_DELTAX_600, 0, 0 );
 
-				case TYPE_4:
+				case SEC_2300_900:
 					return getShiftTform( -SUPPORT_DELTAX_900, 0, 0 );
 
 				default:
@@ -126,16 +126,16 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch( m_type ) 
 			{
-				case TYPE_1:
+				case SEC_1800_600:
 					return getShiftTform( SUPPORT_DELTAX_600, 0, 0 );
 
-				case TYPE_2:
+				case SEC_1800_900:
 					return getShiftTform( SUPPORT_DELTAX_900, 0, 0 );
 
-				case TYPE_3:
+				case SEC_2300_600:
 					return getShiftTform( SUPPORT_DELTAX_600, 0, 0 );
 
-				case TYPE_4:
+				case SEC_2300_900:
 					return getShiftTform( SUPPORT_DELTAX_900, 0, 0 );
 
 				default:
@@ -147,10 +147,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch( m_type ) 
 			{
-				case TYPE_1:
-				case TYPE_2:
-				case TYPE_3:
-				case TYPE_4:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 
 
@@ -163,10 +163,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch( m_type ) 
 			{
-				case TYPE_1:
-				case TYPE_2:
-				case TYPE_3:
-				case TYPE_4:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 
 
@@ -179,10 +179,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch( m_type ) 
 			{
-				case TYPE_1:
-				case TYPE_2:
-				case TYPE_3:
-				case TYPE_4:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 
 
@@ -212,26 +212,26 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 
 			switch( m_type ) 
 			{
-				case TYPE_1:
+				case SEC_1800_600:
 					buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_600;
 					secGuid = RuleTypeEnum.KS_INS_SEC_OBJ_600;
 					endy = LEN_1800 - INS_ENDDELTAY1;
 					break;
 
 				
-				case TYPE_3:
+				case SEC_2300_600:
 					buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_600;
 					secGuid = RuleTypeEnum.KS_INS_SEC_OBJ_600;
 					endy = LEN_2300 - INS_ENDDELTAY1;
 					break;
 
-				case TYPE_2:
+				case SEC_1800_900:
 					buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_900;
 					secGuid = RuleTypeEnum.KS_INS_SEC_OBJ_900;
 					endy = LEN_1800 - INS_ENDDELTAY1;
 					break;
 
-				case TYPE_4:
+				case SEC_2300_900:
 					buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_900;
 					secGuid = RuleTypeEnum.KS_INS_SEC_OBJ_900;
 					endy = LEN_2300 - INS_ENDDELTAY1;

@@ -3,8 +3,8 @@ using CyteRel.bCAD4;
 namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 {
 	/// <summary>
-	/// Support-only variant: T1 and T2 are 1800 long, T3 and T4 are 2300; T1 and T3 use the 600
-	/// offsets and rules, T2 and T4 the 900 ones. It has no buckle, sew or bottom part.
+	/// Support-only variant: SEC_1800_600 and SEC_1800_900 are 1800 long, SEC_2300_600 and SEC_2300_900 are 2300; SEC_1800_600 and SEC_2300_600 use the 600
+	/// offsets and rules, SEC_1800_900 and SEC_2300_900 the 900 ones. It has no buckle, sew or bottom part.
 	/// </summary>
 	public class Support07 : KaskadSection
 	{
@@ -24,10 +24,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			{
 				switch(m_type)
 				{
-					case T1:
-					case T2:
-					case T3:
-					case T4:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -40,13 +40,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			{
 				switch (m_type)
 				{
-					case T1:
+					case SEC_1800_600:
 						return STAINLESS07_1800;
-					case T2:
+					case SEC_1800_900:
 						return STAINLESS07_1800;
-					case T3:
+					case SEC_2300_600:
 						return STAINLESS07_2300;
-					case T4:
+					case SEC_2300_900:
 						return STAINLESS07_2300;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -59,10 +59,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			{
 				switch(m_type)
 				{
-					case T1:
-					case T2:
-					case T3:
-					case T4:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -75,10 +75,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			{
 				switch(m_type)
 				{
-					case T1:
-					case T2:
-					case T3:
-					case T4:
+					case SEC_1800_600:
+					case SEC_1800_900:
+					case SEC_2300_600:
+					case SEC_2300_900:
 						return null;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -93,13 +93,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch (m_type)
 			{
-				case T1:
+				case SEC_1800_600:
 					return getShiftTform(-SUPPORT_DELTAX_600, 0, 0);
-				case T2:
+				case SEC_1800_900:
 					return getShiftTform(-SUPPORT_DELTAX_900, 0, 0);
-				case T3:
+				case SEC_2300_600:
 					return getShiftTform(-SUPPORT_DELTAX_600, 0, 0);
-				case T4:
+				case SEC_2300_900:
 					return getShiftTform(-SUPPORT_DELTAX_900, 0, 0);
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -109,13 +109,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch (m_type)
 			{
-				case T1:
+				case SEC_1800_600:
 					return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
-				case T2:
+				case SEC_1800_900:
 					return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
-				case T3:
+				case SEC_2300_600:
 					return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
-				case T4:
+				case SEC_2300_900:
 					return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -125,10 +125,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch(m_type)
 			{
-				case T1:
-				case T2:
-				case T3:
-				case T4:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -138,10 +138,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch(m_type)
 			{
-				case T1:
-				case T2:
-				case T3:
-				case T4:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -151,10 +151,10 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			switch(m_type)
 			{
-				case T1:
-				case T2:
-				case T3:
-				case T4:
+				case SEC_1800_600:
+				case SEC_1800_900:
+				case SEC_2300_600:
+				case SEC_2300_900:
 					return null;
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -182,22 +182,22 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 
 		  switch(m_type)
 		  {
-			case T1:
+			case SEC_1800_600:
 			  buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_600;
 			  secObjectGuid = RuleTypeEnum.KS_INS_SEC_OBJ_600;
 			  maxY = LEN_1800 - INS_ENDDELTAY1;
 			  break;
-			case T3:
+			case SEC_2300_600:
 			  buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_600;
 			  secObjectGuid = RuleTypeEnum.KS_INS_SEC_OBJ_600;
 			  maxY = LEN_2300 - INS_ENDDELTAY1;
 			  break;
-			case T2:
+			case SEC_1800_900:
 			  buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_900;
 			  secObjectGuid = RuleTypeEnum.KS_INS_SEC_OBJ_900;
 			  maxY = LEN_1800 - INS_ENDDELTAY1;
 			  break;
-			case T4:
+			case SEC_2300_900:
 			  buckleGuid = RuleTypeEnum.KS_INS_BUCKLE_900;
 			  secObjectGuid = RuleTypeEnum.KS_INS_SEC_OBJ_900;
 			  maxY = LEN_2300 - INS_ENDDELTAY1;

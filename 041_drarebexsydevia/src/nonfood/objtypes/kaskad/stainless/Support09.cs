@@ -14,7 +14,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{}
 
 		/// <summary>
-		/// The type must be one of TABLE_1..TABLE_4, or every member below throws.
+		/// The type must be one of SEC_1800_600..SEC_2300_900, or every member below throws.
 		/// </summary>
 		public Support09(int type) : base(type)
 		{
@@ -24,13 +24,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			get {
 				switch (m_type) {
-					case TABLE_1:
+					case SEC_1800_600:
 						return null;
-					case TABLE_2:
+					case SEC_1800_900:
 						return null;
-					case TABLE_3:
+					case SEC_2300_600:
 						return null;
-					case TABLE_4:
+					case SEC_2300_900:
 						return null;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -41,15 +41,15 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		public override string SupportObjAlias
 		{
 			get {
-				// TABLE_1 and TABLE_2 use the 1800 support, TABLE_3 and TABLE_4 the 2300 one.
+				// SEC_1800_600 and SEC_1800_900 use the 1800 support, SEC_2300_600 and SEC_2300_900 the 2300 one.
 				switch (m_type) {
-					case TABLE_1:
+					case SEC_1800_600:
 						return STAINLESS09_1800;
-					case TABLE_2:
+					case SEC_1800_900:
 						return STAINLESS09_1800;
-					case TABLE_3:
+					case SEC_2300_600:
 						return STAINLESS09_2300;
-					case TABLE_4:
+					case SEC_2300_900:
 						return STAINLESS09_2300;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -61,13 +61,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			get {
 				switch (m_type) {
-					case TABLE_1:
+					case SEC_1800_600:
 						return null;
-					case TABLE_2:
+					case SEC_1800_900:
 						return null;
-					case TABLE_3:
+					case SEC_2300_600:
 						return null;
-					case TABLE_4:
+					case SEC_2300_900:
 						return null;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -79,13 +79,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		{
 			get {
 				switch (m_type) {
-					case TABLE_1:
+					case SEC_1800_600:
 						return null;
-					case TABLE_2:
+					case SEC_1800_900:
 						return null;
-					case TABLE_3:
+					case SEC_2300_600:
 						return null;
-					case TABLE_4:
+					case SEC_2300_900:
 						return null;
 					default:
 						throw new System.ApplicationException("Unknown type");
@@ -98,13 +98,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			// Odd tables use the 600 offset and even tables the 900 one, mirrored in the right
 			// support.
 			switch (m_type) {
-				case TABLE_1:
+				case SEC_1800_600:
 					return getShiftTform(-SUPPORT_DELTAX_600, 0, 0);
-				case TABLE_2:
+				case SEC_1800_900:
 					return getShiftTform(-SUPPORT_DELTAX_900, 0, 0);
-				case TABLE_3:
+				case SEC_2300_600:
 					return getShiftTform(-SUPPORT_DELTAX_600, 0, 0);
-				case TABLE_4:
+				case SEC_2300_900:
 					return getShiftTform(-SUPPORT_DELTAX_900, 0, 0);
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -114,13 +114,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		public override Tform getRightSupportTform()
 		{
 			switch (m_type) {
-				case TABLE_1:
+				case SEC_1800_600:
 					return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
-				case TABLE_2:
+				case SEC_1800_900:
 					return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
-				case TABLE_3:
+				case SEC_2300_600:
 					return getShiftTform(SUPPORT_DELTAX_600, 0, 0);
-				case TABLE_4:
+				case SEC_2300_900:
 					return getShiftTform(SUPPORT_DELTAX_900, 0, 0);
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -130,13 +130,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		public override Tform getBuckleTform()
 		{
 			switch (m_type) {
-				case TABLE_1:
+				case SEC_1800_600:
 					return null;
-				case TABLE_2:
+				case SEC_1800_900:
 					return null;
-				case TABLE_3:
+				case SEC_2300_600:
 					return null;
-				case TABLE_4:
+				case SEC_2300_900:
 					return null;
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -146,13 +146,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		public override Tform getBottomTform()
 		{
 			switch (m_type) {
-				case TABLE_1:
+				case SEC_1800_600:
 					return null;
-				case TABLE_2:
+				case SEC_1800_900:
 					return null;
-				case TABLE_3:
+				case SEC_2300_600:
 					return null;
-				case TABLE_4:
+				case SEC_2300_900:
 					return null;
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -162,13 +162,13 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		public override Tform getSewTform()
 		{
 			switch (m_type) {
-				case TABLE_1:
+				case SEC_1800_600:
 					return null;
-				case TABLE_2:
+				case SEC_1800_900:
 					return null;
-				case TABLE_3:
+				case SEC_2300_600:
 					return null;
-				case TABLE_4:
+				case SEC_2300_900:
 					return null;
 				default:
 					throw new System.ApplicationException("Unknown type");
@@ -194,24 +194,24 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			double[] offset1, offset2;
 
 			switch (m_type) {
-				case TABLE_1:
+				case SEC_1800_600:
 					id_table = RuleTypeEnum.KS_INS_BUCKLE_600;
 					id_sect = RuleTypeEnum.KS_INS_SEC_OBJ_600;
 					// The usable insert length is the support length minus the end gap
 					// INS_ENDDELTAY1.
 					len = LEN_1800 - INS_ENDDELTAY1;
 					break;
-				case TABLE_3:
+				case SEC_2300_600:
 					id_table = RuleTypeEnum.KS_INS_BUCKLE_600;
 					id_sect = RuleTypeEnum.KS_INS_SEC_OBJ_600;
 					len = LEN_2300 - INS_ENDDELTAY1;
 					break;
-				case TABLE_2:
+				case SEC_1800_900:
 					id_table = RuleTypeEnum.KS_INS_BUCKLE_900;
 					id_sect = RuleTypeEnum.KS_INS_SEC_OBJ_900;
 					len = LEN_1800 - INS_ENDDELTAY1;
 					break;
-				case TABLE_4:
+				case SEC_2300_900:
 					id_table = RuleTypeEnum.KS_INS_BUCKLE_900;
 					id_sect = RuleTypeEnum.KS_INS_SEC_OBJ_900;
 					len = LEN_2300 - INS_ENDDELTAY1;
