@@ -74,5 +74,25 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Contains("box=(16 0 484)-(500 2168 500)", o);
             Assert.Contains("box=(500 0 484)-(984 2168 500)", o);
         }
+
+        [Fact]
+        public void DesignWithAMirror_SavedAndOpenedAgain_GivesTheMirrorOnTheDoor()
+        {
+            string file = Path.GetTempFileName() + ".wcupe";
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\n" + ToDoors + "press btnMirror\nset edtV 100\nset edtH 50\nok\n"
+                + "press butSave\nfile " + file + "\ncancel\nend");
+            Assert.True(File.Exists(file));
+            o = RunOnBank("tool Furniture.bWardroabeCupeD\npress butOpen\nfile " + file + "\n" + ToDoors
+                + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            // The first door's mirror, 100 in from top and bottom and 50 from the sides, on its face.
+            Assert.Contains("box=(50 100 500)-(450 2100 505)", o);
+        }
+
+        [Fact]
+        public void Options_WithAStepThatIsNoNumber_StayOpen()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\npress butOption\nset edtStep abc\nok\ncancel\ncancel\nend");
+            Assert.Contains("(MaxValueForm) <- ok\n  dialog \"ID_PARAMETERS\" (MaxValueForm) <- cancel", o);
+        }
     }
 }
