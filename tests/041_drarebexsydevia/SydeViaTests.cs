@@ -146,6 +146,23 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void Report_lists_the_placed_cash_desks_in_the_workbook()
+        {
+            string book = Path.Combine(Environment.CurrentDirectory, "Book1.xlsx");
+            File.Delete(book);
+            string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 0\nset edtQty 2\npress butInsert\npoint 0 0 0\nesc\n" +
+                "tool SydeVia.Report\nok\npress btnExcel\ncancel\nend\n");
+            Assert.DoesNotContain("! ", output);
+            string sheet;
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(book))
+            using (var reader = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                sheet = reader.ReadToEnd();
+            File.Delete(book);
+            // One row for both desks: their name and a quantity of 2.
+            Assert.Contains("<x:t>Stream-M-150 VRN Правый RAL 3002</x:t></x:is></x:c><x:c r=\"C2\"><x:v>2</x:v>", sheet);
+        }
+
+        [Fact]
         public void Lookups_need_exactly_one_row_and_prices_round_trip()
         {
             DBAccess db = Open();
