@@ -27,8 +27,8 @@ public class ImportMaterial
 			
 			String ln;
 			Material mat;
-			drarebex.util.SupportClass.File fileFromm=drarebex.util.SupportClass.File.OpenRead(fileFrom);
-			String contents = ((drarebex.util.SupportClass.DataStream) fileFromm).ReadStringCharsAnsi((int)fileFromm.Length);
+			SupportClass.File fileFromm=SupportClass.File.OpenRead(fileFrom);
+			String contents = ((SupportClass.DataStream) fileFromm).ReadStringCharsAnsi((int)fileFromm.Length);
 			fileFromm.Close();
 			StringReader rd =new StringReader(contents);
 			while ((ln = rd.ReadLine()) != null)

@@ -571,6 +571,12 @@ namespace CadHost
                 int i = t.TabPages.Cast<TabPage>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
                 t.SelectedIndex = i >= 0 ? i : int.Parse(value, Inv);
             }
+            else if (c is TreeView)
+            {
+                // A node by its path from the root (FullPath) or else by its text.
+                List<TreeNode> nodes = Nodes(((TreeView)c).Nodes).ToList();
+                ((TreeView)c).SelectedNode = nodes.FirstOrDefault(x => x.FullPath == value) ?? nodes.FirstOrDefault(x => x.Text == value);
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;
@@ -581,6 +587,15 @@ namespace CadHost
                 lc.SelectedIndex = i;
             }
             else c.Text = value;
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode x in nodes)
+            {
+                yield return x;
+                foreach (TreeNode y in Nodes(x.Nodes)) yield return y;
+            }
         }
 
         static bool Bool(string v) { return v == "1" || string.Equals(v, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "on", StringComparison.OrdinalIgnoreCase); }

@@ -1,7 +1,6 @@
 using fo.material;
 using fo;
 using drarebex;
-using foStrings = fo.foStrings;
 using baseDir = drarebex.sys.baseDir;
 using MaterialsList = fo.MaterialsList;
 

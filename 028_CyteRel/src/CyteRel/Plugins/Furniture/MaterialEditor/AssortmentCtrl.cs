@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using fo.ui;
-using drarebex.resources;
 
 namespace CyteRel.Plugins.Furniture.MaterialEditor
 {

@@ -16,7 +16,6 @@ using fo.material;
 using fo.ui;
 using CyteRel;
 using CyteRel.bCAD4;
-using CyteRel.Services;
 using CyteRel.Plugins;
 
 namespace CyteRel.Plugins.Furniture.MaterialEditor

@@ -5,29 +5,14 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using drarebex.ui;
-using drarebex.dna;
 using CyteRel.UILibrary;
-using drarebex.plugins;
-using drarebex.math;
 using drarebex.util;
 
 using fo.bnd;
-using fo.log;
-using fo.file;
-using fo.mform;
-using fo.values;
 using fo.util;
-using fo.util.files;
-using fo.mform.fav;
-using fo.section;
 using fo.material;
 
 using SimpleBnd;
-using fo.BindContour;
-using fo.dlg;
-using fo.blk;
-using fo.mform.ops;
-using fo.mform.brd;
 
 using ContBase;
 

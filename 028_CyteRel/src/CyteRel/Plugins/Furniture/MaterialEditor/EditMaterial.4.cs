@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using bCAD;
-using bCAD.Output;
 using drarebex.util;
 using drarebex.ui;
 using fo.material;

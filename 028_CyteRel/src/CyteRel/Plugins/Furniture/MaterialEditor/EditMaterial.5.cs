@@ -6,8 +6,6 @@ using CyteRel.UILibrary;
 using drarebex.util;
 
 using fo.material;
-using fo.bCad;
-using fo.bCad.editor;
 
 namespace CyteRel.Plugins.Furniture.MaterialEditor
 {

@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using drarebex.graph;
-using drarebex.generic;
 using drarebex.ui;
 using fo;
 using fo.bnd;
 using fo.material;
-using fo.join;
-using fo.drilling;
-using fo.material.cnc;
 using CyteRel.bCAD4;
-using CyteRel.PpRep;
 
 namespace CyteRel.Plugins.Furniture.MaterialEditor
 {
@@ -297,21 +291,21 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
 			string name = string.Empty;
 			// The hex values beside each case are the binding point flags; a type not listed here
 			// yields an empty name.
-			if(type == ((int)BindingPoints.eBucklePoint)){  //0x800
+			if(type == BindingType.BUCKLE){  //0x800
 				name = foStrings.ID_BUCKLE;
-			}else if(type == ((int)BindingPoints.eCorkPoint)){  //0x10
+			}else if(type == BindingType.CORK){  //0x10
 				name = foStrings.ID_CORK;
-			}else if(type == ((int)BindingPoints.eCountableScrewPoint)){  //0x20
+			}else if(type == BindingType.CSUNKSCREW){  //0x20
 				name = foStrings.ID_CSSCREW;
-			}else if(type == ((int)BindingPoints.eCylindricScrewPoint)){   //0x40
+			}else if(type == BindingType.CYLSCREW){   //0x40
 				name = foStrings.ID_CYLSCREW;
-			}else if(type == ((int)BindingPoints.eWoodScrewPoint)){ //0x8
+			}else if(type == BindingType.WOODSCREW){ //0x8
 				name = foStrings.ID_WOODSCREW;
-			}else if(type == ((int)BindingPoints.eDowelPoint)){ //0x4
+			}else if(type == BindingType.DOWEL){ //0x4
 				name = foStrings.ID_DOWEL;
-			}else if(type == ((int)BindingPoints.ePLMetalPoint)){ //0x100
+			}else if(type == BindingType.HOLE){ //0x100
 				name = foStrings.ID_PARTNAME_8;
-			}else if(type == ((int)BindingPoints.eShelfHolderPoint)){ //0x80
+			}else if(type == BindingType.SHOLDA){ //0x80
 				name = foStrings.ID_SHELFHOLDER;
 			}
 			return name;

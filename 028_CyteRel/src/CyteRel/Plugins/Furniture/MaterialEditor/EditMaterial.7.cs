@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 
-using CyteRel.Plugins.Furniture.MaterialEditor.Properties;
 using CyteRel.Plugins.Furniture.Properties;
 using CyteRel.UILibrary;
-using bCAD;
 using fo.material;
 
 namespace CyteRel.Plugins.Furniture.MaterialEditor

@@ -813,11 +813,11 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
         void tryChangeMaterial(List<AccMaterialProp> operationList, Operation.ChangeMaterialList changeList) {
             if (changeList == null || operationList == null) return;
 
-            List<ChangeMaterial> list = changeList.List;
+            List<Operation.ChangeMaterial> list = changeList.List;
             for (int opr = 0; opr < operationList.Count; opr++) {
                 AccMaterialProp acc_opr = operationList[opr];
                 for (int i = 0; i < list.Count; i++) {
-                    ChangeMaterial exist_op = list[i];
+                    Operation.ChangeMaterial exist_op = list[i];
                     if (!acc_opr.Equals(exist_op._oldMat)) continue;
                     if (exist_op._newMat == null) { // remove
                         operationList.Remove(acc_opr);

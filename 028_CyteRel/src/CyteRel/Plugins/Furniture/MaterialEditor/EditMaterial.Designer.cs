@@ -1370,9 +1370,13 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             // 
             resources.ApplyResources(this.tabPage1, "tabPage1");
             this.tabPage1.Controls.Add(this.splitContainer4);
+            // Mono's ErrorProvider adds its icon window to the parent of the control, and a TabControl
+            // takes only tab pages: under Mono the tab pages get no error icon.
+            if (System.Type.GetType("Mono.Runtime") == null) {
             this.errorProvider.SetError(this.tabPage1, resources.GetString("tabPage1.Error"));
             this.errorProvider.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding"))));
+            }
             this.tabPage1.Name = "tabPage1";
             this.toolTip.SetToolTip(this.tabPage1, resources.GetString("tabPage1.ToolTip"));
             // 
@@ -1382,9 +1386,11 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             this.tabPage2.Controls.Add(this.splitContainer3);
             this.tabPage2.Controls.Add(this.lVAcc);
             this.tabPage2.Controls.Add(this.butDelMat);
+            if (System.Type.GetType("Mono.Runtime") == null) {
             this.errorProvider.SetError(this.tabPage2, resources.GetString("tabPage2.Error"));
             this.errorProvider.SetIconAlignment(this.tabPage2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage2.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.tabPage2, ((int)(resources.GetObject("tabPage2.IconPadding"))));
+            }
             this.tabPage2.Name = "tabPage2";
             this.toolTip.SetToolTip(this.tabPage2, resources.GetString("tabPage2.ToolTip"));
             // 
@@ -1442,9 +1448,11 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             // 
             resources.ApplyResources(this.tabPage3, "tabPage3");
             this.tabPage3.Controls.Add(this.splitContainer2);
+            if (System.Type.GetType("Mono.Runtime") == null) {
             this.errorProvider.SetError(this.tabPage3, resources.GetString("tabPage3.Error"));
             this.errorProvider.SetIconAlignment(this.tabPage3, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage3.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.tabPage3, ((int)(resources.GetObject("tabPage3.IconPadding"))));
+            }
             this.tabPage3.Name = "tabPage3";
             this.toolTip.SetToolTip(this.tabPage3, resources.GetString("tabPage3.ToolTip"));
             // 
@@ -1456,9 +1464,11 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             this.tabPage4.Controls.Add(this.butAddSchemaFav);
             this.tabPage4.Controls.Add(this.butDelSchemaFav);
             this.tabPage4.Controls.Add(this.butRenameSchemaFav);
+            if (System.Type.GetType("Mono.Runtime") == null) {
             this.errorProvider.SetError(this.tabPage4, resources.GetString("tabPage4.Error"));
             this.errorProvider.SetIconAlignment(this.tabPage4, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage4.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.tabPage4, ((int)(resources.GetObject("tabPage4.IconPadding"))));
+            }
             this.tabPage4.Name = "tabPage4";
             this.toolTip.SetToolTip(this.tabPage4, resources.GetString("tabPage4.ToolTip"));
             // 

@@ -313,10 +313,14 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             this.tabPage1.Controls.Add(this.grBoxRefl);
             this.tabPage1.Controls.Add(this.grBoxText);
             this.tabPage1.Controls.Add(this.grBoxColor);
+            // Mono's ErrorProvider adds its icon window to the parent of the control, and a TabControl
+            // takes only tab pages: under Mono the tab pages get no error icon.
+            if (System.Type.GetType("Mono.Runtime") == null) {
             this.errorProvider.SetError(this.tabPage1, resources.GetString("tabPage1.Error"));
             this.tabPage1.Font = null;
             this.errorProvider.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding"))));
+            }
             this.tabPage1.Name = "tabPage1";
             this.toolTip.SetToolTip(this.tabPage1, resources.GetString("tabPage1.ToolTip"));
             // 
@@ -645,10 +649,12 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             this.tabPage2.Controls.Add(this.trBarTranspar);
             this.tabPage2.Controls.Add(this.trBarRoughness);
             this.tabPage2.Controls.Add(this.trBarShininess);
+            if (System.Type.GetType("Mono.Runtime") == null) {
             this.errorProvider.SetError(this.tabPage2, resources.GetString("tabPage2.Error"));
             this.tabPage2.Font = null;
             this.errorProvider.SetIconAlignment(this.tabPage2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage2.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.tabPage2, ((int)(resources.GetObject("tabPage2.IconPadding"))));
+            }
             this.tabPage2.Name = "tabPage2";
             this.toolTip.SetToolTip(this.tabPage2, resources.GetString("tabPage2.ToolTip"));
             // 
