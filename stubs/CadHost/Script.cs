@@ -582,9 +582,8 @@ namespace CadHost
             }
             else if (c is TreeView)
             {
-                // A node by its path from the root (FullPath) or else by its text.
-                List<TreeNode> nodes = Nodes(((TreeView)c).Nodes).ToList();
-                ((TreeView)c).SelectedNode = nodes.FirstOrDefault(x => x.FullPath == value) ?? nodes.FirstOrDefault(x => x.Text == value);
+                TreeView t = (TreeView)c;
+                t.SelectedNode = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
             }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
@@ -600,10 +599,10 @@ namespace CadHost
 
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
-            foreach (TreeNode x in nodes)
+            foreach (TreeNode n in nodes)
             {
-                yield return x;
-                foreach (TreeNode y in Nodes(x.Nodes)) yield return y;
+                yield return n;
+                foreach (TreeNode m in Nodes(n.Nodes)) yield return m;
             }
         }
 
