@@ -5,8 +5,8 @@ using fo;
 namespace CyteRel.Plugins.Furniture.Tests
 {
     /// <summary>
-    /// Test helper tool: puts two 600 x 400 x 18 panels into the drawing ("Shelf" S1, "Side" S2), as no tool
-    /// in the build makes panels yet.
+    /// Test helper tool: puts two 600 x 400 x 18 panels of "Chipboard 16" into the drawing ("Shelf" S1, "Side"
+    /// S2), as no tool in the build makes panels yet.
     /// </summary>
     [PluginAttribute("Test.Panels")]
     public class Panels : bCADEditor
@@ -39,6 +39,8 @@ namespace CyteRel.Plugins.Furniture.Tests
                 edges[i] = plain.getEdge();
             }
             board.setEdges(edges);
+            board.materialCore = new Material("Chipboard 16");
+            board.materialCore.m_thickness = 16;
             board.setName(name);
             board.Code = code;
             board.createBoard();

@@ -15,6 +15,9 @@ namespace fo
     public abstract class BoardObject : FurnitureObject, IBoardObject
     {
         public const string DROPDOWNDATA = "BoardName.dat";
+        /// <summary>Off while a batch of boards is rebuilt (010's material change), on again after it.</summary>
+        public static bool RedrawManageEnabled { get; private set; } = true;
+        public static void setRedrawManageEnabled(bool enabled) { RedrawManageEnabled = enabled; }
         public static double EDGE_DELTA = 5.0;
         protected internal const int FORMMILLING_PREFIX = 84025351; //0x5022007 - Формообразующая обработка
         protected internal static readonly double math_pi4 = Math.PI / 4;

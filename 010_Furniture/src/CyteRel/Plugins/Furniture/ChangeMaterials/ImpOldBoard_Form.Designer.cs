@@ -10,7 +10,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 		[System.Reflection.Obfuscation(Exclude=true)]
 		internal System.ComponentModel.Container components = new System.ComponentModel.Container();
 		private System.Windows.Forms.GroupBox grpMaterial;
-		internal CyteRel.Plugins.Furniture.ImportOldBoards.IOB_SelMat selMatGrid;
+		internal CyteRel.Plugins.Furniture.ChangeMaterials.IOB_SelMat selMatGrid;
 		[System.Reflection.Obfuscation(Exclude=true)]
 		internal System.Windows.Forms.Button butApply;
 		[System.Reflection.Obfuscation(Exclude=true)]
@@ -25,7 +25,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			this.butExit = new System.Windows.Forms.Button();
 			this.chBoxGeom = new System.Windows.Forms.CheckBox();
 			this.grpMaterial = new System.Windows.Forms.GroupBox();
-			this.selMatGrid = new CyteRel.Plugins.Furniture.ImportOldBoards.IOB_SelMat();
+			this.selMatGrid = new CyteRel.Plugins.Furniture.ChangeMaterials.IOB_SelMat();
 			this.grpMaterial.SuspendLayout();
 			this.SuspendLayout();
 			// 

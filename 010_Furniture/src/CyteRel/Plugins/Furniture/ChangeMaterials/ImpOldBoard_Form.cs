@@ -94,7 +94,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			
 			// No separator is added after the bank dir, so for a bank dir "D:\Bank\" the profile
 			// file is "D:\Bank\Material\Profile" + language string + ".dat".
-			string bankPath = drarebex.sys.@base.getDataBankDir();
+			string bankPath = drarebex.sys.baseDir.getDataBankDir();
 			string matPath = bankPath + "Material\\";
 			string contPath = matPath + "Profile" + Utils.getLangStr() + ".dat";
 			
@@ -120,7 +120,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			m_materialTree.getNode(6).Data.Name = ACCESSORYMAT;
 			
 			m_contourTree = ContBase.ContUtil.readContourTree(contPath, "SECTION_CAP", "PATH_CAP", "MILLING_CAP");
-			ReadWriteMaterial.setSectionTree(m_contourTree.getNode(0));
+			ReadWriteMaterial.SectionTree = m_contourTree.getNode(0);
 			
 			ReadWriteMaterial.readMaterialData(matPath, boardMat, planeMat,
 				miscMat, edgeMat, profMat, m_materialTree);
@@ -178,19 +178,19 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 		/// A null array does nothing. Otherwise each new material is looked up under the child node
 		/// at index.
 		/// </summary>
-		private void findChangeMat(ChangeMaterial[] mat, int index) {
+		private void findChangeMat(ChangeMaterialList mat, int index) {
 			
 			if(mat == null)
 				return;
 			
 			MatTreeNode node = m_materialTree.getNode(index);
 			
-			for(int i = 0; i < mat.Length; i++) {
-				MaterialUtil.findMaterial(mat[i].m_newMat, node);
+			for(int i = 0; i < mat.Count; i++) {
+				MaterialUtil.findMaterial(mat.List[i].m_newMat, node);
 			}
 		}
 		
-		private void setCoreMat(ChangeMaterial[] coreMat) {
+		private void setCoreMat(ChangeMaterialList coreMat) {
 			
 			// The node is created before the null check, so after setBoardImport m_core is never
 			// null even when there is no core material. butApply_click relies on this.
@@ -209,7 +209,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			selMatGrid.addNode(m_core);
 		}
 		
-		private void setFaceMat(ChangeMaterial[] faceMat) {
+		private void setFaceMat(ChangeMaterialList faceMat) {
 			
 			m_face = new IOB_SelMatNode();
 			
@@ -226,7 +226,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			selMatGrid.addNode(m_face);
 		}
 		
-		private void setBackMat(ChangeMaterial[] backMat) {
+		private void setBackMat(ChangeMaterialList backMat) {
 			
 			m_back = new IOB_SelMatNode();
 			
@@ -244,7 +244,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			selMatGrid.addNode(m_back);
 		}
 		
-		private void setEdgeMat(ChangeMaterial[] edgeMat) {
+		private void setEdgeMat(ChangeMaterialList edgeMat) {
 			
 			m_edge = new IOB_SelMatNode();
 			
@@ -261,7 +261,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			selMatGrid.addNode(m_edge);
 		}
 		
-		private void setAssortment(ChangeMaterial[] asnt) {
+		private void setAssortment(ChangeMaterialList asnt) {
 			
 			m_assortment = new IOB_SelMatNode();
 			
@@ -278,7 +278,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			selMatGrid.addNode(m_assortment);
 		}
 		
-		private void setProfMat(ChangeMaterial[] profMat) {
+		private void setProfMat(ChangeMaterialList profMat) {
 			
 			m_prof = new IOB_SelMatNode();
 			
@@ -295,7 +295,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			selMatGrid.addNode(m_prof);
 		}
 		
-		private void setProfMatCover(ChangeMaterial[] profCover) {
+		private void setProfMatCover(ChangeMaterialList profCover) {
 			
 			m_profCover = new IOB_SelMatNode();
 			
@@ -345,7 +345,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 				return;
 			}
 			
-			drarebex.ui.ProgressDlgForm wait = new drarebex.ui.ProgressDlgForm(WAIT);
+			drarebex.ui.ProgressDlg wait = new drarebex.ui.ProgressDlg(WAIT);
 			wait.Show();
 			
 			// The dialog stays hidden while boards update. It is only shown again on the retry
@@ -363,7 +363,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 				m_back.m_chMat, m_edge.m_chMat, m_assortment.m_chMat, m_prof.m_chMat,
 				m_profCover.m_chMat);
 			
-			List<FurnitureObject> errBoard = m_boardImport.updateBoards(chBoxGeom.Checked);
+			List<FurnitureObject> errBoard = m_boardImport.updateItems(chBoxGeom.Checked, new List<int>());
 			
 			BoardObject.setRedrawManageEnabled(true);
 			CyteRel.bCAD4.bCAD.enableRedraw(true);

@@ -9,7 +9,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
     [PluginAttribute("Furniture.bChangePartsMaterial")]
     public class bChangePartsMaterial : bCADEditor
     {
-        private ChangeMaterialForm app;
+        private ImpOldBoard_Form app;
         private string errorMsg = string.Empty;
         private BoardImport boardImport;
 
@@ -69,7 +69,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
                 // setColor returns the previous color, which is restored after the material dialog
                 // closes.
                 int oldColor = CyteRel.bCAD4.bCAD.setColor(0);
-                app = new ChangeMaterialForm(this, boardImport);
+                app = ImpOldBoard_Form.initApp(this, boardImport, true);
                 ShowModalForm(app);
                 app.Dispose();
                 CyteRel.bCAD4.bCAD.setColor(oldColor);
