@@ -12,13 +12,19 @@ namespace fo.Edges
     /// milling), written from its callers: the group's edges are listed, renamed and removed here;
     /// "Add" closes the form with InsertState 6 so the tool picks lines and arcs in the drawing, then
     /// hands them to OnNewEdge (and, for a slot or form milling, a base point to SetBasePoint) and
-    /// shows the form again after returnFromEdit. renameItems holds [old, new] pairs of renamed
-    /// edges, the new one attached to its tree node.
+    /// shows the form again after returnFromEdit; OK closes it with the EDIT_BASE state of what was
+    /// edited. renameItems holds [old, new] pairs of renamed edges, the new one attached to its tree
+    /// node.
     /// </summary>
     public class EditGrooveForm : Form
     {
         public const int INSERT_NONE = -1;
         public const int INSERT_SELECT_SOLID = 6;
+        /// <summary>
+        /// OK ends the edit of the bank: of a board hole's edges (free board edges), of a straight saw
+        /// cut's slots, of a form milling's edges. The holes editor reads which one to take back.
+        /// </summary>
+        public const int EDIT_BASE = 10, EDIT_BASE_SS = 11, EDIT_BASE_FM = 12;
 
         public int InsertState = INSERT_NONE;
         public List<List<IEdge>> renameItems = new List<List<IEdge>>();
@@ -57,6 +63,7 @@ namespace fo.Edges
             butDelete.Click += butDelete_Click;
             butOK = addButton("butOK", foStrings.ID_OK, 110, 300);
             butOK.DialogResult = DialogResult.OK;
+            butOK.Click += butOK_Click;
             butCancel = addButton("butCancel", foStrings.ID_CANCEL, 200, 300);
             butCancel.DialogResult = DialogResult.Cancel;
             Controls.Add(tVItems);
@@ -224,6 +231,11 @@ namespace fo.Edges
                 renameItems.Add(new List<IEdge> { _selected.Copy(), _selected });
             _selected.Name = name;
             ((TreeNode)_selected.AttachedObj).Text = name;
+        }
+
+        private void butOK_Click(object sender, EventArgs e)
+        {
+            InsertState = _sawcut ? EDIT_BASE_SS : _group is EdgeFormMilling ? EDIT_BASE_FM : EDIT_BASE;
         }
 
         private void butAdd_Click(object sender, EventArgs e)
