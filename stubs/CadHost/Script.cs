@@ -505,7 +505,8 @@ namespace CadHost
                     }
                 case "press":
                     {
-                        Button b = All(f).OfType<Button>().FirstOrDefault(x => string.Equals(x.Name, rest, StringComparison.OrdinalIgnoreCase))
+                        // Of two buttons of one name (a hidden panel's and a shown one's) the one that can be clicked.
+                        Button b = All(f).OfType<Button>().Where(x => string.Equals(x.Name, rest, StringComparison.OrdinalIgnoreCase)).OrderBy(x => !x.CanSelect).FirstOrDefault()
                             ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
                         if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
                         Focus(b);

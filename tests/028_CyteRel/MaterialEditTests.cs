@@ -40,5 +40,16 @@ namespace CyteRel.Plugins.Furniture.Tests
             string o = RunOnBank("tool Furniture.bMaterialEdit\nset tabCtrl 2\nset listBoxOp Cutting\npress butRenameOp\nset edtName Edging\nok\nok\ncancel\nend", out bank);
             Assert.Contains("(MessageBoxForm) \"" + foStrings.ID_OP_EXIST + "\"", o);
         }
+
+        [Fact]
+        public void AppearanceButton_OpensTheVisualEditorThenReturnsToTheBank()
+        {
+            string bank;
+            string o = RunOnBank("tool Furniture.bMaterialEdit\nset treeViewMat Chipboard 16\npress btFace\nok\ncancel\nend", out bank);
+            Assert.DoesNotContain("! ", o);
+            int visual = o.IndexOf("(EditVisualProp) <- ok");
+            Assert.True(visual > 0);
+            Assert.True(o.IndexOf("(EditMaterial) <- cancel") > visual);
+        }
     }
 }
