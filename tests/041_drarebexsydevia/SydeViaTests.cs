@@ -96,7 +96,7 @@ namespace SydeVia.Tests
         public void Versa_joins_two_cases_and_their_superstructures()
         {
             string output = PlaceRefrigerator("VersaRefrigerator", 2);
-            Assert.Equal(2, output.Split(new[] { "name=\"VERSA_250_STRUCT_BOT RAL 3002\"" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, Count(output, "name=\"VERSA_250_STRUCT_BOT RAL 3002\""));
             Assert.Contains("name=\"VERSA_CONN\" kind=\"VERSA_CONN\" layer=0 color=0 in=#16 members=[#24] box=(3500 0 0)", output);
             Assert.Contains("name=\"VERSA_SIDE_R RAL 3002\" kind=\"VERSA_SIDE_R RAL 3002\" layer=0 color=0 in=#16 members=[#30] box=(6000 0 0)", output);
         }
@@ -160,6 +160,33 @@ namespace SydeVia.Tests
             File.Delete(book);
             // One row for both desks: their name and a quantity of 2.
             Assert.Contains("<x:t>Stream-M-150 VRN Правый RAL 3002</x:t></x:is></x:c><x:c r=\"C2\"><x:v>2</x:v>", sheet);
+        }
+
+        [Fact]
+        public void Stretching_moves_the_end_zone_the_move_type_names()
+        {
+            CadHost.Script.Run("add box 0 0 0 1000 100 100\n");
+            double[] low = { 10, 50, 50 }, high = { 990, 50, 50 }, res = new double[3];
+
+            // By sign: a shortening (negative) move takes the low end; the high end stays.
+            var bySign = new drarebex.sydevia.cashdesk.Transformer();
+            bySign.setObject(1);
+            bySign.moveX(-50, 72, double.NaN);
+            bySign.prepareForTransform();
+            bySign.tformVector(res, low);
+            Assert.Equal(-40, res[0], 6);
+            bySign.tformVector(res, high);
+            Assert.Equal(990, res[0], 6);
+
+            // The dual desk's front buyer plane keeps its high end whatever the sign.
+            var dualFront = new drarebex.sydevia.cashdesk.Transformer();
+            dualFront.setObject(1);
+            dualFront.moveX(50, 72, double.NaN, drarebex.sydevia.cashdesk.EnumStream.DUAL_FRONT);
+            dualFront.prepareForTransform();
+            dualFront.tformVector(res, low);
+            Assert.Equal(60, res[0], 6);
+            dualFront.tformVector(res, high);
+            Assert.Equal(990, res[0], 6);
         }
 
         [Fact]
