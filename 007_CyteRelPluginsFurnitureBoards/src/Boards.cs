@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using drarebex.sys;
-using drarebex.win;
 using drarebex.util;
 using drarebex.util.editor;
 using drarebex.ui;
 using CyteRel.bCAD4;
 
 using drarebex.geom.g3D;
-using drarebex.ass;
-using drarebex.serial;
-using drarebex.serial.gfile.shape;
 using drarebex.geom;
 
 
@@ -331,7 +327,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             }
             catch (Exception exc)
             {
-                sys.baseDir.traceErrorMessage(exc);
+                drarebex.sys.baseDir.traceErrorMessage(exc);
                 StopTool();
             }
         }
@@ -346,7 +342,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             _lineSel.ObjectsType = bCAD.pickElarc + bCAD.pickXpline;
             _lineSel.ObjectGuids = null;
             _lineSel.OnEditorStopped += new Editor.EditorStoppedHandler(line_OnEditorStopped);
-            _lineSel.OnExitToDo = OnExitBehaviour.Nothing;
+            _lineSel.OnExitToDo = OnExitBehaviour.DoNothing;
             _lineSel.runEditor(this);
         }
 
@@ -354,13 +350,13 @@ namespace CyteRel.Plugins.Furniture.Boards
         {
             prev.OnEditorStopped -= new Editor.EditorStoppedHandler(edit_OnEditorStopped);
 
-            if ( res == (int)EditorResult.ER_Success && _lineSel.Objects != null && _lineSel.Objects.Length > 0)
+            if ( res == (int)EditorResult.OK && _lineSel.Objects != null && _lineSel.Objects.Length > 0)
             {
                 int[] objs = _lineSel.Objects;
 
                 // The selection is read into objs before the sub-editor is closed and _lineSel is
                 // cleared, so objs[0] stays usable afterwards.
-                OnEditorStopped(prev, (int)EditorResult.ER_Success);
+                OnEditorStopped(prev, (int)EditorResult.OK);
                 _lineSel = null;
 
                 // Only the first picked object is used as the cutter; any further objects in the
@@ -400,7 +396,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             }
             else
             {
-                OnEditorStopped(prev, (int)EditorResult.ER_Success);
+                OnEditorStopped(prev, (int)EditorResult.OK);
                 this.StopTool();
             }
         }
@@ -415,7 +411,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             _editor.ObjectsType = bCAD.pickAll;
             _editor.ObjectGuids = PartsGuids;
             _editor.OnEditorStopped += new Editor.EditorStoppedHandler(edit_OnEditorStopped);
-            _editor.OnExitToDo = OnExitBehaviour.Nothing;
+            _editor.OnExitToDo = OnExitBehaviour.DoNothing;
             _editor.runEditor(this);
         }
 
@@ -423,7 +419,7 @@ namespace CyteRel.Plugins.Furniture.Boards
         {
             prev.OnEditorStopped -= new Editor.EditorStoppedHandler(edit_OnEditorStopped);
 
-            if ( res == (int)EditorResult.ER_Success && _editor.Objects != null && _editor.Objects.Length > 0)
+            if ( res == (int)EditorResult.OK && _editor.Objects != null && _editor.Objects.Length > 0)
             {
                 // The click point is taken before OnEditorStopped and before _editor is set to
                 // null, because after that the selection editor is gone.
@@ -431,7 +427,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 
                 int[] objs = _editor.Objects;
 
-                OnEditorStopped(prev, (int)EditorResult.ER_Success);
+                OnEditorStopped(prev, (int)EditorResult.OK);
                 _editor = null;
 
                 int id = objs[0];
@@ -599,7 +595,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 
                     case 4:
                         _editorGetTwoPoint = new GetTwoPoints(this);
-                        _editorGetTwoPoint.CursorType = GetPointsCursorType.RECTANGLECURSOR;
+                        _editorGetTwoPoint.CursorType = GetPointsCursorType.Rectangle;
                         _editorGetTwoPoint.OnEditorStopped += new Editor.EditorStoppedHandler(onRestoreByRectangle);
                         _editorGetTwoPoint.runEditor(this);
                         break;
@@ -615,7 +611,7 @@ namespace CyteRel.Plugins.Furniture.Boards
         public void onRestoreByRectangle(Editor prev, int res)
         {
             prev.OnEditorStopped -= new Editor.EditorStoppedHandler(onRestoreByRectangle);
-            if ((EditorResult)_editorGetTwoPoint.Result == EditorResult.ER_Success)
+            if ((EditorResult)_editorGetTwoPoint.Result == EditorResult.OK)
             {
                 // The points are copied before OnEditorStopped closes the point editor.
                 double[] p1 = _editorGetTwoPoint.Points[0].Triplet;

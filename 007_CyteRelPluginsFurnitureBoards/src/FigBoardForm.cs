@@ -10,10 +10,8 @@ using System.Windows.Forms;
 using AutoCode;
 using bCAD_Controls;
 
-using fo = CyteRel.Furniture.FurnitureObject;
-using fo_material_MatTreeNode = CyteRel.Furniture.material.MatTreeNode;
-using fo_material_ListMat = CyteRel.Furniture.material.ListMat;
-using fo_Materials = CyteRel.Furniture.Materials;
+using fo_material_MatTreeNode = fo.material.MatTreeNode;
+using fo_material_ListMat = fo.material.ListMat;
 using ContBase;
 using drarebex;
 using drarebex.sys;
@@ -1291,7 +1289,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 					};
 				}
 				this._edtInsert = new EditorInsertBoard(this._ctxt);
-				this._edtInsert.UseOrtho = drarebex.util.editor.OrthoTypes.LOCALWAY;
+				this._edtInsert.UseOrtho = drarebex.util.editor.OrthoTypes.Ortho;
 				this._edtInsert.BasePointsLayersList.LoadData(nurbs, 4, new drarebex.geom.g3D.CoordinateSystem());
 				this._edtInsert.SetsDirectionFace = this._board.botNorm;
 				this._edtInsert.KeepSet = false;
@@ -1435,9 +1433,9 @@ namespace CyteRel.Plugins.Furniture.Boards
 		{
 			int rc = 0;
 			try{
-				drarebex.util.SupportClass.File iwrite = 
-					new drarebex.util.SupportClass.File(baseDir.getINITdir()+iniFileName, 
-				                                   (int)drarebex.util.SupportClass.File.Mode.WRITE);
+				SupportClass.File iwrite = 
+					new SupportClass.File(baseDir.getINITdir()+iniFileName, 
+				                                   (int)SupportClass.File.Mode.WRITE);
 				iwrite.WriteInt(this._insPlane);
 				fo.BoardHole[] holesOrg = this._board._holes;
 				fo.FormMilling formOrg = this._board.formMilling;
@@ -1498,7 +1496,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			bool ok = false;
 			try{
 				nameBoadEx.setDropDownData(baseDir.getUserDataDir()+ "BoardName.dat");
-				drarebex.util.SupportClass.File iread = new drarebex.util.SupportClass.File(drarebex.sys.baseDir.getExistsINITFile(iniFileName), (int)drarebex.util.SupportClass.File.Mode.READ);
+				SupportClass.File iread = new SupportClass.File(drarebex.sys.baseDir.getExistsINITFile(iniFileName), (int)SupportClass.File.Mode.READ);
 				this._insPlane = iread.ReadInt();
 				
 				if(_board == null)
@@ -1963,6 +1961,53 @@ namespace CyteRel.Plugins.Furniture.Boards
 		}
 		
 		/// <summary>
+		/// Edits the group of the selected edge: a slot group in the groove editor (SEL_EDGE), any
+		/// other group in the edge parameter editor (SET_ENDG_EDIT_PARAM). The dialog closes with
+		/// OK so the tool shows that editor; the edge bank stays open for writing until it ends.
+		/// </summary>
+		private void butEdit_click(object source, System.EventArgs e)
+		{
+			fo.Edges.TreeNodeEdge node = this.tVEdgeType.SelectedNode as fo.Edges.TreeNodeEdge;
+			if (node == null)
+				return;
+			this._editedNode = node.EdgeObject.GroupEdge ? node : (fo.Edges.TreeNodeEdge)node.Parent;
+			fo.Edges.IEdge group = this._editedNode.EdgeObject;
+			if (!this._rootEdge.startEditBase())
+			{
+				MessageBox.Show(foStrings.MSG_EDGES_Databank_Unable_Write, foStrings.ID_ERR_CAP, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				this.butEdit.Enabled = false;
+				return;
+			}
+			if (group is fo.Edges.EdgeSlot)
+			{
+				this._editContForm = new fo.Edges.EditGrooveForm(this._ctxt);
+				this._editContForm.setEdges((fo.Edges.EdgeSlot)group);
+				this.InsertState = MainFormInsertState.SEL_EDGE;
+			}
+			else
+			{
+				string[] parNames = group.ParametersName();
+				string[] names = new string[parNames.Length + 1];
+				parNames.CopyTo(names, 0);
+				names[parNames.Length] = foStrings.ID_NAMESTRING;
+				this._editEdgeParamForm = new EditEdgeParamForm();
+				this._editEdgeParamForm.setEdgeParamName(names, group.ParametersType());
+				this._editEdgeParamForm.setEdgeParam(group, group.AllEdges);
+				this._editEdgeParamForm.setHeader(this._editedNode.Text);
+				this.InsertState = MainFormInsertState.SET_ENDG_EDIT_PARAM;
+			}
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.Close();
+		}
+
+		/// <summary>
+		/// Before a material changes: the change goes ahead (cancel stays as raised).
+		/// </summary>
+		private void selMat_matBeforeChangeEvent(object sender, fo.ui.MatBeforeChangeEvent e)
+		{
+		}
+
+		/// <summary>
 		/// 6 tells the caller to take a new contour.
 		/// </summary>
 		private void butNewCon_click(object source, System.EventArgs e)
@@ -2298,9 +2343,9 @@ namespace CyteRel.Plugins.Furniture.Boards
 			string strPrefix;
 			// Other prefix types throw. The index wraps to 1 after MaxCodeIndex; with a maximum of
 			// 999, code 999 is followed by 1.
-			if(m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.USE_IDENTICAL){
+			if(m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.Identical){
 				strPrefix = m_autoCodeParam.prefixIdentical;
-			}else if(m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.USE_FIGURED_BOARD){
+			}else if(m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.SeparateByDetail){
 				strPrefix = m_autoCodeParam.prefixFigBoard;
 			}else
 				throw new ApplicationException();

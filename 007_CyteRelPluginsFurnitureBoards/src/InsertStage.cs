@@ -1,4 +1,4 @@
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.Prof;
 using fo;
 using fo.material;

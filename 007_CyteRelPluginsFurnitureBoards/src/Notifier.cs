@@ -1,23 +1,10 @@
 using System.Windows.Forms;
 using drarebex;
-using bCAD.FurnitureBase.Primitives;
-using bCAD.FurnitureBase.Utilits;
 using Microsoft.Win32;
-using Furniture.Database;
-using bCAD.FurnitureBase.FurnGraph;
-using Furniture.Utilits;
-using Profile;
 using System.Drawing.Imaging;
 using System.Resources;
-using Kernel;
 
 
-using fo = CyteRel.Plugins.Furniture;
-using fu = Furniture.Utilits;
-using db = Furniture.Database;
-using FurnitureLibrary;
-using bCAD.FurnitureBase.DBTables;
-using bCAD.FurnitureBase;
 
 namespace CyteRel.Plugins.Furniture.Boards
 {

@@ -6,6 +6,8 @@ using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
+using Point = System.Drawing.Point;
 using AutoCode;
 using bCAD_Controls;
 using fo;
@@ -2555,7 +2557,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			vertex3d[2] = baseVert[0][2];
 			this.nameBoad.addString();
 			this._edtInsert = new EditorInsertBoard(this._ctxt);
-			this._edtInsert.UseOrtho = OrthoTypes.LINES;
+			this._edtInsert.UseOrtho = OrthoTypes.Ortho;
 			this._edtInsert.BasePointsLayersList.LoadData(baseVert, 4, new CoordinateSystem());
 			this._edtInsert.KeepSet = false;
 			this._edtInsert.SetsListCycled = false;
@@ -2563,7 +2565,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this._edtInsert.Copy = true;
 			this._edtInsert.CoordinateSystemUser = new TformExt(tform, true);
 			this._edtInsert.SetsDirectionFace = this._board.botNorm;
-			this._edtInsert.OnExitToDo = OnExitBehaviour.doNothing;
+			this._edtInsert.OnExitToDo = OnExitBehaviour.DoNothing;
 			base.DialogResult = DialogResult.OK;
 			this.InsertState = 1;
 			base.Close();
@@ -2973,14 +2975,14 @@ namespace CyteRel.Plugins.Furniture.Boards
 				return;
 			}
 			string prefixIdentical;
-			if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.IDENTICAL)
+			if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.Identical)
 			{
 				prefixIdentical = this.m_autoCodeParam.prefixIdentical;
 			}
 			else
 			{
 				// Prefix types other than identical and bent throw.
-				if (this.m_autoCodeParam.codePrefixType != CodePrefixTypeEnum.BENT)
+				if (this.m_autoCodeParam.codePrefixType != CodePrefixTypeEnum.SeparateByDetail)
 				{
 					throw new ApplicationException();
 				}
@@ -3085,6 +3087,13 @@ namespace CyteRel.Plugins.Furniture.Boards
 		private void initForm()
 		{
 			this.InitializeComponent();
+		}
+
+		/// <summary>
+		/// Before a material changes: the change goes ahead (cancel stays as raised).
+		/// </summary>
+		private void selMat_matBeforeChangeEvent(object sender, MatBeforeChangeEvent e)
+		{
 		}
 
 		private void InitializeComponent()

@@ -3,14 +3,10 @@ using fo;
 using fo.Edges;
 using fo.material;
 
-using bCAD.foundation;
-using bCAD.entity;
-using bCAD.DrawTools;
 
 using drarebex.util;
 using drarebex.util.editor;
 using drarebex.sys;
-using drarebex.App;
 
 namespace CyteRel.Plugins.Furniture.Boards
 {

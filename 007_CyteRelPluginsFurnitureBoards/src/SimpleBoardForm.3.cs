@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using drarebex.win.forms;
 using drarebex.util;
 using drarebex.util.editor;
 using drarebex.geom.g3D;
 using drarebex.sys;
-using drarebex.win;
 using fo;
 using fo.material;
 using CyteRel.bCAD4;
@@ -18,7 +16,6 @@ using sys = drarebex.sys;
 using CyteRel.Plugins;
 using InsBoard;
 using fo.Edges;
-using fo.Geom.Cad;
 
 
 namespace CyteRel.Plugins.Furniture.Boards

@@ -4,20 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using System.Collections.Generic;
-using GridViewHT;
 using CyteRel.bCAD4;
 using drarebex.sys;
 using drarebex.geom;
 using AutoCode;
 using InsBoard;
 
-using drarebex.util.SupportClass;
 using fo;
 using fo.Edges;
 using drarebex.geom.g3D;
-using Plugins.Furniture;
-using drarebex.util.app;
-using Plugins.Furniture.Boards;
 using drarebex.util.editor;
 
 namespace CyteRel.Plugins.Furniture.Boards

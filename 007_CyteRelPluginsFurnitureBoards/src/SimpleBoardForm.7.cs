@@ -11,28 +11,18 @@ using CyteRel.bCAD4;
 using fo;
 using fo.ui;
 using fo.Edges;
-using fo.PlugInUtilities;
 using fo.material;
 
-using bCAD.foundation;
-using bCAD.entity;
-using bCAD.DrawTools;
 
 using drarebex.util;
 using drarebex.sys;
-using drarebex.ui.graphic;
-using drarebex.App;
 using drarebex.util.editor;
 using CyteRel.UILibrary;
-using CyteRel.UILibrary.Controls;
 using CyteRel.Plugins.Furniture.Boards.Properties;
 
 using AutoCode;
 
 using bCAD_Controls;
-using EditorLib;
-using ComboBox = CyteRel.UILibrary.ComboBox;
-using TextBox = CyteRel.UILibrary.TextBox;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Security.Policy;
 
 using drarebex.util.editor;
 using drarebex.geom;
-using drarebex.num;
 using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Furniture.Boards

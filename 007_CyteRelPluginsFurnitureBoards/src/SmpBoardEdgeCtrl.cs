@@ -6,12 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using TreeNode = System.Windows.Forms.TreeNode;
-using fo = CyteRel.Plugins.Furniture.FurnitureMain;
-using drarebex.util.forms;
-using drarebex.util.SupportClass;
-using drarebex.util.ui;
-using drarebex.bcad.win;
-using foStrings = CyteRel.Plugins.Furniture.FurnitureMain.DefStr;
+
+using foStrings = CyteRel.Plugins.Furniture.foStrings;
 
 namespace CyteRel.Plugins.Furniture.Boards
 {

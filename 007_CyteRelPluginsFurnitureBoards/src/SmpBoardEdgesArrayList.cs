@@ -1,10 +1,6 @@
 using System.ComponentModel;
 using fo;
 using fo.Edges;
-using fo.Edges.Bevel;
-using fo.Edges.Delta;
-using fo.Edges.Groove;
-using drarebex.Furniture.Edges.Profile;
 using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Furniture.Boards

@@ -5,8 +5,6 @@ namespace CyteRel.Plugins.Furniture.Boards {
 	using System.Windows.Forms;
 	using System.Reflection;
 
-	using fo=CyteRel.Plugins.Furniture;
-    using CyteRel.Plugins.Furniture.ui;
 	using drarebex.util;
 	
 	[ToolboxItem(true)]
@@ -191,9 +189,9 @@ namespace CyteRel.Plugins.Furniture.Boards {
 
 		// state textureImage for the board
 		private int _textureState = 3; // 3 is an uninitialized value
-		private CornersControl _cornersControl;
+		private fo.CornersControl _cornersControl;
       
-		private ccn.AutoCodeParam m_autoCodeParam;
+		private AutoCode.AutoCodeParam m_autoCodeParam;
         internal System.Windows.Forms.CheckBox chkFavorite;
 		private ToolTip toolTip;
 
@@ -902,7 +900,7 @@ namespace CyteRel.Plugins.Furniture.Boards {
 		/// Sets parameters for automatic coding. If null disables automatic coding.
 		/// </summary>
 		/// <param name="autoCodeParam">automatic coding parameters</param>
-		public virtual void setAutoCodeParam( ccn.AutoCodeParam autoCodeParam ) {
+		public virtual void setAutoCodeParam( AutoCode.AutoCodeParam autoCodeParam ) {
 			m_autoCodeParam = autoCodeParam;
 			// Null disables the next-code button, and butNextCode_click returns at once on null.
 			butNextCode.Enabled = m_autoCodeParam != null;
@@ -1239,10 +1237,10 @@ namespace CyteRel.Plugins.Furniture.Boards {
 				return;
 			}
 			string s;
-			if( m_autoCodeParam.codePrefixType == ccn.CodePrefixTypeEnum.CODEPREFIXTYPE_IDENTICAL ) {
+			if( m_autoCodeParam.codePrefixType == AutoCode.CodePrefixTypeEnum.CODEPREFIXTYPE_IDENTICAL ) {
 				s = m_autoCodeParam.prefixIdentical;
 			}
-			else if( m_autoCodeParam.codePrefixType == ccn.CodePrefixTypeEnum.CODEPREFIXTYPE_SMPBOARD ) {
+			else if( m_autoCodeParam.codePrefixType == AutoCode.CodePrefixTypeEnum.CODEPREFIXTYPE_SMPBOARD ) {
 				s = m_autoCodeParam.prefixSmpBoard;
 			} 
 			else {
@@ -1277,7 +1275,7 @@ namespace CyteRel.Plugins.Furniture.Boards {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SmpBoardGeomCtrl));
             this.lblMat = new System.Windows.Forms.Label();
             this.grBoxCorner = new System.Windows.Forms.GroupBox();
-            this._cornersControl = new CyteRel.Plugins.Furniture.CornersControl();
+            this._cornersControl = new CyteRel.Plugins.Furniture.fo.CornersControl();
             this.lblCode = new System.Windows.Forms.Label();
             this.sizeT = new System.Windows.Forms.TextBox();
             this.sizeB = new System.Windows.Forms.TextBox();
@@ -1313,10 +1311,10 @@ namespace CyteRel.Plugins.Furniture.Boards {
             this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.chkFavorite = new System.Windows.Forms.CheckBox();
-            this.selBackMat = new CyteRel.Plugins.Furniture.ui.SelectMatCtrl();
-            this.selFaceMat = new CyteRel.Plugins.Furniture.ui.SelectMatCtrl();
-            this.selCoreMat = new CyteRel.Plugins.Furniture.ui.SelectMatCtrl();
-            this.nameBoad = new CyteRel.Plugins.Furniture.ui.ComboBoxEx();
+            this.selBackMat = new fo.ui.SelectMatCtrl();
+            this.selFaceMat = new fo.ui.SelectMatCtrl();
+            this.selCoreMat = new fo.ui.SelectMatCtrl();
+            this.nameBoad = new fo.ui.ComboBoxEx();
             this.grBoxCorner.SuspendLayout();
             this.FrameBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -1946,7 +1944,7 @@ namespace CyteRel.Plugins.Furniture.Boards {
             this.selBackMat.ShowThickness = true;
             this.selBackMat.TextureAngle = 0;
             this.toolTip.SetToolTip(this.selBackMat, resources.GetString("selBackMat.ToolTip"));
-            this.selBackMat.MatBeforeChangeEvent += new CyteRel.Plugins.Furniture.ui.MatBeforeChangeEventHandler(this.selMat_matBeforeChangeEvent);
+            this.selBackMat.MatBeforeChangeEvent += new fo.ui.MatBeforeChangeEventHandler(this.selMat_matBeforeChangeEvent);
             this.selBackMat.MatChangeEvent += new System.EventHandler(this.selBackMat_matChangeEvent);
             // 
             // selFaceMat
@@ -1971,7 +1969,7 @@ namespace CyteRel.Plugins.Furniture.Boards {
             this.selFaceMat.ShowThickness = true;
             this.selFaceMat.TextureAngle = 0;
             this.toolTip.SetToolTip(this.selFaceMat, resources.GetString("selFaceMat.ToolTip"));
-            this.selFaceMat.MatBeforeChangeEvent += new CyteRel.Plugins.Furniture.ui.MatBeforeChangeEventHandler(this.selMat_matBeforeChangeEvent);
+            this.selFaceMat.MatBeforeChangeEvent += new fo.ui.MatBeforeChangeEventHandler(this.selMat_matBeforeChangeEvent);
             this.selFaceMat.MatChangeEvent += new System.EventHandler(this.selFaceMat_matChangeEvent);
             // 
             // selCoreMat
@@ -1996,7 +1994,7 @@ namespace CyteRel.Plugins.Furniture.Boards {
             this.selCoreMat.ShowThickness = true;
             this.selCoreMat.TextureAngle = 0;
             this.toolTip.SetToolTip(this.selCoreMat, resources.GetString("selCoreMat.ToolTip"));
-            this.selCoreMat.MatBeforeChangeEvent += new CyteRel.Plugins.Furniture.ui.MatBeforeChangeEventHandler(this.selMat_matBeforeChangeEvent);
+            this.selCoreMat.MatBeforeChangeEvent += new fo.ui.MatBeforeChangeEventHandler(this.selMat_matBeforeChangeEvent);
             this.selCoreMat.MatChangeEvent += new System.EventHandler(this.selCoreMat_matChangeEvent);
             // 
             // nameBoad

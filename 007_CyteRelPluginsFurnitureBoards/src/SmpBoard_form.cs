@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reflection;
 
-using drarebex.util.SupportClass;
 using drarebex.geom.g3D;
 using drarebex.ui;
 using drarebex.util;
@@ -14,9 +13,9 @@ using drarebex.sys;
 using drarebex.util.editor;
 
 using bCAD_Controls;
-using ccn;
+using AutoCode;
+using CyteRel.bCAD4;
 
-using CyteRel.bCAD3;
 using CyteRel.Plugins.Furniture.Boards.Properties;
 
 using fo.material;

@@ -7,7 +7,6 @@ using drarebex;
 using drarebex.sys;
 using CyteRel.Plugins.Furniture.Boards;
 using fo.material;
-using fo.panelPart;
 using fo;
 using fo.Edges;
 using drarebex.util.editor;

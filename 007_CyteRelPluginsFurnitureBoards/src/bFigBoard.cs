@@ -4,14 +4,9 @@ using System.Globalization;
 
 using fo;
 using fo.Edges;
-using fo.Edges.Bevel;
-using fo.Edges.Delta;
-using fo.Edges.Groove;
 
 using CyteRel.bCAD4;
 using drarebex.util.editor;
-using drarebex.util.Props;
-using drarebex.util.frm;
 using System.Windows.Forms;
 using System.Windows;
 using System.Security.Policy;
@@ -90,7 +85,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             // Later selections ignore pre-selected objects if this one used them, so the same
             // picks are not fed back in a loop.
             ignorePreSelected = _editor.Selected;
-            if (_editor.Result != EditorResult.RES_OK)
+            if (_editor.Result != EditorResult.OK)
             {
                 OnEditorStopped(prev, res);
                 // After a cancel with part of a contour picked, selection restarts; with nothing
@@ -220,7 +215,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             {
                 _edtInsert = _mainForm._edtInsert;
                 // The inserted object is kept while placing and deleted in onRestoreInsertFree.
-                _edtInsert.OnExitToDo = OnExitBehaviour.KEEP_OBJECT;
+                _edtInsert.OnExitToDo = OnExitBehaviour.DoNothing;
                 _edtInsert.OnEditorStopped += new Editor.EditorStoppedHandler(onRestoreInsertFree);
                 _edtInsert.runEditor(this);
             }

@@ -85,18 +85,19 @@ namespace fo.ui
             cbo.Items.Clear();
         }
 
-        public virtual void addString()
+        public virtual bool addString()
         {
-            addString(this.Text);
+            return addString(this.Text);
         }
 
-        public virtual void addString(string text)
+        /// <summary>True when the name was new and is added.</summary>
+        public virtual bool addString(string text)
         {
             text = text.Trim();
             if (String.IsNullOrEmpty(text))
-                return;
+                return false;
             if (_names.Contains(text))
-                return;
+                return false;
             int n = _names.Count;
             // At MAX_SIZE the oldest entry at index 0 is dropped; duplicates are ignored exactly,
             // so case differences count as new entries.
@@ -105,6 +106,7 @@ namespace fo.ui
                 _names.RemoveAt(0);
             }
             _names.Add(text);
+            return true;
         }
 
 

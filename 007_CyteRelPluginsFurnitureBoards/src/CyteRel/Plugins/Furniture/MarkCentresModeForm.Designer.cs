@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Text;
-using bCAD.FurnitureBase.DBTables;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Kernel;
 
 namespace CyteRel.Plugins.Furniture
 {
