@@ -39,7 +39,7 @@ namespace CyteRel.Plugins.Furniture.Boards
         }
 
         [UserScopedSetting]
-        [DefaultSettingValue("0")]
+        [DefaultSettingValue("1")]
         public int RoundBoard_EdgeCommonType
         {
             get { return (int)this["RoundBoard_EdgeCommonType"]; }
