@@ -7,7 +7,7 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
     public class BoardToolsTests
     {
         /// <summary>Runs the script with the data bank pointed at a fresh copy of the shipped bank.</summary>
-        static string RunOnBank(string script)
+        internal static string RunOnBank(string script)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(bank + "material");
@@ -19,11 +19,38 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
         }
 
-        [Fact]
-        public void Explore()
+        const string Simple = "53095D11-C1C7-11D3-87A8-0020A9005259";
+
+        /// <summary>Two 600 x 400 x 18 boxes marked as simple panels, the second moved by (dx, dy).</summary>
+        static string TwoPanels(double dx, double dy)
         {
-            string script = File.ReadAllText(Environment.GetEnvironmentVariable("P7SCRIPT"));
-            File.WriteAllText(Environment.GetEnvironmentVariable("P7SCRIPT") + ".out", RunOnBank(script));
+            return "add box 0 0 0 600 400 18\nadd box " + dx + " " + dy + " 0 600 400 18\ndata 1 " + Simple + "\ndata 2 " + Simple + "\n";
+        }
+
+        [Fact]
+        public void IntersectionCheck_DrawsTheCrossingsOnItsLayer()
+        {
+            string o = RunOnBank(TwoPanels(300, 200) + "tool Furniture.TestIntersectBoards\nok\nok\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("\"Intersections found: 2\"", o);
+            Assert.Contains("point layer=TestBoardIntersection", o);
+        }
+
+        [Fact]
+        public void IntersectionCheck_PanelsTouchingFaceToFaceDoNotIntersect()
+        {
+            string o = RunOnBank(TwoPanels(600, 0) + "tool Furniture.TestIntersectBoards\nok\nok\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("\"No intersections found.\"", o);
+            Assert.DoesNotContain("TestBoardIntersection color", o);
+        }
+
+        [Fact]
+        public void IntersectionCheck_OnePanelIsReported()
+        {
+            string o = RunOnBank("add box 0 0 0 600 400 18\ndata 1 " + Simple + "\ntool Furniture.TestIntersectBoards\nok\nok\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("\"Only one panel found.\"", o);
         }
     }
 }
