@@ -213,6 +213,8 @@ namespace ccn {
         }
    }
 
+#if CCN_AUTOCODEPARAM
+    // Out of the build: the older copy of 002's AutoCode.AutoCodeParam, which the callers use.
     /// <summary>
     /// Numbering settings: digit count, first number and code prefixes, saved to application
     /// settings or to a tagged binary stream.
@@ -400,4 +402,5 @@ namespace ccn {
             stream.WriteString(value);
         }
     }
+#endif
 }
