@@ -1,6 +1,6 @@
 using CyteRel;
 using CyteRel.Plugins.Furniture.FurBnd;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections.Generic;
 using System.IO;
 using fo;
@@ -15,7 +15,7 @@ using CyteRel.Plugins.Furniture.FurBinding.Properties;
 namespace CyteRel.Plugins.Furniture.FurBinding
 {
 
-	[global::CyteRel.bCAD3.Plugin("Furniture.bCriptBindingMCR")]
+	[global::CyteRel.bCAD4.Plugin("Furniture.bCriptBindingMCR")]
 	public class bCriptBindingMCR : bCAD
 	{
 

@@ -10,7 +10,6 @@ using drarebex.util;
 using drarebex.util.editor;
 
 using fo;
-using fo.program;
 
 using fo.bnd;
 
@@ -18,7 +17,6 @@ using CyteRel.UILibrary;
 using CyteRel.Plugins.Furniture.FurBnd;
 using CyteRel.Plugins.Furniture.FurBnd.BndPlacer;
 using CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns;
-using CyteRel.Plugins.Furniture.FurBnd.Properties;
 
 using bCAD = CyteRel.bCAD4.bCAD;
 using CyteRel.bCAD4;

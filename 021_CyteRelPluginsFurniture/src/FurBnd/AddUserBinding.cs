@@ -13,7 +13,6 @@ using fo;
 using drarebex.util;
 using drarebex.ui;
 using drarebex.sys;
-using CyteRel.Core.Mini;
 using CyteRel.UILibrary;
 
 namespace CyteRel.Plugins.Furniture.FurBnd

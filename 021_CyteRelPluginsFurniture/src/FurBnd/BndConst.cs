@@ -1,7 +1,6 @@
 using System.Resources;
-using Operation;
+using CyteRel.Plugins.Furniture.Operation;
 using Controls;
-using CyteRel.UILib;
 
 namespace CyteRel.Plugins.Furniture.FurBnd
 {

@@ -2,14 +2,10 @@ using System;
 using System.Windows.Forms;
 using drarebex.geom;
 using drarebex.util;
-using drarebex.net;
 using drarebex.sys;
 using drarebex.util.editor;
-using drarebex.image;
 using CyteRel.bCAD4;
-using drarebex.win32;
 using Win32Api;
-using foipc;
 using fo;
 using fo.bnd;
 

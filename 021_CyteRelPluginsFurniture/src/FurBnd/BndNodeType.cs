@@ -1,7 +1,4 @@
-using fo = CyteRel.Atlas.FurnitureObject;
 using CyteRel.bCAD4;
-using CyteRel.CATALOG;
-using drarebex.brep4;
 
 namespace CyteRel.Plugins.Furniture.FurBnd
 {

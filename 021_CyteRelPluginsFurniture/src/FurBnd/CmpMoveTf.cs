@@ -1,4 +1,4 @@
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using fo;
 using CyteRel;
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 
 using drarebex.util;
 using drarebex.ui;

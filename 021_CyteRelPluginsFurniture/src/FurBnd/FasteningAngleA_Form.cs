@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using fo;
 using fo.material;
 using SimpleBnd;

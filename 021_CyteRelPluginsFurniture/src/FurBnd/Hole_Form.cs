@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using drarebex.util;
 using drarebex.ui;
 using fo.material;
-using foStrings = CyteRel.Plugins.Furniture.Strings;
-using drarebex.drawing;
+using foStrings = CyteRel.Plugins.Furniture.foStrings;
 using CyteRel.Plugins.Furniture.FurBinding.Properties;
-using CyteRel.Plugins.Furniture.Material;
 
 
 namespace CyteRel.Plugins.Furniture.FurBnd {

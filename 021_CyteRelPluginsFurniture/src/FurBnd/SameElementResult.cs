@@ -1,16 +1,6 @@
 using System.Windows.Forms;
 using CyteRel.Plugins.Furniture.FurBnd.BndPlacer;
-using ugs = UguLib.Settings;
-using ugc = UguLib.Collections;
-using UguLib;
-using fur;
 using fo.material;
-using fo.place;
-using bCAD.NET.Containers;
-using bCAD.NET.GraphicObjects;
-using bCAD.Placers;
-using ugu.GraphicObjects;
-using ugu.GraphicObjects.Pins;
 
 
 namespace CyteRel.Plugins.Furniture.FurBnd {

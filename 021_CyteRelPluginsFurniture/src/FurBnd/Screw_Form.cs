@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using fo;
 using fo.material;
-using fo.winforms;
 using drarebex.util;
 using SimpleBnd;
 using drarebex.ui;

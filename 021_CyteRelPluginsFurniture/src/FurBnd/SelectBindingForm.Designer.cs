@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Label = System.Windows.Forms.Label;
 using System.Drawing;
 
 using drarebex.util;

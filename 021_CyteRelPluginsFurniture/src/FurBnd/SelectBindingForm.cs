@@ -16,7 +16,6 @@ using fo.ui;
 using drarebex.util;
 
 using bCAD_Controls;
-using drarebex.cbnd;
 
 namespace CyteRel.Plugins.Furniture.FurBnd
 {
@@ -853,7 +852,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         _findBindingList.AddRange(findbind.ToArray());
         OnMarkBindings();
       }
-      else MessageBox.Show( fo.foStrings.ID_nothing_found);
+      else MessageBox.Show( foStrings.ID_nothing_found);
 
       tvBnd.SelectedNode = node;
       btnCancelSearch.Enabled = _findBindingList.Count > 0;

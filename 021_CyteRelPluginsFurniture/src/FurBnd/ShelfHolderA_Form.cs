@@ -8,12 +8,7 @@ using fo.material;
 using drarebex;
 using drarebex.ui;
 using drarebex.util;
-using drarebex.math;
-using bCAD.Buildings;
-using bCAD.CoreInterface;
-using bCAD.UserInterface;
 using CyteRel.UILibrary;
-using CyteRel.Common;
 using CyteRel.Plugins.Furniture.FurBinding.Properties;
 
 namespace CyteRel.Plugins.Furniture.FurBnd{

@@ -7,7 +7,6 @@ using drarebex.ui;
 
 namespace CyteRel.Plugins.Furniture.FurBnd
 {
-    using fo=CyteRel.Plugins.Furniture;
     /// <summary>
     /// Edits the name, code, comment, price, surcharge and currency of one CommonBinding.
     /// setCommonBinding must run before any field loses focus, since every Leave handler writes

@@ -17,7 +17,6 @@ using drarebex.util;
 using drarebex.sys;
 using CyteRel.UILibrary;
 
-using CyteRel.Core;
 
 
 namespace CyteRel.Plugins.Furniture.FurBnd {

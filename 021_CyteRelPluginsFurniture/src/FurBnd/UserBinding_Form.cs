@@ -10,10 +10,8 @@ using drarebex;
 using drarebex.sys;
 using drarebex.util;
 using drarebex.ui;
-using drarebex.txt;
 using CyteRel.Plugins.Furniture.FurBinding;
-using CyteRel.Plugins.Furniture.FurnitureMain;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Furniture.FurBnd
 {

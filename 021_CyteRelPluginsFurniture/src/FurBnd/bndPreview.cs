@@ -2,7 +2,6 @@ using system = System;
 using sysc = System.Collections;
 using Geom = drarebex.geom;
 using wf = System.Windows.Forms;
-using fo = CyteRel.Furniture.fo;
 using bcad = CyteRel.bCAD4;
 using IO = System.IO;
 

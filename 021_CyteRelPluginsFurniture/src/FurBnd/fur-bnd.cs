@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using drarebex.util.editor;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using fo;
 
 namespace CyteRel.Plugins.Furniture.FurBnd

@@ -173,7 +173,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer {
 				m_curParam= new ByEdgeParam(STR_DEF_NAME);
 				return;
 			}
-			object o= ByEdgeParam.readPlacerParam(new drarebex.util.SupportClass.MemoryStream(bytes));
+			object o= ByEdgeParam.readPlacerParam(new global::SupportClass.MemoryStream(bytes));
 			if(o is ByEdgeParam)
 				m_curParam= (ByEdgeParam) o;
 			else

@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 
-using drarebex.win;
-using caltetia.app.bources;
-using caltetia.app.bound;
 using fo.material;
 using CyteRel.Plugins.Furniture.FurBinding;
 
@@ -193,7 +190,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
 				_curParam  = new ByPlaneParam(STR_DEF_NAME);
 				return;
 			}
-			drarebex.util.SupportClass.MemoryStream str = new drarebex.util.SupportClass.MemoryStream(data);
+			global::SupportClass.MemoryStream str = new global::SupportClass.MemoryStream(data);
 			CommonPlacerParam cp = ByPlaneParam.readPlacerParam(str);
 			// Anything that is not a ByPlaneParam falls back to the default preset.
 			if (cp is ByPlaneParam)

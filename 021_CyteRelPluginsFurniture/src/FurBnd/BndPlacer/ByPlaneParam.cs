@@ -3,7 +3,6 @@ using System.ComponentModel;
 using fo;
 using CyteRel.bCAD4;
 using fo.material;
-using FurnitureMain;
 using drarebex.geom;
 using drarebex.util;
 using Tform = CyteRel.bCAD4.Tform;

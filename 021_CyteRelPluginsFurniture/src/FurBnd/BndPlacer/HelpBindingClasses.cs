@@ -1,10 +1,6 @@
 using System.ComponentModel;
 using CyteRel.bCAD4;
-using CyteRel.CATALOG;
-using fo = CyteRel.Atlas.FurnitureObject;
 using bCAD = CyteRel.bCAD4;
-using CyteRel.Material;
-using drarebex.brep4;
 using drarebex.geom;
 
 namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer

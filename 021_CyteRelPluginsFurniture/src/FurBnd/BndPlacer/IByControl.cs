@@ -1,6 +1,3 @@
-using ugu.GraphicObjects;
-using bCAD.NET.GraphicObjects;
-using bCAD.Placers;
 
 
 namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer {

@@ -10,8 +10,8 @@ using drarebex.sys;
 using drarebex.util;
 using CyteRel.bCAD4;
 using CyteRel.Works.Core;
-using File = drarebex.util.SupportClass.File;
-using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+using File = global::SupportClass.File;
+using MemoryStream = global::SupportClass.MemoryStream;
 using UInt64 = System.UInt64;
 
 namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer

@@ -1,11 +1,10 @@
 using drarebex.util.editor;
 using system = System;
 using sysc = System.Collections;
-using Operation;
+using CyteRel.Plugins.Furniture.Operation;
 using CyteRel;
 using bcad = CyteRel.bCAD4;
 using Geom = drarebex.geom;
-using fo = CyteRel.Furniture.fo.utl;
 using drarebex.geom.g3D;
 using CyteRel.bCAD4;
 using drarebex.sys;

@@ -1,7 +1,7 @@
 using fo.material;
 using fo;
 using fo.bnd;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.util.editor;
 using System.Windows.Forms;
 using CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns;
@@ -32,7 +32,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns
         /// </summary>
         private fo.Room m_room;
 
-        public InsertEditor(CyteRel.bCAD3.bCADEditor ctxt)
+        public InsertEditor(CyteRel.bCAD4.bCADEditor ctxt)
             : base(ctxt)
         {
             m_boxVertex=null;
