@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using Xunit;
+using fo.bnd;
+using fo.material;
+
+namespace CyteRel.Plugins.Furniture.Tests
+{
+    public class CryptTests
+    {
+        /// <summary>A new bank: the sample materials and a binding bank with one encrypted block, chair.mcrc.</summary>
+        static string MakeBank()
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string block = bank + "block" + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(bank + "material");
+            Directory.CreateDirectory(block);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material")))
+                File.Copy(file, bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(file));
+            File.WriteAllText(block + "chair.mcrc", "box 0 0 0 10 20 30\n");
+            ListMat blocks = new ListMat();
+            blocks.addItem(new BlockObject("chair.mcrc", "chair"));
+            ListMat producers = new ListMat(), currencies = new ListMat();
+            producers.addItem(new ListObject("bCAD"));
+            currencies.addItem(new CurrencyProp("Dollar", "$", "c"));
+            ReadWriteBinding.writeBindingData(block, producers, currencies, blocks, new ListMat(),
+                new BindingTreeNode("a"), new BindingTreeNode("c"));
+            return bank;
+        }
+
+        static string Run(string script, string bank)
+        {
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            try { return CadHost.Script.Run(script); }
+            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+        }
+
+        [Fact]
+        public void Decrypt_ReloadsTheBlock_RenamesItInTheBank_DeletesTheEncryptedOne()
+        {
+            string bank = MakeBank(), block = bank + "block" + Path.DirectorySeparatorChar;
+            string o = Run("tool Furniture.bDeCryptBindingMCRC\nok\nend", bank);
+            Assert.DoesNotContain("! ", o);
+            // The host keeps a saved block for the session; the bank must name the plain block now.
+            Assert.False(File.Exists(block + "chair.mcrc"));
+            ListMat blocks = new ListMat();
+            ReadWriteBinding.readBindingData(block, new ListMat(), new ListMat(), blocks, new ListMat(),
+                new BindingTreeNode("a"), new BindingTreeNode("c"));
+            Assert.Equal("chair.mcr", blocks.getItem(0).Name);
+        }
+
+        [Fact]
+        public void Decrypt_AnsweredNo_LeavesTheBankAsItIs()
+        {
+            string bank = MakeBank(), block = bank + "block" + Path.DirectorySeparatorChar;
+            Run("tool Furniture.bDeCryptBindingMCRC\ncancel\nend", bank);
+            Assert.True(File.Exists(block + "chair.mcrc"));
+            Assert.False(File.Exists(block + "chair.mcr"));
+        }
+    }
+}
