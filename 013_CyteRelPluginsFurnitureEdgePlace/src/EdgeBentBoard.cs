@@ -28,48 +28,48 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
 
       public override void set_L_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._2_LE_RE_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_LEFT);
       }
 
       public override void set_R_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._4_LR_RR_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT);
       }
 
       public override void set_T_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._3_LV_RV_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_TOP);
       }
 
       public override void set_B_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._1_LN_RN_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_BOTTOM);
       }
 
       public override void set_LB_EdgeSelected(bool val)
       {
          // Corner selections set both adjoining sides, each through the same tied lookup as a
          // single side.
-         setTiedEdgeSelected(val, Edge_Type._2_LE_RE_KORPUS);
-         setTiedEdgeSelected(val, Edge_Type._1_LN_RN_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_LEFT);
+         setTiedEdgeSelected(val, EdgeType.EDGE_BOTTOM);
       }
 
       public override void set_RB_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._4_LR_RR_KORPUS);
-         setTiedEdgeSelected(val, Edge_Type._1_LN_RN_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT);
+         setTiedEdgeSelected(val, EdgeType.EDGE_BOTTOM);
       }
 
       public override void set_LT_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._2_LE_RE_KORPUS);
-         setTiedEdgeSelected(val, Edge_Type._3_LV_RV_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_LEFT);
+         setTiedEdgeSelected(val, EdgeType.EDGE_TOP);
       }
 
       public override void set_RT_EdgeSelected(bool val)
       {
-         setTiedEdgeSelected(val, Edge_Type._4_LR_RR_KORPUS);
-         setTiedEdgeSelected(val, Edge_Type._3_LV_RV_KORPUS);
+         setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT);
+         setTiedEdgeSelected(val, EdgeType.EDGE_TOP);
       }
 
       /// <summary>
@@ -78,15 +78,15 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
       /// </summary>
       public override Edge_ID[] addToSelected(int edgeID)
       {
-         Edge_ID[] selectedEdgeID = setSelectedState(edgeID, MISC_EDGE_TYPE.APPLY);
-         set_EdgeVal_value(selectedEdgeID, MISC_EDGE_TYPE.APPLY);
+         Edge_ID[] selectedEdgeID = setSelectedState(edgeID, EdgeState.SELECTED);
+         set_EdgeVal_value(selectedEdgeID, EdgeState.SELECTED);
          return selectedEdgeID;
       }
 
       public override Edge_ID[] remFromSelected(int edgeID)
       {
-         Edge_ID[] selectedEdgeID = setSelectedState(edgeID, MISC_EDGE_TYPE.NO_APPLY);
-         set_EdgeVal_value(selectedEdgeID, MISC_EDGE_TYPE.NO_APPLY);
+         Edge_ID[] selectedEdgeID = setSelectedState(edgeID, EdgeState.UNSELECTED);
+         set_EdgeVal_value(selectedEdgeID, EdgeState.UNSELECTED);
          return selectedEdgeID;
       }
 
@@ -110,17 +110,17 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
          // writes edges through _arrayIdx, so changing this order sends material to the wrong
          // side.
          int i1 = 0;
-         boardEdgeID[i1++]._type = Edge_Type._1_LN_RN_KORPUS;
-         m_edgeB = MISC_EDGE_TYPE.NO_APPLY;
+         boardEdgeID[i1++]._type = EdgeType.EDGE_BOTTOM;
+         m_edgeB = EdgeState.UNSELECTED;
 
-         boardEdgeID[i1++]._type = Edge_Type._2_LE_RE_KORPUS;
-         m_edgeL = MISC_EDGE_TYPE.NO_APPLY;
+         boardEdgeID[i1++]._type = EdgeType.EDGE_LEFT;
+         m_edgeL = EdgeState.UNSELECTED;
 
-         boardEdgeID[i1++]._type = Edge_Type._3_LV_RV_KORPUS;
-         m_edgeT = MISC_EDGE_TYPE.NO_APPLY;
+         boardEdgeID[i1++]._type = EdgeType.EDGE_TOP;
+         m_edgeT = EdgeState.UNSELECTED;
 
-         boardEdgeID[i1++]._type = Edge_Type._4_LR_RR_KORPUS;
-         m_edgeR = MISC_EDGE_TYPE.NO_APPLY;
+         boardEdgeID[i1++]._type = EdgeType.EDGE_RIGHT;
+         m_edgeR = EdgeState.UNSELECTED;
 
          return boardEdgeID;
       }
@@ -145,10 +145,10 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
       {
          base.setEdgeStateForOldBoard();
 
-         m_edgeL = MISC_EDGE_TYPE.NO_APPLY;
-         m_edgeR = MISC_EDGE_TYPE.NO_APPLY;
-         m_edgeT = MISC_EDGE_TYPE.NO_APPLY;
-         m_edgeB = MISC_EDGE_TYPE.NO_APPLY;
+         m_edgeL = EdgeState.UNSELECTED;
+         m_edgeR = EdgeState.UNSELECTED;
+         m_edgeT = EdgeState.UNSELECTED;
+         m_edgeB = EdgeState.UNSELECTED;
       }
 
       private void fillEdgeData()
@@ -179,7 +179,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
          // flag follows it.
          if (m_edgeID[0]._type == EdgeType.BOARD)
          {
-            int state = val ? MISC_EDGE_TYPE.APPLY : MISC_EDGE_TYPE.NO_APPLY;
+            int state = val ? EdgeState.SELECTED : EdgeState.UNSELECTED;
 
             m_selE_Idx[0] = state;
             m_edgeL = state;
@@ -198,10 +198,10 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
       {
          switch (edge)
          {
-            case Edge_Type._1_LN_RN_KORPUS: m_edgeB = val; break;
-            case Edge_Type._2_LE_RE_KORPUS: m_edgeL = val; break;
-            case Edge_Type._3_LV_RV_KORPUS: m_edgeT = val; break;
-            case Edge_Type._4_LR_RR_KORPUS: m_edgeR = val; break;
+            case EdgeType.EDGE_BOTTOM: m_edgeB = val; break;
+            case EdgeType.EDGE_LEFT: m_edgeL = val; break;
+            case EdgeType.EDGE_TOP: m_edgeT = val; break;
+            case EdgeType.EDGE_RIGHT: m_edgeR = val; break;
          }
       }
 
@@ -226,7 +226,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
 
          if (idx == -1) return false;
 
-         int state = val ? MISC_EDGE_TYPE.APPLY : MISC_EDGE_TYPE.NO_APPLY;
+         int state = val ? EdgeState.SELECTED : EdgeState.UNSELECTED;
 
          m_selE_Idx[idx] = state;
 
@@ -254,7 +254,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
          if (m_allBoard)
          {
             // In whole-board mode only index 0 of the selection counts and every edge is replaced.
-            if (m_selE_Idx[0] == MISC_EDGE_TYPE.APPLY)
+            if (m_selE_Idx[0] == EdgeState.SELECTED)
             {
                for (int i = 0; i < edges.Length; ++i)
                {
@@ -266,7 +266,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
          {
             for (int i = 0; i < m_selE_Idx.Length; ++i)
             {
-               if (m_selE_Idx[i] == MISC_EDGE_TYPE.APPLY)
+               if (m_selE_Idx[i] == EdgeState.SELECTED)
                {
                   for (int j = 0; j < m_tiedEdgesID[i].Length; ++j)
                   {

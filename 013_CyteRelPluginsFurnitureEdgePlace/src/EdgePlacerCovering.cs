@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using drarebex;
+using sys = drarebex.sys;
 
 using fom = fo.material;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using drarebex.sys;
 
 
-using foObj = bCAD.FurnitureObject;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

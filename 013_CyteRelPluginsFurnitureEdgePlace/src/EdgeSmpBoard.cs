@@ -19,24 +19,24 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			m_edgeLB = m_edgeRB = m_edgeLT = m_edgeRT = 3;
 			fillEdgeData();
 		}
-		public override void set_L_EdgeSelected(bool val) { setTiedEdgeSelected(val, Edge_ID.EDGE_L); }
-		public override void set_R_EdgeSelected(bool val) { setTiedEdgeSelected(val, Edge_ID.EDGE_R); }
-		public override void set_T_EdgeSelected(bool val) { setTiedEdgeSelected(val, Edge_ID.EDGE_T); }
-		public override void set_B_EdgeSelected(bool val) { setTiedEdgeSelected(val, Edge_ID.EDGE_B); }
+		public override void set_L_EdgeSelected(bool val) { setTiedEdgeSelected(val, EdgeType.EDGE_LEFT); }
+		public override void set_R_EdgeSelected(bool val) { setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT); }
+		public override void set_T_EdgeSelected(bool val) { setTiedEdgeSelected(val, EdgeType.EDGE_TOP); }
+		public override void set_B_EdgeSelected(bool val) { setTiedEdgeSelected(val, EdgeType.EDGE_BOTTOM); }
 		/// <summary>
 		/// A corner with no tied group of that type falls back to selecting both of its sides, here
 		/// left and bottom.
 		/// </summary>
-		public override void set_LB_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, Edge_ID.EDGE_LB) == false) { setTiedEdgeSelected(val, Edge_ID.EDGE_L); setTiedEdgeSelected(val, Edge_ID.EDGE_B); } }
-		public override void set_RB_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, Edge_ID.EDGE_RB) == false) { setTiedEdgeSelected(val, Edge_ID.EDGE_R); setTiedEdgeSelected(val, Edge_ID.EDGE_B); } }
-		public override void set_LT_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, Edge_ID.EDGE_LT) == false) { setTiedEdgeSelected(val, Edge_ID.EDGE_L); setTiedEdgeSelected(val, Edge_ID.EDGE_T); } }
-		public override void set_RT_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, Edge_ID.EDGE_RT) == false) { setTiedEdgeSelected(val, Edge_ID.EDGE_R); setTiedEdgeSelected(val, Edge_ID.EDGE_T); } }
+		public override void set_LB_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, EdgeType.EDGE_LEFT_BOTTOM) == false) { setTiedEdgeSelected(val, EdgeType.EDGE_LEFT); setTiedEdgeSelected(val, EdgeType.EDGE_BOTTOM); } }
+		public override void set_RB_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT_BOTTOM) == false) { setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT); setTiedEdgeSelected(val, EdgeType.EDGE_BOTTOM); } }
+		public override void set_LT_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, EdgeType.EDGE_LEFT_TOP) == false) { setTiedEdgeSelected(val, EdgeType.EDGE_LEFT); setTiedEdgeSelected(val, EdgeType.EDGE_TOP); } }
+		public override void set_RT_EdgeSelected(bool val) { if(setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT_TOP) == false) { setTiedEdgeSelected(val, EdgeType.EDGE_RIGHT); setTiedEdgeSelected(val, EdgeType.EDGE_TOP); } }
 		/// <summary>
 		/// setSelectedState returns the edges whose state changed, and their types are mirrored
 		/// into the side and corner fields.
 		/// </summary>
-		public override Edge_ID[] addToSelected(int edgeID) { Edge_ID[] sel = setSelectedState(edgeID, Edge_ID.EDGE_SELECTED); set_EdgeVal_value(sel, Edge_ID.EDGE_SELECTED); return sel; }
-		public override Edge_ID[] remFromSelected(int edgeID) { Edge_ID[] sel = setSelectedState(edgeID, Edge_ID.EDGE_NOT_SELECTED); set_EdgeVal_value(sel, Edge_ID.EDGE_NOT_SELECTED); return sel; }
+		public override Edge_ID[] addToSelected(int edgeID) { Edge_ID[] sel = setSelectedState(edgeID, EdgeState.SELECTED); set_EdgeVal_value(sel, EdgeState.SELECTED); return sel; }
+		public override Edge_ID[] remFromSelected(int edgeID) { Edge_ID[] sel = setSelectedState(edgeID, EdgeState.UNSELECTED); set_EdgeVal_value(sel, EdgeState.UNSELECTED); return sel; }
 		/// <summary>
 		/// simple becomes true only when every outer edge and every hole edge is simple. The first
 		/// non-simple edge ends the scan.
@@ -70,18 +70,18 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			// Types follow the walk order B, LB, L, LT, T, RT, R, RB, with a corner slot only
 			// where that corner exists, so bID must list edges in that order. With all corners
 			// there are 8 edges: B at 0, RB at 7. Corner fields are reset even for absent corners.
-			_ID[k++]._type = Edge_ID.EDGE_B; m_edgeB = Edge_ID.EDGE_NOT_SELECTED;
-			if(board.cnLB.ObjState != fo.FurnitureObject.ST_ND) { _ID[k++]._type = Edge_ID.EDGE_LB; }
-			m_edgeLB = Edge_ID.EDGE_NOT_SELECTED;
-			_ID[k++]._type = Edge_ID.EDGE_L; m_edgeL = Edge_ID.EDGE_NOT_SELECTED;
-			if(board.cnLT.ObjState != fo.FurnitureObject.ST_ND) { _ID[k++]._type = Edge_ID.EDGE_LT; }
-			m_edgeLT = Edge_ID.EDGE_NOT_SELECTED;
-			_ID[k++]._type = Edge_ID.EDGE_T; m_edgeT = Edge_ID.EDGE_NOT_SELECTED;
-			if(board.cnRT.ObjState != fo.FurnitureObject.ST_ND) { _ID[k++]._type = Edge_ID.EDGE_RT; }
-			m_edgeRT = Edge_ID.EDGE_NOT_SELECTED;
-			_ID[k++]._type = Edge_ID.EDGE_R; m_edgeR = Edge_ID.EDGE_NOT_SELECTED;
-			if(board.cnRB.ObjState != fo.FurnitureObject.ST_ND) { _ID[k++]._type = Edge_ID.EDGE_RB; }
-			m_edgeRB = Edge_ID.EDGE_NOT_SELECTED;
+			_ID[k++]._type = EdgeType.EDGE_BOTTOM; m_edgeB = EdgeState.UNSELECTED;
+			if(board.cnLB.ObjState != fo.Corner.stateSimple) { _ID[k++]._type = EdgeType.EDGE_LEFT_BOTTOM; }
+			m_edgeLB = EdgeState.UNSELECTED;
+			_ID[k++]._type = EdgeType.EDGE_LEFT; m_edgeL = EdgeState.UNSELECTED;
+			if(board.cnLT.ObjState != fo.Corner.stateSimple) { _ID[k++]._type = EdgeType.EDGE_LEFT_TOP; }
+			m_edgeLT = EdgeState.UNSELECTED;
+			_ID[k++]._type = EdgeType.EDGE_TOP; m_edgeT = EdgeState.UNSELECTED;
+			if(board.cnRT.ObjState != fo.Corner.stateSimple) { _ID[k++]._type = EdgeType.EDGE_RIGHT_TOP; }
+			m_edgeRT = EdgeState.UNSELECTED;
+			_ID[k++]._type = EdgeType.EDGE_RIGHT; m_edgeR = EdgeState.UNSELECTED;
+			if(board.cnRB.ObjState != fo.Corner.stateSimple) { _ID[k++]._type = EdgeType.EDGE_RIGHT_BOTTOM; }
+			m_edgeRB = EdgeState.UNSELECTED;
 			return _ID;
 		}
 		/// <summary>
@@ -95,7 +95,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			// createBoardEdgeID. With all four corners the triples are 0-1-2, 2-3-4, 4-5-6 and
 			// 6-7-0.
 			int k = 1;
-			if(board.cnLB.ObjState != fo.FurnitureObject.ST_ND) {
+			if(board.cnLB.ObjState != fo.Corner.stateSimple) {
 				if(cnLB_idx != null) {
 					cnLB_idx[0] = bID[k - 1]; copyID[k - 1] = null;
 					cnLB_idx[1] = bID[k]; copyID[k] = null;
@@ -104,7 +104,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 				k++;
 			}
 			k++;
-			if(board.cnLT.ObjState != fo.FurnitureObject.ST_ND) {
+			if(board.cnLT.ObjState != fo.Corner.stateSimple) {
 				if(cnLT_idx != null) {
 					cnLT_idx[0] = bID[k - 1]; copyID[k - 1] = null;
 					cnLT_idx[1] = bID[k]; copyID[k] = null;
@@ -113,7 +113,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 				k++;
 			}
 			k++;
-			if(board.cnRT.ObjState != fo.FurnitureObject.ST_ND) {
+			if(board.cnRT.ObjState != fo.Corner.stateSimple) {
 				if(cnRT_idx != null) {
 					cnRT_idx[0] = bID[k - 1]; copyID[k - 1] = null;
 					cnRT_idx[1] = bID[k]; copyID[k] = null;
@@ -122,7 +122,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 				k++;
 			}
 			k++;
-			if(board.cnRB.ObjState != fo.FurnitureObject.ST_ND) {
+			if(board.cnRB.ObjState != fo.Corner.stateSimple) {
 				if(cnRB_idx != null) {
 					cnRB_idx[0] = bID[k - 1]; copyID[k - 1] = null;
 					cnRB_idx[1] = bID[k]; copyID[k] = null;
@@ -270,10 +270,10 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 		Edge_ID[][] createTiedBoardEdgeID(Edge_ID[] bID) {
 			fo.SmpBoard board = (fo.SmpBoard)m_board;
 			Edge_ID[] copyID = new Edge_ID[bID.Length];
-			Edge_ID[] cnLB_idx = board.cnLB.ObjState == fo.SmpBoard.ST_ROUND ? new Edge_ID[3] : null;
-			Edge_ID[] cnLT_idx = board.cnLT.ObjState == fo.SmpBoard.ST_ROUND ? new Edge_ID[3] : null;
-			Edge_ID[] cnRT_idx = board.cnRT.ObjState == fo.SmpBoard.ST_ROUND ? new Edge_ID[3] : null;
-			Edge_ID[] cnRB_idx = board.cnRB.ObjState == fo.SmpBoard.ST_ROUND ? new Edge_ID[3] : null;
+			Edge_ID[] cnLB_idx = board.cnLB.ObjState == fo.Corner.stateRound ? new Edge_ID[3] : null;
+			Edge_ID[] cnLT_idx = board.cnLT.ObjState == fo.Corner.stateRound ? new Edge_ID[3] : null;
+			Edge_ID[] cnRT_idx = board.cnRT.ObjState == fo.Corner.stateRound ? new Edge_ID[3] : null;
+			Edge_ID[] cnRB_idx = board.cnRB.ObjState == fo.Corner.stateRound ? new Edge_ID[3] : null;
 			fillRoundCornerID(board, bID, copyID, cnLB_idx, cnLT_idx, cnRT_idx, cnRB_idx);
 			List<Edge_ID[]> storage = new List<Edge_ID[]>();
 			copySimpleRegions(copyID, storage);
@@ -287,10 +287,10 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			base.setEdgeStateForOldBoard();
 			fo.SmpBoard board = (fo.SmpBoard)m_board;
 			m_edgeL = m_edgeR = m_edgeT = m_edgeB = 2;
-			m_edgeLB = board.cnLB.ObjState == fo.FurnitureObject.ST_ND ? 3 : 2;
-			m_edgeRB = board.cnRB.ObjState == fo.FurnitureObject.ST_ND ? 3 : 2;
-			m_edgeLT = board.cnLT.ObjState == fo.FurnitureObject.ST_ND ? 3 : 2;
-			m_edgeRT = board.cnRT.ObjState == fo.FurnitureObject.ST_ND ? 3 : 2;
+			m_edgeLB = board.cnLB.ObjState == fo.Corner.stateSimple ? 3 : 2;
+			m_edgeRB = board.cnRB.ObjState == fo.Corner.stateSimple ? 3 : 2;
+			m_edgeLT = board.cnLT.ObjState == fo.Corner.stateSimple ? 3 : 2;
+			m_edgeRT = board.cnRT.ObjState == fo.Corner.stateSimple ? 3 : 2;
 		}
 		void fillEdgeData() {
 			object[] objs = new object[2];
@@ -315,25 +315,25 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 		/// </summary>
 		bool setSelectedAllEdgeIfNeed(bool val) {
 			if(m_edgeID[0]._type != EdgeType.BOARD) { return false; }
-			int st = val ? Edge_ID.EDGE_SELECTED : Edge_ID.EDGE_NOT_SELECTED;
+			int st = val ? EdgeState.SELECTED : EdgeState.UNSELECTED;
 			m_selE_Idx[0] = st;
 			m_edgeL = m_edgeR = m_edgeT = m_edgeB = st;
-			m_edgeLB = m_edgeLB == Edge_ID.EDGE_NOT_USED ? Edge_ID.EDGE_NOT_USED : st;
-			m_edgeRB = m_edgeRB == Edge_ID.EDGE_NOT_USED ? Edge_ID.EDGE_NOT_USED : st;
-			m_edgeLT = m_edgeLT == Edge_ID.EDGE_NOT_USED ? Edge_ID.EDGE_NOT_USED : st;
-			m_edgeRT = m_edgeRT == Edge_ID.EDGE_NOT_USED ? Edge_ID.EDGE_NOT_USED : st;
+			m_edgeLB = m_edgeLB == EdgeState.NOEDGE ? EdgeState.NOEDGE : st;
+			m_edgeRB = m_edgeRB == EdgeState.NOEDGE ? EdgeState.NOEDGE : st;
+			m_edgeLT = m_edgeLT == EdgeState.NOEDGE ? EdgeState.NOEDGE : st;
+			m_edgeRT = m_edgeRT == EdgeState.NOEDGE ? EdgeState.NOEDGE : st;
 			return true;
 		}
 		void set_EdgeVal_value(int edge, int val) {
 			switch(edge) {
-				case Edge_ID.EDGE_B: m_edgeB = val; break;
-				case Edge_ID.EDGE_L: m_edgeL = val; break;
-				case Edge_ID.EDGE_T: m_edgeT = val; break;
-				case Edge_ID.EDGE_R: m_edgeR = val; break;
-				case Edge_ID.EDGE_LB: m_edgeLB = val; break;
-				case Edge_ID.EDGE_LT: m_edgeLT = val; break;
-				case Edge_ID.EDGE_RT: m_edgeRT = val; break;
-				case Edge_ID.EDGE_RB: m_edgeRB = val; break;
+				case EdgeType.EDGE_BOTTOM: m_edgeB = val; break;
+				case EdgeType.EDGE_LEFT: m_edgeL = val; break;
+				case EdgeType.EDGE_TOP: m_edgeT = val; break;
+				case EdgeType.EDGE_RIGHT: m_edgeR = val; break;
+				case EdgeType.EDGE_LEFT_BOTTOM: m_edgeLB = val; break;
+				case EdgeType.EDGE_LEFT_TOP: m_edgeLT = val; break;
+				case EdgeType.EDGE_RIGHT_TOP: m_edgeRT = val; break;
+				case EdgeType.EDGE_RIGHT_BOTTOM: m_edgeRB = val; break;
 				default: break;
 			}
 		}
@@ -348,7 +348,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			if(setSelectedAllEdgeIfNeed(val) == true) { return true; }
 			int idx = findTiedEdgeIndexByType(edgeType);
 			if(idx == -1) { return false; }
-			int st = val == true ? Edge_ID.EDGE_SELECTED : Edge_ID.EDGE_NOT_SELECTED;
+			int st = val == true ? EdgeState.SELECTED : EdgeState.UNSELECTED;
 			m_selE_Idx[idx] = st; set_EdgeVal_value(m_tiedEdgesID[idx], st);
 			return true;
 		}
@@ -359,7 +359,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			fo.SmpBoard board = (fo.SmpBoard)m_board;
 			fo.Edge[] edges = board.BoardEdges;
 			if(m_allBoard == true) {
-				if(m_selE_Idx[0] == Edge_ID.EDGE_SELECTED) {
+				if(m_selE_Idx[0] == EdgeState.SELECTED) {
 					for(int i = 0; i < edges.Length; i++) {
 						edges[i] = getNewEdge(edges[i], edge, mat, matType, rotateType);
 					}
@@ -367,7 +367,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer {
 			}
 			else {
 				for(int i = 0; i < m_selE_Idx.Length; i++) {
-					if(m_selE_Idx[i] == Edge_ID.EDGE_SELECTED) {
+					if(m_selE_Idx[i] == EdgeState.SELECTED) {
 						// _arrayIdx is the edge's position in BoardEdges, so every edge of a
 						// selected group is replaced.
 						for(int j = 0; j < m_tiedEdgesID[i].Length; j++) {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
-using bc = bCAD;
+using bc = CyteRel.bCAD4.bCAD;
 
 namespace CyteRel.Plugins.Furniture.EdgePlacer
 {

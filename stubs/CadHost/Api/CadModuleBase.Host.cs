@@ -1044,6 +1044,8 @@ namespace CyteRel.bCAD4
 
         public static void fixState(bCADState state) { fixState((int)state); }
 
+        public static void fixState(bCAD.FIXSTATE_MODE mode) { fixState((int)mode); }
+
         public static int getCoord(string prompt, double[] coord, int rubber)
         {
             return Session.Input == null ? 1 : Session.Input.GetPoint(prompt, coord);
@@ -1161,5 +1163,7 @@ namespace CyteRel.bCAD4
     /// <summary>Base of the plug-in tools.</summary>
     public abstract class bCAD : CadComponent
     {
+        /// <summary>What a change kept by fixState is (the stand-in keeps no undo states).</summary>
+        public enum FIXSTATE_MODE { STATE_USER = 0 }
     }
 }
