@@ -221,15 +221,19 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
 		}
 
 		/// <summary>
-		/// The edge of the given type (the old edge when none), with the material its
-		/// MaterialType names (the old one for MATERIAL_ORIG) and the rotation RotateType names.
+		/// The edge of the given type made for the board's thickness (the old edge when none, or
+		/// when the type makes none), with the material its MaterialType names (the old one for
+		/// MATERIAL_ORIG) and the rotation RotateType names.
 		/// </summary>
 		protected internal fo.Edge getNewEdge(fo.Edge old, fo.Edges.IEdge edge, fo.Material mat, int matType, int rotateType)
 		{
 			fo.Edge res = new fo.Edge(old);
-			if (edge != null)
+			fo.Edges.IEdge type = edge == null ? null : edge.Copy();
+			if (type != null) type.setBoardThickness(m_board.Thickness);
+			fo.Edge made = type == null ? null : type.getEdge();
+			if (made != null)
 			{
-				res = edge.getEdge();
+				res = made;
 				res._material = old._material;
 				res.material_type = old.material_type;
 				res.rotate = old.rotate;

@@ -434,6 +434,8 @@ namespace CadHost
         }
 
         /// <summary>While a modal dialog runs, the script's dialog lines are applied to it.</summary>
+        readonly HashSet<Form> _activated = new HashSet<Form>();
+
         void OnTick(object sender, EventArgs e)
         {
             _tick++;
@@ -482,6 +484,11 @@ namespace CadHost
         void DoDialog(Form f, int n, string line)
         {
             string w = Word(line), rest = Rest(line);
+            // The dialog answered is the active window, as on a desktop; without a window manager (Xvfb) the
+            // activation is raised here, once a dialog.
+            if (Form.ActiveForm != f) f.Activate();
+            if (Form.ActiveForm != f && _activated.Add(f))
+                typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
             Say("  dialog \"" + f.Text + "\" (" + f.GetType().Name + ")" + Message(f) + " <- " + line);
             switch (w)
             {
@@ -565,6 +572,7 @@ namespace CadHost
             else if (c is RadioButton) ((RadioButton)c).Checked = Bool(value);
             else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(value, Inv);
             else if (c is TrackBar) ((TrackBar)c).Value = int.Parse(value, Inv);
+            else if (c is TreeView) ((TreeView)c).SelectedNode = Nodes(((TreeView)c).Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;
@@ -575,6 +583,15 @@ namespace CadHost
                 lc.SelectedIndex = i;
             }
             else c.Text = value;
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode x in nodes)
+            {
+                yield return x;
+                foreach (TreeNode y in Nodes(x.Nodes)) yield return y;
+            }
         }
 
         static bool Bool(string v) { return v == "1" || string.Equals(v, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "on", StringComparison.OrdinalIgnoreCase); }

@@ -2890,11 +2890,11 @@ namespace fo
         {
             byte[] dat = FurUtil.getBytes(ms);
             bCAD.setObjectData(id, StdGuids.BoardTypeGuid, dat);
-            ms.Flush();
+            ms.SetLength(0);
         }
 
         /// <summary>
-        /// Tags each mesh with its role so fillBoardObjects can find it again. ms is flushed after
+        /// Tags each mesh with its role so fillBoardObjects can find it again. ms is emptied after
         /// every write, so the bytes do not pile up.
         /// </summary>
         protected internal virtual void setObjectsTypeData()

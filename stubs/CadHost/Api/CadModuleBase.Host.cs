@@ -400,7 +400,8 @@ namespace CyteRel.bCAD4
 
         public static string objectLayer(int obj) { Entity e = Drawing.Find(obj); return e == null ? null : e.Obj.layer; }
 
-        public static int objectParent(int obj) { Entity e = Drawing.Find(obj); return e == null ? objectNotFound : e.Parent; }
+        /// <summary>The object's parent link, else the group that holds it (-1 for none).</summary>
+        public static int objectParent(int obj) { Entity e = Drawing.Find(obj); return e == null ? objectNotFound : e.Parent >= 0 ? e.Parent : e.Owner; }
 
         public static int getObjectParent(int obj) { return objectParent(obj); }
 
@@ -686,26 +687,32 @@ namespace CyteRel.bCAD4
 
         public static int[] getObjectsInArea(double[] c1, double[] c2, bool boxpart, int type, Guid guid) { return InArea(c1, c2, boxpart, type, new[] { guid }, false); }
 
+        /// <summary>With guids, the objects carrying one are also found inside groups, except below a stop guid.</summary>
         public static int[] getObjectsInArea(double[] c1, double[] c2, bool boxpart, int type, Guid[] guids, bool single, bool dontAsk, bool a, Guid[] stop, bool b)
         {
-            return InArea(c1, c2, boxpart, type, guids, single);
+            if (guids == null || guids.Length == 0) return InArea(c1, c2, boxpart, type, guids, single);
+            List<int> r = Search(Drawing.TopLevel().Where(Visible).ToList(), guids, stop).Distinct().Where(id => Hit(id, c1, c2, boxpart)).ToList();
+            r = Fit(r, type).Where(id => HasAny(Drawing.Find(id), guids)).ToList();
+            return single && r.Count > 1 ? new[] { r[r.Count - 1] } : r.ToArray();
         }
 
         static int[] InArea(double[] c1, double[] c2, bool boxpart, int type, Guid[] guids, bool single)
         {
-            double d = c1[0] == c2[0] && c1[1] == c2[1] ? searchArea() : 0;
-            double x0 = Math.Min(c1[0], c2[0]) - d, x1 = Math.Max(c1[0], c2[0]) + d, y0 = Math.Min(c1[1], c2[1]) - d, y1 = Math.Max(c1[1], c2[1]) + d;
-            List<int> r = new List<int>();
-            foreach (Entity e in Drawing.TopLevel().ToList())
-            {
-                double[] lo = new double[3], hi = new double[3];
-                if (!Visible(e) || !Drawing.Bounds(new[] { e.Id }, lo, hi)) continue;
-                bool inside = lo[0] >= x0 && hi[0] <= x1 && lo[1] >= y0 && hi[1] <= y1;
-                bool touch = lo[0] <= x1 && hi[0] >= x0 && lo[1] <= y1 && hi[1] >= y0;
-                if (inside || (boxpart && touch)) r.Add(e.Id);
-            }
+            List<int> r = Drawing.TopLevel().Where(e => Visible(e) && Hit(e.Id, c1, c2, boxpart)).Select(e => e.Id).ToList();
             r = Fit(r, type).Where(id => HasAny(Drawing.Find(id), guids)).ToList();
             return single && r.Count > 1 ? new[] { r[r.Count - 1] } : r.ToArray();
+        }
+
+        /// <summary>The object lies in the area (a point: the search area around it), or touches it when boxpart.</summary>
+        static bool Hit(int id, double[] c1, double[] c2, bool boxpart)
+        {
+            double d = c1[0] == c2[0] && c1[1] == c2[1] ? searchArea() : 0;
+            double x0 = Math.Min(c1[0], c2[0]) - d, x1 = Math.Max(c1[0], c2[0]) + d, y0 = Math.Min(c1[1], c2[1]) - d, y1 = Math.Max(c1[1], c2[1]) + d;
+            double[] lo = new double[3], hi = new double[3];
+            if (!Drawing.Bounds(new[] { id }, lo, hi)) return false;
+            bool inside = lo[0] >= x0 && hi[0] <= x1 && lo[1] >= y0 && hi[1] <= y1;
+            bool touch = lo[0] <= x1 && hi[0] >= x0 && lo[1] <= y1 && hi[1] >= y0;
+            return inside || (boxpart && touch);
         }
 
         public static int getObjectsBound(int[] objs, double[] low, double[] high, bool UCS, bool visible)
