@@ -14,10 +14,28 @@ namespace SydeVia.Tests
     {
         private readonly string dbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "Briririx", "sydevia.mdb");
         private readonly string saved = Path.GetTempFileName();
+        // The dialogs keep their last choices in the user settings: they are put back too.
+        private readonly string userConfig = System.Configuration.ConfigurationManager.OpenExeConfiguration(
+            System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+        private readonly string savedConfig = Path.GetTempFileName();
+        private readonly bool hadConfig;
 
-        public SydeViaTests() { File.Copy(dbFile, saved, true); }
+        public SydeViaTests()
+        {
+            File.Copy(dbFile, saved, true);
+            hadConfig = File.Exists(userConfig);
+            if (hadConfig) File.Copy(userConfig, savedConfig, true);
+        }
 
-        public void Dispose() { File.Copy(saved, dbFile, true); File.Delete(saved); }
+        public void Dispose()
+        {
+            File.Copy(saved, dbFile, true);
+            File.Delete(saved);
+            if (hadConfig) File.Copy(savedConfig, userConfig, true);
+            else if (File.Exists(userConfig)) File.Delete(userConfig);
+            File.Delete(savedConfig);
+            SydeVia.Settings.Default.Reload();
+        }
 
         private static DBAccess Open()
         {
@@ -45,6 +63,52 @@ namespace SydeVia.Tests
             string output = CadHost.Script.Run("tool SydeVia.PriceEditor\npress butSave\npress butExit\nend\n");
             Assert.Contains("PriceEditorForm", output);
             Assert.DoesNotContain("! ", output);
+        }
+
+        // A refrigerator tool: its form makes SECTIONS sections, Insert hands them to the editor, a click places
+        // them at x = 1000, a right click ends the editor and the form (back or not) is cancelled.
+        private static string PlaceRefrigerator(string tool, int sections)
+        {
+            string set = string.Concat(System.Linq.Enumerable.Repeat("press butSet\n", sections));
+            string output = CadHost.Script.Run("tool SydeVia." + tool + "\n" + set + "press butInsert\npoint 1000 0 0\nmouse rdown 1000 0 0\ncancel\nend\n");
+            Assert.DoesNotContain("! exception", output);
+            return output;
+        }
+
+        [Fact]
+        public void Vigora_places_a_case_with_its_two_glass_sides()
+        {
+            string output = PlaceRefrigerator("VigoraRefrigerator", 1);
+            Assert.Contains("name=\"VIGORA_M_190_BODY RAL 3002\"", output);
+            Assert.Contains("name=\"VIGORA_LEFT_GLASS\" kind=\"VIGORA_LEFT_GLASS\" layer=0 color=0 in=#29 members=[#54] box=(1000 0 0)", output);
+            Assert.Contains("name=\"VIGORA_RIGHT_GLASS\" kind=\"VIGORA_RIGHT_GLASS\" layer=0 color=0 in=#29 members=[#56] box=(2900 0 0)", output);
+        }
+
+        [Fact]
+        public void Venta_joins_two_cases_with_a_connector()
+        {
+            string output = PlaceRefrigerator("VentaRefrigerator", 2);
+            Assert.Contains("name=\"VENTACONNNOGLASS\" kind=\"VENTACONNNOGLASS\" layer=0 color=0 in=#12 members=[#18] box=(2250 0 0)", output);
+            Assert.Contains("name=\"VENTARIGHTSIDE\" kind=\"VENTARIGHTSIDE\" layer=0 color=0 in=#12 members=[#22] box=(3500 0 0)", output);
+        }
+
+        [Fact]
+        public void Versa_joins_two_cases_and_their_superstructures()
+        {
+            string output = PlaceRefrigerator("VersaRefrigerator", 2);
+            Assert.Equal(2, output.Split(new[] { "name=\"VERSA_250_STRUCT_BOT RAL 3002\"" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("name=\"VERSA_CONN\" kind=\"VERSA_CONN\" layer=0 color=0 in=#16 members=[#24] box=(3500 0 0)", output);
+            Assert.Contains("name=\"VERSA_SIDE_R RAL 3002\" kind=\"VERSA_SIDE_R RAL 3002\" layer=0 color=0 in=#16 members=[#30] box=(6000 0 0)", output);
+        }
+
+        [Fact]
+        public void CashDesk_places_the_number_asked_at_the_distance_asked()
+        {
+            string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 0\nset edtQty 2\nset edtDistance 500\n" +
+                "press butInsert\npoint 1000 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("#7 group name=\"Stream-M-150 VRN Правый RAL 3002\" kind=\"Stream-M-150 VRN Правый RAL 3002\" layer=0 color=0 members=[#8] box=(900 0 0)", output);
+            Assert.Contains("#10 group name=\"Stream-M-150 VRN Правый RAL 3002\" kind=\"Stream-M-150 VRN Правый RAL 3002\" layer=0 color=0 members=[#11] box=(2504 0 0)", output);
         }
 
         [Fact]
