@@ -310,7 +310,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
 			FurnitureObject.PATH = MATERIALDIR = drarebex.sys.baseDir.getDataBankDir() + @"material\";
 
 			string dataBank = drarebex.sys.baseDir.getDataBankDir();
-			string materialDir = dataBank + @"Material\";
+			string materialDir = dataBank + @"material\";
 			string profileFile = materialDir + "Profile" + Utils.getLangStr() + ".dat";
 			FurnitureObject.PATH = materialDir;
 

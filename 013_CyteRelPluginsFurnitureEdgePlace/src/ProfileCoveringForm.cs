@@ -245,7 +245,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
             fo.FurnitureObject.PATH = MATERIALDIR = baseDir.getDataBankDir() + "material\\";
 
             string path = baseDir.getDataBankDir();
-            string materialPath = path + "Material\\";
+            string materialPath = path + "material\\";
             string accessoryPath = materialPath + "Profile" + fo.util.Utils.getLangStr() + ".dat";
             fo.FurnitureObject.PATH = materialPath;
            

@@ -434,8 +434,6 @@ namespace CadHost
         }
 
         /// <summary>While a modal dialog runs, the script's dialog lines are applied to it.</summary>
-        readonly HashSet<Form> _activated = new HashSet<Form>();
-
         void OnTick(object sender, EventArgs e)
         {
             _tick++;
@@ -484,11 +482,6 @@ namespace CadHost
         void DoDialog(Form f, int n, string line)
         {
             string w = Word(line), rest = Rest(line);
-            // The dialog answered is the active window, as on a desktop; without a window manager (Xvfb) the
-            // activation is raised here, once a dialog.
-            if (Form.ActiveForm != f) f.Activate();
-            if (Form.ActiveForm != f && _activated.Add(f))
-                typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
             Say("  dialog \"" + f.Text + "\" (" + f.GetType().Name + ")" + Message(f) + " <- " + line);
             switch (w)
             {

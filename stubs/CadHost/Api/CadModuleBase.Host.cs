@@ -751,7 +751,8 @@ namespace CyteRel.bCAD4
         public static int makeGroup(int group, int[] objs)
         {
             Entity g = group >= 0 ? Drawing.Find(group) : null;
-            if (g == null || !g.IsGroup) return Drawing.AddGroup(objs ?? new int[0]);
+            if (g == null) return Drawing.AddGroup(objs ?? new int[0], group);
+            if (!g.IsGroup) return Drawing.AddGroup(objs ?? new int[0]);
             foreach (int id in objs ?? new int[0]) Drawing.Join(g, id);
             return group;
         }

@@ -94,6 +94,16 @@ namespace CadHost
             return e.Id;
         }
 
+        /// <summary>A new group under the id of a deleted object, as the host makes it when asked for that id.</summary>
+        public static int AddGroup(IEnumerable<int> members, int id)
+        {
+            if (id <= 0 || id >= _next || Objects.ContainsKey(id)) return AddGroup(members);
+            int next = _next;
+            _next = id;
+            try { return AddGroup(members); }
+            finally { _next = next; }
+        }
+
         public static int AddGroup(IEnumerable<int> members)
         {
             OBJECT g = new OBJECT();

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using CyteRel.bCAD4;
+using Xunit;
+
+namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
+{
+    public class EdgePlaceTests
+    {
+        /// <summary>013's and the mode dialog's settings, as they were before the test changed them.</summary>
+        static string Run(string script, string edgeName = null)
+        {
+            ApplicationSettingsBase[] all = {
+                (ApplicationSettingsBase)typeof(EdgePlacerForm).Assembly.GetType("CyteRel.Plugins.Furniture.EdgePlacer.EdgePlacerSettings").GetProperty("Default").GetValue(null),
+                ChangeCodeNameSettings.Default };
+            var saved = all.Select(s => s.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => s[p.Name])).ToList();
+            try
+            {
+                // The edge band the edge dialog starts with: the last one taken, under the bank's edge folder.
+                all[0]["EdgePath"] = "Rehau";
+                all[0]["EdgeName"] = edgeName ?? "";
+                return EdgePanel.RunOnBank(script);
+            }
+            finally
+            {
+                for (int i = 0; i < all.Length; i++)
+                {
+                    foreach (var kv in saved[i]) all[i][kv.Key] = kv.Value;
+                    all[i].Save();
+                }
+            }
+        }
+
+        /// <summary>The one panel of the drawing, read back.</summary>
+        static fo.SmpBoard Panel()
+        {
+            int id = Enumerable.Range(1, 100).First(fo.SmpBoard.isThisType);
+            return EdgePanel.Read(id);
+        }
+
+        [Fact]
+        public void EdgeMaterial_BandsEveryEdgeOfThePanels()
+        {
+            string o = Run("tool Test.EdgePanel\ntool Furniture.bEdgeMaterial\nset rButAll true\nok\nok\ncancel\nend", "White edge 22");
+            Assert.DoesNotContain("! ", o);
+            Assert.All(Panel().BoardEdges, e => Assert.Equal("White edge 22", e._material.m_name));
+        }
+
+        [Fact]
+        public void EdgeMaterial_WithNoPanelsSaysSoAndStops()
+        {
+            string o = Run("tool Furniture.bEdgeMaterial\nset rButAll true\nok\nok\nend", "White edge 22");
+            Assert.Contains("(MessageBoxForm) \"ID_NO_BOARD\"", o);
+            Assert.DoesNotContain("EdgeMaterialForm", o);
+        }
+
+        [Fact]
+        public void MaterialCovering_RemovesTheFaceCovering()
+        {
+            string o = Run("tool Test.CoveredPanel\ntool Furniture.bMaterialCovering\nset rButAll true\nok\nset chkRemoveCovering true\nok\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Null(Panel().FaceMaterial);
+        }
+
+        [Fact]
+        public void MaterialCovering_WithNoPanelsSaysSoAndStops()
+        {
+            string o = Run("tool Furniture.bMaterialCovering\nset rButAll true\nok\nok\nend");
+            Assert.Contains("(MessageBoxForm) \"ID_NO_BOARD\"", o);
+            Assert.DoesNotContain("BoardCoveringForm", o);
+        }
+
+        [Fact]
+        public void ProfileCovering_RemovesTheProfilesCovering()
+        {
+            string o = Run("tool Test.Profile\ntool Furniture.ProfileCovering\nset rButAll true\nok\nset chkRemoveCovering true\nok\nend");
+            Assert.DoesNotContain("! ", o);
+            fo.Profile p = new fo.Profile(new EdgePanel());
+            Assert.True(p.fromBCAD(Enumerable.Range(1, 100).First(fo.Profile.isThisType)));
+            Assert.Null(p.CoverMaterial);
+        }
+
+        [Fact]
+        public void ProfileCovering_KeepsACoveringUnlessAskedToReplaceIt()
+        {
+            string o = Run("tool Test.Profile\ntool Furniture.ProfileCovering\nset rButAll true\nok\nset chkRemoveCovering false\nok\nend");
+            fo.Profile p = new fo.Profile(new EdgePanel());
+            Assert.True(p.fromBCAD(Enumerable.Range(1, 100).First(fo.Profile.isThisType)));
+            Assert.Equal("Laminate", p.CoverMaterial.m_name);
+        }
+    }
+}
