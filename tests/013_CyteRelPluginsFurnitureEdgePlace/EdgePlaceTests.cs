@@ -41,6 +41,26 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
         }
 
         [Fact]
+        public void EdgePlacer_GivesThePickedEdgeTheChosenEdgeType()
+        {
+            string o = Run("tool Test.EdgePanel\ntool Furniture.bEdgePlacer\npoint 300 0\nkey enter\nset tVEdgeType \"На 90\"\nok\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            fo.Edge[] edges = Panel().BoardEdges;
+            // The bottom edge (picked at its middle) takes the new type; the other three keep the plain one.
+            Assert.NotEqual(edges[1].EdgeTypeID, edges[0].EdgeTypeID);
+            Assert.Equal(edges[1].EdgeTypeID, edges[2].EdgeTypeID);
+            Assert.Equal(edges[1].EdgeTypeID, edges[3].EdgeTypeID);
+        }
+
+        [Fact]
+        public void EdgePlacer_AClickOffTheEdgesPicksNothingAndOpensNoDialog()
+        {
+            string o = Run("tool Test.EdgePanel\ntool Furniture.bEdgePlacer\npoint 300 200\nkey enter\nesc\nend");
+            Assert.DoesNotContain("EdgePlacerForm", o);
+            Assert.Contains("data{53095d11-c1c7-11d3-87a8-0020a9005259}=948b", o.Substring(o.IndexOf("< Furniture.bEdgePlacer")));
+        }
+
+        [Fact]
         public void EdgeMaterial_BandsEveryEdgeOfThePanels()
         {
             string o = Run("tool Test.EdgePanel\ntool Furniture.bEdgeMaterial\nset rButAll true\nok\nok\ncancel\nend", "White edge 22");
