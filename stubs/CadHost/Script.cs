@@ -574,12 +574,16 @@ namespace CadHost
             else if (c is RadioButton) ((RadioButton)c).Checked = Bool(value);
             else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(value, Inv);
             else if (c is TrackBar) ((TrackBar)c).Value = int.Parse(value, Inv);
-            else if (c is TreeView) ((TreeView)c).SelectedNode = Nodes(((TreeView)c).Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
             else if (c is TabControl)
             {
                 TabControl t = (TabControl)c;
                 int i = t.TabPages.Cast<TabPage>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
                 t.SelectedIndex = i >= 0 ? i : int.Parse(value, Inv);
+            }
+            else if (c is TreeView)
+            {
+                TreeView t = (TreeView)c;
+                t.SelectedNode = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
             }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
@@ -595,10 +599,10 @@ namespace CadHost
 
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
-            foreach (TreeNode x in nodes)
+            foreach (TreeNode n in nodes)
             {
-                yield return x;
-                foreach (TreeNode y in Nodes(x.Nodes)) yield return y;
+                yield return n;
+                foreach (TreeNode m in Nodes(n.Nodes)) yield return m;
             }
         }
 
