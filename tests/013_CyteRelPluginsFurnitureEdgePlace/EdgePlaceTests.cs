@@ -61,6 +61,14 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
         }
 
         [Fact]
+        public void EdgePlacer_AClickWithFlag8DeselectsThePickedEdge()
+        {
+            // Picked, then deselected: nothing is left to edit, so Enter does not end the picking.
+            string o = Run("tool Test.EdgePanel\ntool Furniture.bEdgePlacer\npoint 300 0\nmouse ldown 300 0 0 8\nkey enter\nesc\nend");
+            Assert.DoesNotContain("EdgePlacerForm", o);
+        }
+
+        [Fact]
         public void EdgeMaterial_BandsEveryEdgeOfThePanels()
         {
             string o = Run("tool Test.EdgePanel\ntool Furniture.bEdgeMaterial\nset rButAll true\nok\nok\ncancel\nend", "White edge 22");
