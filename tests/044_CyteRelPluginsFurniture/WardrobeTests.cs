@@ -44,8 +44,10 @@ namespace CyteRel.Plugins.Furniture.Tests
             string o = RunOnBank("tool Furniture.bWardroabeCupe\nset edtW 1600\n" + ToDoors + "set upDownCount 3\n"
                 + "press butNext\npress butNext\npress butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
             Assert.DoesNotContain("! ", o);
-            // The wardrobe is one group carrying its design; three doors over the front, each a third of 1600.
-            Assert.Contains("box=(-1600 -2200 -484)-(1600 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            // The wardrobe is one group carrying its design, its sides standing at both ends, three doors over the
+            // front, each a third of 1600.
+            Assert.Contains("box=(0 0 0)-(1600 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            Assert.Contains("box=(1584 0 0)-(1600 2200 484)", o);
             Assert.Contains("box=(0 0 484)-(533.3 2200 500)", o);
             Assert.Contains("box=(1066.7 0 484)-(1600 2200 500)", o);
         }
@@ -55,7 +57,7 @@ namespace CyteRel.Plugins.Furniture.Tests
         {
             string o = RunOnBank("tool Furniture.bWardroabeCupeD\n" + ToDoors + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
             Assert.DoesNotContain("! ", o);
-            Assert.Contains("box=(-1000 -2200 -484)-(1000 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            Assert.Contains("box=(0 0 0)-(1000 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
         }
 
         [Fact]

@@ -28,9 +28,14 @@ namespace fo
             }
         }
 
+        /// <summary>
+        /// From the frame of tf to the drawing: by its inverse, as the callers that name the
+        /// direction do for the same points (005's and 009's copies of StepCylContainer, the board
+        /// meshes of BentBoard and BoardHole).
+        /// </summary>
         public static void tformVector(Tform tf, double[] vert)
         {
-            tformVector(tf, vert, false);
+            tformVector(tf, vert, true);
         }
 
         /// <summary>
