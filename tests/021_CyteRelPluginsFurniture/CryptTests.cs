@@ -9,7 +9,7 @@ namespace CyteRel.Plugins.Furniture.Tests
     public class CryptTests
     {
         /// <summary>A new bank: the sample materials and a binding bank with one encrypted block, chair.mcrc.</summary>
-        static string MakeBank()
+        static string MakeBank(string blockName = "chair.mcrc")
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             string block = bank + "block" + Path.DirectorySeparatorChar;
@@ -17,9 +17,9 @@ namespace CyteRel.Plugins.Furniture.Tests
             Directory.CreateDirectory(block);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material")))
                 File.Copy(file, bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(file));
-            File.WriteAllText(block + "chair.mcrc", "box 0 0 0 10 20 30\n");
+            File.WriteAllText(block + blockName, "box 0 0 0 10 20 30\n");
             ListMat blocks = new ListMat();
-            blocks.addItem(new BlockObject("chair.mcrc", "chair"));
+            blocks.addItem(new BlockObject(blockName, "chair"));
             ListMat producers = new ListMat(), currencies = new ListMat();
             producers.addItem(new ListObject("bCAD"));
             currencies.addItem(new CurrencyProp("Dollar", "$", "c"));
@@ -36,18 +36,19 @@ namespace CyteRel.Plugins.Furniture.Tests
             finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
         }
 
-        [Fact]
-        public void Decrypt_ReloadsTheBlock_RenamesItInTheBank_DeletesTheEncryptedOne()
+        [Theory]
+        [InlineData("Furniture.bDeCryptBindingMCRC", "chair.mcrc", "chair.mcr")]
+        public void Crypt_ReloadsTheBlock_RenamesItInTheBank_DeletesTheOldFile(string tool, string from, string to)
         {
-            string bank = MakeBank(), block = bank + "block" + Path.DirectorySeparatorChar;
-            string o = Run("tool Furniture.bDeCryptBindingMCRC\nok\nend", bank);
+            string bank = MakeBank(from), block = bank + "block" + Path.DirectorySeparatorChar;
+            string o = Run("tool " + tool + "\nok\nend", bank);
             Assert.DoesNotContain("! ", o);
-            // The host keeps a saved block for the session; the bank must name the plain block now.
-            Assert.False(File.Exists(block + "chair.mcrc"));
+            // The host keeps a saved block for the session; the bank must name the new block now.
+            Assert.False(File.Exists(block + from), o);
             ListMat blocks = new ListMat();
             ReadWriteBinding.readBindingData(block, new ListMat(), new ListMat(), blocks, new ListMat(),
                 new BindingTreeNode("a"), new BindingTreeNode("c"));
-            Assert.Equal("chair.mcr", blocks.getItem(0).Name);
+            Assert.Equal(to, blocks.getItem(0).Name);
         }
 
         [Fact]

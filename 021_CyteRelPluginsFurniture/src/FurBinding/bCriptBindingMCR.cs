@@ -59,8 +59,8 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 		/// </summary>
 		public override void bcadmain()
 		{
-			dataDIR = drarebex.sys.base_Renamed.getDataBankDir();
-			tmpDIR = drarebex.sys.base_Renamed.getTmpDir();
+			dataDIR = drarebex.sys.baseDir.getDataBankDir();
+			tmpDIR = drarebex.sys.baseDir.getTmpDir();
 
             if (MessageBox.Show(foStrings.MSG_CriptDataBankBlocks,
                 foStrings.TTL_CriptDataBank, MessageBoxButtons.YesNo,
@@ -83,7 +83,7 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
                 BlockObject block;
                 string fullNameSrc, fullNameDest;
-                for (int i = 0; i < m_block.getSize(); i++)
+                for (int i = 0; i < m_block.Count; i++)
                 {
                     block = (BlockObject)m_block.getItem(i);
                     fullNameSrc = block.Name;
@@ -220,12 +220,12 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
 			// Empty lists get one default entry so that the rewritten data bank keeps at least one
 			// producer and one currency.
-			if (m_producer.ItemsNumber == 0)
+			if (m_producer.ItemsCount == 0)
 			{
 				m_producer.addItem(new ListObject("CyteRel Group"));
 			}
 
-			if (m_currency.ItemsNumber == 0)
+			if (m_currency.ItemsCount == 0)
 			{
 				m_currency.addItem(new CurrencyProp("Dollar","$","c"));
 			}
