@@ -4,7 +4,6 @@ using System.IO;
 using fo;
 using fo.bnd;
 using fo.Edges;
-using fo.general;
 using fo.material;
 using fo.util;
 using bCAD_Controls;
@@ -80,13 +79,13 @@ namespace CyteRel.Plugins.Furniture
 
             private void setLanguage()
             {
-                butExit.Image = global::CyteRel.Plugins.Furniture.ExpImp.Resources.Log_Out_32x32;
-                butSave.Image = global::CyteRel.Plugins.Furniture.ExpImp.Resources.Save_32x32;
+                butExit.Image = global::CyteRel.Plugins.Furniture.Resources.Log_Out_32x32;
+                butSave.Image = global::CyteRel.Plugins.Furniture.Resources.Save_32x32;
 
                 toolTip.SetToolTip(butExit, foStrings.ID_EXIT);
                 toolTip.SetToolTip(butSave, foStrings.ID_SAVE);
                 toolTip.SetToolTip(butCheckProjData, foStrings.ID_SELECT_PROJECT_DATA);
-                butCheckProjData.Image = global::CyteRel.Plugins.Furniture.ExpImp.Resources.Select;
+                butCheckProjData.Image = global::CyteRel.Plugins.Furniture.Resources.Select;
             }
 
             /// <summary>
@@ -116,7 +115,7 @@ namespace CyteRel.Plugins.Furniture
                 butSave.Enabled = false;
                 butCheckProjData.Visible = false;
                 toolTip.SetToolTip(butAction, foStrings.ID_IMPORT);
-                butAction.Image = global::CyteRel.Plugins.Furniture.ExpImp.Resources.Import_x32;
+                butAction.Image = global::CyteRel.Plugins.Furniture.Resources.Import_x32;
                 Text = foStrings.ID_CAP_IMPORT;
                 m_impMebData = new ImportMebelData();
             }
@@ -126,7 +125,7 @@ namespace CyteRel.Plugins.Furniture
                 treeView.CheckBoxes = true;
                 butSave.Visible = false;
                 toolTip.SetToolTip(butAction, foStrings.ID_EXPORT);
-                butAction.Image = global::CyteRel.Plugins.Furniture.ExpImp.Resources.Export_x32;
+                butAction.Image = global::CyteRel.Plugins.Furniture.Resources.Export_x32;
                 Text = foStrings.ID_CAP_EXPORT;
             }
 

@@ -4,13 +4,10 @@ using System.Collections;
 
 using Controls;
 
-using drarebex.dialog;
 using drarebex.sys;
-using drarebex.windows;
 using drarebex.ui;
 using fo.material;
 using fo.bnd;
-using fo.contour;
 
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.UpdateFurData;
@@ -18,7 +15,6 @@ using CyteRel.Plugins.Furniture.UpdateFurData;
 using fo.util;
 
 using SimpleBnd;
-using ContData;
 
 using ContUtil = ContBase.ContUtil;
 using ContourTreeNode = ContBase.ContourTreeNode;
@@ -63,7 +59,7 @@ namespace CyteRel.Plugins.Furniture
 		{
 			// The wait dialog closes only after the work is done, including when an exception is
 			// caught.
-			ProgressDlgForm prg = new ProgressDlgForm(foStrings.ID_WAIT);
+			ProgressDlg prg = new ProgressDlg(foStrings.ID_WAIT);
 			prg.Show();
 
 			init();

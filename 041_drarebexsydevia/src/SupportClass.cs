@@ -1957,6 +1957,18 @@ public class SupportClass
             return (ulong)ReadLong();
         }
 
+        /// <summary>Reads count unsigned integers (four bytes each, as WriteInts writes them).</summary>
+        public virtual uint[] ReadUInts(int count)
+        {
+            int[] ints = ReadInts(count);
+            if (ints == null)
+                return null;
+            uint[] result = new uint[count];
+            for (int index = 0; index < count; index++)
+                result[index] = (uint)ints[index];
+            return result;
+        }
+
         public virtual void WriteGuid(System.Guid guid)
         {
             WriteBytes(guid.ToByteArray());

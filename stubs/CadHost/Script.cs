@@ -22,6 +22,8 @@ namespace CadHost
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
+        readonly HashSet<Form> _activated = new HashSet<Form>();
+        static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         int _tick;
         int _unanswered;
         bool _pending;
@@ -438,6 +440,18 @@ namespace CadHost
         {
             _tick++;
             Form f = TopForm();
+            if (f != null && !_pending && _activated.Add(f))
+            {
+                // As a window manager does (Xvfb has none), a window newly shown is activated: its Activated runs.
+                _pending = true;
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    _pending = false;
+                    try { ActivateForm.Invoke(f, new object[] { System.Windows.Forms.Message.Create(f.Handle, 0x0006 /* WM_ACTIVATE */, (IntPtr)1, IntPtr.Zero) }); }
+                    catch (Exception x) { Crash(x); }
+                });
+                return;
+            }
             if (f == null || !f.Modal || _pending) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
@@ -573,6 +587,20 @@ namespace CadHost
                 int k;
                 if (i < 0 && int.TryParse(value, NumberStyles.Integer, Inv, out k)) i = k;
                 lc.SelectedIndex = i;
+            }
+            else if (c is TreeView)
+            {
+                // A node by the texts of its path, "Materials/Chipboard 16": checked where the tree has check boxes, else selected.
+                TreeView tv = (TreeView)c;
+                TreeNodeCollection nodes = tv.Nodes;
+                TreeNode node = null;
+                foreach (string part in value.Split('/'))
+                {
+                    node = nodes.Cast<TreeNode>().FirstOrDefault(x => string.Equals(x.Text, part.Trim(), StringComparison.OrdinalIgnoreCase));
+                    if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
+                    nodes = node.Nodes;
+                }
+                if (tv.CheckBoxes) node.Checked = true; else tv.SelectedNode = node;
             }
             else c.Text = value;
         }

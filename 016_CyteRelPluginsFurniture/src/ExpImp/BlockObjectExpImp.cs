@@ -1,7 +1,6 @@
 using drarebex.util;
 using fo.bnd;
 using fo.material;
-using CyteRel.Plugins.Furniture.FurBnd;
 using System;
 using System.IO;
 using fo;

@@ -1,6 +1,4 @@
 using drarebex.util;
-using fo.Cont;
-using fo.cont;
 using fo.Edges;
 using fo.bnd;
 using fo.material;

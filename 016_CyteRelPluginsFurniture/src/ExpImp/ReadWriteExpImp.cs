@@ -311,7 +311,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// Return size of writing data.
         /// if list == 0, return size of header only.
         /// </summary>
-        private int writeList(fo.material.ListMat list, Guid giud, drarebex.util.SupportClass.File file)
+        private int writeList(fo.material.ListMat list, Guid giud, SupportClass.File file)
         {
             // Size is measured from the start of the section GUID, so the value returned covers
             // the header, the count and the items.
@@ -366,7 +366,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// not copied.
         /// if list == 0, return size of header only.
         /// </summary>
-        private int writeTextureList(string path, drarebex.util.SupportClass.File file)
+        private int writeTextureList(string path, SupportClass.File file)
         {
             long startPos = file.Position;
             file.WriteULongs(bCAD.guidUlongs(IMPEXP_HDR_TEXTURE));
@@ -396,7 +396,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// Write block list.
         /// Return size of writing data.
         /// </summary>
-        private int writeBlockList(drarebex.util.SupportClass.File file, string path)
+        private int writeBlockList(SupportClass.File file, string path)
         {
             long startPos = file.Position;
             file.WriteULongs(bCAD.guidUlongs(IMPEXP_HDR_BLOCK));
@@ -424,7 +424,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// <summary>
         /// Write material tree.
         /// </summary>
-        private int writeMaterialTree(drarebex.util.SupportClass.File file)
+        private int writeMaterialTree(SupportClass.File file)
         {
             // Writing a stream must be to memory first.
             // The function WriteTree calls nested writing, but it crashes in:
@@ -449,7 +449,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// <summary>
         /// Write user bindings trees - arbitrary and componenty.
         /// </summary>
-        private int writeUserBindingTree(drarebex.util.SupportClass.File file)
+        private int writeUserBindingTree(SupportClass.File file)
         {
             long startPos = file.Position;
             file.WriteULongs(bCAD.guidUlongs(IMPEXP_HDR_USERBND));
@@ -463,7 +463,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// <summary>
         /// Export contour/profile tree.
         /// </summary>
-        private int writeContourTree(drarebex.util.SupportClass.File file)
+        private int writeContourTree(SupportClass.File file)
         {
             long startPos = file.Position;
             file.WriteULongs(bCAD.guidUlongs(IMPEXP_HDR_CONT));
@@ -475,7 +475,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// <summary>
         /// Write standard binding.
         /// </summary>
-        private int writeSimpleBinding(drarebex.util.SupportClass.File file)
+        private int writeSimpleBinding(SupportClass.File file)
         {
             long startPos = file.Position;
             file.WriteULongs(bCAD.guidUlongs(IMPEXP_HDR_SMPBND));
@@ -649,7 +649,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             SimpleBnd.ReadWriteSmpBinding.OperationList = m_operationList;
             return res;
         }
-        private bool readVisualPropList(drarebex.util.SupportClass.DataStream ms, uint pos)
+        private bool readVisualPropList(SupportClass.DataStream ms, uint pos)
         {
             bool res = false;
             if (checkFormat(ms, pos, IMPEXP_HDR_VISPROP) == false)
@@ -674,7 +674,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             fo.material.ReadWriteMaterial.VisualPropList = m_visualPropList;
             return res;
         }
-        private bool readBlockList(drarebex.util.SupportClass.DataStream ms, uint pos)
+        private bool readBlockList(SupportClass.DataStream ms, uint pos)
         {
             if (checkFormat(ms, pos, IMPEXP_HDR_BLOCK) == false)
                 return false;
@@ -699,7 +699,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             fo.bnd.ReadWriteBinding.BlockList = m_blockList;
             return true;
         }
-        private bool readMaterialTree(drarebex.util.SupportClass.DataStream ms, uint pos, uint next)
+        private bool readMaterialTree(SupportClass.DataStream ms, uint pos, uint next)
         {
             bool res = false;
             if (checkFormat(ms, pos, IMPEXP_HDR_MAT) == false)
@@ -764,7 +764,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             }
             return true;
         }
-        private bool readUserBindingTree(drarebex.util.SupportClass.DataStream ms, uint pos, uint posNext)
+        private bool readUserBindingTree(SupportClass.DataStream ms, uint pos, uint posNext)
         {
             bool res = false;
             if (checkFormat(ms, pos, IMPEXP_HDR_USERBND) == false)
@@ -791,7 +791,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             res = true;
             return res;
         }
-        private bool readContourTree(drarebex.util.SupportClass.DataStream ms, uint pos)
+        private bool readContourTree(SupportClass.DataStream ms, uint pos)
         {
             bool res = false;
             if (checkFormat(ms, pos, IMPEXP_HDR_CONT) == false)
@@ -816,7 +816,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             res = true;
             return res;
         }
-        private bool readSimpleBinding(drarebex.util.SupportClass.DataStream ms, uint pos)
+        private bool readSimpleBinding(SupportClass.DataStream ms, uint pos)
         {
             bool res = false;
             if (checkFormat(ms, pos, IMPEXP_HDR_SMPBND) == false)

@@ -6,9 +6,9 @@ namespace CyteRel.Plugins.Furniture.ExpImp
     using drarebex.util;
     using fo;
     using fo.material;
-    using File = drarebex.util.SupportClass.File;
-    using MemoryStream = drarebex.util.SupportClass.MemoryStream;
-    using DataStream = drarebex.util.SupportClass.DataStream;
+    using File = SupportClass.File;
+    using MemoryStream = SupportClass.MemoryStream;
+    using DataStream = SupportClass.DataStream;
 
     public class TextureExpImp : ListObject
     {

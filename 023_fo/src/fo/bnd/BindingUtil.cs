@@ -26,6 +26,27 @@ namespace fo.bnd
 			return res;
 		}
 
+		/// <summary>Picture extensions a block's preview image may have, tried in this order.</summary>
+		private static readonly string[] IMAGE_EXT = new string[] { ".bmp", ".jpg", ".jpeg", ".png", ".gif" };
+
+		//---------------------------------------------------------------------
+		/// <summary>
+		/// The preview image of a block of the bank's block folder: the file beside the block with the
+		/// block's name and a picture extension ("Dowel.mcr" -> "path\Dowel.bmp"); null when there is none.
+		/// </summary>
+		public static string getImageName(string path, string blockName)
+		{
+			if (string.IsNullOrEmpty(blockName))
+				return null;
+			string baseName = path + System.IO.Path.GetFileNameWithoutExtension(blockName);
+			foreach (string ext in IMAGE_EXT)
+			{
+				if (System.IO.File.Exists(baseName + ext))
+					return baseName + ext;
+			}
+			return null;
+		}
+
 		//---------------------------------------------------------------------
 		public static string[] getBindingObjPath(BindingTreeNode treeNode)
 		{
