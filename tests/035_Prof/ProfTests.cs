@@ -10,8 +10,10 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         public void ProfileBank_OpensTheBankAndLeavesTheDrawing()
         {
             string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butExit\nend");
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\nok\npress butExit\nend");
             Assert.DoesNotContain("! ", o);
+            // On its first activation the bank tells the unlicensed host it is a trial.
+            Assert.Contains("(MessageBoxForm) \"" + foStrings.ID_DEMO_MSG + "\" <- ok", o);
             Assert.Contains("(EditProfile) <- press butExit", o);
             Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
         }
@@ -20,7 +22,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         public void ProfileBank_ToDrawingWithNoProfileChosen_KeepsTheDialogOpen()
         {
             string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butToDraw\npress butExit\nend");
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\nok\npress butToDraw\npress butExit\nend");
             Assert.Contains("(EditProfile) <- press butExit", o);
             Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
         }
