@@ -594,6 +594,15 @@ namespace CadHost
                 int i = t.TabPages.Cast<TabPage>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
                 t.SelectedIndex = i >= 0 ? i : int.Parse(value, Inv);
             }
+            else if (c is TreeView)
+            {
+                // Checked where the tree has check boxes, else selected.
+                TreeView t = (TreeView)c;
+                TreeNode node = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
+                if (!t.CheckBoxes) t.SelectedNode = node;
+                else if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
+                else node.Checked = true;
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;
@@ -603,21 +612,16 @@ namespace CadHost
                 if (i < 0 && int.TryParse(value, NumberStyles.Integer, Inv, out k)) i = k;
                 lc.SelectedIndex = i;
             }
-            else if (c is TreeView)
-            {
-                // A node by the texts of its path, "Materials/Chipboard 16": checked where the tree has check boxes, else selected.
-                TreeView tv = (TreeView)c;
-                TreeNodeCollection nodes = tv.Nodes;
-                TreeNode node = null;
-                foreach (string part in value.Split('/'))
-                {
-                    node = nodes.Cast<TreeNode>().FirstOrDefault(x => string.Equals(x.Text, part.Trim(), StringComparison.OrdinalIgnoreCase));
-                    if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
-                    nodes = node.Nodes;
-                }
-                if (tv.CheckBoxes) node.Checked = true; else tv.SelectedNode = node;
-            }
             else c.Text = value;
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode m in Nodes(n.Nodes)) yield return m;
+            }
         }
 
         static bool Bool(string v) { return v == "1" || string.Equals(v, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "on", StringComparison.OrdinalIgnoreCase); }
