@@ -20,7 +20,10 @@ namespace CyteRel.Plugins.Furniture.Tests
             {
                 string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank") + S;
                 foreach (string f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(bank + f.Substring(from.Length)));
                     File.Copy(f, bank + f.Substring(from.Length));
+                }
                 return bank;
             }
             // The bank is written only by whoever holds its locks.

@@ -26,8 +26,10 @@ namespace CyteRel.Plugins.Furniture.Tests
         public void ChangedPrice_IsNotSavedByTheDemoEdition()
         {
             string bank;
-            string o = RunOnBank("tool Furniture.bMaterialEdit\nset treeViewMat Chipboard 16\nset edtPrice 77.5\npress butSet\ncancel\nend", out bank);
+            string o = RunOnBank("tool Furniture.bMaterialEdit\nok\nset treeViewMat Chipboard 16\nset edtPrice 77.5\npress butSet\ncancel\nend", out bank);
             Assert.DoesNotContain("! ", o);
+            // On its first activation the editor tells the unlicensed host it is a trial.
+            Assert.Contains("(MessageBoxForm) \"" + foStrings.ID_DEMO_MSG + "\" <- ok", o);
             Assert.Contains("(EditMaterial) <- press butSet", o);
             string[] files = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material"));
             Assert.All(files, f => Assert.Equal(File.ReadAllBytes(f), File.ReadAllBytes(bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(f))));
@@ -37,7 +39,7 @@ namespace CyteRel.Plugins.Furniture.Tests
         public void OperationRenamedToAnExistingName_IsRefused()
         {
             string bank;
-            string o = RunOnBank("tool Furniture.bMaterialEdit\nset tabCtrl 2\nset listBoxOp Cutting\npress butRenameOp\nset edtName Edging\nok\nok\ncancel\nend", out bank);
+            string o = RunOnBank("tool Furniture.bMaterialEdit\nok\nset tabCtrl 2\nset listBoxOp Cutting\npress butRenameOp\nset edtName Edging\nok\nok\ncancel\nend", out bank);
             Assert.Contains("(MessageBoxForm) \"" + foStrings.ID_OP_EXIST + "\"", o);
         }
 
@@ -45,7 +47,7 @@ namespace CyteRel.Plugins.Furniture.Tests
         public void AppearanceButton_OpensTheVisualEditorThenReturnsToTheBank()
         {
             string bank;
-            string o = RunOnBank("tool Furniture.bMaterialEdit\nset treeViewMat Chipboard 16\npress btFace\nok\ncancel\nend", out bank);
+            string o = RunOnBank("tool Furniture.bMaterialEdit\nok\nset treeViewMat Chipboard 16\npress btFace\nok\ncancel\nend", out bank);
             Assert.DoesNotContain("! ", o);
             int visual = o.IndexOf("(EditVisualProp) <- ok");
             Assert.True(visual > 0);
