@@ -52,5 +52,50 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             Assert.DoesNotContain("! ", o);
             Assert.Contains("\"Only one panel found.\"", o);
         }
+
+        [Fact]
+        public void CutPanels_CopiesTheCuttingLineIntoThePickedPanelsFrame()
+        {
+            // Test.Panels makes panels #7 and #14; the cutting line is #15.
+            string o = RunOnBank("tool Test.Panels\nadd line -100 200 0 900 200 0\ntool Furniture.CutBoards\nok\n" +
+                "point -100 200\npoint 300 0\nesc\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = o.Substring(o.LastIndexOf("< Furniture.CutBoards"));
+            Assert.Contains("#16 pline layer=0 color=0 box=(-100 200 0)-(900 200 0) length=1000", after);
+        }
+
+        [Fact]
+        public void CutPanels_EscAtTheLineEndsTheToolWithNothingAdded()
+        {
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.CutBoards\nok\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("#15", o.Substring(o.LastIndexOf("< Furniture.CutBoards")));
+        }
+
+        [Fact]
+        public void FiguredPanel_ClosedContourOpensTheDialogAndItsMaterialChoice()
+        {
+            string o = RunOnBank("add rect 0 0 600 400\ntool Furniture.bFigBoard\npoint 0 200\npress butMat\ncancel\ncancel\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(FigBoardForm) <- press butMat", o);
+            Assert.Contains("(SelectMatForm) <- cancel", o);
+        }
+
+        [Fact]
+        public void FiguredPanel_OpenContourOpensNoDialog()
+        {
+            string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bFigBoard\npoint 300 0\nesc\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("FigBoardForm", o);
+        }
+
+        [Fact]
+        public void BentPanel_DialogOpensWithTheSavedEdgeType()
+        {
+            string o = RunOnBank("tool Furniture.bRoundBoard\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("Unknown edge type", o);
+            Assert.Contains("(RoundBoardForm) <- cancel", o);
+        }
     }
 }
