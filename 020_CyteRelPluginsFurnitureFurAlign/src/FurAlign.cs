@@ -484,7 +484,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 			copy_vect(end1, currPoint, 0, 0);
 
 			// Swaps the two points so that start1 is always on the end face that will move.
-			if (inner < inner2)
+			if (inner > inner2)
 			{
 				copy_vect(currPoint, end1, 0, 0);
 				copy_vect(end1, start1, 0, 0);

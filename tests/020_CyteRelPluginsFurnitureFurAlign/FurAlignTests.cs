@@ -13,18 +13,49 @@ namespace CyteRel.Plugins.Furniture.FurAlign.Tests
             return output.Substring(output.LastIndexOf("< " + tool));
         }
 
-        [Fact]
-        public void LineAlign_RunsAllSteps_LeavesNonFurnitureInPlace_AndRemovesItsPreviewLine()
+        /// <summary>Panels of Test.Panels, the side stood upright (x 1000 to 1018, z -100 to 500) right of the shelf.</summary>
+        const string Panels = "tool Test.Panels\ntool Test.Place\npick 14\npoint 0 -1.5707963268 0\npoint 1018 0 -100\n";
+        const string Side = "#14 group name=\"Side\" kind=\"Side\" layer=0 color=0 members=[#8 #9 #10 #11 #12 #13] box=(1000 0 -100)-(1018 400 500)";
+        const string Stretched = "group name=\"Shelf\" kind=\"Shelf\" layer=0 color=0 members=[#15 #16 #17 #18 #19 #20] box=(0 0 0)-(1000 400 18)";
+
+        [Theory]
+        [InlineData("Furniture.bFurAlign", "")]
+        [InlineData("Furniture.bFurAlignOne", "point 300 200\n")]  // the shelf is also the panel giving the offset
+        public void PanelAlign_StretchesTheShelfEndInTheZoneToTheSidesInnerFace(string tool, string snap)
         {
-            string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\nadd rect 1000 0 600 400\n" +
-                "tool Furniture.bFurAlignLine\npoint -100 500\npoint 2000 500\n" +
-                "point 0 200\nkey enter\npoint -200 -200\npoint 2000 600\nend");
+            string o = CadHost.Script.Run(Panels + "tool " + tool + "\npoint 1009 200\n" + snap +
+                "point 300 200\nkey enter\npoint 500 -50\npoint 700 450\nend");
             Assert.DoesNotContain("! ", o);
-            Assert.Contains("первый угол зоны", o);  // reached the zone step
+            string after = After(o, tool);
+            Assert.Contains("drawing: 14 objects", after);
+            Assert.Contains(Stretched, after);  // was (0 0 0)-(600 400 18)
+            Assert.Contains(Side, after);
+        }
+
+        [Fact]
+        public void FullAlign_AZoneHoldingNoPart_LeavesThePanels()
+        {
+            string o = CadHost.Script.Run(Panels + "tool Furniture.bFurAlign\npoint 1009 200\npoint 300 200\nkey enter\n" +
+                "point 2000 2000\npoint 2100 2100\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = After(o, "Furniture.bFurAlign");
+            Assert.Contains("#7 group name=\"Shelf\" kind=\"Shelf\" layer=0 color=0 members=[#1 #2 #3 #4 #5 #6] box=(0 0 0)-(600 400 18)", after);
+            Assert.Contains(Side, after);
+        }
+
+        [Fact]
+        public void LineAlign_StretchesTheShelfToTheLine_AndRemovesItsPreviewLine()
+        {
+            // The side lies flat away from the zone (y 1000 to 1400) and stays.
+            string o = CadHost.Script.Run(
+                "tool Test.Panels\ntool Test.Place\npick 14\npoint 0 0 0\npoint 0 1000 0\n" +
+                "tool Furniture.bFurAlignLine\npoint 1000 -100\npoint 1000 500\n" +
+                "point 300 200\nkey enter\npoint 500 -50\npoint 700 450\nend");
+            Assert.DoesNotContain("! ", o);
             string after = After(o, "Furniture.bFurAlignLine");
-            Assert.Contains("drawing: 2 objects", after);
-            Assert.Contains(Rect1, after);
+            Assert.Contains("drawing: 14 objects", after);
+            Assert.Contains("name=\"Shelf\" kind=\"Shelf\" layer=0 color=0 members=[#16 #17 #18 #19 #20 #21] box=(0 0 0)-(1000 400 18)", after);
+            Assert.Contains("#14 group name=\"Side\" kind=\"Side\" layer=0 color=0 members=[#8 #9 #10 #11 #12 #13] box=(0 1000 0)-(600 1400 18)", after);
         }
 
         [Fact]
