@@ -1,6 +1,5 @@
 using drarebex.geom;
 using CyteRel.Plugins.Furniture;
-using CyteRel.Plugins.MatProcess;
 using CyteRel.Works.Core;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing

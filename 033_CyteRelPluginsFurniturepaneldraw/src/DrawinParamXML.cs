@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ptp;
-using aec.panel;
-using bCAD.Forms;
 using System.IO;
-using aec.project;
 using CyteRel.Works.Core;
 using System.Xml;
 

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using bCAD.Primitive;
-using PDrawing = CyteRel.Plugins.Furniture.PanelDrawing;
-using dim = CyteRel.bCAD4.Dimension;
+using PDrawing = PanelDrawing;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using fo = CyteRel.Plugins.Furniture.FurnitureObj;
 using drarebex.geom;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
@@ -189,7 +188,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                 double[][] outerV = null, base0V = null, next0V = null;
                 for (; it != null; it = it.Next)
                 {
-                    it.getLinesInBoardCoordSystem(baseVert, out outerV, out base0V, out next0V);
+                    it.getLinesInBoardCoordSystem(baseVert, ref outerV, ref base0V, ref next0V);
                     // A saw cut that yields no outer line in the board is skipped.
                     if (outerV == null)
                         continue;
@@ -220,7 +219,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                 double[][] outerV = null, base0V = null, next0V = null;
                 for (; it1 != null; it1 = it1.Next)
                 {
-                    it1.getLinesInBoardCoordSystem(baseVert, out outerV, out base0V, out next0V);
+                    it1.getLinesInBoardCoordSystem(baseVert, ref outerV, ref base0V, ref next0V);
                     if (outerV == null)
                         continue;
                     fo.FurUtil.scaleVert(outerV[0], m_scale, m_scale, 0);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using fo = CyteRel.Plugins.Furniture.FurnitureObjects;
 using dr = CyteRel.bCAD4;
-using dim = CyteRel.Dimensions;
 using drarebex.util;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing

@@ -2,15 +2,10 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 	using System;
 	using CyteRel.bCAD4;  
 	using System.Collections.Generic;
-	using furava.pdrawu;
 	using drarebex.geom;
 	using drarebex.util;
-	using fo = furava.objects; 
-	using FurUtil = furava.objects.FurUtil;
-	using drarebex.log;
-	using dim = drarebex.dim;
+	using FurUtil = fo.FurUtil;
 	using drarebex.format;
-	using CyteRel.Core.Mini.entities.dimension;
 
     /// <summary>
     /// Draws a bent panel as a flat unfolded view, a top view and a text table. Every method here
@@ -604,7 +599,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 		pntB[0] += m_sweepA * scale;
 		pntD[1] = pntA[1] + outH;
 		pntD[0] = (pntA[0] + pntB[0]) / 2;
-		int obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.horizontal);
+		int obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.HORIZ);
 		ms.Add(obj);
 		dimP.mainDim = dim.DimensionDraw.getDimText(m_sweepB, dim.DimensionConst.DimensionPrec);
 		if (PanelDrConst.DRAW_BLANK_SIZE) {
@@ -615,7 +610,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 		pntB[1] = bp[1] + m_sweepB * scale;
 		pntD[0] = pntA[0] + outV;
 		pntD[1] = (pntA[1] + pntB[1]) / 2;
-		obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.vertical);
+		obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.VERT);
 		ms.Add(obj);
 		return ms;
 	}
@@ -643,7 +638,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 			pntB[0] += bb.LeftDirectExtension * scale;
 			pntD[1] = pntA[1] - outH;
 			pntD[0] = (pntA[0] + pntB[0]) / 2;
-			int obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.horizontal);
+			int obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.HORIZ);
 			result.Add(obj);
 		}
 		if (bb.HaveRightDirectExtension) {
@@ -655,7 +650,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 			pntB[0] += m_sweepA * scale;
 			pntD[1] = pntA[1] - outH;
 			pntD[0] = (pntA[0] + pntB[0]) / 2;
-			int obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.horizontal);
+			int obj = dimD.newDim(pntA, pntB, pntD, dim.LineOrientation.HORIZ);
 			result.Add(obj);
 		}
 		return result;

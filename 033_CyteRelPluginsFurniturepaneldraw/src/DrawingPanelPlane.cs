@@ -9,10 +9,10 @@ using drarebex.util;
 using drarebex.sys;
 using drarebex.geom;
 
-using CyteRel.Plugins.Furniture.fo;
-using CyteRel.Plugins.Furniture.fo.Edges;
-using CyteRel.Plugins.Furniture.PanelDrawing;
-using CyteRel.Plugins.Furniture.dim;
+using fo;
+using fo.Edges;
+using PanelDrawing;
+using dim;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {
@@ -1331,7 +1331,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         // step outward instead of overlapping.
                         gapH += fdp.face_b_delta / 2;
                         int handle = dd.newDim(p0, p1, ptext, 
-                                               LineOrientation.Horizontal);
+                                               LineOrientation.HORIZ);
                         ms.Add(handle);
                     }
                     else
@@ -1371,7 +1371,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         ptext[2] = bp[2];
                         gapV += fdp.face_b_delta / 2;
                         int handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Vertical);
+                                               LineOrientation.VERT);
                         ms.Add(handle);
                     }
                 }
@@ -1434,7 +1434,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         ptext[2] = bp[2];
                         gapH += fdp.face_b_delta / 2;
                         int handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Horizontal);
+                                               LineOrientation.HORIZ);
                         ms.Add(handle);
                     }
                     else
@@ -1474,7 +1474,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         ptext[2] = bp[2];
                         gapV += fdp.face_b_delta / 2;
                         int handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Vertical);
+                                               LineOrientation.VERT);
                         ms.Add(handle);
                     }
 
@@ -1520,7 +1520,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         ptext[2] = (p0[2] + p1[2]) / 2;
                         dimP.mainDim = DimensionDraw.getDimText(ssSize, dd.DimParam.dimPrec);
                         int handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Vertical);
+                                               LineOrientation.VERT);
                         ms.Add(handle);
 
                         ssSize = base_p[1];
@@ -1530,7 +1530,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         ptext[2] = (p0[2] + p1[2]) / 2;
                         dimP.mainDim = DimensionDraw.getDimText(ssSize, dd.DimParam.dimPrec);
                         handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Vertical);
+                                               LineOrientation.VERT);
                         ms.Add(handle);
                     }
                     else
@@ -1564,7 +1564,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 
                         dimP.mainDim = DimensionDraw.getDimText(ssSize, dd.DimParam.dimPrec);
                         int handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Horizontal);
+                                               LineOrientation.HORIZ);
                         ms.Add(handle);
 
                         ssSize = mirror ? m_sizeA - base_p[0] : m_sizeA - endP[0];
@@ -1576,7 +1576,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         ptext[2] = (p0[2] + p1[2]) / 2;
                         dimP.mainDim = DimensionDraw.getDimText(ssSize, dd.DimParam.dimPrec);
                         handle = dd.newDim(p0, p1, ptext,
-                                               LineOrientation.Horizontal);
+                                               LineOrientation.HORIZ);
                         ms.Add(handle);
                     }
 
@@ -2211,7 +2211,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
             }
             vph[0] = (vp0[0] + vp1[0]) / 2;
             vph[2] = bp[2];
-            resId[0] = dimD.newDim(vp0, vp1, vph, LineOrientation.Horizontal);
+            resId[0] = dimD.newDim(vp0, vp1, vph, LineOrientation.HORIZ);
 
             if (PanelDrConst.DRAW_PANEL_SIZE)
             {
@@ -2236,7 +2236,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
             }
             vph[1] = (vp0[1] + vp1[1]) / 2;
             vph[2] = bp[2];
-            resId[1] = dimD.newDim(vp0, vp1, vph, LineOrientation.Vertical);
+            resId[1] = dimD.newDim(vp0, vp1, vph, LineOrientation.VERT);
 
             return resId;
         }
@@ -2384,13 +2384,13 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         dimP.tolUp = "*";
                     dimP.mainDim = DimensionDraw.getDimText(cn.Vsize, dimD.DimParam.dimPrec);
                     ret.Add(PanelDrUtils.createFurDim(sH, fH, nV,
-                                                      LineOrientation.Vertical,
+                                                      LineOrientation.VERT,
                                                       dimD, dimP, false,
                                                       PanelDrConst.DRAW_BASE_DOT,
                                                       PanelDrConst.DRAW_ZERO_IN_BASE));
                     dimP.mainDim = DimensionDraw.getDimText(cn.Hsize, dimD.DimParam.dimPrec);
                     ret.Add(PanelDrUtils.createFurDim(fH, sH, nH,
-                                                      LineOrientation.Horizontal, 
+                                                      LineOrientation.HORIZ, 
                                                       dimD, dimP, false, 
                                                       PanelDrConst.DRAW_BASE_DOT, 
                                                       PanelDrConst.DRAW_ZERO_IN_BASE));
@@ -2448,7 +2448,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                 }
                 vph[0] = (vp0[0] + vp1[0]) / 2;
                 vph[2] = bp[2];
-                int handle = dimD.newDim(vp0, vp1, vph, LineOrientation.Horizontal);
+                int handle = dimD.newDim(vp0, vp1, vph, LineOrientation.HORIZ);
                 ret.Add(handle);
 
 
@@ -2468,7 +2468,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                 }
                 vph[1] = (vp0[1] + vp1[1]) / 2;
                 vph[2] = bp[2];
-                handle = dimD.newDim(vp0, vp1, vph, LineOrientation.Vertical);
+                handle = dimD.newDim(vp0, vp1, vph, LineOrientation.VERT);
                 ret.Add(handle);        
             }
             return ret;
@@ -2526,7 +2526,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     dimP.mainDim = DimensionDraw.getDimText(rotate ? posA : sizeAA, dimD.DimParam.dimPrec);
                 }
                 vph[0] = vb1[0] / 2; vph[2] = bp[2];
-                int handle = PanelDrUtils.createFurDim(vb0, vb1, vph, LineOrientation.Horizontal, dimD, dimP, false, PanelDrConst.DRAW_BASE_DOT, PanelDrConst.DRAW_ZERO_IN_BASE);
+                int handle = PanelDrUtils.createFurDim(vb0, vb1, vph, LineOrientation.HORIZ, dimD, dimP, false, PanelDrConst.DRAW_BASE_DOT, PanelDrConst.DRAW_ZERO_IN_BASE);
                 ret.Add(handle);
 
 
@@ -2560,7 +2560,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     dimP.mainDim = DimensionDraw.getDimText(sizeBB, dimD.DimParam.dimPrec);
                 }
                 vph[1] = vb1[1]; vph[2] = bp[2];
-                handle = PanelDrUtils.createFurDim(vb0, vb1, vph, LineOrientation.Vertical, dimD, dimP, false, PanelDrConst.DRAW_BASE_DOT, PanelDrConst.DRAW_ZERO_IN_BASE);
+                handle = PanelDrUtils.createFurDim(vb0, vb1, vph, LineOrientation.VERT, dimD, dimP, false, PanelDrConst.DRAW_BASE_DOT, PanelDrConst.DRAW_ZERO_IN_BASE);
                 ret.Add(handle);
             }
             return ret;
@@ -3160,7 +3160,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                 
                     dimP.mainDim = PanelDrUtils.getStepString(x[i] - prevApplyedPos, 0, true, PanelDrConst.STEP_DIVISOR);
                     int handle = PanelDrUtils.createFurDim(vAncorPrev, vAncor, vPos, 
-                                                           LineOrientation.Horizontal,
+                                                           LineOrientation.HORIZ,
                                                            dimD, dimP,
                                                            firstHole && !PanelDrConst.DRAW_SERIES_POS, 
                                                            PanelDrConst.DRAW_BASE_DOT, 
@@ -3193,7 +3193,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     vPos[0] = vAncor[0];
                     dimP.mainDim = PanelDrUtils.getStepString(curPos - prevApplyedPos, 0, true, PanelDrConst.STEP_DIVISOR);
                     int handle = PanelDrUtils.createFurDim(vAncorPrev, vAncor, vPos,
-                                                           LineOrientation.Horizontal,
+                                                           LineOrientation.HORIZ,
                                                            dimD, dimP,
                                                            firstHole && !PanelDrConst.DRAW_SERIES_POS,
                                                            PanelDrConst.DRAW_BASE_DOT,
@@ -3260,7 +3260,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     vPos[1] = vAncor[1];
                     dimP.mainDim = PanelDrUtils.getStepString(y[i] - prevApplyedPos, 0, true, PanelDrConst.STEP_DIVISOR);
                     int handle = PanelDrUtils.createFurDim(vAncorPrev, vAncor, vPos,
-                                                           LineOrientation.Vertical,
+                                                           LineOrientation.VERT,
                                                            dimD, dimP,
                                                            firstHole && !PanelDrConst.DRAW_SERIES_POS,
                                                            PanelDrConst.DRAW_BASE_DOT,
@@ -3294,7 +3294,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     vPos[1] = vAncor[1];
                     dimP.mainDim = PanelDrUtils.getStepString(curPos - prevApplyedPos, 0, true, PanelDrConst.STEP_DIVISOR);
                     int handle = PanelDrUtils.createFurDim(vAncorPrev, vAncor, vPos,
-                                                           LineOrientation.Vertical,
+                                                           LineOrientation.VERT,
                                                            dimD, dimP,
                                                            firstHole && !PanelDrConst.DRAW_SERIES_POS,
                                                            PanelDrConst.DRAW_BASE_DOT,
@@ -3376,7 +3376,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     
                     vHeight[0] = curHole[0];
                     int handle = PanelDrUtils.createFurDim(vPos, curHole, vHeight,
-                                                           LineOrientation.Horizontal,
+                                                           LineOrientation.HORIZ,
                                                            dimD, dimP,
                                                            firstHole && !PanelDrConst.DRAW_SERIES_POS,
                                                            PanelDrConst.DRAW_BASE_DOT,
@@ -3457,7 +3457,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                         dimP.mainDim = PanelDrUtils.getStepString(curPos, 0, true, PanelDrConst.STEP_DIVISOR);
                         vPos[1] = curHole[1];
                         int handle = PanelDrUtils.createFurDim(pos, curHole, vPos,
-                                                               LineOrientation.Vertical,
+                                                               LineOrientation.VERT,
                                                                dimD, dimP,
                                                                firstHole && !PanelDrConst.DRAW_SERIES_POS,
                                                                PanelDrConst.DRAW_BASE_DOT,

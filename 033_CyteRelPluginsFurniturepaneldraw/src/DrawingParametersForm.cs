@@ -1,7 +1,6 @@
 using System;
 using drarebex;
 using drarebex.util;
-using drarebex.render;
 using fo;
 using System.Drawing;
 using System.Windows.Forms;
@@ -1759,7 +1758,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
     {
       // The width is the text width plus the control height, which allows room for the check
       // glyph, plus 5 pixels. For example, text 120 px wide on a 17 px high control gives 142.
-      ctrl.Width = drarebex.util.SupportClass.GraphicsManager.GetTextSize(g, ctrl.Font, ctrl.Text).X + ctrl.Height + 5;
+      ctrl.Width = SupportClass.GraphicsManager.GetTextSize(g, ctrl.Font, ctrl.Text).X + ctrl.Height + 5;
     }
 
     private void setControlEnabledChangeBack(System.Windows.Forms.Control ctrl, bool en)

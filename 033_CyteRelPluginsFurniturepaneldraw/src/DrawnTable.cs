@@ -1,13 +1,9 @@
 using System;
 
 using drarebex;
-using drarebex.log;
-using drarebex.math;
 using drarebex.util;
 
 using CyteRel.bCAD4;
-using fo = CyteRel.Plugins.Furniture.FurnitureObjects;
-using dim = CyteRel.Plugins.Furniture.dimension;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {

@@ -50,7 +50,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 		}
 
 		public DrillingListEqualsXml(Hole hole, int idx)
-			: this(hole.getAllHoles(), idx) { 
+			: this((Hole[])hole.getAllHoles(), idx) { 
 		}
 		
 		private DrillingListEqualsXml() {

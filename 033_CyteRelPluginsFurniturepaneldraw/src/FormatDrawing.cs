@@ -3,9 +3,8 @@ using System.Collections.Generic;
 
 
 using CyteRel.bCAD4;
-using CyteRel.Plugins.Furniture.fo;
+using fo;
 
-using dim = CyteRel.Plugins.Furniture.dim; // будем использовать библиотеку dim из плагина Furniture
 using drarebex.sys;
 
 using FormatINI;
@@ -39,7 +38,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
         /// </summary>
         private byte[] getBytes()
         {
-            drarebex.util.SupportClass.MemoryStream mem = new drarebex.util.SupportClass.MemoryStream();
+            SupportClass.MemoryStream mem = new SupportClass.MemoryStream();
             mem.WriteInt(33693697);
             mem.WriteInt(0);
 
@@ -124,7 +123,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
             // The arrow type flows from the dimension parameters into the shared constant, not the
             // other way round.
             PanelDrConst.ARROW_TYPE = m_dimP.arrow;
-            double tmp = PanelDrUtils.getMinDimOut(m_dimP, 4);
+            PanelDrUtils.getMinDimOut(m_dimP, 4);
 
             // create BoardDrawEdge edge for the Format test
             m_dec = getDrawingEdgeCreator(1, 1);

@@ -7,7 +7,7 @@ using drarebex.util;
 using CyteRel.bCAD4;
 using dim;
 using ContBase;
-using MemoryStream = drarebex.util.SupportClass.MemoryStream;
+using MemoryStream = SupportClass.MemoryStream;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {

@@ -1,8 +1,5 @@
 using CyteRel.Plugins.Furniture;
-using CyteRel.Plugins.MatProcess;
-using drarebex.document.groups;
 using drarebex.geom;
-using bCAD.Forms;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {

@@ -31,6 +31,12 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 			Array.Sort(items, this);
 		}
 
+		/// <summary>By position from the given corner; corner 1 (left bottom) needs no board size.</summary>
+		public virtual void sort(IHoleElem[] items, int corner)
+		{
+			sort(items, corner, 0, 0);
+		}
+
 		public virtual void sort(IHoleElem[] items, int corner, double boardA, double boardB)
 		{
 			if (items == null || items.Length < 2)

@@ -425,7 +425,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 			return FurUtil.getFullName(this.m_name, this.m_path, PanelDrConst.ADD_USERBND_PATH, "noName");
 		}
 
-		private void createSignDrawing(double[] bp, double scale, double sizeX, bool mainView, drarebex.util.SupportClass.MemoryStream ms, OneTypeHole holeDr)
+		private void createSignDrawing(double[] bp, double scale, double sizeX, bool mainView, SupportClass.MemoryStream ms, OneTypeHole holeDr)
 		{
 			if (this.m_base != null)
 			{
@@ -508,7 +508,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 			return bCAD.makeGroup(comp);
 		}
 
-		private void createSimpleDrawing(bCADEditor ctxt, double[] bp, double scale, double sizeX, double sizeY, bool mainView, drarebex.util.SupportClass.MemoryStream ms)
+		private void createSimpleDrawing(bCADEditor ctxt, double[] bp, double scale, double sizeX, double sizeY, bool mainView, SupportClass.MemoryStream ms)
 		{
 			if (this.m_base != null)
 			{
@@ -523,7 +523,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 				this.m_next.createSimpleDrawing(ctxt, bp, scale, sizeX, sizeY, mainView, ms);
 		}
 
-		private void createDrawing(bCADEditor ctxt, double[] bp, double scale, double sizeX, double sizeY, bool mainView, drarebex.util.SupportClass.MemoryStream ms, OneTypeHole holeDr)
+		private void createDrawing(bCADEditor ctxt, double[] bp, double scale, double sizeX, double sizeY, bool mainView, SupportClass.MemoryStream ms, OneTypeHole holeDr)
 		{
 			if (PanelDrConst.DRAW_HOLE_SIGN)
 				this.createSignDrawing(bp, scale, sizeX, mainView, ms, holeDr);
@@ -537,7 +537,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 		/// </summary>
 		public virtual int[] createDrawing(bCADEditor ctxt, double[] bp, double scale, double sizeX, double sizeY, bool mainView, OneTypeHole holeDr)
 		{
-			drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();
+			SupportClass.MemoryStream ms = new SupportClass.MemoryStream();
 			this.createDrawing(ctxt, bp, scale, sizeX, sizeY, mainView, ms, holeDr);
 			if (ms.Length > 0)
 			{

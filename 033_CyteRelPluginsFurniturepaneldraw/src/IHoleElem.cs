@@ -1,5 +1,4 @@
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Entities;
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {
     /// <summary>

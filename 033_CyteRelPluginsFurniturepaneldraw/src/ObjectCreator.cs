@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using drarebex.pars;
 using drarebex.format;
 using drarebex.util.editor;
 using drarebex.geom;
-using drarebex.threed;
 using drarebex.ui;
 using drarebex.sys;
 
@@ -13,8 +11,6 @@ using fo;
 using fo.Edges;
 
 using CyteRel.bCAD4;
-using CyteRel.Plugins.Furniture.paneldrawing.xml;
-using File = CyteRel.bCAD4.File;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {
@@ -143,7 +139,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 			set {m_oneHoleElem = value;}
 		}
 
-		void hideProgressBar(ProgressDlgForm progress)
+		void hideProgressBar(drarebex.ui.ProgressDlg progress)
 		{
 			if (progress == null) return;
 			progress.Close();
@@ -156,11 +152,11 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 		public virtual bool create()
 		{
 
-			ProgressDlgForm progress=null;
+			drarebex.ui.ProgressDlg progress=null;
 			if (m_showProgress)
 			{
 				progress =
-					new ProgressDlgForm(PanelDrawing.PanelDrawing.ID_WAIT_MSG);
+					new drarebex.ui.ProgressDlg(PanelDrawing.PanelDrawing.ID_WAIT_MSG);
 				progress.Show();
 			}
 			// Every failure path closes the progress dialog before returning.

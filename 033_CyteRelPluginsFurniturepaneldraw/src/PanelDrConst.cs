@@ -6,7 +6,6 @@ using drarebex.sys;
 using drarebex.geom;
 using drarebex.format;
 
-using fo.Furniture;
 using fo.Edges;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing {

@@ -239,7 +239,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 		
 		public static int createFurDim(double[] t1, double[] t2, double[] t3, LineOrientation type, DimensionDraw dimD, DimensionParam dimP, bool addStartZero, bool addDotInBase, bool zeroInBase)
 		{
-			int offset = (type == LineOrientation.HORISONTAL)?0:1;
+			int offset = (type == LineOrientation.HORIZ)?0:1;
 			double dimVal = System.Math.Abs(t2[offset] - t1[offset]);
 			setDimArrowType(dimP, dimVal);
 			double curDimArr = dimP.dimArr;

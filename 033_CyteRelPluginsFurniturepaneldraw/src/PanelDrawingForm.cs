@@ -3,23 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using drarebex.ui;
-using drarebex.draft;
-using drarebex.geometry;
 using drarebex.format;
-using bPlus.MasterSlaveID;
-using drarebex.util.SupportClass;
-using fo = CyteRel.Furniture.Objects;
 using fType = CyteRel.Furniture.FigureBoardType;
 using drarebex.sys;
 
 using CyteRel.Plugins.Furniture.Boards;
-using CyteRel.Plugins.Furniture.paneldrawing.filter;
 
-using CyteRel.PanelProcessing.Sawcut;
-using CyteRel.PanelProcessing.Drilling;
-using CyteRel.PanelProcessing.Milling;
-using RectangularHole = CyteRel.PanelProcessing.RectangularHole;
-using CyteRel.PanelProcessing.PanelHole;
 using CyteRel.Subroutines;
 using IproUtils.PolySplit;
 using System.Drawing;

@@ -1,14 +1,11 @@
-using drarebex.pars;
 using drarebex.format;
 using drarebex.util.editor;
-using drarebex.threed;
 using drarebex.geom;
 
 using fo;
 using fo.Edges;
 
 using CyteRel.bCAD4;
-using File = CyteRel.bCAD4.File;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {

@@ -1,4 +1,3 @@
-using drarebex.gabar;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using drarebex.util;
-using Drawing;
 
 
 namespace CyteRel.Plugins.Furniture.paneldrawing.HoleTable
@@ -12,7 +11,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing.HoleTable
     public class HoleCSVTable : TableStringCreator
     {
         string m_fileName;
-        drarebex.util.SupportClass.File m_file;
+        SupportClass.File m_file;
 
         public HoleCSVTable( string fileName,
                                               string projectName,

@@ -9,7 +9,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing.HoleTable
 	/// </summary>
 	public class HoleTxtTable : TableStringCreator
 	{
-		private drarebex.util.SupportClass.File m_file = null;
+		private SupportClass.File m_file = null;
 		private String m_fileName = String.Empty;
 
 		public HoleTxtTable(String fileName, String projectName, List<DrawingPanel> panels, 
@@ -27,7 +27,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing.HoleTable
 		{
 			try
 			{
-				m_file = drarebex.util.SupportClass.File.Create(this.m_fileName);
+				m_file = SupportClass.File.Create(this.m_fileName);
 			}
 			catch (System.Exception e)
 			{

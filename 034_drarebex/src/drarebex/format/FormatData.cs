@@ -134,6 +134,8 @@ namespace drarebex.format
 		/// deltaBottom fields. Any other value throws there.
 		/// </summary>
 		public int standart_type;
+		/// <summary>The values of standart_type: GOST's fixed tables, ISO's margins.</summary>
+		public enum Standards { GOST = 0, ISO = 1 }
 		public int formatFactor;
 		
 		public bool mainFrame = true;

@@ -5,10 +5,8 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using drarebex;
-using drarebex.pars;
 using drarebex.format;
 using drarebex.util.editor;
-using drarebex.threed;
 using drarebex.geom;
 using drarebex.sys;
 
@@ -16,7 +14,6 @@ using fo;
 using fo.ui;
 using fo.Edges;
 using CyteRel.Plugins.Furniture.paneldrawing;
-using File = CyteRel.bCAD4.File;
 
 using CyteRel.bCAD4;
 
