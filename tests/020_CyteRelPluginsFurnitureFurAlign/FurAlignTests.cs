@@ -18,18 +18,30 @@ namespace CyteRel.Plugins.Furniture.FurAlign.Tests
         const string Side = "#14 group name=\"Side\" kind=\"Side\" layer=0 color=0 members=[#8 #9 #10 #11 #12 #13] box=(1000 0 -100)-(1018 400 500)";
         const string Stretched = "group name=\"Shelf\" kind=\"Shelf\" layer=0 color=0 members=[#15 #16 #17 #18 #19 #20] box=(0 0 0)-(1000 400 18)";
 
-        [Theory]
-        [InlineData("Furniture.bFurAlign", "")]
-        [InlineData("Furniture.bFurAlignOne", "point 300 200\n")]  // the shelf is also the panel giving the offset
-        public void PanelAlign_StretchesTheShelfEndInTheZoneToTheSidesInnerFace(string tool, string snap)
+        [Fact]
+        public void FullAlign_StretchesTheShelfEndInTheZoneToTheSidesInnerFace()
         {
-            string o = CadHost.Script.Run(Panels + "tool " + tool + "\npoint 1009 200\n" + snap +
+            string o = CadHost.Script.Run(Panels + "tool Furniture.bFurAlign\npoint 1009 200\n" +
                 "point 300 200\nkey enter\npoint 500 -50\npoint 700 450\nend");
             Assert.DoesNotContain("! ", o);
-            string after = After(o, tool);
+            string after = After(o, "Furniture.bFurAlign");
             Assert.Contains("drawing: 14 objects", after);
             Assert.Contains(Stretched, after);  // was (0 0 0)-(600 400 18)
             Assert.Contains(Side, after);
+        }
+
+        [Fact]
+        public void OneAlign_StretchesTheShelfsStartToASideOnTheLeft_MovingItsOrigin()
+        {
+            // Side at x -500 to -482; the shelf is also the panel giving the offset.
+            string o = CadHost.Script.Run(Panels.Replace("1018 0 -100", "-482 0 -100") +
+                "tool Furniture.bFurAlignOne\npoint -491 200\npoint 300 200\npoint 300 200\nkey enter\n" +
+                "point -100 -50\npoint 100 450\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = After(o, "Furniture.bFurAlignOne");
+            Assert.Contains("drawing: 14 objects", after);
+            Assert.Contains(Stretched.Replace("(0 0 0)-(1000 400 18)", "(-482 0 0)-(600 400 18)"), after);
+            Assert.Contains("box=(-500 0 -100)-(-482 400 500)", after);
         }
 
         [Fact]

@@ -40,10 +40,11 @@ namespace CyteRel.bCAD4
         #endregion
 
         #region helpers
+        /// <summary>A point given in the user system set by setTform, in the drawing: the transform maps the drawing into that system, so its inverse maps back.</summary>
         static double[] W(double[] p)
         {
             double[] r = new double[3];
-            Drawing.Current.tformVector(r, new[] { p[0], p.Length > 1 ? p[1] : 0, p.Length > 2 ? p[2] : 0 }, false);
+            Drawing.Current.tformVector(r, new[] { p[0], p.Length > 1 ? p[1] : 0, p.Length > 2 ? p[2] : 0 }, true);
             return r;
         }
 
