@@ -22,6 +22,8 @@ namespace CadHost
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
+        readonly HashSet<Form> _activated = new HashSet<Form>();
+        static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         int _tick;
         int _unanswered;
         bool _pending;
@@ -447,6 +449,18 @@ namespace CadHost
         {
             _tick++;
             Form f = TopForm();
+            if (f != null && !_pending && _activated.Add(f))
+            {
+                // As a window manager does (Xvfb has none), a window newly shown is activated: its Activated runs.
+                _pending = true;
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    _pending = false;
+                    try { ActivateForm.Invoke(f, new object[] { System.Windows.Forms.Message.Create(f.Handle, 0x0006 /* WM_ACTIVATE */, (IntPtr)1, IntPtr.Zero) }); }
+                    catch (Exception x) { Crash(x); }
+                });
+                return;
+            }
             if (f == null || !f.Modal || _pending) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
@@ -583,8 +597,12 @@ namespace CadHost
             }
             else if (c is TreeView)
             {
+                // Checked where the tree has check boxes, else selected.
                 TreeView t = (TreeView)c;
-                t.SelectedNode = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
+                TreeNode node = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
+                if (!t.CheckBoxes) t.SelectedNode = node;
+                else if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
+                else node.Checked = true;
             }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
