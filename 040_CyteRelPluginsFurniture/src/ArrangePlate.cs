@@ -7,7 +7,7 @@ using drarebex.geom;
 using drarebex.geom.g3D;
 
 using System.Windows.Forms;
-using CyteRel.Plugins.Boards;
+using CyteRel.Plugins.Furniture.Boards;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -5,13 +5,10 @@ using System.Threading;
 using System.Windows.Forms;
 
 using drarebex;
-using drarebex.geom.geom2D;
 using drarebex.geom.g3D;
 
 using CyteRel.bCAD4;
-using CyteRel.Profiles.ProfileInstanceXmlService;
-using CyteRel.Plugins.Boards;
-using CyteRel.Plugins.Profiles;
+using CyteRel.Plugins.Furniture.Boards;
 using CyteRel.Plugins.Furniture.ArrangeObjects;
 
 namespace CyteRel.Plugins.Furniture

@@ -1,8 +1,6 @@
 using CyteRel.bCAD4;
-using bCAD.NET;
 using drarebex;
 using fo;
-using CyteRel.DataStorage;
 using CyteRel.Plugins.Furniture.ArrangeObjects;
 
 namespace CyteRel.Plugins.Furniture

@@ -2,7 +2,6 @@ using drarebex.geom;
 using drarebex.geom.g3D;
 using drarebex.xml;
 
-using fo=CyteRel.Plugins.Furniture.ArrangeObjects;
 
 namespace CyteRel.Plugins.Furniture.ArrangeObjects
 {

@@ -5,7 +5,6 @@ using drarebex.geom.g3D;
 using drarebex.sys;
 
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Tables;
 
 namespace CyteRel.Plugins.Furniture.ArrangeObjects
 {

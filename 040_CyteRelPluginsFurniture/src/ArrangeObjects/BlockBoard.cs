@@ -4,7 +4,6 @@ using drarebex;
 
 using CyteRel.bCAD4;
 
-using fo= FurnitureObjects;
 
 namespace CyteRel.Plugins.Furniture.ArrangeObjects
 {

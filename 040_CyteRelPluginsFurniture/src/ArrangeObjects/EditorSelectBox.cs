@@ -1,9 +1,7 @@
 using drarebex.geom.g3D;
 using drarebex.sys;
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Tables;
 using CyteRel.Plugins.Furniture;
-using CyteRel.UILibrary.Controls;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

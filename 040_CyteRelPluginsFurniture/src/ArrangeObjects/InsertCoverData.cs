@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using drarebex;
-using drarebex.math;
 using geom = drarebex.geom.g3D;
 using util = drarebex.util;
 

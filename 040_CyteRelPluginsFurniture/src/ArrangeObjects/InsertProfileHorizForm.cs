@@ -7,7 +7,6 @@ using bCAD_Controls;
 
 using CyteRel.bCAD4;
 
-using fo = CyteRel.Plugins.Furniture;
 using Prof = CyteRel.Plugins.Furniture.Prof;
 
 namespace CyteRel.Plugins.Furniture.ArrangeObjects {

@@ -7,11 +7,8 @@ using System.Text;
 using System.Windows.Forms;
 using drarebex.sys;
 using drarebex.ui;
-using fo = Furniture;
-using fw = bCAD._3dBase.Work_with_Files;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.Prof;
-using CyteRel.Plugins.Furniture.Manager;
 
 namespace CyteRel.Plugins.Furniture.ArrangeObjects
 {

@@ -1,14 +1,10 @@
 using System;
 using System.IO;
 using drarebex;
-using drarebex.val;
-using drarebex.obj;
 using drarebex.geom;
 using drarebex.geom.g3D;
-using drarebex.match;
 using drarebex.util;
-using drarebex.util.WindForm.ListView;
-using drarebex.util.SupportClass;
+using static SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ArrangeObjects
 {
@@ -231,7 +227,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			offsetWallRight			= DigitalParser.ParseDouble(tr.ReadLine());
 	    }
 		
-        public virtual int readStream(drarebex.util.SupportClass.DataStream ds) {
+        public virtual int readStream(SupportClass.DataStream ds) {
             StreamReader tr = new StreamReader(ds);
 
             readStream(tr);

@@ -7,8 +7,6 @@ using drarebex.geom.g3D;
 using drarebex.ui;
 using drarebex.sys;
 using drarebex.util;
-using drarebex.ext.geom.plugin;
-using fo = drarebex.ext.geom.plugin.FurnitureObject;
 using drarebex.util.editor;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.Boards;
