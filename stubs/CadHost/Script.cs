@@ -450,7 +450,10 @@ namespace CadHost
             if (f == null || !f.Modal || _pending) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
+            bool first = !_acted.ContainsKey(f);
             _acted[f] = _tick;
+            // With no window manager a new dialog is not activated by itself: activate it, act later.
+            if (first && Form.ActiveForm != f) { Activate(f); return; }
             string head = _lines.Count > 0 ? _lines.Peek().Value : null;
             if (head != null && IsDialogWord(Word(head)))
             {
@@ -471,6 +474,12 @@ namespace CadHost
             }
         }
 
+        /// <summary>Raises the dialog's Activated, as showing it does under a window manager.</summary>
+        static void Activate(Form f)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+        }
+
         static string Message(Form f)
         {
             FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -488,6 +497,15 @@ namespace CadHost
 
         static string Strip(string s) { return (s ?? "").Replace("&", "").Trim(); }
 
+        /// <summary>Controls named name; "PARENT.NAME" looks inside the control named PARENT.</summary>
+        static IEnumerable<Control> Named(Control c, string name)
+        {
+            int i = name.IndexOf('.');
+            if (i < 0) return All(c).Where(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+            Control p = Named(c, name.Substring(0, i)).FirstOrDefault();
+            return p == null ? Enumerable.Empty<Control>() : Named(p, name.Substring(i + 1));
+        }
+
         void DoDialog(Form f, int n, string line)
         {
             string w = Word(line), rest = Rest(line);
@@ -498,14 +516,14 @@ namespace CadHost
                     {
                         string name = Word(rest), value = Rest(rest);
                         if (value.Length > 1 && value.StartsWith("\"") && value.EndsWith("\"")) value = value.Substring(1, value.Length - 2);
-                        Control c = All(f).FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+                        Control c = Named(f, name).FirstOrDefault();
                         if (c == null) { Fail(n, "no control " + name + " in " + f.GetType().Name + " (" + string.Join(" ", All(f).Where(x => x.Name != "").Select(x => x.Name)) + ")"); return; }
                         Set(f, c, value);
                         break;
                     }
                 case "press":
                     {
-                        Button b = All(f).OfType<Button>().FirstOrDefault(x => string.Equals(x.Name, rest, StringComparison.OrdinalIgnoreCase))
+                        Button b = Named(f, rest).OfType<Button>().FirstOrDefault()
                             ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
                         if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
                         Focus(b);
@@ -580,6 +598,15 @@ namespace CadHost
                 int i = t.TabPages.Cast<TabPage>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
                 t.SelectedIndex = i >= 0 ? i : int.Parse(value, Inv);
             }
+            else if (c is TreeView)
+            {
+                TreeNode n = Nodes(((TreeView)c).Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
+                if (n == null) throw new ArgumentException("no node " + value + " (" + string.Join(", ", Nodes(((TreeView)c).Nodes).Select(x => x.Text)) + ")");
+                TreeView tv = (TreeView)c;
+                tv.SelectedNode = n;
+                // Mono's tree forgets its selection with its window, when the dialog closes; Windows keeps it.
+                tv.HandleDestroyed += delegate { typeof(TreeView).GetField("pre_selected_node", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tv, n); };
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;
@@ -590,6 +617,15 @@ namespace CadHost
                 lc.SelectedIndex = i;
             }
             else c.Text = value;
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                yield return n;
+                foreach (TreeNode m in Nodes(n.Nodes)) yield return m;
+            }
         }
 
         static bool Bool(string v) { return v == "1" || string.Equals(v, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(v, "on", StringComparison.OrdinalIgnoreCase); }

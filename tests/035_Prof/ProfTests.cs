@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Xunit;
 using CyteRel.Plugins.Furniture.Prof;
 
@@ -6,6 +7,38 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
 {
     public class ProfTests
     {
+        [Fact]
+        public void Profile_AlongAPickedRectangle_IsInsertedWhereClicked()
+        {
+            // The data bank pointed at a fresh copy of 023's sample bank.
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            string o;
+            try
+            {
+                // By objects: the rectangle is the path, its corner the base point; the section, a
+                // name, a code and a profile material; then the profile is placed at (1000, 1000).
+                o = CadHost.Script.Run(
+                    "add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
+                    "set tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
+                    "press selProfMat.butMat\nset tVMat Pine\nok\npress butInsert\npoint 1000 1000\nend");
+            }
+            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+            Assert.DoesNotContain("! ", o);
+            string after = o.Substring(o.LastIndexOf("< Furniture.bProfile"));
+            // The strip's body follows the 600 x 400 path, 20 high, at the clicked point.
+            Assert.Contains("group kind=\"Strip\" layer=0 color=0 members=", after);
+            Assert.Contains("box=(1000 1000 0)-(1600 1400 20)", after);
+        }
+
         [Fact]
         public void ProfileBank_OpensTheBankAndLeavesTheDrawing()
         {

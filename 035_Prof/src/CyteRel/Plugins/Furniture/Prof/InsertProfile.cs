@@ -87,6 +87,9 @@ namespace CyteRel.Plugins.Furniture.Prof
 		private ContItem[]				m_boardCont			= null;
 		public	bool[]					m_sel				= null;
 
+		// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl refuses
+		// (it takes only tab pages): there the tab pages get no error icon.
+		static readonly bool MonoTabs = Type.GetType("Mono.Runtime") != null;
 		private System.Windows.Forms.ErrorProvider		errorProvider	= null;
 		internal int[]				_pathObj				= null;
 		private	bool				m_allOK					= true;
@@ -3599,10 +3602,10 @@ namespace CyteRel.Plugins.Furniture.Prof
 			this.tabPageByA.Controls.Add(this.selCoverMat);
 			this.tabPageByA.Controls.Add(this.tVAssortment);
 			this.tabPageByA.Controls.Add(this.lblCode);
-			this.errorProvider.SetError(this.tabPageByA, resources.GetString("tabPageByA.Error"));
+			if (!MonoTabs) this.errorProvider.SetError(this.tabPageByA, resources.GetString("tabPageByA.Error"));
 			this.tabPageByA.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageByA, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageByA.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageByA, ((int)(resources.GetObject("tabPageByA.IconPadding"))));
+			if (!MonoTabs) this.errorProvider.SetIconAlignment(this.tabPageByA, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageByA.IconAlignment"))));
+			if (!MonoTabs) this.errorProvider.SetIconPadding(this.tabPageByA, ((int)(resources.GetObject("tabPageByA.IconPadding"))));
 			this.tabPageByA.Name = "tabPageByA";
 			this.toolTip.SetToolTip(this.tabPageByA, resources.GetString("tabPageByA.ToolTip"));
 			this.tabPageByA.UseVisualStyleBackColor = true;
@@ -3749,10 +3752,10 @@ namespace CyteRel.Plugins.Furniture.Prof
 			this.tabPageBySec.Controls.Add(this.lblMaterial);
 			this.tabPageBySec.Controls.Add(this.selProfMat);
 			this.tabPageBySec.Controls.Add(this.tVSection);
-			this.errorProvider.SetError(this.tabPageBySec, resources.GetString("tabPageBySec.Error"));
+			if (!MonoTabs) this.errorProvider.SetError(this.tabPageBySec, resources.GetString("tabPageBySec.Error"));
 			this.tabPageBySec.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageBySec, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageBySec.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageBySec, ((int)(resources.GetObject("tabPageBySec.IconPadding"))));
+			if (!MonoTabs) this.errorProvider.SetIconAlignment(this.tabPageBySec, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageBySec.IconAlignment"))));
+			if (!MonoTabs) this.errorProvider.SetIconPadding(this.tabPageBySec, ((int)(resources.GetObject("tabPageBySec.IconPadding"))));
 			this.tabPageBySec.Name = "tabPageBySec";
 			this.toolTip.SetToolTip(this.tabPageBySec, resources.GetString("tabPageBySec.ToolTip"));
 			this.tabPageBySec.UseVisualStyleBackColor = true;
@@ -3909,10 +3912,10 @@ namespace CyteRel.Plugins.Furniture.Prof
 			resources.ApplyResources(this.tabCont, "tabCont");
 			this.tabCont.BackgroundImage = null;
 			this.tabCont.Controls.Add(this.tVPath);
-			this.errorProvider.SetError(this.tabCont, resources.GetString("tabCont.Error"));
+			if (!MonoTabs) this.errorProvider.SetError(this.tabCont, resources.GetString("tabCont.Error"));
 			this.tabCont.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabCont, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabCont.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabCont, ((int)(resources.GetObject("tabCont.IconPadding"))));
+			if (!MonoTabs) this.errorProvider.SetIconAlignment(this.tabCont, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabCont.IconAlignment"))));
+			if (!MonoTabs) this.errorProvider.SetIconPadding(this.tabCont, ((int)(resources.GetObject("tabCont.IconPadding"))));
 			this.tabCont.Name = "tabCont";
 			this.toolTip.SetToolTip(this.tabCont, resources.GetString("tabCont.ToolTip"));
 			this.tabCont.UseVisualStyleBackColor = true;
@@ -3942,10 +3945,10 @@ namespace CyteRel.Plugins.Furniture.Prof
 			this.tabBoard.Controls.Add(this.picBoxBoard);
 			this.tabBoard.Controls.Add(this.lblCont);
 			this.tabBoard.Controls.Add(this.butSelPanel);
-			this.errorProvider.SetError(this.tabBoard, resources.GetString("tabBoard.Error"));
+			if (!MonoTabs) this.errorProvider.SetError(this.tabBoard, resources.GetString("tabBoard.Error"));
 			this.tabBoard.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabBoard, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabBoard.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabBoard, ((int)(resources.GetObject("tabBoard.IconPadding"))));
+			if (!MonoTabs) this.errorProvider.SetIconAlignment(this.tabBoard, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabBoard.IconAlignment"))));
+			if (!MonoTabs) this.errorProvider.SetIconPadding(this.tabBoard, ((int)(resources.GetObject("tabBoard.IconPadding"))));
 			this.tabBoard.Name = "tabBoard";
 			this.toolTip.SetToolTip(this.tabBoard, resources.GetString("tabBoard.ToolTip"));
 			this.tabBoard.UseVisualStyleBackColor = true;
@@ -4002,10 +4005,10 @@ namespace CyteRel.Plugins.Furniture.Prof
 			this.tabObj.BackgroundImage = null;
 			this.tabObj.Controls.Add(this.picBox_bCAD_Path);
 			this.tabObj.Controls.Add(this.butSelObj);
-			this.errorProvider.SetError(this.tabObj, resources.GetString("tabObj.Error"));
+			if (!MonoTabs) this.errorProvider.SetError(this.tabObj, resources.GetString("tabObj.Error"));
 			this.tabObj.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabObj, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabObj.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabObj, ((int)(resources.GetObject("tabObj.IconPadding"))));
+			if (!MonoTabs) this.errorProvider.SetIconAlignment(this.tabObj, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabObj.IconAlignment"))));
+			if (!MonoTabs) this.errorProvider.SetIconPadding(this.tabObj, ((int)(resources.GetObject("tabObj.IconPadding"))));
 			this.tabObj.Name = "tabObj";
 			this.toolTip.SetToolTip(this.tabObj, resources.GetString("tabObj.ToolTip"));
 			this.tabObj.UseVisualStyleBackColor = true;
