@@ -600,9 +600,9 @@ namespace CadHost
             }
             else if (c is TreeView)
             {
-                TreeNode n = Nodes(((TreeView)c).Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
-                if (n == null) throw new ArgumentException("no node " + value + " (" + string.Join(", ", Nodes(((TreeView)c).Nodes).Select(x => x.Text)) + ")");
                 TreeView tv = (TreeView)c;
+                TreeNode n = Nodes(tv.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
+                if (n == null) throw new ArgumentException("no node " + value + " (" + string.Join(", ", Nodes(tv.Nodes).Select(x => x.Text)) + ")");
                 tv.SelectedNode = n;
                 // Mono's tree forgets its selection with its window, when the dialog closes; Windows keeps it.
                 tv.HandleDestroyed += delegate { typeof(TreeView).GetField("pre_selected_node", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(tv, n); };
