@@ -453,7 +453,7 @@ namespace CadHost
             bool first = !_acted.ContainsKey(f);
             _acted[f] = _tick;
             // With no window manager a new dialog is not activated by itself: activate it, act later.
-            if (first && Form.ActiveForm != f) { Activate(f); return; }
+            if (first && Form.ActiveForm != f) { f.BeginInvoke((MethodInvoker)delegate { Activate(f); }); return; }
             string head = _lines.Count > 0 ? _lines.Peek().Value : null;
             if (head != null && IsDialogWord(Word(head)))
             {

@@ -43,7 +43,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         public void ProfileBank_OpensTheBankAndLeavesTheDrawing()
         {
             string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butExit\nend");
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\nok\npress butExit\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Contains("(EditProfile) <- press butExit", o);
             Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
@@ -53,7 +53,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         public void ProfileBank_ToDrawingWithNoProfileChosen_KeepsTheDialogOpen()
         {
             string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butToDraw\npress butExit\nend");
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\nok\npress butToDraw\npress butExit\nend");
             Assert.Contains("(EditProfile) <- press butExit", o);
             Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
         }
