@@ -437,7 +437,9 @@ namespace CadHost
 
         static Form TopForm()
         {
-            Form top = Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).LastOrDefault();
+            List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).ToList();
+            // A modal dialog takes the input, even when a window it owns (a preview) was shown after it.
+            Form top = shown.LastOrDefault(f => f.Modal) ?? shown.LastOrDefault();
             if (top != null) ToolDialogs.Add(top);
             return top;
         }
