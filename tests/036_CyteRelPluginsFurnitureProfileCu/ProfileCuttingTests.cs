@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using Xunit;
 
 namespace CyteRel.Plugins.Furniture.ProfileCutting.Tests
@@ -5,7 +9,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting.Tests
     public class ProfileCuttingTests
     {
         /// <summary>A drawing without profiles (objects carrying a profile record): the tool ends at once, with no
-        /// dialog, and leaves the drawing as it was. Profiles are made by the profile tool of 035, not yet in the build.</summary>
+        /// dialog, and leaves the drawing as it was.</summary>
         [Fact]
         public void WithoutProfiles_TheToolEndsWithoutADialog()
         {
@@ -13,6 +17,46 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting.Tests
             Assert.DoesNotContain("! ", o);
             Assert.DoesNotContain("dialog", o);
             Assert.Contains("drawing: 1 objects", o);
+        }
+
+        /// <summary>A 2000 long strip, made by 035's profile tool on 023's sample bank, is cut from 6000 whips and the
+        /// cutting list goes to Excel (the stand-in writes the workbook into the current folder).</summary>
+        [Fact]
+        public void AProfileIsCutFromWhips_AndTheListGoesToExcel()
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+            string old = drarebex.sys.reg.readDataPath(), cwd = Environment.CurrentDirectory;
+            drarebex.sys.reg.writeDataPath(bank);
+            Environment.CurrentDirectory = bank;
+            string o;
+            try
+            {
+                o = CadHost.Script.Run(
+                    "add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
+                    "set tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
+                    "press selProfMat.butMat\nset tVMat Pine\nok\npress butInsert\npoint 1000 1000\n" +
+                    "tool Furniture.ProfileCutting\nset edtWhipLen 6000\nok\npress butExcel\npress butOK\ncancel\nend");
+            }
+            finally
+            {
+                drarebex.sys.reg.writeDataPath(old ?? "");
+                Environment.CurrentDirectory = cwd;
+            }
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("BadItemForm", o);
+            string book = Directory.GetFiles(bank, "*.xlsx").Single();
+            using (ZipArchive zip = ZipFile.OpenRead(book))
+            {
+                string text = string.Concat(zip.Entries.Where(e => e.FullName.EndsWith(".xml")).Select(e => new StreamReader(e.Open()).ReadToEnd()));
+                Assert.Contains("Strip", text);
+            }
         }
     }
 }
