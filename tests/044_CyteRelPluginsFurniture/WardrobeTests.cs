@@ -44,8 +44,10 @@ namespace CyteRel.Plugins.Furniture.Tests
             string o = RunOnBank("tool Furniture.bWardroabeCupe\nset edtW 1600\n" + ToDoors + "set upDownCount 3\n"
                 + "press butNext\npress butNext\npress butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
             Assert.DoesNotContain("! ", o);
-            // The wardrobe is one group carrying its design; three doors over the front, each a third of 1600.
-            Assert.Contains("box=(-1600 -2200 -484)-(1600 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            // The wardrobe is one group carrying its design, its sides standing at both ends, three doors over the
+            // front, each a third of 1600.
+            Assert.Contains("box=(0 0 0)-(1600 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            Assert.Contains("box=(1584 0 0)-(1600 2200 484)", o);
             Assert.Contains("box=(0 0 484)-(533.3 2200 500)", o);
             Assert.Contains("box=(1066.7 0 484)-(1600 2200 500)", o);
         }
@@ -55,7 +57,7 @@ namespace CyteRel.Plugins.Furniture.Tests
         {
             string o = RunOnBank("tool Furniture.bWardroabeCupeD\n" + ToDoors + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
             Assert.DoesNotContain("! ", o);
-            Assert.Contains("box=(-1000 -2200 -484)-(1000 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+            Assert.Contains("box=(0 0 0)-(1000 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
         }
 
         [Fact]
@@ -73,6 +75,26 @@ namespace CyteRel.Plugins.Furniture.Tests
             // Two doors between the 16 mm sides of a 1000 wide wardrobe, (1000 - 32) / 2 each, between top and floor.
             Assert.Contains("box=(16 0 484)-(500 2168 500)", o);
             Assert.Contains("box=(500 0 484)-(984 2168 500)", o);
+        }
+
+        [Fact]
+        public void DesignWithAMirror_SavedAndOpenedAgain_GivesTheMirrorOnTheDoor()
+        {
+            string file = Path.GetTempFileName() + ".wcupe";
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\n" + ToDoors + "press btnMirror\nset edtV 100\nset edtH 50\nok\n"
+                + "press butSave\nfile " + file + "\ncancel\nend");
+            Assert.True(File.Exists(file));
+            o = RunOnBank("tool Furniture.bWardroabeCupeD\npress butOpen\nfile " + file + "\n" + ToDoors
+                + "press butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            // The first door's mirror, 100 in from top and bottom and 50 from the sides, on its face.
+            Assert.Contains("box=(50 100 500)-(450 2100 505)", o);
+        }
+
+        [Fact]
+        public void Options_WithAStepThatIsNoNumber_StayOpen()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupeD\npress butOption\nset edtStep abc\nok\ncancel\ncancel\nend");
+            Assert.Contains("(MaxValueForm) <- ok\n  dialog \"ID_PARAMETERS\" (MaxValueForm) <- cancel", o);
         }
     }
 }

@@ -15,6 +15,9 @@ namespace fo
     public abstract class BoardObject : FurnitureObject, IBoardObject
     {
         public const string DROPDOWNDATA = "BoardName.dat";
+        /// <summary>Off while a batch of boards is rebuilt (010's material change), on again after it.</summary>
+        public static bool RedrawManageEnabled { get; private set; } = true;
+        public static void setRedrawManageEnabled(bool enabled) { RedrawManageEnabled = enabled; }
         public static double EDGE_DELTA = 5.0;
         protected internal const int FORMMILLING_PREFIX = 84025351; //0x5022007 - Формообразующая обработка
         protected internal static readonly double math_pi4 = Math.PI / 4;
@@ -2890,11 +2893,11 @@ namespace fo
         {
             byte[] dat = FurUtil.getBytes(ms);
             bCAD.setObjectData(id, StdGuids.BoardTypeGuid, dat);
-            ms.Flush();
+            ms.SetLength(0);
         }
 
         /// <summary>
-        /// Tags each mesh with its role so fillBoardObjects can find it again. ms is flushed after
+        /// Tags each mesh with its role so fillBoardObjects can find it again. ms is emptied after
         /// every write, so the bytes do not pile up.
         /// </summary>
         protected internal virtual void setObjectsTypeData()
