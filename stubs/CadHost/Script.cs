@@ -17,7 +17,7 @@ namespace CadHost
     public class Script : IHostInput
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
-        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot" };
+        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot", "activate" };
 
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
@@ -452,10 +452,7 @@ namespace CadHost
             if (f == null || !f.Modal || _pending) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
-            bool first = !_acted.ContainsKey(f);
             _acted[f] = _tick;
-            // With no window manager a new dialog is not activated by itself: activate it, act later.
-            if (first && Form.ActiveForm != f) { f.BeginInvoke((MethodInvoker)delegate { Activate(f); }); return; }
             string head = _lines.Count > 0 ? _lines.Peek().Value : null;
             if (head != null && IsDialogWord(Word(head)))
             {
@@ -476,7 +473,7 @@ namespace CadHost
             }
         }
 
-        /// <summary>Raises the dialog's Activated, as showing it does under a window manager.</summary>
+        /// <summary>Raises the dialog's Activated, as a click into it does; with no window manager nothing else does.</summary>
         static void Activate(Form f)
         {
             typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
@@ -533,6 +530,7 @@ namespace CadHost
                         b.PerformClick();
                         break;
                     }
+                case "activate": Activate(f); break;
                 case "ok": Close(f, DialogResult.OK, f.AcceptButton as Button, "OK"); break;
                 case "cancel": Close(f, DialogResult.Cancel, f.CancelButton as Button, "Cancel"); break;
                 case "shot":

@@ -29,7 +29,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
                 o = CadHost.Script.Run(
                     "add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
                     "set tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
-                    "press selProfMat.butMat\nset tVMat Pine\nok\npress butInsert\npoint 1000 1000\nend");
+                    "press selProfMat.butMat\nactivate\nset tVMat Pine\nok\npress butInsert\npoint 1000 1000\nend");
             }
             finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
             Assert.DoesNotContain("! ", o);
@@ -43,7 +43,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         public void ProfileBank_OpensTheBankAndLeavesTheDrawing()
         {
             string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\ntool Furniture.bProfileBank\nok\npress butExit\nend");
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butExit\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Contains("(EditProfile) <- press butExit", o);
             Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
@@ -53,7 +53,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         public void ProfileBank_ToDrawingWithNoProfileChosen_KeepsTheDialogOpen()
         {
             string o = CadHost.Script.Run(
-                "add rect 0 0 600 400\ntool Furniture.bProfileBank\nok\npress butToDraw\npress butExit\nend");
+                "add rect 0 0 600 400\ntool Furniture.bProfileBank\npress butToDraw\npress butExit\nend");
             Assert.Contains("(EditProfile) <- press butExit", o);
             Assert.Contains("drawing: 1 objects", o.Substring(o.LastIndexOf("< Furniture.bProfileBank")));
         }
