@@ -24,11 +24,11 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
             string o;
             try
             {
-                // By objects: the rectangle is the path, its corner the base point; the section, a
+                // By objects: the rectangle is the path, its corner the base point; on the dialog again (activated), the section, a
                 // name, a code and a profile material; then the profile is placed at (1000, 1000).
                 o = CadHost.Script.Run(
                     "add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
-                    "set tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
+                    "activate\nset tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
                     "press selProfMat.butMat\nactivate\nset tVMat Pine\nok\npress butInsert\npoint 1000 1000\nend");
             }
             finally { drarebex.sys.reg.writeDataPath(old ?? ""); }

@@ -40,7 +40,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting.Tests
             {
                 o = CadHost.Script.Run(
                     "add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
-                    "set tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
+                    "activate\nset tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
                     "press selProfMat.butMat\nactivate\nset tVMat Pine\nok\npress butInsert\npoint 1000 1000\n" +
                     "tool Furniture.ProfileCutting\nset edtWhipLen 6000\nok\npress butExcel\npress butOK\ncancel\nend");
             }
