@@ -118,7 +118,7 @@ namespace CadHost
                     else if (w == "add") Add(l.Key, l.Value);
                     else if (w == "print") Say(Drawing.Dump().TrimEnd());
                     else if (w == "data" || w == "mark") Attach(l.Key, w, Rest(l.Value));
-                    else if (IsDialogWord(w) && TopForm() != null) DoDialog(TopForm(), l.Key, l.Value);
+                    else if (IsDialogWord(w) && WaitForm() != null) DoDialog(TopForm(), l.Key, l.Value);
                     else if (Session.Active != null && new[] { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" }.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
                     else Fail(l.Key, "nothing asks for \"" + l.Value + "\"");
                 }
@@ -436,6 +436,13 @@ namespace CadHost
         #region dialogs
         /// <summary>The dialogs the running tool has shown; released when it ends.</summary>
         static readonly HashSet<Form> ToolDialogs = new HashSet<Form>();
+
+        /// <summary>The dialog on top; one the tool is still bringing up is waited for a moment.</summary>
+        static Form WaitForm()
+        {
+            for (int i = 0; i < 40 && TopForm() == null && Session.Active == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); }
+            return TopForm();
+        }
 
         static Form TopForm()
         {
