@@ -17,7 +17,7 @@ namespace CadHost
     public class Script : IHostInput
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
-        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot" };
+        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot", "activate" };
 
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
@@ -439,7 +439,9 @@ namespace CadHost
 
         static Form TopForm()
         {
-            Form top = Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).LastOrDefault();
+            List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f != Session.Window && f.Visible && !f.IsDisposed).ToList();
+            // A modal dialog takes the input, even when a window it owns (a preview) was shown after it.
+            Form top = shown.LastOrDefault(f => f.Modal) ?? shown.LastOrDefault();
             if (top != null) ToolDialogs.Add(top);
             return top;
         }
@@ -485,6 +487,12 @@ namespace CadHost
             }
         }
 
+        /// <summary>Raises the dialog's Activated, as a click into it does; with no window manager nothing else does.</summary>
+        static void Activate(Form f)
+        {
+            ActivateForm.Invoke(f, new object[] { System.Windows.Forms.Message.Create(f.Handle, 0x0006 /* WM_ACTIVATE */, (IntPtr)1, IntPtr.Zero) });
+        }
+
         static string Message(Form f)
         {
             FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -502,6 +510,15 @@ namespace CadHost
 
         static string Strip(string s) { return (s ?? "").Replace("&", "").Trim(); }
 
+        /// <summary>Controls named name; "PARENT.NAME" looks inside the control named PARENT.</summary>
+        static IEnumerable<Control> Named(Control c, string name)
+        {
+            int i = name.IndexOf('.');
+            if (i < 0) return All(c).Where(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+            Control p = Named(c, name.Substring(0, i)).FirstOrDefault();
+            return p == null ? Enumerable.Empty<Control>() : Named(p, name.Substring(i + 1));
+        }
+
         void DoDialog(Form f, int n, string line)
         {
             string w = Word(line), rest = Rest(line);
@@ -512,7 +529,7 @@ namespace CadHost
                     {
                         string name = Word(rest), value = Rest(rest);
                         if (value.Length > 1 && value.StartsWith("\"") && value.EndsWith("\"")) value = value.Substring(1, value.Length - 2);
-                        Control c = All(f).FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+                        Control c = Named(f, name).FirstOrDefault();
                         if (c == null) { Fail(n, "no control " + name + " in " + f.GetType().Name + " (" + string.Join(" ", All(f).Where(x => x.Name != "").Select(x => x.Name)) + ")"); return; }
                         Set(f, c, value);
                         break;
@@ -520,13 +537,14 @@ namespace CadHost
                 case "press":
                     {
                         // Of two buttons of one name (a hidden panel's and a shown one's) the one that can be clicked.
-                        Button b = All(f).OfType<Button>().Where(x => string.Equals(x.Name, rest, StringComparison.OrdinalIgnoreCase)).OrderBy(x => !x.CanSelect).FirstOrDefault()
+                        Button b = Named(f, rest).OfType<Button>().OrderBy(x => !x.CanSelect).FirstOrDefault()
                             ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
                         if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
                         Focus(b);
                         b.PerformClick();
                         break;
                     }
+                case "activate": Activate(f); break;
                 case "ok": Close(f, DialogResult.OK, f.AcceptButton as Button, "OK"); break;
                 case "cancel": Close(f, DialogResult.Cancel, f.CancelButton as Button, "Cancel"); break;
                 case "shot":
@@ -600,7 +618,12 @@ namespace CadHost
                 // Checked where the tree has check boxes, else selected.
                 TreeView t = (TreeView)c;
                 TreeNode node = Nodes(t.Nodes).FirstOrDefault(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase) || x.FullPath == value);
-                if (!t.CheckBoxes) t.SelectedNode = node;
+                if (!t.CheckBoxes)
+                {
+                    t.SelectedNode = node;
+                    // Mono's tree forgets its selection with its window, when the dialog closes; Windows keeps it.
+                    t.HandleDestroyed += delegate { typeof(TreeView).GetField("pre_selected_node", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(t, node); };
+                }
                 else if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
                 else node.Checked = true;
             }
