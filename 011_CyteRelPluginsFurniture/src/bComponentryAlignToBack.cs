@@ -64,9 +64,9 @@ namespace CyteRel.Plugins.Furniture
                     // When the objects were preselected the result also carries Cancel, so the
                     // tool ends after one pass instead of asking again.
                     if (selEditor.Selected)
-                        returnValue = drarebex.util.editor.EditorResult.Cancel | drarebex.util.editor.EditorResult.Complete;
+                        returnValue = drarebex.util.editor.EditorResult.Cancel | drarebex.util.editor.EditorResult.OK;
                     else
-                        returnValue = drarebex.util.editor.EditorResult.Complete;
+                        returnValue = drarebex.util.editor.EditorResult.OK;
                 }
             }
 

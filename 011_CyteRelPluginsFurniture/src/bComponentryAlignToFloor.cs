@@ -46,7 +46,7 @@ namespace CyteRel.Plugins.Furniture
         /// </summary>
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
-            drarebex.util.editor.EditorResult res_ed = drarebex.util.editor.EditorResult.EdAccepted;
+            drarebex.util.editor.EditorResult res_ed = drarebex.util.editor.EditorResult.Cancel;
             if (objEdit != null)
             {
                 if (objEdit is SelPlacerObjsFromList)
@@ -63,11 +63,11 @@ namespace CyteRel.Plugins.Furniture
                         // A prior selection keeps the tool active; a fresh pick completes it.
                         if (objEdit2.Selected)
                         {
-                            res_ed = drarebex.util.editor.EditorResult.EdAccepted;
+                            res_ed = drarebex.util.editor.EditorResult.Cancel;
                         }
                         else
                         {
-                            res_ed = drarebex.util.editor.EditorResult.EdCompleted;
+                            res_ed = drarebex.util.editor.EditorResult.OK;
                         }
                     }
                 }

@@ -50,7 +50,7 @@ namespace CyteRel.Plugins.Furniture
 
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
-            drarebex.util.editor.EditorResult ret = drarebex.util.editor.EditorResult.Completed;
+            drarebex.util.editor.EditorResult ret = drarebex.util.editor.EditorResult.Cancel;
 
             if (objEdit != null && objEdit is SelPlacerObjsFromList)
             {
@@ -69,9 +69,9 @@ namespace CyteRel.Plugins.Furniture
                     // When the editor ended without a selection, Aborted is reported even though
                     // alignment already ran.
                     if (objsEdit.Selected)
-                        ret = drarebex.util.editor.EditorResult.Completed;
+                        ret = drarebex.util.editor.EditorResult.Cancel;
                     else
-                        ret = drarebex.util.editor.EditorResult.Aborted;
+                        ret = drarebex.util.editor.EditorResult.OK;
 
                 }
             }

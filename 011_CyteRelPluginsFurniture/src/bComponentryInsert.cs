@@ -1,10 +1,8 @@
 using CyteRel.bCAD4;
 using System.Collections.Generic;
-using drarebex.env;
 using CyteRel.Plugins.Furniture.FurBnd;
 using System.Windows.Forms;
 using System;
-using drarebex.bim.physical.pl;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -79,7 +77,7 @@ namespace CyteRel.Plugins.Furniture
                     }
                     m_allObjList = m_selForm._allObjList;
                     insObj = m_selForm.getSelectedObjectWithParam();
-                    objEdit = new CPlacer.InsertEditor(this, insObj, m_room,m_allObjList);
+                    objEdit = new CPlacer.InsertEditorOld(this, insObj, m_room,m_allObjList);
                     // The handler is attached before runEditor so the stop event is never missed;
                     // first_OnEditorStopped detaches it again.
                     objEdit.OnEditorStopped += new CyteRel.bCAD4.Editor.EditorStoppedHandler(first_OnEditorStopped);

@@ -1,12 +1,9 @@
 using drarebex.sys;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.util;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using drarebex.util.io;
-using CyteRel.Plugins.Furniture.FurBnd.CppInterop;
 using CyteRel.Plugins.Furniture.FurBnd;
-using CyteRel.Plugins.Furniture.FurLayout;
 using System.Threading;
 using System.Globalization; 
 using CyteRel.Plugins.Furniture.CPlacer;
@@ -81,7 +78,7 @@ namespace CyteRel.Plugins.Furniture
             CPlacerReg.ROTATE_IDX = insObj.RotateIndex;
             // Resets the form after each placement so the next dialog opens in its initial state.
             m_selForm.setInitialState();
-        return drarebex.util.editor.EditorResult.NONE;
+        return drarebex.util.editor.EditorResult.OK;
         }
         #endregion
     }

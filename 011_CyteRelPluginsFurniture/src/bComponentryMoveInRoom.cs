@@ -14,7 +14,7 @@ namespace CyteRel.Plugins.Furniture
     [PluginAttribute("Furniture.bComponentryMoveInRoom")]
     public class bComponentryMoveInRoom : bComponentryTemplate
     {
-        InsertEditor insEdit;
+        InsertEditorOld insEdit;
         private InsertObjectProperty insObj;
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace CyteRel.Plugins.Furniture
                 if (objs == null || objs.Count > 0)
                 {
                     insObj = new InsertObjectProperty(objs, CplacerConsts.MOVE_ATTR_ID, CplacerConsts.FORBID_SNAP_ATTR_ID, false);
-                    insEdit = new InsertEditor(this, insObj, m_room, m_allObjList);
+                    insEdit = new InsertEditorOld(this, insObj, m_room, m_allObjList);
                     insEdit.OnEditorStopped += new Editor.EditorStoppedHandler(second_OnEditorStopped);
                     insEdit.Copy = objCopy;
                     insEdit.runEditor(this);

@@ -10,11 +10,8 @@ using CyteRel.Plugins.Furniture.CPlacer;
 using CyteRel.UILibrary;
 using drarebex.sys;
 using drarebex.geom;
-using drarebex.mat;
-using drarebex.cad;
 using drarebex.util.editor;
 using CyteRel.bCAD4;
-using CyteRel.UILibrary.MyForms;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -54,7 +51,7 @@ namespace CyteRel.Plugins.Furniture
         internal override EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
             // RESTART is the default, so an empty pick simply starts picking again.
-            EditorResult resEdit = EditorResult.RESTART;
+            EditorResult resEdit = EditorResult.Cancel;
             if (objEdit != null && (objEdit is SelPlacerObjsFromList))
             {
                 SelPlacerObjsFromList o = (SelPlacerObjsFromList)objEdit;
@@ -69,9 +66,9 @@ namespace CyteRel.Plugins.Furniture
                     // While objects stay selected the tool restarts for another move; otherwise it
                     // finishes with SUCCESS.
                     if (o.Selected)
-                        resEdit = EditorResult.RESTART;
+                        resEdit = EditorResult.Cancel;
                     else
-                        resEdit = EditorResult.SUCCESS;
+                        resEdit = EditorResult.OK;
                 }
             }
             return resEdit;

@@ -48,7 +48,7 @@ namespace CyteRel.Plugins.Furniture
 
         internal override EditorResult OnEditorStoppedSpecific(CyteRel.bCAD4.Editor prev, int res)
         {
-            EditorResult editorRes = EditorResult.ER_KEEP_RUNNING;
+            EditorResult editorRes = EditorResult.Cancel;
             // Runs only when the editor that stopped is the object picker; any other editor keeps
             // the tool running.
             if (objEdit != null && objEdit is SelPlacerObjsFromList)
@@ -66,11 +66,11 @@ namespace CyteRel.Plugins.Furniture
                     // otherwise it stops after one.
                     if (selPlcObjs.Selected)
                     {
-                        editorRes = EditorResult.ER_KEEP_RUNNING;
+                        editorRes = EditorResult.Cancel;
                     }
                     else
                     {
-                        editorRes = EditorResult.ER_STOP_RUNNING;
+                        editorRes = EditorResult.OK;
                     }
                 }
             }

@@ -85,13 +85,13 @@ namespace CyteRel.Plugins.Furniture
             prev.OnEditorStopped -= first_OnEditorStopped;
             // A cancelled editor or a cancelling subclass ends the tool; the base implementation
             // always cancels.
-            if (objEdit.Result == drarebex.util.editor.EditorResult.CANCEL)
+            if (objEdit.Result == drarebex.util.editor.EditorResult.Cancel)
             {
                 OnEditorStopped(prev, res);
                 StopTool();
                 return;
             }
-            if (OnEditorStoppedSpecific(prev, res) == drarebex.util.editor.EditorResult.CANCEL)
+            if (OnEditorStoppedSpecific(prev, res) == drarebex.util.editor.EditorResult.Cancel)
             {
                 OnEditorStopped(prev, res);
                 StopTool();
@@ -107,7 +107,7 @@ namespace CyteRel.Plugins.Furniture
 
         internal virtual drarebex.util.editor.EditorResult OnEditorStoppedSpecific(CyteRel.bCAD4.Editor prev, int res)
         {
-            return drarebex.util.editor.EditorResult.CANCEL;
+            return drarebex.util.editor.EditorResult.Cancel;
         }
     }
 }

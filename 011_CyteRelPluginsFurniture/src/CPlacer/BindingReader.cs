@@ -1,5 +1,4 @@
 using CyteRel.bCAD4;
-using drarebex.io;
 using drarebex.sys;
 using fo;
 using fo.material;

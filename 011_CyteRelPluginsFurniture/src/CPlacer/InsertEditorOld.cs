@@ -3,7 +3,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
   using drarebex.geom.g3D;
   using drarebex.util;
   using drarebex.util.editor;
-  using CyteRel.bCAD3;
+  using CyteRel.bCAD4;
   using System;
   using System.Collections;
   using System.Collections.Generic;
@@ -1125,12 +1125,12 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     }
 
     public override void onRButtonDw(int nFlags, double[] world) {
-      onExit(EditorResult.ID_OK);
+      onExit(EditorResult.OK);
     }
 
     public override void onChar(char nChar) {
       if (nChar == 27) {
-        onExit(EditorResult.ID_CANCEL);
+        onExit(EditorResult.Cancel);
       } else if (nChar == 32) {
         // GetKeyState sets the high bit while Ctrl is held, so the short shifted right by 15 is -1
         // only then; Ctrl+Space rotates or changes wall, plain Space cycles the snap point.

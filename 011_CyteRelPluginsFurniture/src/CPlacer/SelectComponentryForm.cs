@@ -8,7 +8,7 @@ using fo;
 using fo.bnd;
 
 using Reg = CyteRel.Plugins.Furniture.CPlacer.CPlacerReg;
-using foStrings = CyteRel.Plugins.Furniture.Properties.Strings;
+using foStrings = CyteRel.Plugins.Furniture.foStrings;
 using bCAD_Controls;
 using bnd = CyteRel.Plugins.Furniture.FurBnd;
 using drarebex.ui;
