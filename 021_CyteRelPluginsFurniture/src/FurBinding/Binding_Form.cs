@@ -13,6 +13,7 @@ using fo.material;
 using SimpleBnd;
 
 using CyteRel.Plugins.Furniture.FurBnd;
+using BindingUtil = CyteRel.Plugins.Furniture.FurBnd.BindingUtil;
 using CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns;
 using CyteRel.Plugins.Furniture.MaterialEditor;
 
@@ -1655,7 +1656,7 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
             drarebex.geom.g3D.Point p = new drarebex.geom.g3D.Point(bp);
             int[] objList = { objID };
-            PointsLayersList points = BoundingBox.BoundingBoxDirectionPointSet(objList, BoxDirectionEnum.BoxDirDefault, mlcs);
+            PointsLayersList points = BoundingBox.BoundingBoxDirectionPointSet(objList, default(BoxDirectionEnum), mlcs);
             // If the origin is one of the bounding-box snap points, that point becomes the current
             // base point. Otherwise the origin is added as its own base point ahead of the box
             // points.

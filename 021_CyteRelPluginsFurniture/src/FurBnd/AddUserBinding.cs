@@ -151,7 +151,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
       edtX.Text = Round.round(angleX, 2);
       edtY.Text = Round.round(angleY, 2);
       edtZ.Text = Round.round(angleZ, 2);
-      m_bndpath = sys.baseDir.getDataBankDir() + "block\\";
+      m_bndpath = drarebex.sys.baseDir.getDataBankDir() + "block\\";
       CyteRel.bCAD4.bCAD.setTformIdentity();
       m_blockList = new ListMat();
       m_producer = new ListMat();
@@ -351,7 +351,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
       // result is {"Chairs","Oak"}.
       string path = fileName.Substring(m_treepath.Length);
       path = System.IO.Path.GetDirectoryName(path);
-      drarebex.util.SupportClass.Tokenizer toc = new drarebex.util.SupportClass.Tokenizer(path, "\\");
+      global::SupportClass.Tokenizer toc = new global::SupportClass.Tokenizer(path, "\\");
       int count = toc.Count;
       string[] tokens = new string[count];
       for(int i = 0; i < count; i++)
@@ -983,7 +983,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         // Only the first dropped item is used. dragOver accepts the drop only when that item is a
         // directory.
         m_path = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
-        drarebex.util.SupportClass.Tokenizer toc = new drarebex.util.SupportClass.Tokenizer(m_path, "\\", false);
+        global::SupportClass.Tokenizer toc = new global::SupportClass.Tokenizer(m_path, "\\", false);
         string res = "";
         while (toc.HasMoreTokens())
           res = res + toc.NextToken() + " \\ ";

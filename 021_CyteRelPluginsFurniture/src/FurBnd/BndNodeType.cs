@@ -55,6 +55,23 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         /// </summary>
         public const int BND_AXISYMMETRIC = 16384;
 
+        /// <summary>
+        /// The same types under the names the dialogs use.
+        /// </summary>
+        public const int NONE = BND_UNKNOWN;
+        public const int ROOT = BND_ROOT, TYPE_ROOT = BND_ROOT;
+        public const int FOLDER = BND_FOLDER;
+        public const int COMPONENTRY = BND_COMPONENTRY;
+        public const int TYPE_HOLE = BND_HOLE;
+        public const int TYPE_FAST_ANG = BND_FAST_ANG;
+        public const int TYPE_BUCKLE = BND_BUCKLE;
+        public const int TYPE_CS_SCREW = BND_CS_SCREW;
+        public const int TYPE_CYL_SCREW = BND_CYL_SCREW;
+        public const int TYPE_WOOD_SCREW = BND_WOOD_SCREW;
+        public const int TYPE_CORK = BND_CORK;
+        public const int TYPE_SHELF_HOLDER = BND_SHELF_HOLDER;
+        public const int TYPE_DOWEL = BND_DOWEL;
+
 
         /// <summary>
         /// Проверка в случае наложения типов

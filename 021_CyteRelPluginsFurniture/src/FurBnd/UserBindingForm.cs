@@ -273,67 +273,67 @@ public class UserBindingForm : Form
 	void setLanguage()
 	{
 		if (m_salonMode) {
-			this.Text = fo.foStrings.ID_UB_SALON_CAPTION;
+			this.Text = foStrings.ID_UB_SALON_CAPTION;
 		} else {
-			this.Text = fo.foStrings.ID_UB_CAPTION;
+			this.Text = foStrings.ID_UB_CAPTION;
 		}
-		toolTip.SetToolTip(this.butDelete, fo.foStrings.ID_DELETE_ITEM);
-		toolTip.SetToolTip(this.butBlockDel, fo.foStrings.ID_DELETE_ITEM);
-		toolTip.SetToolTip(this.butSet, fo.foStrings.ID_SAVE_ITEM);
-		toolTip.SetToolTip(this.butRename, fo.foStrings.ID_RENAME_ITEM);
-		toolTip.SetToolTip(this.butFolder, fo.foStrings.ID_CREATE_FOLDER);
-		toolTip.SetToolTip(this.butCut, fo.foStrings.ID_CUT);
-		toolTip.SetToolTip(this.butCopy, fo.foStrings.ID_COPY);
-		toolTip.SetToolTip(this.butPast, fo.foStrings.ID_PAST);
-		toolTip.SetToolTip(this.btInsBlock, fo.foStrings.ID_LOAD_BLOCK);
-		toolTip.SetToolTip(this.butBlockEdit, fo.foStrings.ID_ADD_ITEM);
-		toolTip.SetToolTip(this.butProdEdit, fo.foStrings.ID_ADD_ITEM);
+		toolTip.SetToolTip(this.butDelete, foStrings.ID_DELETE_ITEM);
+		toolTip.SetToolTip(this.butBlockDel, foStrings.ID_DELETE_ITEM);
+		toolTip.SetToolTip(this.butSet, foStrings.ID_SAVE_ITEM);
+		toolTip.SetToolTip(this.butRename, foStrings.ID_RENAME_ITEM);
+		toolTip.SetToolTip(this.butFolder, foStrings.ID_CREATE_FOLDER);
+		toolTip.SetToolTip(this.butCut, foStrings.ID_CUT);
+		toolTip.SetToolTip(this.butCopy, foStrings.ID_COPY);
+		toolTip.SetToolTip(this.butPast, foStrings.ID_PAST);
+		toolTip.SetToolTip(this.btInsBlock, foStrings.ID_LOAD_BLOCK);
+		toolTip.SetToolTip(this.butBlockEdit, foStrings.ID_ADD_ITEM);
+		toolTip.SetToolTip(this.butProdEdit, foStrings.ID_ADD_ITEM);
 
-		this.mnuCopy.Text = fo.foStrings.ID_COPY;
-		this.mnuCut.Text = fo.foStrings.ID_CUT;
-		this.mnuDelete.Text = fo.foStrings.ID_DELETE_ITEM;
-		this.mnuFolder.Text = fo.foStrings.ID_CREATE_FOLDER;
-		this.mnuPaste.Text = fo.foStrings.ID_PAST;
-		this.nmuRename.Text = fo.foStrings.ID_RENAME_ITEM;
-		this.mnuMoveUp.Text = fo.foStrings.ID_MOVE_UP;
-		this.mnuMoveDown.Text = fo.foStrings.ID_MOVE_DOWN;
-		this.mnuSort.Text = fo.foStrings.ID_SORT;
+		this.mnuCopy.Text = foStrings.ID_COPY;
+		this.mnuCut.Text = foStrings.ID_CUT;
+		this.mnuDelete.Text = foStrings.ID_DELETE_ITEM;
+		this.mnuFolder.Text = foStrings.ID_CREATE_FOLDER;
+		this.mnuPaste.Text = foStrings.ID_PAST;
+		this.nmuRename.Text = foStrings.ID_RENAME_ITEM;
+		this.mnuMoveUp.Text = foStrings.ID_MOVE_UP;
+		this.mnuMoveDown.Text = foStrings.ID_MOVE_DOWN;
+		this.mnuSort.Text = foStrings.ID_SORT;
 
-		toolTip.SetToolTip(this.butOK, fo.foStrings.ID_ADD_ITEM);
-		toolTip.SetToolTip(this.butAddFolder, fo.foStrings.ID_ADD_ITEM);
+		toolTip.SetToolTip(this.butOK, foStrings.ID_ADD_ITEM);
+		toolTip.SetToolTip(this.butAddFolder, foStrings.ID_ADD_ITEM);
 
-		this.lblCaption.Text = fo.foStrings.ID_DESIGNATION;
+		this.lblCaption.Text = foStrings.ID_DESIGNATION;
 		this.lblMesUnitValue.Text = fo.material.MeasureUnits.getMeasureUnitsText(4);
-		this.lblProducer.Text = fo.foStrings.ID_PRODUCER;
-		this.lblMesUnit.Text = fo.foStrings.ID_MEASURE_UNIT;
-		this.lblPrice.Text = fo.foStrings.ID_PRICE_ONE;
-		this.lblComent.Text = fo.foStrings.ID_COMMENTS;
-		this.lblBlock.Text = fo.foStrings.ID_BLOCK;
-		this.lblCode.Text = fo.foStrings.ID_CODE;
-		this.lblExtra.Text = fo.foStrings.ID_EXTRA;
-		this.rButSolidObj.Text = fo.foStrings.ID_BND_AS_KIT;
-		this.rButAssemblyObj.Text = fo.foStrings.ID_ASSEMBLY;
-		this.rButGroupObj.Text = fo.foStrings.ID_GROUP;
-		this.chBoxOnlyBasePoint.Text = fo.foStrings.ID_POINT_ON_DRAW;
-		this.chBoxAllowPar.Text = fo.foStrings.ID_ALLOW_PAR;
-		this.tabPageParam.Text = fo.foStrings.ID_BND_LIST;
-		this.tabPageOp.Text = fo.foStrings.ID_ATTENDANT_OP;
-		this.lVBndOp.Columns[0].Text = fo.foStrings.ID_ATTENDANT_OP;
-		this.lVBndOp.Columns[1].Text = fo.foStrings.ID_NORM;
-		this.lVBndOp.Columns[2].Text = fo.foStrings.ID_DIMENSION;
-		msg[0] = fo.foStrings.IDS_ERROR;
-		msg[1] = fo.foStrings.ID_MESSAGE_1;
-		msg[2] = fo.foStrings.ID_MESSAGE_2;
-		msg[3] = fo.foStrings.ID_MESSAGE_3;
-		msg[4] = fo.foStrings.ID_MESSAGE_4;
-		msg[5] = fo.foStrings.ID_MESSAGE_5;
-		msg[6] = fo.foStrings.ID_MESSAGE_6;
-		msg[7] = fo.foStrings.ID_MESSAGE_7;
-		msg[8] = fo.foStrings.ID_MESSAGE_8;
-		msg[9] = fo.foStrings.ID_MESSAGE_9;
-		msg[10] = fo.foStrings.ID_MESSAGE_10;
-		msg[11] = fo.foStrings.ID_MESSAGE_11;
-		msg[12] = fo.foStrings.ID_MESSAGE_12;
+		this.lblProducer.Text = foStrings.ID_PRODUCER;
+		this.lblMesUnit.Text = foStrings.ID_MEASURE_UNIT;
+		this.lblPrice.Text = foStrings.ID_PRICE_ONE;
+		this.lblComent.Text = foStrings.ID_COMMENTS;
+		this.lblBlock.Text = foStrings.ID_BLOCK;
+		this.lblCode.Text = foStrings.ID_CODE;
+		this.lblExtra.Text = foStrings.ID_EXTRA;
+		this.rButSolidObj.Text = foStrings.ID_BND_AS_KIT;
+		this.rButAssemblyObj.Text = foStrings.ID_ASSEMBLY;
+		this.rButGroupObj.Text = foStrings.ID_GROUP;
+		this.chBoxOnlyBasePoint.Text = foStrings.ID_POINT_ON_DRAW;
+		this.chBoxAllowPar.Text = foStrings.ID_ALLOW_PAR;
+		this.tabPageParam.Text = foStrings.ID_BND_LIST;
+		this.tabPageOp.Text = foStrings.ID_ATTENDANT_OP;
+		this.lVBndOp.Columns[0].Text = foStrings.ID_ATTENDANT_OP;
+		this.lVBndOp.Columns[1].Text = foStrings.ID_NORM;
+		this.lVBndOp.Columns[2].Text = foStrings.ID_DIMENSION;
+		msg[0] = foStrings.IDS_ERROR;
+		msg[1] = foStrings.ID_MESSAGE_1;
+		msg[2] = foStrings.ID_MESSAGE_2;
+		msg[3] = foStrings.ID_MESSAGE_3;
+		msg[4] = foStrings.ID_MESSAGE_4;
+		msg[5] = foStrings.ID_MESSAGE_5;
+		msg[6] = foStrings.ID_MESSAGE_6;
+		msg[7] = foStrings.ID_MESSAGE_7;
+		msg[8] = foStrings.ID_MESSAGE_8;
+		msg[9] = foStrings.ID_MESSAGE_9;
+		msg[10] = foStrings.ID_MESSAGE_10;
+		msg[11] = foStrings.ID_MESSAGE_11;
+		msg[12] = foStrings.ID_MESSAGE_12;
 	}
 
     List<TreeNode> _findBindingList;
@@ -981,7 +981,7 @@ public class UserBindingForm : Form
             if ( !_yesAll && !_noAll)
             {
                 var msgBox = new fo.ui.MessageBoxEx();
-                result = msgBox.show(fullName, fo.foStrings.ID_DELETE_BLOCK);
+                result = msgBox.show(fullName, foStrings.ID_DELETE_BLOCK);
                 if (result == DialogResult.Yes)  // Yes to All
                     _yesAll = true;
                 else if (result == DialogResult.Ignore) // No to all
@@ -1000,7 +1000,7 @@ public class UserBindingForm : Form
             if (!_yesAll && !_noAll)
             {
                 var msgBox = new fo.ui.MessageBoxEx();
-                result = msgBox.show(imageName, fo.foStrings.ID_DELETE_IMAGE);
+                result = msgBox.show(imageName, foStrings.ID_DELETE_IMAGE);
                 if (result == DialogResult.Yes)  // Yes to All
                     _yesAll = true;
                 else if (result == DialogResult.Ignore) // No to all
@@ -3869,7 +3869,7 @@ public class UserBindingForm : Form
         }
 	    else
 	    {
-	        MessageBox.Show(fo.foStrings.ID_nothing_found);
+	        MessageBox.Show(foStrings.ID_nothing_found);
 	    }
 
 	    treeViewBnd.SelectedNode = node;
@@ -3963,9 +3963,9 @@ public class UserBindingForm : Form
                 {
                     if (ext != ".mcrc" && ext != ".mcr")
                     {
-                        string s171 = fo.foStrings.Block
+                        string s171 = foStrings.Block
                             + " <" + bo.Name + "> "
-                            + fo.foStrings.IncorrectExtension;
+                            + foStrings.IncorrectExtension;
                         bCAD.traceMessage(s171);                       
                         nodeList.Add(root);
                         return;
@@ -3975,9 +3975,9 @@ public class UserBindingForm : Form
                 {
                     if (ext != ".mcr")
                     {
-                        string s171 = fo.foStrings.Block
+                        string s171 = foStrings.Block
                             + " <" + bo.Name + "> "
-                            + fo.foStrings.IncorrectExtension;
+                            + foStrings.IncorrectExtension;
                         bCAD.traceMessage(s171);
                         nodeList.Add(root);
                         return;
@@ -3988,9 +3988,9 @@ public class UserBindingForm : Form
                 {
                     if (!crypto)
                     {
-                        string s172 = fo.foStrings.Block
+                        string s172 = foStrings.Block
                             + " <" + bo.Name + "> "
-                            + fo.foStrings.NotFind;
+                            + foStrings.NotFind;
                         bCAD.traceMessage(s172);
                         nodeList.Add(root);
                         return;
@@ -4003,9 +4003,9 @@ public class UserBindingForm : Form
                     name = Path.Combine(bindingDIR, blockName);
                     if (File.Exists(name))
                     {
-                        string s171 = fo.foStrings.Block
+                        string s171 = foStrings.Block
                              + " <" + bo.Name + "> "
-                             + fo.foStrings.ChangedTo
+                             + foStrings.ChangedTo
                              + " <" + blockName + ">";
 
                         bCAD.traceMessage(s171);                      
@@ -4015,9 +4015,9 @@ public class UserBindingForm : Form
                         m_isEdited = true;
                         return;
                     }
-                    string s173 = fo.foStrings.Block
+                    string s173 = foStrings.Block
                             + " <" + bo.Name + "> "
-                            + fo.foStrings.NotFind;
+                            + foStrings.NotFind;
                     bCAD.traceMessage(s173);                    
                     nodeList.Add(root);
                 }
@@ -4058,8 +4058,8 @@ public class UserBindingForm : Form
         if (treeNodeList.Count > 0)
         {
             var result =
-                MessageBox.Show(fo.foStrings.TestDataBankMark,
-                    fo.foStrings.TestDataBank, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                MessageBox.Show(foStrings.TestDataBankMark,
+                    foStrings.TestDataBank, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
             if (result == DialogResult.No)
                 OnCancelSearch(null, EventArgs.Empty);
@@ -4072,8 +4072,8 @@ public class UserBindingForm : Form
         if (changedList.Count > 0)
         {
             var result2 =
-                MessageBox.Show(fo.foStrings.TestDataBankChange,
-                    fo.foStrings.TestDataBank,
+                MessageBox.Show(foStrings.TestDataBankChange,
+                    foStrings.TestDataBank,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result2 == DialogResult.Yes)
             {

@@ -12,6 +12,7 @@ using drarebex.util;
 using drarebex.ui;
 using CyteRel.Plugins.Furniture.FurBinding;
 using CyteRel.bCAD4;
+using CyteRel.Plugins.Furniture.MaterialEditor;
 
 namespace CyteRel.Plugins.Furniture.FurBnd
 {
@@ -58,7 +59,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         private BndTreeNodeCreator m_treeCreator;
         private fo.bnd.BindingTreeNode m_clipboard;
         private string[] m_treePath;
-        private global::RenameForm m_renameForm;
+        private RenameForm m_renameForm;
         private bool m_canPast;
         private string m_urlHTML = String.Empty;
         private string m_noBndImgPath = String.Empty;
@@ -280,7 +281,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			m_isEdited = false;
 
 			// Imported block files and their images are kept in this folder.
-			PATH = base_Renamed.getDataBankDir() + @"block\";
+			PATH = baseDir.getDataBankDir() + @"block\";
 		}
 
 		/// <summary>
@@ -585,7 +586,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			string name = null;
 			if (m_renameForm.ShowDialog(this) == DialogResult.OK)
 			{
-				name = m_renameForm.getNameString();
+				name = m_renameForm.NameString;
 			}
 			m_renameForm.Text = caption;
 			return name;
@@ -840,7 +841,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 		private void updateCbo(ComboBox cbo, ListMat list)
 		{
 			// A null or empty list leaves the combo with its previous items and selection.
-			if (list == null || (list.ItemsNumber == 0))
+			if (list == null || (list.ItemsCount == 0))
 				return;
 			cbo.BeginUpdate();
 			object sel = cbo.SelectedItem;
@@ -1259,7 +1260,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 		/// <param name="list">список</param>
         private void updateListBox(ListBox box, ListMat list)
         {
-            if (list == null || (list.ItemsNumber == 0))
+            if (list == null || (list.ItemsCount == 0))
                 return;
             box.BeginUpdate();
             object sel = box.SelectedItem;
@@ -1539,7 +1540,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			if (m_renameForm.ShowDialog(this) == DialogResult.OK)
 			{
 				bool isArbitraryNode = true;
-				string text = m_renameForm.getNameString();
+				string text = m_renameForm.NameString;
 				BndTreeNode tn = getBndTreeNode(treeViewBnd.SelectedNode);
 				int mainType = tn.NodeType;
 				string[] newPath;
@@ -1634,7 +1635,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
             m_renameForm.setNameString(str);
             if (m_renameForm.ShowDialog(this) == DialogResult.OK)
             {
-                string text = m_renameForm.getNameString();
+                string text = m_renameForm.NameString;
                 BindingTreeNode bndTreeNode;
                 string[] newPath;
                 // The new name is checked for a clash before anything is renamed; on a clash both
@@ -1866,7 +1867,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
                 catch (System.Exception ex)
                 {
                     // A failed copy is only traced; the block is still listed or reselected.
-                    base_Renamed.traceErrorMessage(ex);
+                    baseDir.traceErrorMessage(ex);
                 }
 
                 // An overwritten block keeps its list entry and old comment and is just
