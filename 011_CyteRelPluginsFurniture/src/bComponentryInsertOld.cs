@@ -46,7 +46,7 @@ namespace CyteRel.Plugins.Furniture
             _mainForm = m_selForm = new SelectComponentryForm(m_room);
             m_selForm.setComponentryTree(m_cmpTree);
             string sTmpPath = bCAD.getAppletDir() + "template\\bnd\\";
-            string sBlockRoot = base_Renamed.getDataBankDir() + "block\\";
+            string sBlockRoot = baseDir.getDataBankDir() + "block\\";
             m_selForm.setPreviewConst(sTmpPath, sBlockRoot, sTmpPath + "BndPreview.htm");
             
             return base.StartInitFunction();

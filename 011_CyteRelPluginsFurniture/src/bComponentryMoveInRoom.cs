@@ -72,7 +72,7 @@ namespace CyteRel.Plugins.Furniture
                 // tool.
                 if (objs == null || objs.Count > 0)
                 {
-                    insObj = new InsertObjectProperty(objs, CplacerConsts.MOVE_ATTR_ID, CplacerConsts.FORBID_SNAP_ATTR_ID, false);
+                    insObj = new InsertObjectProperty(objs, SnapTypeEnum.SNAP_FREE, PlacingTypeEnum.PLACING_MOVE, false);
                     insEdit = new InsertEditorOld(this, insObj, m_room, m_allObjList);
                     insEdit.OnEditorStopped += new Editor.EditorStoppedHandler(second_OnEditorStopped);
                     insEdit.Copy = objCopy;

@@ -78,13 +78,13 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 		int measUnits = CPlacerReg.MES_UNITS;
 
 		switch (measUnits) {
-		   case CPlacerReg.MES_UNITS_MM:
+		   case PlacerMeasureUnitsEnum.MILLIMETER:
 			   lblUnitLv1.Text = lblUnitLv2.Text = lblUnitLv3.Text = lblUnitLv4.Text = lblUnitCeiling.Text = foStrings.ID_STR_MILLIMETER;
 			   break;
-		   case CPlacerReg.MES_UNITS_CM:
+		   case PlacerMeasureUnitsEnum.CENTIMETER:
 			   lblUnitLv1.Text = lblUnitLv2.Text = lblUnitLv3.Text = lblUnitLv4.Text = lblUnitCeiling.Text = foStrings.ID_STR_CENTIMETER;
 			   break;
-		   case CPlacerReg.MES_UNITS_M:
+		   case PlacerMeasureUnitsEnum.METRE:
 			   lblUnitLv1.Text = lblUnitLv2.Text = lblUnitLv3.Text = lblUnitLv4.Text = lblUnitCeiling.Text = foStrings.ID_STR_METRE;
 			   break;
 		   default:
@@ -130,24 +130,24 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 		// An unknown stored insert type falls back to room placement so exactly one tab is
 		// selected.
 		if (!InsertTypeEnum.valid(CPlacerReg.INSERT_TYPE)) {
-			CPlacerReg.INSERT_TYPE = InsertTypeEnum.ROOM;
+			CPlacerReg.INSERT_TYPE = InsertTypeEnum.ByRoom;
 		}
 		switch (CPlacerReg.INSERT_TYPE) {
-			case InsertTypeEnum.ROOM:  tabControlInsertParam.SelectedTab = tabPageRoom; break;
-			case InsertTypeEnum.WALLS: tabControlInsertParam.SelectedTab = tabPageWalls; break;
-			case InsertTypeEnum.FLOOR: tabControlInsertParam.SelectedTab = tabPageFloor; break;
+			case InsertTypeEnum.ByRoom:  tabControlInsertParam.SelectedTab = tabPageRoom; break;
+			case InsertTypeEnum.ByWalls: tabControlInsertParam.SelectedTab = tabPageWalls; break;
+			case InsertTypeEnum.ByFloor: tabControlInsertParam.SelectedTab = tabPageFloor; break;
 		}
 
 		if (!InsertLevelEnum.valid(CPlacerReg.INSERT_LEVEL)) {
-			CPlacerReg.INSERT_LEVEL = InsertLevelEnum.FLOOR;
+			CPlacerReg.INSERT_LEVEL = InsertLevelEnum.Floor;
 		}
 		switch (CPlacerReg.INSERT_LEVEL) {
-			case InsertLevelEnum.FLOOR : rbFloor.Checked = true; break;
-			case InsertLevelEnum.LEVEL1: rbLevel_01.Checked = true; break;
-			case InsertLevelEnum.LEVEL2: rbLevel_02.Checked = true; break;
-			case InsertLevelEnum.LEVEL3: rbLevel_03.Checked = true; break;
-			case InsertLevelEnum.LEVEL4: rbLevel_04.Checked = true; break;
-			case InsertLevelEnum.CEILING: rbCeiling.Checked = true; break;
+			case InsertLevelEnum.Floor : rbFloor.Checked = true; break;
+			case InsertLevelEnum.Level1: rbLevel_01.Checked = true; break;
+			case InsertLevelEnum.Level2: rbLevel_02.Checked = true; break;
+			case InsertLevelEnum.Level3: rbLevel_03.Checked = true; break;
+			case InsertLevelEnum.Level4: rbLevel_04.Checked = true; break;
+			case InsertLevelEnum.Ceiling: rbCeiling.Checked = true; break;
 		}
 
 		if (!InsertLevelEnum.valid(CPlacerReg.ROTATE_IDX)) {
@@ -790,31 +790,31 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 	/// Outside the walls tab the level is always FLOOR, whatever radio button is checked.
 	/// </summary>
 	private int getInsertLevel() {
-		int insertLevel = InsertLevelEnum.FLOOR;
+		int insertLevel = InsertLevelEnum.Floor;
 
 		if (this.tabControlInsertParam.SelectedTab == this.tabPageWalls) { // if wall placement
 			if (this.rbCeiling.Checked) {
-				insertLevel = InsertLevelEnum.CEILING;
+				insertLevel = InsertLevelEnum.Ceiling;
 			} else if (this.rbLevel_01.Checked) {
-				insertLevel = InsertLevelEnum.LEVEL1;
+				insertLevel = InsertLevelEnum.Level1;
 			} else if (this.rbLevel_02.Checked) {
-				insertLevel = InsertLevelEnum.LEVEL2;
+				insertLevel = InsertLevelEnum.Level2;
 			} else if (this.rbLevel_03.Checked) {
-				insertLevel = InsertLevelEnum.LEVEL3;
+				insertLevel = InsertLevelEnum.Level3;
 			} else if (this.rbLevel_04.Checked) {
-				insertLevel = InsertLevelEnum.LEVEL4;
+				insertLevel = InsertLevelEnum.Level4;
 			}
 		}
 		return insertLevel;
 	}
 
 	private int getInsertType() {
-		int insertType = InsertTypeEnum.ROOM;
+		int insertType = InsertTypeEnum.ByRoom;
 
 		if (this.tabControlInsertParam.SelectedTab == this.tabPageFloor) {
-			insertType = InsertTypeEnum.FLOOR;
+			insertType = InsertTypeEnum.ByFloor;
 		} else if (this.tabControlInsertParam.SelectedTab == this.tabPageWalls) {
-			insertType = InsertTypeEnum.WALLS;
+			insertType = InsertTypeEnum.ByWalls;
 		}
 		return insertType;
 	}
@@ -846,13 +846,13 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 	private bool isHaveInsertData(BndTreeNode node) {
 		int nodeType = node.NodeType;
 		// Node types are bit flags; room and componentry nodes are groups, not insertable items.
-		if ((nodeType & BndNodeType.ROOM) > 0 || (nodeType & BndNodeType.COMPONENTRY) > 0) {
+		if ((nodeType & BndNodeType.NOT_AVAILABLE) > 0 || (nodeType & BndNodeType.FOLDER) > 0) {
 			return false;
 		}
 		// Arbitrary and componentry items are insertable only when their block file exists in
 		// BINDINGDIR.
 		if (BndNodeType.isArbitraryType(nodeType) || BndNodeType.isComponentryType(nodeType)) {
-			string fileName = BindingUtil.getUserBinding(node).Block.Name;
+			string fileName = FurBnd.BindingUtil.getUserBinding(node).Block.Name;
 			return File.Exists(BINDINGDIR + fileName);
 		}
 		// Any other node type counts as insertable without a file check.
@@ -878,22 +878,22 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 			imagePath = CONST_IMG_DIR+"NoBnd.bmp";
 		} else {
 			int nodeType = node.NodeType;
-		    UserBinding binding = BindingUtil.getUserBinding(node);
+		    UserBinding binding = FurBnd.BindingUtil.getUserBinding(node);
 		    // Group nodes, untyped nodes and nodes without a binding all show the NoBnd.bmp
 		    // placeholder.
-		    if (BndNodeType.containThisType(nodeType, BndNodeType.COMPONENTRY) || nodeType == BndNodeType.NONE) {
+		    if (BndNodeType.containThisType(nodeType, BndNodeType.FOLDER) || nodeType == BndNodeType.NONE) {
 				imagePath = CONST_IMG_DIR+"NoBnd.bmp";
-	    	} else if (BndNodeType.containThisType(nodeType,BndNodeType.ROOM) || binding == null) {
+	    	} else if (BndNodeType.containThisType(nodeType,BndNodeType.NOT_AVAILABLE) || binding == null) {
 				imagePath = CONST_IMG_DIR+"NoBnd.bmp";
 		    } else {
-				imagePath = BindingUtil.getImageName(BINDINGDIR, binding, CONST_IMG_DIR+"NoBnd.bmp");
+				imagePath = FurBnd.BindingUtil.getImageName(BINDINGDIR, binding, CONST_IMG_DIR+"NoBnd.bmp");
 		    }
 		}
 		bndPreview.setImagePath(imagePath);
 	}
 
 	private void setBindingComment(BndTreeNode node) {
-		UserBinding binding = BindingUtil.getUserBinding(node);
+		UserBinding binding = FurBnd.BindingUtil.getUserBinding(node);
 		if (binding == null) {
 			this.edtComment.Text = "";
 			return;
@@ -904,11 +904,11 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 	private void tVCmp_beforeCollapse(object source, System.Windows.Forms.TreeViewCancelEventArgs e) {
 		// Image index 0 is the closed folder look and 1 the open one, set before the node changes
 		// state.
-		BindingUtil.setNodeImageIndex(e.Node, 0);
+		FurBnd.BindingUtil.setNodeImageIndex(e.Node, 0);
 	}
 
 	private void tVCmp_beforeExpand(object source, System.Windows.Forms.TreeViewCancelEventArgs e) {
-		BindingUtil.setNodeImageIndex(e.Node, 1);
+		FurBnd.BindingUtil.setNodeImageIndex(e.Node, 1);
 	}
 
 	public string lastSelectedNode = string.Empty;

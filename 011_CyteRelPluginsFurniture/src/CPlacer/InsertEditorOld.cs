@@ -86,10 +86,10 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
       _freeRoomLevel = double.NaN;
       // When a height-moved object snaps to the wall level, no movement plane is built and the
       // level stays NaN, so updatePoints does not force a height.
-      if (m_insObj.PlacingType == PlacingTypeEnum.MOVE_BY_HEIGHT ||
-          m_insObj.PlacingType == PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT) {
+      if (m_insObj.PlacingType == PlacingTypeEnum.PLACING_INSIDE_ROOM ||
+          m_insObj.PlacingType == PlacingTypeEnum.PLACING_ROOM_AUTO) {
         //---- устанавливаем уровень высоты
-        if (m_insObj.SnapType == SnapTypeEnum.LEVEL_BY_WALL) {
+        if (m_insObj.SnapType == SnapTypeEnum.SNAP_FREE) {
           m_plA = m_plB = m_plC = null;
           return;
         }
@@ -97,8 +97,8 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
       // Points A, B, C span the plane the cursor moves in; which room faces they lie on follows
       // the placing type.
       switch (m_insObj.PlacingType) {
-        case PlacingTypeEnum.MOVE_BY_HEIGHT:
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT: {
+        case PlacingTypeEnum.PLACING_INSIDE_ROOM:
+        case PlacingTypeEnum.PLACING_ROOM_AUTO: {
           //---- перемещем, начиная от F1 и далее по Н и V
           m_plA = new double[] {
               m_roomL[0], m_roomL[1], m_roomL[2]};
@@ -107,20 +107,20 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           m_plC = new double[] {
               m_roomH[0], m_roomL[1], m_roomL[2]};
           switch (m_insObj.SnapType) {
-            case SnapTypeEnum.LEVEL_BY_CURSOR:
+            case SnapTypeEnum.SNAP_FLOOR:
               // _freeRoomLevel fixes the Y of the cursor in updatePoints; NaN leaves Y free.
               _freeRoomLevel = m_roomL[1];
               break;
-            case SnapTypeEnum.LEVEL_BY_BOTTOM:
+            case SnapTypeEnum.SNAP_BOTTOM_SUSPENSION:
               _freeRoomLevel = m_room.BottomLevel;
               break;
-            case SnapTypeEnum.LEVEL_BY_TOP:
+            case SnapTypeEnum.SNAP_TOP_SUSPENSION:
               _freeRoomLevel = m_room.TopLevel;
               break;
-            case SnapTypeEnum.LEVEL_BY_CEILING:
+            case SnapTypeEnum.SNAP_CEILING:
               _freeRoomLevel = m_roomH[1];
               break;
-            case SnapTypeEnum.LEVEL_BY_PARAMETER:
+            case SnapTypeEnum.SNAP_DEFINED:
               _freeRoomLevel = m_insObj.SnapLevel;
               break;
             default:
@@ -128,7 +128,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           }
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_LENGTH: {
+        case PlacingTypeEnum.PLACING_FAR_WALL: {
           //---- перемещем, начиная от F1 и далее по Н и Z
           m_plA = new double[] {
               m_roomL[0], m_roomL[1], m_roomL[2]};
@@ -138,7 +138,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
               m_roomL[0], m_roomH[1], m_roomL[2]};
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH: {
+        case PlacingTypeEnum.PLACING_NEAR_WALL: {
           //---- перемещем, начиная от F1 и далее по V и Z
           m_plA = new double[] {
               m_roomL[0], m_roomL[1], m_roomH[2]};
@@ -148,7 +148,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
               m_roomL[0], m_roomH[1], m_roomH[2]};
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH_AND_RIGHT: {
+        case PlacingTypeEnum.PLACING_RIGHT_WALL: {
           //---- перемещем, начиная от F6 и далее по Y и Z
           m_plA = new double[] {
               m_roomH[0], m_roomL[1], m_roomL[2]};
@@ -158,7 +158,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
               m_roomH[0], m_roomH[1], m_roomL[2]};
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_ROOM_SIDE: {
+        case PlacingTypeEnum.PLACING_LEFT_WALL: {
           //---- перемещем, начиная от левой грани и далее
           m_plA = new double[] {
               m_roomL[0], m_roomL[1], m_roomL[2]};
@@ -177,20 +177,20 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     /// </summary>
     private void setRotateIndexForWall() {
       switch (m_insObj.PlacingType) {
-        case PlacingTypeEnum.MOVE_BY_HEIGHT:
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT:
+        case PlacingTypeEnum.PLACING_INSIDE_ROOM:
+        case PlacingTypeEnum.PLACING_ROOM_AUTO:
           m_rotateIdx = m_insObj.RotateIndex;
           break;
-        case PlacingTypeEnum.MOVE_BY_LENGTH:
+        case PlacingTypeEnum.PLACING_FAR_WALL:
           m_rotateIdx = 0;
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH:
+        case PlacingTypeEnum.PLACING_NEAR_WALL:
           m_rotateIdx = 2;
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH_AND_RIGHT:
+        case PlacingTypeEnum.PLACING_RIGHT_WALL:
           m_rotateIdx = 3;
           break;
-        case PlacingTypeEnum.MOVE_BY_ROOM_SIDE:
+        case PlacingTypeEnum.PLACING_LEFT_WALL:
           m_rotateIdx = 1;
           break;
         default: throw new ApplicationException("Unknown PlacingTypeEnum constant");
@@ -202,10 +202,10 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     /// no base point and no rotation preset.
     /// </summary>
     private void insertBinding(bool temp) {
-      if (m_insObj.getObjectList() != null) {
+      if (m_insObj.ObjectList != null) {
         _bp = null;
         m_rotateIdx = 0;
-        m_tmpObj = m_insObj.getObjectList().getAllItemsID();
+        m_tmpObj = m_insObj.ObjectList.getAllItemsID();
         return;
       }
       setRotateIndexForWall();
@@ -254,7 +254,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
                (m_roomH[2] - m_roomL[2] - high[2] + low[2]) / 2.0
                );
       bCAD.transform(m_tmpObj, (int[])null, false, tf);
-      tf.tform_Vector(_bp, _bp, false);
+      tf.tformVector(_bp, _bp, false);
     }
 
     private void getWorldCoordBounds() {
@@ -281,12 +281,12 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
       // modes, which switch them back on.
       m_allowPlacerObjects = !m_insObj.SnapByWall;
       switch (m_insObj.PlacingType) {
-        case PlacingTypeEnum.MOVE_BY_HEIGHT:
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT:
+        case PlacingTypeEnum.PLACING_INSIDE_ROOM:
+        case PlacingTypeEnum.PLACING_ROOM_AUTO:
           m_canRotate = true;
           // Height modes share the default mode's limits and add rotation.
-          goto case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT;
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT: {
+          goto case PlacingTypeEnum.PLACING_MOVE;
+        case PlacingTypeEnum.PLACING_MOVE: {
             m_allowPlacerObjects = true;
             m_xMin = m_roomL[0];
             m_xMax = m_roomH[0];
@@ -294,28 +294,28 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
             m_zMax = m_roomH[2];
           }
           break;
-        case PlacingTypeEnum.MOVE_BY_LENGTH: {
+        case PlacingTypeEnum.PLACING_FAR_WALL: {
           m_xMin = m_roomL[0];
           m_xMax = m_roomH[0];
           m_zMin = m_roomL[2];
           m_zMax = double.NaN;
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH: {
+        case PlacingTypeEnum.PLACING_NEAR_WALL: {
           m_xMin = m_roomL[0];
           m_xMax = m_roomH[0];
           m_zMin = m_roomH[2];
           m_zMax = double.NaN;
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH_AND_RIGHT: {
+        case PlacingTypeEnum.PLACING_RIGHT_WALL: {
           m_xMin = m_roomH[0];
           m_xMax = double.NaN;
           m_zMin = m_roomL[2];
           m_zMax = m_roomH[2];
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_ROOM_SIDE: {
+        case PlacingTypeEnum.PLACING_LEFT_WALL: {
           m_xMin = m_roomL[0];
           m_xMax = double.NaN;
           m_zMin = m_roomL[2];
@@ -325,28 +325,28 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
         default: throw new ApplicationException("Unknown PlacingTypeEnum constant");
       }
       switch (m_insObj.SnapType) {
-        case SnapTypeEnum.LEVEL_BY_CURSOR:
+        case SnapTypeEnum.SNAP_FLOOR:
           // Cursor snapping pins Y at 0 here; the height itself comes from _freeRoomLevel.
           m_yMin = 0.0;
           m_yMax = double.NaN;
           break;
-        case SnapTypeEnum.LEVEL_BY_BOTTOM:
+        case SnapTypeEnum.SNAP_BOTTOM_SUSPENSION:
           m_yMin = m_room.BottomLevel;
           m_yMax = double.NaN;
           break;
-        case SnapTypeEnum.LEVEL_BY_TOP:
+        case SnapTypeEnum.SNAP_TOP_SUSPENSION:
           m_yMin = m_room.TopLevel;
           m_yMax = double.NaN;
           break;
-        case SnapTypeEnum.LEVEL_BY_CEILING:
+        case SnapTypeEnum.SNAP_CEILING:
           m_yMin = m_roomH[1];
           m_yMax = double.NaN;
           break;
-        case SnapTypeEnum.LEVEL_BY_WALL:
+        case SnapTypeEnum.SNAP_FREE:
           m_yMin = m_roomL[1];
           m_yMax = m_roomH[1];
           break;
-        case SnapTypeEnum.LEVEL_BY_PARAMETER:
+        case SnapTypeEnum.SNAP_DEFINED:
           m_yMin = m_insObj.SnapLevel;
           m_yMax = double.NaN;
           break;
@@ -356,9 +356,9 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     private void drawCursorCross() {
       double[] p1 = new double[3], p2 = new double[3], p3 = new double[3], p4 = new double[3];
       switch (m_insObj.PlacingType) {
-        case PlacingTypeEnum.MOVE_BY_HEIGHT:
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT:
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT: {
+        case PlacingTypeEnum.PLACING_INSIDE_ROOM:
+        case PlacingTypeEnum.PLACING_MOVE:
+        case PlacingTypeEnum.PLACING_ROOM_AUTO: {
           p1[0] = m_roomL[0];
           p2[0] = m_roomH[0];
           p1[2] = p2[2] = m_roomCursor[2];
@@ -368,7 +368,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           p1[1] = p2[1] = p3[1] = p4[1] = m_roomCursor[1];
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_LENGTH: {
+        case PlacingTypeEnum.PLACING_FAR_WALL: {
           p1[0] = m_roomL[0];
           p2[0] = m_roomH[0];
           p1[1] = p2[1] = m_roomCursor[1];
@@ -378,7 +378,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           p1[2] = p2[2] = p3[2] = p4[2] = m_roomCursor[2];
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH: {
+        case PlacingTypeEnum.PLACING_NEAR_WALL: {
           p1[0] = m_roomL[0];
           p2[0] = m_roomH[0];
           p1[1] = p2[1] = m_roomCursor[1];
@@ -388,8 +388,8 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           p1[2] = p2[2] = p3[2] = p4[2] = m_roomCursor[2];
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH_AND_RIGHT:
-        case PlacingTypeEnum.MOVE_BY_ROOM_SIDE: {
+        case PlacingTypeEnum.PLACING_RIGHT_WALL:
+        case PlacingTypeEnum.PLACING_LEFT_WALL: {
           p1[2] = m_roomL[2];
           p2[2] = m_roomH[2];
           p1[1] = p2[1] = m_roomCursor[1];
@@ -551,11 +551,11 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
       getFarSideBndRect(vert);
       writeLines(vert, x0, y0, x1, y1);
       // Side projections are drawn only for walls the room really has.
-      if (m_room.isHaveLeftWall()) {
+      if (m_room.HaveLeftWall) {
         getLeftSideBndRect(vert);
         writeLines(vert, x0, y0, x1, y1);
       }
-      if (m_room.isHaveRightWall()) {
+      if (m_room.HaveRightWall) {
         getRightSideBndRect(vert);
         writeLines(vert, x0, y0, x1, y1);
       }
@@ -620,8 +620,8 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     private void rotateObject() {
       // Rotating by hand leaves the auto-facing mode, otherwise updatePoints would reset the
       // rotation to the wall caught on the next move.
-      if (m_insObj.PlacingType == PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT) {
-        m_insObj.PlacingType = PlacingTypeEnum.MOVE_BY_HEIGHT;
+      if (m_insObj.PlacingType == PlacingTypeEnum.PLACING_ROOM_AUTO) {
+        m_insObj.PlacingType = PlacingTypeEnum.PLACING_INSIDE_ROOM;
       }
       m_rotateIdx++;
       if (m_rotateIdx == 4) {
@@ -677,10 +677,10 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     /// transforming.
     /// </summary>
     private void calculateBoundAfterRotate() {
-      Tform rotateTf = m_tf.getRotateTform();
+      Tform rotateTf = m_tf.RotateTform;
       double[] newObjL = new double[3], newObjH = new double[3];
-      rotateTf.tform_Vector(newObjL, m_wrdObjL, false);
-      rotateTf.tform_Vector(newObjH, m_wrdObjH, false);
+      rotateTf.tformVector(newObjL, m_wrdObjL, false);
+      rotateTf.tformVector(newObjH, m_wrdObjH, false);
       for (int i = 0; i < m_objG.Length; i++) {
         m_objL[i] = Math.Min(newObjL[i], newObjH[i]);
         m_objH[i] = Math.Max(newObjL[i], newObjH[i]);
@@ -700,9 +700,9 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
       // point.
       ArrayList vec = ArrayList.Synchronized(new ArrayList(10));
       switch (constant) {
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT:
-        case PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT:
-        case PlacingTypeEnum.MOVE_BY_HEIGHT: {
+        case PlacingTypeEnum.PLACING_MOVE:
+        case PlacingTypeEnum.PLACING_ROOM_AUTO:
+        case PlacingTypeEnum.PLACING_INSIDE_ROOM: {
           vec.Add(new double[] {
               m_objL[0], m_objL[1], m_objL[2]
           });
@@ -730,7 +730,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           idx = this.addBasePoint(vec, -1);
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_LENGTH: {
+        case PlacingTypeEnum.PLACING_FAR_WALL: {
           vec.Add(new double[] {
               m_objL[0], m_objL[1], m_objL[2]
           });
@@ -762,7 +762,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           }
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH: {
+        case PlacingTypeEnum.PLACING_NEAR_WALL: {
           vec.Add(new double[] {
               m_objL[0], m_objL[1], m_objH[2]
           });
@@ -794,7 +794,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           }
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_WIDTH_AND_RIGHT: {
+        case PlacingTypeEnum.PLACING_RIGHT_WALL: {
           vec.Add(new double[] {
               m_objH[0], m_objL[1], m_objL[2]
           });
@@ -826,7 +826,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           }
         }
           break;
-        case PlacingTypeEnum.MOVE_BY_ROOM_SIDE: {
+        case PlacingTypeEnum.PLACING_LEFT_WALL: {
           vec.Add(new double[] {
               m_objL[0], m_objL[1], m_objL[2]
           });
@@ -916,7 +916,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
         // puts the high face against the neighbour's low face.
         double delta = (high[idx] - _insPoint[idx]);
         tmpDist = hi - oldInsPos;
-        bound = nearestObj.getLowBound();
+        bound = nearestObj.LowBound;
         int lowPoint = PlacerUtil.toInt(bound[idx]);
         // The cursor is followed only if the neighbour's low face lies beyond where the object's
         // high face would land; otherwise the object stops touching the neighbour.
@@ -932,7 +932,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
         // high face.
         double delta = (low[idx] - _insPoint[idx]);
         tmpDist = lo - oldInsPos;
-        bound = nearestObj.getHighBound();
+        bound = nearestObj.HighBound;
         int highPoint = PlacerUtil.toInt(bound[idx]);
         _insPoint[idx] = (highPoint > (cursorPos + tmpDist)) ? (bound[idx] - delta) :
                          m_roomCursor[idx];
@@ -953,7 +953,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
           m_tf.setStartEndPoint(m_points[m_pointIdx], null);
           return;
         }
-        if (PlacerObjectsList.isHaveIntersectionWith(m_plObj, low, high)) {
+        if (PlacerObjectsList.HaveIntersectionWith(m_plObj, low, high)) {
           // With no previous valid point there is nothing to slide from, so the preview stays
           // unplaced and a click will not insert.
           if (this._insPoint == null) {
@@ -997,12 +997,12 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
         m_room.ProjPontsSet.Sort(m_pointComparator);
         fo.RoomPoint _point = (fo.RoomPoint)m_room.ProjPontsSet[m_room.ProjPontsSet.Count - 1];
         //---- если поймали точку с принудительным поворотом - чтобы его ориентация была лицом наружу комнаты
-        if (m_insObj.PlacingType == PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT) {
+        if (m_insObj.PlacingType == PlacingTypeEnum.PLACING_ROOM_AUTO) {
           switch (_point.Element) {
-            case fo.RoomElement.FAR_WALL: m_rotateIdx = 0; break;
-            case fo.RoomElement.LEFT_WALL: m_rotateIdx = 1; break;
-            case fo.RoomElement.NEAR_WALL: m_rotateIdx = 2; break;
-            case fo.RoomElement.RIGHT_WALL: m_rotateIdx = 3; break;
+            case fo.RoomElement.WallBack: m_rotateIdx = 0; break;
+            case fo.RoomElement.WallLeft: m_rotateIdx = 1; break;
+            case fo.RoomElement.WallFront: m_rotateIdx = 2; break;
+            case fo.RoomElement.WallRight: m_rotateIdx = 3; break;
           }
           m_tf.setRotateIdx(m_rotateIdx);
           this.m_insObj.RotateIndex = m_rotateIdx;
@@ -1026,15 +1026,15 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     private void setAfterTransformParamToInsTf(Tform genTf) {
       // The base point is moved with the final transform so later inserts use its new position and
       // start angle.
-      genTf.tform_Vector(_bp, _bp, false);
+      genTf.tformVector(_bp, _bp, false);
       m_tf.setBasePoint(_bp);
-      m_tf.setStartAngle(-Math.PI / 2.0 * m_rotateIdx);
+      m_tf.StartAngle = -Math.PI / 2.0 * m_rotateIdx;
       m_tf.setRotateIdx(m_rotateIdx);
     }
 
     private void insertObject() {
       Tform genTf = m_tf.getGeneralizedTform();
-      if (m_insObj.getObjectList() == null) {
+      if (m_insObj.ObjectList == null) {
         // On the first click the hidden preview and its temporary layer are deleted and the
         // binding is inserted for good on its target layer.
         if (m_firstInsert) {
@@ -1066,7 +1066,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
         this.updatePoints(this.PointSnapped.ToTriplet());
       } else {
         // Moving an existing list ends the editor after one click.
-        m_insObj.getObjectList().transform(genTf, m_copy);
+        m_insObj.ObjectList.transform(genTf, m_copy);
         bCAD.fixState(0);
         this.onOk();
       }
@@ -1085,9 +1085,9 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
       this.fillPlanePointsForWall();
       this.calculateMoveBorderValue();
       m_pointIdx = 0;
-      if (m_insObj.PlacingType == PlacingTypeEnum.MOVE_BY_HEIGHT) {
+      if (m_insObj.PlacingType == PlacingTypeEnum.PLACING_INSIDE_ROOM) {
         setStatusString(foStrings.ID_MSG_INS_POINT + foStrings.ID_MSG_ROTATE);
-      } else if (m_insObj.PlacingType == PlacingTypeEnum.MOVE_LIKE_COMPONENTRY_BY_DEFAULT_BY_HEIGHT) {
+      } else if (m_insObj.PlacingType == PlacingTypeEnum.PLACING_ROOM_AUTO) {
         setStatusString(foStrings.ID_MSG_INS_POINT + foStrings.ID_MSG_ROTATE);
       } else if (PlacerUtil.isSideConstant(m_insObj.PlacingType)) {
         setStatusString(foStrings.ID_MSG_INS_POINT + foStrings.ID_MSG_CHANGE_WALL);
@@ -1156,7 +1156,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
     public override void onExit(EditorResult res) {
       // Without any insert the preview binding and its layer are removed; after one, the preview
       // is the placed object and stays.
-      if (m_insObj.getObjectList() == null && m_firstInsert) {
+      if (m_insObj.ObjectList == null && m_firstInsert) {
         bCAD.deleteObject(m_tmpObj[0]);
         bCAD.deleteLayer(foStrings.ID_STR_TEMPORARY_LAYER);
       }

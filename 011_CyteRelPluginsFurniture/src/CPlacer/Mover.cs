@@ -77,7 +77,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer
                 bCAD.addToMarked(m_selObj.getAllItemsID(), reg.getIgnoreGroupFlag());
             }
 
-            bCAD.fixState(Bsp4nLib.UpdateType.UP_ALL);
+            bCAD.fixState(0);
 
             return true;
         }

@@ -132,11 +132,11 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 
 		private void setSnapLevelMesUnitStr() {
 			switch (Reg.MES_UNITS) { 
-				case MesUnit.CI_MM: lblMesUnit.Text = foStrings.ID_STR_MILLIMETER;
+				case PlacerMeasureUnitsEnum.MILLIMETER: lblMesUnit.Text = foStrings.ID_STR_MILLIMETER;
 					break;
-				case MesUnit.CI_CM: lblMesUnit.Text = foStrings.ID_STR_CENTIMETER;
+				case PlacerMeasureUnitsEnum.CENTIMETER: lblMesUnit.Text = foStrings.ID_STR_CENTIMETER;
 					break;
-				case MesUnit.CI_M:  lblMesUnit.Text = foStrings.ID_STR_METRE;
+				case PlacerMeasureUnitsEnum.METRE:  lblMesUnit.Text = foStrings.ID_STR_METRE;
 					break;
 				// Any unit other than millimetre, centimetre or metre stops the dialog from
 				// opening.
@@ -197,7 +197,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 		
 			// -- place type
 			if (!PlacingTypeEnum.valid(Reg.PLACE_TYPE))
-				Reg.PLACE_TYPE = PlacingTypeEnum.BY_ROOM;
+				Reg.PLACE_TYPE = PlacingTypeEnum.PLACING_INSIDE_ROOM;
 			setPlacingType(Reg.PLACE_TYPE, Reg.ROTATE_IDX);
 
 
@@ -223,17 +223,17 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 		//rotation
 		 switch(rotType) {
 		  //LEFT
-		  case fig.FigureUtil.ROTATE_90:  {
+		  case RotateIndexEnum.LeftWall:  {
 					butLeft.Checked = true;
 					break;
 				}
           //NEAR
-		  case fig.FigureUtil.ROTATE_180:  {
+		  case RotateIndexEnum.NearWall:  {
 					butNear.Checked = true;
 					break;
 				}
 		  //RIGHT
-		  case fig.FigureUtil.ROTATE_270:  {
+		  case RotateIndexEnum.RightWall:  {
 					butRight.Checked = true;
 					break;
 				}
@@ -307,12 +307,12 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 
 		private int getSnapType() {
 			switch(cboSnap.SelectedIndex) {
-				case 0:  return SnapType.FLOOR;
-				case 1:  return SnapType.BOTTOM_SUSPENSION;
-				case 2:  return SnapType.TOP_SUSPENSION;
-				case 3:  return SnapType.CEILING;
-				case 4:  return SnapType.FREE;
-				case 5:  return SnapType.DEFINED;
+				case 0:  return SnapTypeEnum.SNAP_FLOOR;
+				case 1:  return SnapTypeEnum.SNAP_BOTTOM_SUSPENSION;
+				case 2:  return SnapTypeEnum.SNAP_TOP_SUSPENSION;
+				case 3:  return SnapTypeEnum.SNAP_CEILING;
+				case 4:  return SnapTypeEnum.SNAP_FREE;
+				case 5:  return SnapTypeEnum.SNAP_DEFINED;
 				default: throw new ApplicationException("Check snap types");
 			}
 		}
@@ -323,28 +323,28 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 		/// </summary>
 		private int getPlacingType() {
 			if (rButByRoom.Checked)
-				return PlacingTypeEnum.BY_ROOM;
+				return PlacingTypeEnum.PLACING_INSIDE_ROOM;
 
 			if (butFar.Checked)
-				return PlacingTypeEnum.FAR;
+				return PlacingTypeEnum.PLACING_FAR_WALL;
 			if (butNear.Checked)
-				return PlacingTypeEnum.NEAR;
+				return PlacingTypeEnum.PLACING_NEAR_WALL;
 			if (butRight.Checked)
-				return PlacingTypeEnum.RIGHT;
+				return PlacingTypeEnum.PLACING_RIGHT_WALL;
 			if (butLeft.Checked)
-				return PlacingTypeEnum.LEFT;
+				return PlacingTypeEnum.PLACING_LEFT_WALL;
 			throw new ApplicationException("Check placing types");
 		}
 
 		private int getRotateIndex() {
 			if (this.butFar.Checked)
-				return fig.FigureUtil.ROTATE_0;
+				return RotateIndexEnum.FarWall;
 			if (butLeft.Checked)
-				return fig.FigureUtil.ROTATE_90;
+				return RotateIndexEnum.LeftWall;
 			if (butNear.Checked)
-				return fig.FigureUtil.ROTATE_180;
+				return RotateIndexEnum.NearWall;
 			if (this.butRight.Checked)
-				return fig.FigureUtil.ROTATE_270;
+				return RotateIndexEnum.RightWall;
 			throw new ApplicationException("Check placing types");
 		}
 
@@ -392,11 +392,11 @@ namespace CyteRel.Plugins.Furniture.CPlacer
         }
 
 		private void tVCmp_beforeCollapse(object source, TreeViewCancelEventArgs e) {
-			bnd.BindingUtil.setNodeImageIndex(e.Node, bnd.BndTreeViewImage.CLOSEDER);
+			bnd.BindingUtil.setNodeImageIndex(e.Node, 0);
 		}
 
 		private void tVCmp_beforeExpand(object source, TreeViewCancelEventArgs e) {
-			bnd.BindingUtil.setNodeImageIndex(e.Node, bnd.BndTreeViewImage.FOLDER);
+			bnd.BindingUtil.setNodeImageIndex(e.Node, 1);
 		}
 
 		private void butInsert_click(object source, EventArgs e) {
@@ -409,16 +409,16 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 		private void cboSnap_selectedIndexChanged(object source, EventArgs e) {
 			int snapType = getSnapType();
 			//edtSnapLevel
-			edtSnapLevel.ReadOnly = (snapType != SnapType.DEFINED);
-			edtSnapLevel.BackColor = (snapType == SnapType.DEFINED) ? 
+			edtSnapLevel.ReadOnly = (snapType != SnapTypeEnum.SNAP_DEFINED);
+			edtSnapLevel.BackColor = (snapType == SnapTypeEnum.SNAP_DEFINED) ? 
 				                          SystemColors.Window : SystemColors.Control;
 			switch (snapType) {
-				case SnapType.FLOOR        : setLevelValueToEdit(0.0); break;
-				case SnapType.BOTTOM_SUSPENSION: setLevelValueToEdit(m_room.BottomLevel); break;
-				case SnapType.TOP_SUSPENSION: setLevelValueToEdit(m_room.TopLevel); break;
-				case SnapType.CEILING      : setLevelValueToEdit(m_room.RoomHeight); break;
-				case SnapType.FREE         : setLevelValueToEdit(double.NaN); break;
-				case SnapType.DEFINED      : setLevelValueToEdit(m_snapLevel); break;
+				case SnapTypeEnum.SNAP_FLOOR        : setLevelValueToEdit(0.0); break;
+				case SnapTypeEnum.SNAP_BOTTOM_SUSPENSION: setLevelValueToEdit(m_room.BottomLevel); break;
+				case SnapTypeEnum.SNAP_TOP_SUSPENSION: setLevelValueToEdit(m_room.TopLevel); break;
+				case SnapTypeEnum.SNAP_CEILING      : setLevelValueToEdit(m_room.RoomHeight); break;
+				case SnapTypeEnum.SNAP_FREE         : setLevelValueToEdit(double.NaN); break;
+				case SnapTypeEnum.SNAP_DEFINED      : setLevelValueToEdit(m_snapLevel); break;
             }
         }
 

@@ -49,6 +49,49 @@ namespace CyteRel.Plugins.Furniture.FurBnd
             node.SelectedImageIndex = index;
         }
 
+        /// <summary>
+        /// Inserts the binding a node holds at bp: a standard fastener drawn by DrawBinding in the body and
+        /// axis colours (axes when setAxes), any other binding as its block, with the node's path below the
+        /// top folder. Gives the new object's id, or null when nothing was made.
+        /// </summary>
+        public static int[] insertBinding(CyteRel.bCAD4.bCADEditor ctxt, TreeNode node, double[] bp, CyteRel.bCAD4.Tform tf,
+                                          int direction, bool setAxes, int colorBnd, int colorAxis)
+        {
+            BndTreeNode bn = node as BndTreeNode;
+            if (bn == null) return null;
+            int type = bn.NodeType, id = -1;
+            if (BndNodeType.isStandartBindingType(type))
+            {
+                SimpleBnd.DrawBinding draw = new SimpleBnd.DrawBinding(ctxt);
+                if (colorBnd != -1) draw.setColor(colorBnd);
+                if (colorAxis != -1) draw.setAxisColor(colorAxis);
+                object cb = getCommonBinding(node);
+                if (cb is SimpleBnd.Hole) id = draw.createHole(bp, (SimpleBnd.Hole)cb, direction, setAxes);
+                else if (cb is SimpleBnd.FasteningAngleA) id = draw.createFasteningAngleA(bp, (SimpleBnd.FasteningAngleA)cb, direction, tf, setAxes);
+                else if (cb is SimpleBnd.FasteningAngleB) id = draw.createFasteningAngleB(bp, (SimpleBnd.FasteningAngleB)cb, direction, tf, setAxes);
+                else if (cb is SimpleBnd.Screw && BndNodeType.containThisType(type, BndNodeType.TYPE_CS_SCREW)) id = draw.createCSScrew(bp, (SimpleBnd.Screw)cb, direction, setAxes);
+                else if (cb is SimpleBnd.Screw && BndNodeType.containThisType(type, BndNodeType.TYPE_WOOD_SCREW)) id = draw.createWoodScrew(bp, (SimpleBnd.Screw)cb, direction, setAxes);
+                else if (cb is SimpleBnd.Screw) id = draw.createCylScrew(bp, (SimpleBnd.Screw)cb, direction, setAxes);
+                else if (cb is SimpleBnd.CorkA) id = draw.createCorkA(bp, (SimpleBnd.CorkA)cb, direction, setAxes);
+                else if (cb is SimpleBnd.ShelfHolderA) id = draw.createShelfHolderA(bp, (SimpleBnd.ShelfHolderA)cb, direction, setAxes);
+                else if (cb is SimpleBnd.Dowel) id = draw.createDowel(bp, (SimpleBnd.Dowel)cb, direction, setAxes);
+            }
+            else
+            {
+                UserBinding ub = getUserBinding(node);
+                if (ub == null) return null;
+                string[] path = getFullNodePath(node), lpath = null;
+                if (path.Length > 1)
+                {
+                    lpath = new string[path.Length - 1];
+                    Array.Copy(path, 1, lpath, 0, lpath.Length);
+                }
+                ub.ComponentryType = BndNodeType.isComponentryType(type);
+                id = ub.createBlock(bp, lpath, direction, tf);
+            }
+            return id == -1 ? null : new int[] { id };
+        }
+
         /// <summary> The names of the node's parents, root first, and of the node itself. </summary>
         public static string[] getFullNodePath(TreeNode node)
         {

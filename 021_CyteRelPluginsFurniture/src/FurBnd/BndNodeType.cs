@@ -62,6 +62,8 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         public const int ROOT = BND_ROOT, TYPE_ROOT = BND_ROOT;
         public const int FOLDER = BND_FOLDER;
         public const int COMPONENTRY = BND_COMPONENTRY;
+        /// <summary> A node that is shown but cannot be inserted (011's componentry dialogs test it; nothing in the bank sets it yet). </summary>
+        public const int NOT_AVAILABLE = 32768;
         public const int TYPE_HOLE = BND_HOLE;
         public const int TYPE_FAST_ANG = BND_FAST_ANG;
         public const int TYPE_BUCKLE = BND_BUCKLE;
