@@ -335,6 +335,29 @@ namespace CyteRel.bCAD4
             }
             int g = Drawing.AddGroup(parts);
             Drawing.Find(g).Obj.name = name;
+            Drawing.Find(g).Data[RoomGuid] = RoomData(name, type, length, width, height, bottomLevel, topLevel, levelLineLength, lineStep, floorStep, floorColor, wallColor);
+        }
+
+        /// <summary>The room record the host keeps on the room object (the plug-ins' fo.Room reads it): the room's
+        /// ids, its size, then tagged values (tag, size, value) ending with tag 0; the room's height is its Y.</summary>
+        static readonly Guid RoomGuid = new Guid("1A79091A-097D-49B2-9F82-C9B29344D8B0");
+
+        static byte[] RoomData(string name, int type, double length, double width, double height, double bottomLevel, double topLevel, double levelLineLength, double lineStep, double floorStep, int floorColor, int wallColor)
+        {
+            var body = new System.IO.MemoryStream();
+            var w = new System.IO.BinaryWriter(body);
+            byte[] n = System.Text.Encoding.Default.GetBytes(name ?? "");
+            w.Write(1); w.Write(4 + n.Length); w.Write(n.Length); w.Write(n);
+            w.Write(2); w.Write(4); w.Write(type);
+            double[] sizes = { width, length, height, bottomLevel, topLevel, levelLineLength, lineStep, floorStep };
+            for (int i = 0; i < sizes.Length; i++) { w.Write(3 + i); w.Write(8); w.Write(sizes[i]); }
+            w.Write(21); w.Write(4); w.Write(floorColor);
+            w.Write(22); w.Write(4); w.Write(wallColor);
+            w.Write(0);
+            var all = new System.IO.MemoryStream();
+            var a = new System.IO.BinaryWriter(all);
+            a.Write(10405477770301161652UL); a.Write(13548432784031066501UL); a.Write((int)body.Length); a.Write(body.ToArray());
+            return all.ToArray();
         }
 
         public static void roomTopBot(double top, double bottom) { Drawing.Set("roomTop", top, 0); Drawing.Set("roomBottom", bottom, 0); }
