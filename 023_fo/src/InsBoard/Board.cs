@@ -271,9 +271,12 @@ namespace InsBoard
 			return m_typedBoard.getMoveLen();
 		}
 		
-		public virtual void  set_bCAD_Tform(Tform tf)
+		public virtual Tform bCAD_Tform
 		{
-			m_bcTF = tf;
+			set
+			{
+				m_bcTF = value;
+			}
 		}
 		
 		public virtual bool  getChangeSides()

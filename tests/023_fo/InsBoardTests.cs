@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using CyteRel.bCAD4;
+using InsBoard;
+using Xunit;
+
+namespace fo.Tests
+{
+    /// <summary>
+    /// Test helper tool: puts an 18 mm panel between or beside the two panels picked, as the simple panel
+    /// dialog's insert by boards does (InsBoard.Board). Asks the panels, the insert type (1, 2) and the border bits
+    /// (left 1, right 2, back 4, front 8); the panel's own sizes default to 500 x 300.
+    /// </summary>
+    [CyteRel.bCAD4.PluginAttribute("Test.InsBoard")]
+    public class InsertByBoards : bCADEditor
+    {
+        public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools) { return null; }
+
+        protected override void OnEditorStarted()
+        {
+            int[] sel = bCAD.pickObject("boards", false, bCAD.pickAll) ?? new int[0];
+            double[] type = new double[1], borders = new double[1];
+            bCAD.getLength("type", type, 0);
+            bCAD.getLength("borders", borders, 0);
+            int b = (int)borders[0];
+            Board board = new Board(this);
+            board.bCAD_Tform = new Tform();
+            if (sel.Length > 0) board.FirstBoard = sel[0];
+            if (sel.Length > 1) board.SecondBoard = sel[1];
+            board.setLeftBorder((b & 1) > 0, 0);
+            board.setRightBorder((b & 2) > 0, 0);
+            board.setTopBorder((b & 4) > 0, 0);
+            board.setBottomBorder((b & 8) > 0, 0);
+            board.setInsertType((int)type[0]);
+            if (board.canInsertBoard() != 0)
+            {
+                bCAD.traceMessage(InsBoardMsg.CURRENT_ERROR_MSG);
+                StopTool();
+                return;
+            }
+            if (((b & 4) == 0) || ((b & 8) == 0)) board.setSizeA(300);
+            if (double.IsNaN(board.getMaxSizeB())) board.setSizeB(500);
+            SmpBoardData data = new SmpBoardData();
+            data.aSize = board.getSizeA();
+            data.bSize = board.getSizeB();
+            data.thickness = 18;
+            SmpBoard panel = new SmpBoard(this);
+            panel.setSmpBoardData(data);
+            Edge[] edges = new Edge[4];
+            for (int i = 0; i < 4; i++)
+            {
+                fo.Edges.IEdge plain = new fo.Edges.EdgeSimple();
+                plain.setBoardThickness(18);
+                edges[i] = plain.getEdge();
+            }
+            panel.setEdges(edges);
+            panel.setName("Inserted");
+            bCAD.setTform(board.getInsertTform());
+            panel.createBoard(board.getInsertPoint());
+            bCAD.setTform(new Tform());
+            bCAD.traceMessage("move " + board.getMoveLen());
+            StopTool();
+        }
+    }
+
+    public class InsBoardTests
+    {
+        /// <summary>Two 600 x 400 x 18 panels of Test.Panels stood upright as sides 600 deep: #7 at x 0 to 18, #14 at x 582 to 600.</summary>
+        const string Sides = "tool Test.Panels\ntool Test.Place\npick 7\npoint 0 -1.5707963268 0\npoint 18 0 0\n" +
+            "tool Test.Place\npick 14\npoint 0 -1.5707963268 0\npoint 600 0 0\n";
+        /// <summary>The same panels laid flat, 400 deep: #7 at y 0 to 18, #14 at y 500 to 518.</summary>
+        const string Floors = "tool Test.Panels\ntool Test.Place\npick 7\npoint -1.5707963268 0 0\npoint 0 0 0\n" +
+            "tool Test.Place\npick 14\npoint -1.5707963268 0 0\npoint 0 500 0\n";
+
+        static string Insert(string panels, string script)
+        {
+            string o = CadHost.Script.Run(panels + "tool Test.InsBoard\n" + script + "\nend");
+            Assert.DoesNotContain("! ", o);
+            return o.Substring(o.LastIndexOf("> tool Test.InsBoard"));
+        }
+
+        [Fact]
+        public void AShelfBetweenTwoSides_FillsTheGap_AtTheTopWithTheirHeightToMoveIn()
+        {
+            string o = CadHost.Script.Run(Sides + "tool Test.InsBoard\npick 7 14\nvalue 1\nvalue 3\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("trace: move 400", o);
+            // 564 between the sides' inner faces, its own 300 deep in the middle of their 600
+            Assert.Contains("#21 group name=\"Inserted\" kind=\"Inserted\" layer=0 color=0 members=[#15 #16 #17 #18 #19 #20] box=(18 382 150)-(582 400 450)", o);
+        }
+
+        [Fact]
+        public void AFrontalBoard_SpansTheSidesHeight_ButTheFloorsWidth()
+        {
+            // between sides (a vertical typed board) the insert types change places
+            Assert.Contains("box=(18 50 0)-(582 350 18)", Insert(Sides, "pick 7 14\nvalue 2\nvalue 3"));
+            Assert.Contains("box=(150 18 -400)-(450 500 -382)", Insert(Floors, "pick 7 14\nvalue 2\nvalue 3"));
+        }
+
+        [Fact]
+        public void BesideOnePanel_TheBoardTakesItsOwnWidth_OnTheSideOfTheBorderLeftOpen()
+        {
+            Assert.Contains("box=(18 382 150)-(518 400 450)", Insert(Sides, "pick 7\nvalue 1\nvalue 1"));
+            Assert.Contains("box=(82 382 150)-(582 400 450)", Insert(Sides, "pick 14\nvalue 1\nvalue 2"));
+        }
+
+        [Fact]
+        public void PanelsNotParallel_NotFacingEachOther_OrNotPicked_AreRefused()
+        {
+            string notParallel = Insert("tool Test.Panels\ntool Test.Place\npick 7\npoint 0 -1.5707963268 0\npoint 18 0 0\n", "pick 7 14\nvalue 1\nvalue 3");
+            Assert.Contains("trace: BOARD_NOT_PARALLEL", notParallel);
+            string apart = Insert(Sides.Replace("600 0 0", "600 0 1000"), "pick 7 14\nvalue 1\nvalue 3");
+            Assert.Contains("trace: BOARD_NOT_CROSS", apart);
+            string none = Insert(Sides, "esc\nvalue 1\nvalue 3");
+            Assert.Contains("trace: " + CyteRel.Plugins.Furniture.foStrings.NO_SEL_BOARD, none);
+            foreach (string o in new[] { notParallel, apart, none })
+                Assert.Contains("drawing: 14 objects", o);
+        }
+    }
+}
