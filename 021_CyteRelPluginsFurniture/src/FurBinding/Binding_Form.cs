@@ -129,6 +129,13 @@ namespace CyteRel.Plugins.Furniture.FurBinding
         private bool m_firstTime = true;
 
         public int InsertState;
+
+        /// <summary> What InsertState tells the tool to do after OK. </summary>
+        public static class InsertType
+        {
+            public const int SingleInsert = 1;
+            public const int Binding = 7;
+        }
         private TreeNode _parsedNode;
 
         public Binding_Form(bCAD4.bCADEditor ctxt,int mode)

@@ -160,7 +160,7 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
                 // With no exit action, control comes back here through onRestoreInsertBinding
                 // instead of the insert editor ending on its own.
-                _edtInsert.OnExitToDo = OnExitBehaviour.None;
+                _edtInsert.OnExitToDo = OnExitBehaviour.DoNothing;
                 _edtInsert.runEditor(this);
             }
             else if (_bindingForm.InsertState == Binding_Form.InsertType.Binding)

@@ -127,7 +127,7 @@ namespace CyteRel.Plugins.Furniture.FurBinding
                 }
 
 
-                _edtInsert.OnExitToDo = OnExitBehaviour.None;
+                _edtInsert.OnExitToDo = OnExitBehaviour.DoNothing;
                 _edtInsert.runEditor(this);
             }
             else if (_mainForm.InsertState == Binding_Form.InsertType.Binding)

@@ -17,6 +17,12 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
         /// Расстановка с одной стороны от  навальной вершины
         /// </summary>
         public const int PLACE_FROM_ONE_SIDE = 3;
+        /// <summary>
+        /// The same modes under the names the placer uses.
+        /// </summary>
+        public const int PlaceFrom_Border_Sides = PLACE_FROM_SIDES;
+        public const int PlaceFrom_Center = PLACE_FROM_CENTER;
+        public const int PlaceFrom_Border_Side = PLACE_FROM_ONE_SIDE;
 
         /// <summary>
         /// Проверка на корректное значение

@@ -13,6 +13,11 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
         /// Сдвиг положительный (наружу)
         /// </summary>
         public const int SHIFT_TYPE_OUT = 2;
+        /// <summary>
+        /// The same types under the names the rules use.
+        /// </summary>
+        public const int IN = SHIFT_TYPE_IN, IN_OFFSET = SHIFT_TYPE_IN;
+        public const int OUT = SHIFT_TYPE_OUT, OUT_OFFSET = SHIFT_TYPE_OUT;
 
         /// <summary>
         /// Проверка на корректное значение

@@ -70,7 +70,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
         {
             bcad::Tform
                 tf = board.getTform();
-            tf.TformInvers();
+            drarebex.geom.g3D.TformExt.TformInvers(tf);
             return tf;
         }
 
@@ -346,10 +346,10 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
             {
                 e._objects.Add(objID);
                 if (SingeObjectSelect)
-                    res = (AddingResult.END_SELECT);
+                    res = (AddingResult.Completed);
             }
             else
-                res = AddingResult.INCOMPATIBLE_EDITOR;
+                res = AddingResult.Error;
             return res;
         }
     }

@@ -191,7 +191,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns
                     temp[i] = new double[3];
 
                 for (int i = 0; i < temp.Length; i++)
-                    tf.tform_Vector(temp[i], m_boxVertex[i], false);
+                    tf.tformVector(temp[i], m_boxVertex[i], false);
 
 
                 ret = getFourWithMinZ(temp);	/// Get points for projection.
@@ -199,7 +199,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns
                 createRect(ret);			/// Sort in clockwise direction.	
 
                 for (int i = 0; i < ret.Length; i++)
-                    tf.tform_Vector(ret[i], ret[i], true);
+                    tf.tformVector(ret[i], ret[i], true);
 
             }
             else
@@ -231,9 +231,9 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns
             for (int i = 0; i < vert.Length; i++)
                 tfv[i] = new double[3];
 
-            newTf.tform_Vector(v, curV, false);
+            newTf.tformVector(v, curV, false);
             for (int i = 0; i < tfv.Length; i++)
-                newTf.tform_Vector(tfv[i], vert[i], false);
+                newTf.tformVector(tfv[i], vert[i], false);
 
             for (int i = 0; i < tfv.Length; i++)
                 if (System.Math.Abs(v[0] - tfv[i][0]) < 0.001 && System.Math.Abs(v[1] - tfv[i][1]) < 0.001)
