@@ -15,7 +15,7 @@ namespace CyteRel.Plugins.Furniture.Tests
             string block = bank + "block" + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(bank + "material");
             Directory.CreateDirectory(block);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material")))
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fobank", "material")))
                 File.Copy(file, bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(file));
             File.WriteAllText(block + blockName, "box 0 0 0 10 20 30\n");
             ListMat blocks = new ListMat();
@@ -38,6 +38,9 @@ namespace CyteRel.Plugins.Furniture.Tests
 
         [Theory]
         [InlineData("Furniture.bDeCryptBindingMCRC", "chair.mcrc", "chair.mcr")]
+        [InlineData("Furniture.bCryptBindingMCR", "chair.mcr", "chair.mcrc")]
+        [InlineData("Furniture.bDeCriptBindingMCRC", "chair.mcrc", "chair.mcr")]
+        [InlineData("Furniture.bCriptBindingMCR", "chair.mcr", "chair.mcrc")]
         public void Crypt_ReloadsTheBlock_RenamesItInTheBank_DeletesTheOldFile(string tool, string from, string to)
         {
             string bank = MakeBank(from), block = bank + "block" + Path.DirectorySeparatorChar;

@@ -61,6 +61,8 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 		{
 			dataDIR = drarebex.sys.baseDir.getDataBankDir();
 			tmpDIR = drarebex.sys.baseDir.getTmpDir();
+			// The folders follow the data bank, which is known only now.
+			InitBlock();
 
             if (MessageBox.Show(foStrings.MSG_CriptDataBankBlocks,
                 foStrings.TTL_CriptDataBank, MessageBoxButtons.YesNo,

@@ -64,6 +64,8 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
 
 			tmpDIR = drarebex.sys.baseDir.getTmpDir();
+			// The folders follow the data bank, which is known only now.
+			InitBlock();
 
 
 			string args = bCAD.getArguments();

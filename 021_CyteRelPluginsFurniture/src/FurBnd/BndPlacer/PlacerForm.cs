@@ -124,31 +124,31 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
 			pageByPlane.Name = "pageByPlane"; pageByPlane.Text = "По плоскости";
 			pageByPlane.Controls.Add(byPlaneCtrl);
 			tabRules.Name = "tabRules";
-			tabRules.SetBounds(8, 8, 420, 400);
+			tabRules.SetBounds(8, 8, 690, 440);
 			tabRules.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			tabRules.TabPages.AddRange(new TabPage[] { pageByEdge, pageByPlane });
 
 			chBoxGroup.Name = "chBoxGroup"; chBoxGroup.Text = "Группировать крепёж";
-			chBoxGroup.SetBounds(8, 414, 200, 20);
+			chBoxGroup.SetBounds(8, 454, 200, 20);
 			chBoxAskEdges.Name = "chBoxAskEdges"; chBoxAskEdges.Text = "Выбирать несколько кромок";
-			chBoxAskEdges.SetBounds(216, 414, 212, 20);
+			chBoxAskEdges.SetBounds(216, 454, 212, 20);
 
-			btnUndo.Name = "btnUndo"; btnUndo.Text = "<"; btnUndo.SetBounds(8, 442, 30, 24);
+			btnUndo.Name = "btnUndo"; btnUndo.Text = "<"; btnUndo.SetBounds(8, 482, 30, 24);
 			btnUndo.Click += new EventHandler(OnUndo);
-			btnRedo.Name = "btnRedo"; btnRedo.Text = ">"; btnRedo.SetBounds(42, 442, 30, 24);
+			btnRedo.Name = "btnRedo"; btnRedo.Text = ">"; btnRedo.SetBounds(42, 482, 30, 24);
 			btnRedo.Click += new EventHandler(OnRedo);
 			btnUndo.Enabled = btnRedo.Enabled = false;
 			butOK.Name = "butOK"; butOK.Text = "OK"; butOK.DialogResult = DialogResult.OK;
-			butOK.SetBounds(172, 442, 80, 24);
+			butOK.SetBounds(442, 482, 80, 24);
 			butOK.Click += new EventHandler(butOK_click);
 			butBack.Name = "butBack"; butBack.Text = "Назад"; butBack.DialogResult = DialogResult.Cancel;
-			butBack.SetBounds(260, 442, 80, 24);
+			butBack.SetBounds(530, 482, 80, 24);
 			butExit.Name = "butExit"; butExit.Text = "Выход"; butExit.DialogResult = DialogResult.Abort;
-			butExit.SetBounds(348, 442, 80, 24);
+			butExit.SetBounds(618, 482, 80, 24);
 
 			AcceptButton = butOK;
 			CancelButton = butBack;
-			ClientSize = new Size(436, 474);
+			ClientSize = new Size(706, 514);
 			Controls.AddRange(new Control[] { tabRules, chBoxGroup, chBoxAskEdges, btnUndo, btnRedo, butOK, butBack, butExit });
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;

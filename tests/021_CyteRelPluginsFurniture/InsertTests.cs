@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using fo.bnd;
+using fo.material;
+
+namespace CyteRel.Plugins.Furniture.Tests
+{
+    /// <summary>
+    /// The insert tools on 023's sample bank (a screw and a dowel in Binding.dat) plus one accessory, "Box",
+    /// a block of the binding bank. Test.Panels puts two 600 x 400 x 18 panels at the origin.
+    /// </summary>
+    public class InsertTests
+    {
+        static string MakeBank()
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fobank");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+            string block = bank + "block" + Path.DirectorySeparatorChar;
+            File.WriteAllText(block + "box.mcr", "box 0 0 0 100 50 20\n");
+            ListMat blocks = new ListMat();
+            BlockObject box = new BlockObject("box.mcr", "Box");
+            blocks.addItem(box);
+            ListMat producers = new ListMat(), currencies = new ListMat();
+            producers.addItem(new ListObject("bCAD"));
+            currencies.addItem(new CurrencyProp("Dollar", "$", "c"));
+            UserBinding ub = new UserBinding("Box");
+            ub.Block = box;
+            BindingTreeNode cmp = new BindingTreeNode("c");
+            cmp.addNode(new BindingTreeNode(ub));
+            ReadWriteBinding.writeBindingData(block, producers, currencies, blocks, new ListMat(),
+                new BindingTreeNode("a"), cmp);
+            return bank;
+        }
+
+        static string Run(string script)
+        {
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(MakeBank());
+            try { return CadHost.Script.Run(script); }
+            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+        }
+
+        /// <summary>The drawing lines the last tool printed that name obj.</summary>
+        static string[] Groups(string o, string obj)
+        {
+            string last = o.Substring(o.LastIndexOf("\n< ", StringComparison.Ordinal));
+            return last.Split('\n').Where(l => l.Contains(" group name=\"" + obj + "\"")).ToArray();
+        }
+
+        [Fact]
+        public void FurBinding_InsertsTheDowelAtThePointClicked()
+        {
+            string o = Run("tool Test.Panels\ntool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butInsert\n" +
+                           "point 100 100 18\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string[] g = Groups(o, "Dowel 8x30");
+            Assert.Single(g);
+            // 8 across, 30 long, its middle at the point.
+            Assert.Contains("box=(96 96 3)-(104 104 33)", g[0]);
+        }
+
+        [Fact]
+        public void FurBinding_ByRule_PlacesTwoDowelsIntoThePickedEdge()
+        {
+            string o = Run("tool Test.Panels\ntool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butInsertBy\n" +
+                           "set byEdgeCtrl.rButByCenter true\nset byEdgeCtrl.edtDeltaStart 50\nset byEdgeCtrl.edtDeltaEnd 50\n" +
+                           "ok\npoint 300 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string[] g = Groups(o, "Dowel 8x30");
+            Assert.Equal(2, g.Length);
+            // 50 in from each end of the front edge (y = 0), in the middle of the 18 thick panel, across the edge.
+            Assert.Contains(g, l => l.Contains("box=(46 -15 5)-(54 15 13)"));
+            Assert.Contains(g, l => l.Contains("box=(546 -15 5)-(554 15 13)"));
+        }
+
+        [Fact]
+        public void FurBinding_ByRule_TooLongAForTheEdge_WarnsAndAsksForTheRuleAgain()
+        {
+            string o = Run("tool Test.Panels\ntool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butInsertBy\n" +
+                           "set byEdgeCtrl.edtDeltaStart 500\nset byEdgeCtrl.edtDeltaEnd 500\nok\npoint 300 0\nok\n" +
+                           "press butExit\nend");
+            Assert.Empty(Groups(o, "Dowel 8x30"));
+            // The warning box, then the rule dialog again, which Exit closes.
+            Assert.Contains("(PlacerForm) <- press butExit", o);
+        }
+
+        [Fact]
+        public void SalonBinding_InsertsTheAccessoryBlock()
+        {
+            string o = Run("tool Furniture.bSalonBinding\nset tvBinding Box\npress butInsert\npoint 200 300 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("box=(200 300 0)-(300 350 20)", o);
+        }
+    }
+}
