@@ -285,5 +285,38 @@ namespace CyteRel.Plugins.Furniture.Boards {
 			fillEdgeParameters(edge);
 			ActivateEdgeSectionSelectEvent(new EdgeSectionSelectArgs(edge));
 		}
+		/// <summary>
+		/// Edits the slot group of the selected edge in the groove editor: the edge bank is opened
+		/// for writing and the panel dialog closes with OK and state 10, so the tool shows
+		/// EditContForm; OnVisibleChanged takes the result when the dialog shows again.
+		/// </summary>
+		private void butEdit_Click(object sender, EventArgs e) {
+			TreeNodeEdge node = SelectedNode;
+			if(node == null)
+				return;
+			EdgeSlot group = (node.EdgeObject.GroupEdge ? node.EdgeObject : ((TreeNodeEdge)node.Parent).EdgeObject) as EdgeSlot;
+			SimpleBoardForm form = ParentForm as SimpleBoardForm;
+			if(group == null || form == null)
+				return;
+			if(!_rootEdge.startEditBase()) {
+				MessageBox.Show(ParentForm, CyteRel.Plugins.Furniture.foStrings.MSG_EDGES_Databank_Unable_Write, ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				butEdit.Enabled = false;
+				return;
+			}
+			_editContForm = new EditGrooveForm(fo.FurnitureObject._ctxt);
+			_editContForm.setEdges(group);
+			form.InsertState = 10;
+			form.DialogResult = DialogResult.OK;
+		}
+	}
+
+	/// <summary>
+	/// The edge chosen in SelectEdgeSection's tree, handed to its EdgeSectionSelectEvent.
+	/// </summary>
+	public class EdgeSectionSelectArgs : EventArgs {
+		public IEdge EdgeSelected;
+		public EdgeSectionSelectArgs(IEdge edge) {
+			EdgeSelected = edge;
+		}
 	}
 }

@@ -118,6 +118,58 @@ namespace CyteRel.Plugins.Furniture.Boards
         /// Для каждой схемы(row) хранится схема и список всех переименованных кромок
         List<List<fo.Edges.IEdge>> _renameItems = new List<List<fo.Edges.IEdge>>();
 
+		// The form's state: the panel being made and its data, the dialog's working copies.
+		public fo.SmpBoard _board;
+		public SmpBoardData _smpData;
+		private SmpBoardData _data;
+		private bCADEditor _ctxt;
+		private int mode;
+		private int _mode;
+		private bool isEdit;
+		private bool canRun;
+		private bool _comboBoxEx;
+		private bool m_changeBoard;
+		private List<int> m_boardID;
+		public int InsertState;
+		public EditorInsertBoard edtInsert;
+		private InsBoard.Board brdInsertData;
+		private AutoCode.AutoCodeParam m_autoCodeParam;
+		private int _undoSteps;
+		private int _redoSteps;
+		private double _thickness;
+		private double m_oldA;
+		private double m_oldB;
+		private double _deltaLeft;
+		private double _deltaRight;
+		private double _deltaFront;
+		private double _deltaBack;
+		private CheckBox last;
+		private EventHandler sizeEvent;
+		private Notifier _notifier;
+		// materials
+		private fo.material.MatTreeNode m_materialTree;
+		private fo.material.ListMat m_favList;
+		private fo.Material m_selMaterial;
+		private fo.Material faceMaterial;
+		private fo.Material backMaterial;
+		private fo.Material emptyMaterial;
+		// edges and the corner/edge preview (3 x 3 cells of elSize)
+		private fo.Edge[] _edge;
+		private fo.Edges.RootEdge m_rootEdge;
+		private SmpBoardEdgesArrayList curEdge;
+		private EditEdgeParamForm editForm;
+		private int[] _cornerType;
+		private bool[] _sellectedRows;
+		private bool[] _markedRows;
+		private Bitmap bmp;
+		private int elSize;
+		private int elSize_2;
+		private int elSize_4;
+		/// <summary>Indices into msgGeom of the size error message.</summary>
+		private enum ID { ID_GEOM_GE = 5, ID_GEOM_MM = 6 }
+		/// <summary>What canLeaveFromUserCtrl returns: go on, or the tool was stopped (0 stays in the dialog).</summary>
+		public enum userCtrlEnums { UserCtrlEscape = -1, UserCtrlTrue = 1 }
+
 		public SimpleBoardForm(bCADEditor ctxt,bool edit)
 		{
             
@@ -317,7 +369,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                 // falls through and still returns true.
                 switch (((FurnitureObject)_board).ERR_CODE)
                 {
-                    case FurnitureObject.ERR_EDGE_LENGTH:
+                    case FurnitureObject.ERR_EDGE:
                         dRes = MessageBox.Show(this, msg, foStrings.IDS_ERROR,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if (dRes == DialogResult.No)
@@ -326,7 +378,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                         // material, then the insert goes on.
                         setAllEdgeSimple();
                         break;
-                    case FurnitureObject.ERR_HOLE_CONTOUR:
+                    case FurnitureObject.ERR_HOLE:
                         {
                             dRes = MessageBox.Show(this, foStrings.IDS_ERR_HOLE, foStrings.IDS_ERROR,
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Warning);

@@ -85,7 +85,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 
                             edgeReader = SupportClass.File.OpenRead(ini_panel_name);
 
-                            Material m = Material.readMaterial(edgeReader);
+                            Material m = fo.Material.readMaterial(edgeReader);
 
                             _board.CoreMaterial = m;
 
@@ -94,7 +94,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                             if (_board.CoreMaterial.m_name.Equals(String.Empty))
                                 _board.CoreMaterial.m_name = String.Copy("DEFAULT");
 
-                            m = Material.readMaterial(edgeReader);
+                            m = fo.Material.readMaterial(edgeReader);
                             // An empty face or back material means that side has no covering, so
                             // it is stored as null rather than kept as an empty object.
                             if (isMaterialEmpty(m))
@@ -102,7 +102,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                             else
                                 _board.FaceMaterial = m;
 
-                            m = Material.readMaterial(edgeReader);
+                            m = fo.Material.readMaterial(edgeReader);
                             if (isMaterialEmpty(m))
                                 _board.BackMaterial = null;
                             else
@@ -113,7 +113,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                             int cntMat = edgeReader.ReadInt();
                             for (int i = 0; i < cntMat; i++)
                             {
-                                m = Material.readMaterial(edgeReader);
+                                m = fo.Material.readMaterial(edgeReader);
                                 // Empty materials are left out of the list, so an edge that refers
                                 // to one will not find it when it is read.
                                 if (!isMaterialEmpty(m))
@@ -647,7 +647,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                     b_point[2] = o_point[0][2];
 
                     edtInsert = new EditorInsertBoard(_ctxt);
-                    edtInsert.UseOrtho = OrthoTypes.ORTHO_ANY;
+                    edtInsert.UseOrtho = OrthoTypes.Ortho;
 
                     PointsSetLCS psBase = new PointsSetLCS(new drarebex.geom.g3D.Point(b_point));
                     PointsSetLCS psTop = new PointsSetLCS(new drarebex.geom.g3D.Point(o_point[4][0], o_point[4][1], o_point[4][2]));

@@ -946,7 +946,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             string prefix;
             if (m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.Identical)
                 prefix = m_autoCodeParam.prefixIdentical;
-            else if (m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.SmpBoard)
+            else if (m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.SeparateByDetail)
                 prefix = m_autoCodeParam.prefixSmpBoard;
             else
                 throw new ApplicationException();

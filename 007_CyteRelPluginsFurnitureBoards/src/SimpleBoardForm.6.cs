@@ -349,12 +349,12 @@ namespace CyteRel.Plugins.Furniture.Boards
             Activate();
             if (string.IsNullOrEmpty(file))
                 return;
-            drarebex.util.SupportClass.File strm = null;
+            SupportClass.File strm = null;
             // Write errors are ignored silently. The stream is still flushed and closed when it
             // was opened.
             try
             {
-                strm = drarebex.util.SupportClass.File.Create(file);
+                strm = SupportClass.File.Create(file);
                 strm.WriteBytes(_board.writeData());
             }
             catch (Exception)
@@ -385,10 +385,10 @@ namespace CyteRel.Plugins.Furniture.Boards
             Activate();
             if (string.IsNullOrEmpty(file))
                 return;
-            drarebex.util.SupportClass.File strm = null;
+            SupportClass.File strm = null;
             try
             {
-                strm = drarebex.util.SupportClass.File.OpenRead(file);
+                strm = SupportClass.File.OpenRead(file);
                 // The whole file is read in one call. A length above int range would not fit the
                 // cast.
                 if (_board.readData(strm.ReadBytes((int)strm.Length)))
@@ -698,7 +698,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                 org[2] = baseVert[0][2];
                 this.edtInsert = new EditorInsertBoard(_ctxt);
 
-                edtInsert.UseOrtho = OrthoTypes.OrtDirectionAndObjects;
+                edtInsert.UseOrtho = OrthoTypes.Ortho;
                 // The 4 is the number of base points handed to LoadData.
                 edtInsert.BasePointsLayersList.LoadData(baseVert, 4, new CoordinateSystem());
                 edtInsert.KeepSet = false;
@@ -788,6 +788,17 @@ namespace CyteRel.Plugins.Furniture.Boards
             SetTextureButtonState();
             m_rootEdge.setBoardThickness(_data.thickness);
             simp.setBoardThickness(_data.thickness);
+        }
+
+        /// <summary>
+        /// Before a material changes: the change goes ahead (cancel stays as raised).
+        /// </summary>
+        private void selMat_matBeforeChangeEvent(object sender, fo.ui.MatBeforeChangeEvent e)
+        {
+        }
+
+        private void selEdgeMat_matBeforeChangeEvent(object sender, fo.ui.MatBeforeChangeEvent e)
+        {
         }
 
         private void selFaceMat_matChangeEvent(object sender, EventArgs e)

@@ -82,9 +82,9 @@ namespace CyteRel.Plugins.Furniture.Boards
                         Material mat = e._material;
 
                         if (mat == null) {
-                            if (e.material_type == MaterialType.turningside) {
+                            if (e.material_type == Edge.F_THICK) {
                                 mat = _board.FaceMaterial;
-                            } else if (e.material_type == MaterialType.reverseside) {
+                            } else if (e.material_type == Edge.B_THICK) {
                                 mat = _board.BackMaterial;
                             }
                         }
@@ -105,9 +105,9 @@ namespace CyteRel.Plugins.Furniture.Boards
                         // exactly one material.
                         if (mat != null) {
                             mat.writeMaterial(mainIni);
-                        } else if (e.material_type == MaterialType.turningside) {
+                        } else if (e.material_type == Edge.F_THICK) {
                             faceMaterial.writeMaterial(mainIni);
-                        } else if (e.material_type == MaterialType.reverseside) {
+                        } else if (e.material_type == Edge.B_THICK) {
                             backMaterial.writeMaterial(mainIni);
                         } else {
                             emptyMaterial.writeMaterial(mainIni);

@@ -180,12 +180,12 @@ namespace CyteRel.Plugins.Furniture.Boards
             setStatusString(foStrings.ID_GABARITE);
             // The second click finishes the editor and reports success.
             if (mode > 1)
-                onExit(EditorResult.RES_OK);  
+                onExit(EditorResult.OK);  
         }
 
         public override void onRButtonDw(int nFlags, double [] world)
         {
-            onExit(EditorResult.RES_CANCEL);
+            onExit(EditorResult.Cancel);
         }
 
         public override void drawCursor(int x, int y)
@@ -265,7 +265,7 @@ namespace CyteRel.Plugins.Furniture.Boards
         {
             mode = 0;
             // isAllOK reports only a RES_OK exit; mode goes back to 0 for the next run.
-            m_allOK = res == EditorResult.RES_OK;
+            m_allOK = res == EditorResult.OK;
             base.onExit(res);
         }
 

@@ -118,7 +118,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			_editor.ObjectsType = bCAD.pickAll;
 			_editor.ObjectGuids = PartsGuids;
 			_editor.OnEditorStopped += new Editor.EditorStoppedHandler(edit_OnEditorStopped);
-			_editor.OnExitToDo = OnExitBehaviour.applyIfOk;
+			_editor.OnExitToDo = OnExitBehaviour.DoNothing;
 			_editor.runEditor(this);
 		}
 

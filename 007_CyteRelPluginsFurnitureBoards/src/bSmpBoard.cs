@@ -225,7 +225,7 @@ namespace CyteRel.Plugins.Furniture.Boards
     public void onRestoreByRectangle (Editor prev,  int res)
     {
       prev.OnEditorStopped -= new Editor.EditorStoppedHandler(onRestoreByRectangle);
-      if (_editorGetSize.Result == drarebex.util.editor.EditorResult.Ok)
+      if (_editorGetSize.Result == drarebex.util.editor.EditorResult.OK)
       {
         // The sizes are read before OnEditorStopped, while the size editor is still in its
         // finished state.

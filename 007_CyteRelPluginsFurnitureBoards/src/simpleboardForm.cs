@@ -151,10 +151,15 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.tabPageGeometry.Controls.Add(this.grBoxAlign);
 			this.tabPageGeometry.Controls.Add(this.grBoxCorner);
 			this.tabPageGeometry.Controls.Add(this.FrameBox);
-			this.errorProvider.SetError(this.tabPageGeometry, resources.GetString("tabPageGeometry.Error"));
 			this.tabPageGeometry.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageGeometry, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageGeometry.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageGeometry, ((int)(resources.GetObject("tabPageGeometry.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (System.Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tabPageGeometry, resources.GetString("tabPageGeometry.Error"));
+				this.errorProvider.SetIconAlignment(this.tabPageGeometry, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageGeometry.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tabPageGeometry, ((int)(resources.GetObject("tabPageGeometry.IconPadding"))));
+			}
 			this.tabPageGeometry.Name = "tabPageGeometry";
 			this.toolTip.SetToolTip(this.tabPageGeometry, resources.GetString("tabPageGeometry.ToolTip"));
 			this.tabPageGeometry.UseVisualStyleBackColor = true;
@@ -338,7 +343,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.selBackMat.FormCaption = "Select material";
 			this.errorProvider.SetIconAlignment(this.selBackMat, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("selBackMat.IconAlignment"))));
 			this.errorProvider.SetIconPadding(this.selBackMat, ((int)(resources.GetObject("selBackMat.IconPadding"))));
-			this.selBackMat.MaterialType = fo.ui.MaterialType.frontMaterial;
+			this.selBackMat.MaterialType = fo.material.MaterialType.PLANE_TYPE;
 			this.selBackMat.Name = "selBackMat";
 			this.selBackMat.ShortNames = false;
 			this.selBackMat.ShowBackMatNode = false;
@@ -376,7 +381,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.selFaceMat.FormCaption = "Select material";
 			this.errorProvider.SetIconAlignment(this.selFaceMat, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("selFaceMat.IconAlignment"))));
 			this.errorProvider.SetIconPadding(this.selFaceMat, ((int)(resources.GetObject("selFaceMat.IconPadding"))));
-			this.selFaceMat.MaterialType = fo.ui.MaterialType.frontMaterial;
+			this.selFaceMat.MaterialType = fo.material.MaterialType.PLANE_TYPE;
 			this.selFaceMat.Name = "selFaceMat";
 			this.selFaceMat.ShortNames = false;
 			this.selFaceMat.ShowBackMatNode = false;
@@ -414,7 +419,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.selCoreMat.FormCaption = "Select material";
 			this.errorProvider.SetIconAlignment(this.selCoreMat, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("selCoreMat.IconAlignment"))));
 			this.errorProvider.SetIconPadding(this.selCoreMat, ((int)(resources.GetObject("selCoreMat.IconPadding"))));
-			this.selCoreMat.MaterialType = fo.ui.MaterialType.coreMaterial;
+			this.selCoreMat.MaterialType = fo.material.MaterialType.CORE_TYPE;
 			this.selCoreMat.Name = "selCoreMat";
 			this.selCoreMat.ShortNames = false;
 			this.selCoreMat.ShowBackMatNode = false;
@@ -901,10 +906,15 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.tabPageEdges.Controls.Add(this.lVEdge);
 			this.tabPageEdges.Controls.Add(this.panel_pre);
 			this.tabPageEdges.Controls.Add(this.selectEdgeSection);
-			this.errorProvider.SetError(this.tabPageEdges, resources.GetString("tabPageEdges.Error"));
 			this.tabPageEdges.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageEdges, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageEdges.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageEdges, ((int)(resources.GetObject("tabPageEdges.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (System.Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tabPageEdges, resources.GetString("tabPageEdges.Error"));
+				this.errorProvider.SetIconAlignment(this.tabPageEdges, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageEdges.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tabPageEdges, ((int)(resources.GetObject("tabPageEdges.IconPadding"))));
+			}
 			this.tabPageEdges.Name = "tabPageEdges";
 			this.toolTip.SetToolTip(this.tabPageEdges, resources.GetString("tabPageEdges.ToolTip"));
 			this.tabPageEdges.UseVisualStyleBackColor = true;
@@ -937,7 +947,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.selEdgeMat.FormCaption = "Select material";
 			this.errorProvider.SetIconAlignment(this.selEdgeMat, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("selEdgeMat.IconAlignment"))));
 			this.errorProvider.SetIconPadding(this.selEdgeMat, ((int)(resources.GetObject("selEdgeMat.IconPadding"))));
-			this.selEdgeMat.MaterialType = fo.ui.MaterialType.edgeMaterial;
+			this.selEdgeMat.MaterialType = fo.material.MaterialType.EDGE_TYPE;
 			this.selEdgeMat.Name = "selEdgeMat";
 			this.selEdgeMat.ShortNames = false;
 			this.selEdgeMat.ShowBackMatNode = true;
@@ -1339,5 +1349,82 @@ namespace CyteRel.Plugins.Furniture.Boards
 		}
 
 		#endregion
+
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.TabControl tabControl;
+		private System.Windows.Forms.TabPage tabPageGeometry;
+		private fo.ui.ComboBoxEx nameBoadEx;
+		private System.Windows.Forms.ComboBox nameBoad;
+		private System.Windows.Forms.TextBox edtComment;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.CheckBox chkFavorite;
+		private System.Windows.Forms.Label lblCode;
+		private System.Windows.Forms.TextBox sizeT;
+		private System.Windows.Forms.Button butNextCode;
+		private System.Windows.Forms.TextBox edtCode;
+		private System.Windows.Forms.Label lblCode1;
+		private System.Windows.Forms.Label lblBMat;
+		private System.Windows.Forms.Label lblMat;
+		private System.Windows.Forms.Label lblMatCore;
+		private fo.ui.SelectMatCtrl selCoreMat;
+		private fo.ui.SelectMatCtrl selBackMat;
+		private fo.ui.SelectMatCtrl selFaceMat;
+		private fo.ui.SelectMatCtrl selEdgeMat;
+		private System.Windows.Forms.GroupBox grBoxAlign;
+		private System.Windows.Forms.CheckBox btnChangeNorm;
+		private System.Windows.Forms.CheckBox btnFrontal;
+		private System.Windows.Forms.CheckBox btnHorizontal;
+		private System.Windows.Forms.CheckBox btnVertical;
+		private System.Windows.Forms.CheckBox chkByView;
+		private System.Windows.Forms.GroupBox grBoxCorner;
+		private fo.CornersControl _cornersControl;
+		private System.Windows.Forms.GroupBox FrameBox;
+		private System.Windows.Forms.CheckBox btnBorderLeft;
+		private System.Windows.Forms.CheckBox btnBorderRight;
+		private System.Windows.Forms.CheckBox btnBorderFront;
+		private System.Windows.Forms.CheckBox btnBorderBack;
+		private System.Windows.Forms.Button btnTexture;
+		private System.Windows.Forms.TextBox sizeA;
+		private System.Windows.Forms.TextBox sizeB;
+		private System.Windows.Forms.TextBox edtDeltaLeft;
+		private System.Windows.Forms.TextBox edtDeltaRight;
+		private System.Windows.Forms.TextBox edtDeltaFront;
+		private System.Windows.Forms.TextBox edtDeltaBack;
+		private System.Windows.Forms.Button butSetGabarit;
+		private System.Windows.Forms.CheckBox chkDrawCenter;
+		private System.Windows.Forms.CheckBox chkTextureByLen;
+		private System.Windows.Forms.PictureBox pictureBox1;
+		private System.Windows.Forms.PictureBox pictureBox2;
+		private System.Windows.Forms.PictureBox pictureBox3;
+		private System.Windows.Forms.PictureBox pictureBox4;
+		private System.Windows.Forms.TabPage tabPageEdges;
+		private System.Windows.Forms.CheckBox chkDeselect;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Button butInverse;
+		private System.Windows.Forms.DataGridView lVEdge;
+		private System.Windows.Forms.DataGridViewTextBoxColumn Number;
+		private System.Windows.Forms.DataGridViewTextBoxColumn Type;
+		private System.Windows.Forms.DataGridViewTextBoxColumn Material;
+		private System.Windows.Forms.DataGridViewImageColumn Rotate;
+		private System.Windows.Forms.Panel panel_pre;
+		private SelectEdgeSection selectEdgeSection;
+		private System.Windows.Forms.ToolTip toolTip;
+		private System.Windows.Forms.Button butSimpleEdge;
+		private System.Windows.Forms.Button btnInsert;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.Button btnFromBoard;
+		private System.Windows.Forms.Button btnRedo;
+		private System.Windows.Forms.Button btnUndo;
+		private System.Windows.Forms.CheckBox chkShortNames;
+		private System.Windows.Forms.Button btnConvertToFigBoard;
+		private System.Windows.Forms.Button butCodeParam;
+		private System.Windows.Forms.Button butSave;
+		private System.Windows.Forms.Button butRead;
+		private bCAD_Controls.ColorNumberButton btnColor;
+		private System.Windows.Forms.ErrorProvider errorProvider;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
+		private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+		private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn1;
 	}
 }

@@ -217,6 +217,12 @@ namespace fo
 		public const int stateInnerAngle = 4;
 
 		public const int stateLast = stateChamfer;
+
+		// The names the simple panel dialog gives the corner types (its chamfer is ANG_SERRATION_1,
+		// inner round ANG_SERRATION, inner angle ANG_SERRATION_4) and the corner places.
+		public const int ANG_NONE = stateSimple, ANG_ROUND = stateRound, ANG_SERRATION_1 = stateChamfer,
+			ANG_SERRATION = stateInnerRound, ANG_SERRATION_4 = stateInnerAngle;
+		public const int POS_LB = 0, POS_RB = 1, POS_RT = 2, POS_LT = 3;
         #endregion
 
         #region #### Variables ############################################# ##

@@ -54,6 +54,8 @@ namespace fo
         public Material _material;
         public double textureAngle;
         public int material_type;
+        // material_type values as the simple panel dialog names them: own, face, back material.
+        public const int NO_THICK = EdgeMaterialTypeEnum.EDGE_MATERIAL, F_THICK = EdgeMaterialTypeEnum.FACE_MATERIAL, B_THICK = EdgeMaterialTypeEnum.BACK_MATERIAL;
         public bool rotate;
         public string name = "Edge";
 
