@@ -10,13 +10,23 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         internal static string RunOnBank(string script)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(bank + "material");
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material")))
-                File.Copy(file, bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(file));
+            foreach (string folder in new[] { "material", "bank", "ini" })
+            {
+                Directory.CreateDirectory(bank + folder);
+                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", folder)))
+                    File.Copy(file, bank + folder + Path.DirectorySeparatorChar + Path.GetFileName(file));
+            }
             string old = drarebex.sys.reg.readDataPath();
             drarebex.sys.reg.writeDataPath(bank);
+            // The simple panel dialog keeps its last panel in the user's ini folder: put back as it was.
+            string ini = drarebex.sys.baseDir.getINITdir() + "SmpBoard.ini";
+            byte[] kept = File.Exists(ini) ? File.ReadAllBytes(ini) : null;
             try { return CadHost.Script.Run(script); }
-            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+            finally
+            {
+                drarebex.sys.reg.writeDataPath(old ?? "");
+                if (kept != null) File.WriteAllBytes(ini, kept); else File.Delete(ini);
+            }
         }
 
         const string Simple = "53095D11-C1C7-11D3-87A8-0020A9005259";
@@ -70,6 +80,41 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             string o = RunOnBank("tool Test.Panels\ntool Furniture.CutBoards\nok\nesc\nend");
             Assert.DoesNotContain("! ", o);
             Assert.DoesNotContain("#15", o.Substring(o.LastIndexOf("< Furniture.CutBoards")));
+        }
+
+        [Fact]
+        public void SimplePanel_InsertsThePresetPanelWhereClicked()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\npress btnInsert\npoint 100 100 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(100 100 0)-(700 500 18) data{" + Simple.ToLower() + "}", o);
+        }
+
+        [Fact]
+        public void SimplePanel_SizeThatIsNoNumberKeepsTheDialogOpen()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\nset sizeA abc\npress btnInsert\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(SimpleBoardForm) <- cancel", o);
+            Assert.Contains("drawing: 0 objects", o);
+        }
+
+        [Fact]
+        public void EditPanel_RebuildsThePickedPanelWithTheNewSize()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\npress btnInsert\npoint 100 100 0\nesc\n" +
+                "tool Furniture.bEditBoard\npoint 100 300\nset sizeA 800\npress btnInsert\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = o.Substring(o.LastIndexOf("< Furniture.bEditBoard"));
+            Assert.Contains("(100 100 0)-(900 500 18) data{" + Simple.ToLower() + "}", after);
+        }
+
+        [Fact]
+        public void EditPanel_PickOfALineOpensNoDialog()
+        {
+            string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bEditBoard\npoint 300 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("SimpleBoardForm", o);
         }
 
         [Fact]
