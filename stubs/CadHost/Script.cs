@@ -22,7 +22,7 @@ namespace CadHost
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
-        readonly HashSet<Form> _activated = new HashSet<Form>();
+        readonly HashSet<Form> _activated = new HashSet<Form>(), _busy = new HashSet<Form>();
         static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         int _tick;
         int _unanswered;
@@ -470,7 +470,8 @@ namespace CadHost
                 });
                 return;
             }
-            if (f == null || !f.Modal || _pending) return;
+            // A dialog whose last line is still running (the loop of a dialog it opened, closed, not yet left) waits for it.
+            if (f == null || !f.Modal || _pending || _busy.Contains(f)) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
             _acted[f] = _tick;
@@ -484,7 +485,9 @@ namespace CadHost
                 f.BeginInvoke((MethodInvoker)delegate
                 {
                     _pending = false;
+                    _busy.Add(f);
                     try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                    finally { _busy.Remove(f); }
                 });
             }
             else

@@ -7,7 +7,7 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
 {
     public class ProfTests
     {
-        [Fact(Skip = "Open: on a fresh user profile the first insert is refused by the dialog's check; later runs pass")]
+        [Fact]
         public void Profile_AlongAPickedRectangle_IsInsertedWhereClicked()
         {
             // The data bank pointed at a fresh copy of 023's sample bank.

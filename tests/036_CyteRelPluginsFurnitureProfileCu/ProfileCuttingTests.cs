@@ -21,7 +21,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting.Tests
 
         /// <summary>A 2000 long strip, made by 035's profile tool on 023's sample bank, is cut from 6000 whips and the
         /// cutting list goes to Excel (the stand-in writes the workbook into the current folder).</summary>
-        [Fact(Skip = "Open: on a fresh user profile the first insert is refused by the dialog's check; later runs pass")]
+        [Fact]
         public void AProfileIsCutFromWhips_AndTheListGoesToExcel()
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
