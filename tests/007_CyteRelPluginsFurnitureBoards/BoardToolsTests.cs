@@ -13,6 +13,9 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             Directory.CreateDirectory(bank + "material");
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material")))
                 File.Copy(file, bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(file));
+            // The bank's favourites, which a fresh user profile starts from.
+            Directory.CreateDirectory(bank + "bank");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "bank", "favourite.dat"), bank + "bank" + Path.DirectorySeparatorChar + "favourite.dat");
             string old = drarebex.sys.reg.readDataPath();
             drarebex.sys.reg.writeDataPath(bank);
             try { return CadHost.Script.Run(script); }

@@ -14,6 +14,7 @@ namespace CyteRel.Plugins.Furniture.Tests
             bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(bank + "material");
             Directory.CreateDirectory(bank + "block");
+            Directory.CreateDirectory(bank + "bank");
             foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
                 File.Copy(file, bank + file.Substring(from.Length + 1));
             string old = drarebex.sys.reg.readDataPath();
