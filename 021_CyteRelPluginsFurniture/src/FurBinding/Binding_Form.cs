@@ -13,6 +13,7 @@ using fo.material;
 using SimpleBnd;
 
 using CyteRel.Plugins.Furniture.FurBnd;
+using BindingUtil = CyteRel.Plugins.Furniture.FurBnd.BindingUtil;
 using CyteRel.Plugins.Furniture.FurBnd.BndPlacer.BndSmartIns;
 using CyteRel.Plugins.Furniture.MaterialEditor;
 
@@ -128,6 +129,13 @@ namespace CyteRel.Plugins.Furniture.FurBinding
         private bool m_firstTime = true;
 
         public int InsertState;
+
+        /// <summary> What InsertState tells the tool to do after OK. </summary>
+        public static class InsertType
+        {
+            public const int SingleInsert = 1;
+            public const int Binding = 7;
+        }
         private TreeNode _parsedNode;
 
         public Binding_Form(bCAD4.bCADEditor ctxt,int mode)
@@ -1655,7 +1663,7 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
             drarebex.geom.g3D.Point p = new drarebex.geom.g3D.Point(bp);
             int[] objList = { objID };
-            PointsLayersList points = BoundingBox.BoundingBoxDirectionPointSet(objList, BoxDirectionEnum.BoxDirDefault, mlcs);
+            PointsLayersList points = BoundingBox.BoundingBoxDirectionPointSet(objList, default(BoxDirectionEnum), mlcs);
             // If the origin is one of the bounding-box snap points, that point becomes the current
             // base point. Otherwise the origin is added as its own base point ahead of the box
             // points.
