@@ -42,7 +42,7 @@ namespace CyteRel.Plugins.Furniture
         }
 
         /// <summary>
-        /// Nothing happens and EdAccepted is returned if no objects were picked.
+        /// Nothing happens and Cancel (the tool ends) is returned if no objects were picked.
         /// </summary>
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
@@ -60,7 +60,7 @@ namespace CyteRel.Plugins.Furniture
                         Aligner aligner = new Aligner(m_room, m_allObjList, plObjs, objEdit2.Selected);
                         aligner.align(MoveAlignProp.ToFloor);
 
-                        // A prior selection keeps the tool active; a fresh pick completes it.
+                        // A prior selection is done once and ends the tool; a fresh pick asks again.
                         if (objEdit2.Selected)
                         {
                             res_ed = drarebex.util.editor.EditorResult.Cancel;

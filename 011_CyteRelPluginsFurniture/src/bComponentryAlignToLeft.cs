@@ -56,7 +56,7 @@ namespace CyteRel.Plugins.Furniture
             {
                 SelPlacerObjsFromList objsEdit = objEdit as SelPlacerObjsFromList;
                 int[] arrObjNums = objsEdit.Objects;
-                // With no objects picked, nothing moves and the result stays Completed.
+                // With no objects picked, nothing moves and the result stays Cancel (the tool ends).
                 if (null != arrObjNums && arrObjNums.Length > 0)
                 {
                     PlacerObjectsList objList = new PlacerObjectsList(arrObjNums);
@@ -66,8 +66,8 @@ namespace CyteRel.Plugins.Furniture
 
                     aligner.align(MoveAlignProp.ToLeft);
 
-                    // When the editor ended without a selection, Aborted is reported even though
-                    // alignment already ran.
+                    // A prior selection is done once and ends the tool (Cancel); after a fresh pick
+                    // the tool asks for the next objects (OK).
                     if (objsEdit.Selected)
                         ret = drarebex.util.editor.EditorResult.Cancel;
                     else

@@ -42,7 +42,7 @@ namespace CyteRel.Plugins.Furniture
         }
 
         /// <summary>
-        /// Does nothing and returns EdAccepted when no objects were picked.
+        /// Does nothing and returns Cancel (the tool ends) when no objects were picked.
         /// </summary>
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
@@ -60,7 +60,7 @@ namespace CyteRel.Plugins.Furniture
                         Aligner aligner = new Aligner(m_room, m_allObjList, plObjs, objEdit2.Selected);
                         aligner.align(MoveAlignProp.ToRight);
 
-                        // A prior selection keeps the tool active; a fresh pick completes it.
+                        // A prior selection is done once and ends the tool; a fresh pick asks again.
                         if (objEdit2.Selected)
                         {
                             res_ed = drarebex.util.editor.EditorResult.Cancel;

@@ -43,7 +43,7 @@ namespace CyteRel.Plugins.Furniture
         }
 
         /// <summary>
-        /// An empty or null pick leaves the model unchanged and returns EdAccepted.
+        /// An empty or null pick leaves the model unchanged and returns Cancel (the tool ends).
         /// </summary>
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
@@ -62,8 +62,8 @@ namespace CyteRel.Plugins.Furniture
                         mover.move(MoveAlignProp.ToBack);
 
 
-                        // Items from a prior selection keep the tool active; a fresh pick
-                        // completes it.
+                        // A prior selection is done once and ends the tool; a fresh pick asks
+                        // again.
                         if (objEdit2.Selected)
                         {
                             res_ed = drarebex.util.editor.EditorResult.Cancel;

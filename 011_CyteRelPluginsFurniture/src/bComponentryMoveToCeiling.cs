@@ -50,7 +50,7 @@ namespace CyteRel.Plugins.Furniture
 
         internal override EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
-            // RESTART is the default, so an empty pick simply starts picking again.
+            // Cancel is the default, so an empty pick ends the tool.
             EditorResult resEdit = EditorResult.Cancel;
             if (objEdit != null && (objEdit is SelPlacerObjsFromList))
             {
@@ -63,8 +63,8 @@ namespace CyteRel.Plugins.Furniture
                     Mover mover = new Mover(m_room, m_allObjList, sel_o, o.Selected);
                     mover.move(MoveAlignProp.ToCeiling);
 
-                    // While objects stay selected the tool restarts for another move; otherwise it
-                    // finishes with SUCCESS.
+                    // A prior selection is done once and ends the tool (Cancel); after a fresh pick
+                    // the tool asks for the next objects (OK).
                     if (o.Selected)
                         resEdit = EditorResult.Cancel;
                     else

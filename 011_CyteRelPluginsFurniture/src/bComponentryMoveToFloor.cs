@@ -49,21 +49,21 @@ namespace CyteRel.Plugins.Furniture
         internal override EditorResult OnEditorStoppedSpecific(CyteRel.bCAD4.Editor prev, int res)
         {
             EditorResult editorRes = EditorResult.Cancel;
-            // Runs only when the editor that stopped is the object picker; any other editor keeps
-            // the tool running.
+            // Runs only when the editor that stopped is the object picker; any other editor ends
+            // the tool (Cancel).
             if (objEdit != null && objEdit is SelPlacerObjsFromList)
             {
                 SelPlacerObjsFromList selPlcObjs = (SelPlacerObjsFromList)objEdit;
                 int[] allObj = selPlcObjs.Objects;
-                // An empty or missing pick moves nothing and leaves the tool running.
+                // An empty or missing pick moves nothing and ends the tool.
                 if (allObj != null && allObj.Length > 0)
                 {
                     PlacerObjectsList selObj = new PlacerObjectsList(allObj);
                     Mover mover = new Mover(m_room, m_allObjList, selObj, selPlcObjs.Selected);
                     mover.move(MoveAlignProp.ToFloor);
 
-                    // When the objects stay selected the tool keeps running for another move;
-                    // otherwise it stops after one.
+                    // Objects that were selected before the tool started are done once and the tool
+                    // ends (Cancel); after a fresh pick it asks for the next objects (OK).
                     if (selPlcObjs.Selected)
                     {
                         editorRes = EditorResult.Cancel;

@@ -46,8 +46,7 @@ namespace CyteRel.Plugins.Furniture
         }
 
         /// <summary>
-        /// Returns EdAccepted when nothing was picked, so an empty selection only keeps the tool
-        /// running.
+        /// Returns Cancel when nothing was picked, so an empty selection ends the tool.
         /// </summary>
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
@@ -65,8 +64,8 @@ namespace CyteRel.Plugins.Furniture
                         Mover mover = new Mover(m_room, m_allObjList, plObjs, objEdit2.Selected);
                         mover.move(MoveAlignProp.ToLeft);
                         
-                        // When the items were taken from a prior selection the tool stays open
-                        // (EdAccepted); otherwise it ends with EdCompleted.
+                        // A prior selection is done once and ends the tool (Cancel); after a fresh
+                        // pick the tool asks for the next objects (OK).
                         if (objEdit2.Selected)
                         {
                             res_ed = drarebex.util.editor.EditorResult.Cancel;                            

@@ -48,7 +48,7 @@ namespace CyteRel.Plugins.Furniture.Tests
         [InlineData("InsertOld")]
         public void Insert_PlacesTheChosenComponentInTheRoom(string tool)
         {
-            string o = Run(Room + "tool Furniture.bComponentry" + tool + "\nset tVCmp Table\npress butInsert\npoint 2000 0 1000\nesc\nend");
+            string o = Run(Room + "tool Furniture.bComponentry" + tool + "\nset tVCmp Table\npress butInsert\npoint 2000 0 1000\nmouse rdown 0 0\ncancel\nend");
             string table = o.Split('\n').Last(l => l.Contains(" group name=\"Table\""));
             Assert.Contains("layer=Tables", table);
             Assert.Contains("box=(2000 0 0)-(2800 750 600)", table);
