@@ -1,4 +1,3 @@
-using fo = bCAD.FurnitureObject;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -1,6 +1,4 @@
-using fo = ppro.furniture;
 using drarebex;
-using ws = CyteRel.WorkspaceManager;
 namespace CyteRel.Plugins.Furniture
 {
 	public class FontParam

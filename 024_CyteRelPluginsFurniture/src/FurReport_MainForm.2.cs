@@ -1,19 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CyteRel.Controls;
 using CyteRel.bCAD4;
-using CyteRel.Core.Mini;
-using ExportData;
-using CyteRel.ExecuteOperation;
-using CyteRel.ResourcesManager;
-using ExportData.FurDataXml;
-using CyteRel.BaseUi;
 using fo;
 using fo.util;
 using fo.material;
 using CyteRel.Plugins.Furniture.paneldrawing;
-using CyteRel.Plugins.Furniture.ExportFurData.objxml;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -3,30 +3,18 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using bCAD.FoundationXDotNet;
-using bCAD.FoundationXDotNet.Enums;
-using bCAD.Viewport;
-using bCAD.CacheUI;
 
-using drarebex.iface;
 using drarebex.util;
 using drarebex.ui;
 using drarebex.sys;
-using drarebex.unit;
 
 using fo;
 using fo.material;
 using fo.util;
-using fo.pmath;
 
-using CyteRel.Furniture;
-using CyteRel.Plugins.Common;
 using CyteRel.Plugins.Furniture.FurBnd;
 using CyteRel.Plugins.Furniture.FurReport;
-using CyteRel.Plugins.Furniture.FurProfile;
 using CyteRel.Plugins.Furniture.Prof;
-using CyteRel.Plugins.Furniture.FurUtility;
-using CyteRel.Plugins.Furniture.FurImpExp.IE4;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -110,7 +98,7 @@ namespace CyteRel.Plugins.Furniture
 
 		private	void saveAccessFile (string fileName)
 		{
-			ProgressDlgForm frm = new ProgressDlgForm (foStrings.ID_WAIT);
+			ProgressDlg frm = new ProgressDlg (foStrings.ID_WAIT);
 			frm.Show ();
 
 			string err = null;
@@ -347,7 +335,7 @@ namespace CyteRel.Plugins.Furniture
 
 			bool isEdited = false;
 			if (profForm == null) {
-				profForm = InsertProfile.initInsertProfile (_ctxt, InsertProfileDialogMode.EDIT);
+				profForm = InsertProfile.initInsertProfile (_ctxt, InsertProfileDialogMode.Edit);
 			}
 			if (profForm == null) {
 				return;

@@ -8,10 +8,7 @@ namespace CyteRel.Plugins.Furniture
     using System.Text;
     using System.Windows.Forms;
     using System.Resources;
-    using fo = fur;
-    using paper = plugins_items_paper;
     using CyteRel.bCAD4;
-    using CyteRel.Plugins.Furniture.ExportData;
     using CyteRel.Plugins.Furniture.FurReport;
 
 public partial class FurReport_MainForm : Form
@@ -246,7 +243,7 @@ public partial class FurReport_MainForm : Form
     /// </summary>
     private void butHTML_click(object source, EventArgs e)
     {
-        drarebex.util.SupportClass.File stream = drarebex.util.SupportClass.File.Create(_htmlname);
+        global::SupportClass.File stream = global::SupportClass.File.Create(_htmlname);
         try {
             try {
                 stream.writeStringCharsAnsi("<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.01 Transitional//EN\">\r\n");

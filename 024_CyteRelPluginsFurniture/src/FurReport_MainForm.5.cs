@@ -2,25 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Boards;
 using drarebex;
-using bCAD.FurnitureMaster;
-using bCAD.PanelARM;
-using bCAD.SimpleBoards;
-using bCAD.FigureBoards;
-using bCAD.BentBoards;
-using bCAD.PanelProcessing;
-using CyteRel.Plugins.Furniture.Fur2;
 using CyteRel.Plugins.Furniture.FurReport;
-using CyteRel.BindingLib;
 using CyteRel.bCAD4;
-using BoardHoles;
-using CyteRel.Core.Mini;
 using PanelDrawing;
-using CyteRel.Kernel;
-using ControlsLib;
 using CyteRel.Plugins.Furniture.Properties;
-using AppExtension;
 
 namespace CyteRel.Plugins.Furniture
 {

@@ -1,4 +1,3 @@
-using fo = bv.fabinterop.Plugin;
 
 namespace CyteRel.Plugins.Furniture
 {

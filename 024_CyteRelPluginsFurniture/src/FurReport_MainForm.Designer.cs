@@ -1,9 +1,6 @@
 using System;
 
 using CyteRel;
-using CyteRel.Holes;
-using CyteRel.Plates;
-using CyteRel.Plugins.Furniture.ExcelReport;
 using CyteRel.UILibrary;
 
 

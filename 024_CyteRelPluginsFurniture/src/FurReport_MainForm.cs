@@ -5,11 +5,6 @@ using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
-using bCAD;
-using bCAD.SDK;
-using bCAD.SDK.DB;
-using bCAD.SDK.DB.Exception;
-using fo.api;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -87,7 +82,7 @@ namespace CyteRel.Plugins.Furniture
             // tabs.
             init();
 
-            drarebex.ui.ProgressDlgForm progress = new drarebex.ui.ProgressDlgForm(foStrings.ID_WAIT);
+            drarebex.ui.ProgressDlg progress = new drarebex.ui.ProgressDlg(foStrings.ID_WAIT);
             progress.Show();
             // A failure while reading materials or filling tabs is only traced and stops the
             // editor tool. The constructor still goes on to load saved sets and separators, so the

@@ -725,7 +725,7 @@ namespace CyteRel.Plugins.Furniture
 		private void ReadPropertySettings(XmlReader reader)
 		{
 			DataParamSet val = new DataParamSet();
-			val._data.fontH = FurReportSettings.Default.FontH;
+			val._data.fontH = FurReportSettings.Default.FontHeight;
 			val._data.fontW = FurReportSettings.Default.FontWidth;
 			val._data.fontLW = FurReportSettings.Default.FontLineWidth;
 			val._data.fontItalic = FurReportSettings.Default.FontItalic;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using fo = bv.fabinterop.Plugin;
 
 namespace CyteRel.Plugins.Furniture
 {

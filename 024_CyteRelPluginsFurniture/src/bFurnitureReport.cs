@@ -16,10 +16,8 @@ using System.Collections;
 using System.Threading;
 using System.Globalization;
 using CyteRel.UILibrary;
-using Profile;
 using System.Xml.Serialization;
 using drarebex.geom.g3D;
-using CyteRel.Plugins.Panels.Profiles;
 using PanelDrawing;
 namespace CyteRel.Plugins.Furniture
 {

@@ -22,7 +22,7 @@ namespace CyteRel.Plugins.Furniture
         public FurReport_MainForm _reportForm;
         String annotation = Strings.IDS_ANNOTATION;
         private CurEditor edShow = null;
-        private ContextSaver _saver;
+        private drarebex.ContextSaver _saver;
 
 
         public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
@@ -49,7 +49,7 @@ namespace CyteRel.Plugins.Furniture
 
         protected override void OnEditorStarted()
         {
-            _saver = new ContextSaver();
+            _saver = new drarebex.ContextSaver();
             // The form is kept between runs, so the scope dialog is shown only the first time.
             if (this._reportForm == null)
             {
@@ -186,7 +186,7 @@ namespace CyteRel.Plugins.Furniture
             this.edShow.StatusString = foStrings.ID_REPORT_RET;
             this.edShow.ShowCursor = PluginCursors.IDC_SIZEALL;
             this.edShow.OnEditorStopped += new CyteRel.bCAD4.Editor.EditorStoppedHandler(this.edtShow_OnRestore);
-            this.edShow.OnExitToDo = OnExitBehaviour.OEB_RESTART_DEFAULT_EDITOR;
+            this.edShow.OnExitToDo = OnExitBehaviour.DoNothing;
             this.edShow.runEditor(this);
         }
 

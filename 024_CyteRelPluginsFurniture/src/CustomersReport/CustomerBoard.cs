@@ -1,6 +1,5 @@
 using System;
 using CyteRel.Plugins.Furniture.FurReport;
-using fo = bCAD.FurnitureObject;
 using drarebex.util;
 
 namespace CyteRel.Plugins.Furniture.CustomersReport
@@ -22,7 +21,7 @@ namespace CyteRel.Plugins.Furniture.CustomersReport
         /// setCastomerEdgeMaterials must be called first with at least one material, or this
         /// throws.
         /// </summary>
-        public static CustomerBoard init(bCAD.FurnitureObject.BoardObject board) {
+        public static CustomerBoard init(fo.BoardObject board) {
             if (m_edgeMat == null || m_edgeMat.MaterialCount == 0) {
                 throw new SystemException("First of all initialize CastomerEdgeMaterials and add at least one material");
             }
@@ -32,7 +31,7 @@ namespace CyteRel.Plugins.Furniture.CustomersReport
             return b;
         }
 
-        private CustomerBoard(bCAD.FurnitureObject.BoardObject board) : base(board) { }
+        private CustomerBoard(fo.BoardObject board) : base(board) { }
         
         /// <summary>
         /// Extends the board sort order with two columns per edge material. Base columns 0–6 stay

@@ -1,4 +1,3 @@
-using FurnitureMain;
 using fo;
 using fo.util;
 using fo.material;

@@ -1,4 +1,3 @@
-using fo = ppro.furniture;
 
 namespace CyteRel.Plugins.Furniture.FurReport
 {

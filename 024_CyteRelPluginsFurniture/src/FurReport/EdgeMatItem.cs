@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using fo = ppro.furniture;
 using drarebex;
 using System.Windows.Forms;
 

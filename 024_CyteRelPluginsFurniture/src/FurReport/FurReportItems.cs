@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using fo = bv.fabinterop.Plugin;
 
-using CyteRel.Plugins.Furniture.ExportFurData;
 using System.Windows.Forms;
 
 
@@ -80,7 +78,7 @@ namespace CyteRel.Plugins.Furniture.FurReport
 	//--------------------------------------------------------------------------
 	public abstract class BoardItem : ReportItem
 	{
-		public  ExportFurData.objxml.DrillingListXml driling;
+		public  paneldrawing.DrillingListXml driling;
 
 		#region Fields
 		protected internal string          m_name                  = string.Empty;

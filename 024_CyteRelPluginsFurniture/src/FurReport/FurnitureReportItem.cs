@@ -1,5 +1,4 @@
 using CyteRel;
-using fo = ppro.furniture;
 using drarebex;
 
 namespace CyteRel.Plugins.Furniture.FurReport

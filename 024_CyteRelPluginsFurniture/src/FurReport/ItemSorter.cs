@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using fo = ppro.furniture;
 using drarebex;
 
 namespace CyteRel.Plugins.Furniture.FurReport

@@ -141,10 +141,10 @@ namespace CyteRel.Plugins.Furniture.FurReport
 			if( path == null )
 				m_pathName = string.Empty;
 			
-			else if( m_profile.Mode == PathMode.By_board )
+			else if( m_profile.Mode == PathMode.BOARD_MODE )
 				m_pathName = ItemsUtils.BY_BOARD;
 			
-			else if( m_profile.Mode == PathMode.From_object )
+			else if( m_profile.Mode == PathMode.OBJECT_MODE )
 				m_pathName = ItemsUtils.BY_OBJ;
 			
 			else m_pathName = path.Name;

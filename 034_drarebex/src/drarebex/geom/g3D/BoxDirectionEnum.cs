@@ -11,6 +11,11 @@ namespace drarebex.geom.g3D
 		BottomToTop,
 		TopToBottom,
 		LeftToRight,
-		RightToLeft
+		RightToLeft,
+		/// <summary>
+		/// No direction: BoundingBox gives no base points for these (024's report tables).
+		/// </summary>
+		none,
+		Min
 	}
 }
