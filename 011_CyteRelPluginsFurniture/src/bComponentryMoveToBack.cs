@@ -43,11 +43,11 @@ namespace CyteRel.Plugins.Furniture
         }
 
         /// <summary>
-        /// An empty or null pick leaves the model unchanged and returns EdAccepted.
+        /// An empty or null pick leaves the model unchanged and returns Cancel (the tool ends).
         /// </summary>
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
-            drarebex.util.editor.EditorResult res_ed = drarebex.util.editor.EditorResult.EdAccepted;
+            drarebex.util.editor.EditorResult res_ed = drarebex.util.editor.EditorResult.Cancel;
             if (objEdit != null)
             {
                 if (objEdit is SelPlacerObjsFromList)
@@ -62,15 +62,15 @@ namespace CyteRel.Plugins.Furniture
                         mover.move(MoveAlignProp.ToBack);
 
 
-                        // Items from a prior selection keep the tool active; a fresh pick
-                        // completes it.
+                        // A prior selection is done once and ends the tool; a fresh pick asks
+                        // again.
                         if (objEdit2.Selected)
                         {
-                            res_ed = drarebex.util.editor.EditorResult.EdAccepted;
+                            res_ed = drarebex.util.editor.EditorResult.Cancel;
                         }
                         else
                         {
-                            res_ed = drarebex.util.editor.EditorResult.EdCompleted;
+                            res_ed = drarebex.util.editor.EditorResult.OK;
                         }
                     }
                 }
