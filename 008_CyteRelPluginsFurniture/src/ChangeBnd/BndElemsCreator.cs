@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using CyteRel.bCAD4;
-using CyteRel.Main.Furniture;
-using CyteRel.Main.Furniture.util;
-using fo = CyteRel.Main.Furniture;
-using Utils = CyteRel.Main.Furniture.util.Utils;
+using fo.util;
+using Utils = fo.util.Utils;
 
 namespace CyteRel.Plugins.Furniture.ChangeBnd
 {

@@ -10,12 +10,11 @@ using fo.bnd;
 using fo.material;
 using drarebex.sys;
 using CyteRel.bCAD4;
-using CyteRel.GraphicLib;
 using CyteRel.Plugins.Furniture;
 using CyteRel.Plugins.Furniture.FurBnd;
 using CyteRel.Plugins.Furniture.Properties;
-using CyteRel.Plugins.Furniture.ServComponents;
 using SimpleBnd;
+using Binding = SimpleBnd.Binding;
 using bCAD_Controls;
 
 namespace CyteRel.Plugins.Furniture.ChangeBnd

@@ -3,8 +3,6 @@ namespace CyteRel.Plugins.Furniture.ChangeBnd
     using System;
     using System.Collections.Generic;
 
-    using fo = CyteRel.Main.Furniture;
-
     /// <summary>
     /// Класс определяет логику из сортировки обвесок по типовому имени детали (Material.Name)
     /// </summary>
