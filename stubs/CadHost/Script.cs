@@ -634,6 +634,16 @@ namespace CadHost
                 else if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
                 else node.Checked = true;
             }
+            else if (c is DataGridView)
+            {
+                // A click into a cell: "ROW COLUMN", the column by name or index.
+                DataGridView g = (DataGridView)c;
+                string[] rc = value.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                int row = int.Parse(rc[0], Inv), col;
+                if (!int.TryParse(rc[1], NumberStyles.Integer, Inv, out col)) col = g.Columns[rc[1]].Index;
+                g.CurrentCell = g.Rows[row].Cells[col];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;

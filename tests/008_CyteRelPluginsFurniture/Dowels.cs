@@ -5,8 +5,9 @@ using SimpleBnd;
 namespace CyteRel.Plugins.Furniture.Tests
 {
     /// <summary>
-    /// Test helper tool: puts two dowels "Dowel 8x30" of the sample bank (8 x 30) into the drawing, at (0 0 0)
-    /// and (100 0 0), drawn by 023's binding writer, as no tool in the build places fasteners yet.
+    /// Test helper tool: puts two dowels "Dowel 8x30" (8 x 30, 20 long here) into the drawing, drawn by 023's
+    /// binding writer, as no tool in the build places fasteners yet: #1 at (0 0 0), #2 at (100 0 0) in group #4
+    /// with a line #3.
     /// </summary>
     [PluginAttribute("Test.Dowels")]
     public class Dowels : bCADEditor
@@ -22,12 +23,14 @@ namespace CyteRel.Plugins.Furniture.Tests
             d.Name = "Dowel 8x30";
             d.type = fo.BindingType.DOWEL;
             d.d = 8;
-            d.bL = 30;
+            d.bL = 20;
             d.l = 15;
             d.l1 = 1;
             DrawBinding draw = new DrawBinding(this);
             draw.createDowel(new double[] { 0, 0, 0 }, d, 16, false);
-            draw.createDowel(new double[] { 100, 0, 0 }, d, 16, false);
+            int second = draw.createDowel(new double[] { 100, 0, 0 }, d, 16, false);
+            int line = bCAD.createLine(new double[] { 100, 0, 0 }, new double[] { 200, 0, 0 });
+            bCAD.makeGroup(-1, new[] { line, second });
             StopTool();
         }
     }
