@@ -172,8 +172,11 @@ namespace CadHost
                 try { f.Close(); } catch (Exception e) { Crash(e); }
             }
             Application.DoEvents();
-            // A closed dialog the tool keeps is released here, not later by the finalizer, away from the window thread.
-            foreach (Form f in ToolDialogs.Where(f => !f.IsDisposed).ToArray())
+            // A closed dialog the tool keeps, and a form the tool or such a dialog keeps in a field, shown or not, is
+            // released here, not later by the finalizer, away from the window thread.
+            HashSet<Form> kept = new HashSet<Form>(ToolDialogs.Where(f => !f.IsDisposed));
+            foreach (object o in new object[] { tool }.Concat(kept.ToArray())) Kept(o, kept);
+            foreach (Form f in kept.Where(f => !f.IsDisposed).ToArray())
                 try { f.Dispose(); } catch (Exception e) { Crash(e); }
             ToolDialogs.Clear();
             Session.Tool = null;
@@ -181,6 +184,13 @@ namespace CadHost
             Say(Drawing.Dump().TrimEnd());
         }
         #endregion
+
+        /// <summary>The forms o keeps in its fields, and those they keep.</summary>
+        static void Kept(object o, HashSet<Form> found)
+        {
+            foreach (FieldInfo fi in o.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (typeof(Form).IsAssignableFrom(fi.FieldType) && fi.GetValue(o) is Form f && !f.IsDisposed && found.Add(f)) Kept(f, found);
+        }
 
         #region tools and the demo edition
         static string PluginName(Type t)
