@@ -112,6 +112,16 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Move_TakesAPanelWithItsFacesAndEdges()
+        {
+            // 009's two panels lie on one another at the room's corner; the click picks the upper one, #51.
+            string o = Run(Room + "tool Test.Panels\nend\ntool Furniture.bComponentryMoveToCeiling\npoint 300 200 0\nesc\nend");
+            Assert.Contains("box=(0 2300 0)-(600 2700 18)", Obj(o, 51));
+            Assert.Contains("box=(0 2300 18)-(600 2700 18)", Obj(o, 45));
+            Assert.Contains("box=(0 0 0)-(600 400 18)", Obj(o, 44));
+        }
+
+        [Fact]
         public void PickingTheRoomItself_MovesNothing()
         {
             string o = Run(Room + Boxes + "tool Furniture.bComponentryMoveToLeft\npoint 2000 1500 0\nesc\nend");
