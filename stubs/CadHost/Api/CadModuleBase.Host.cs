@@ -307,31 +307,34 @@ namespace CyteRel.bCAD4
         }
 
         /// <summary>
-        /// A room as RoomCreator asks for it: the floor (length x width) and the rear wall, the left and right walls by
-        /// type (2 left, 4 right, 6 both), as thin boxes; the top and bottom level lines along the walls (one line a wall,
+        /// A room as RoomCreator asks for it, in the frame the plug-ins' fo.Room takes (X the length, Y the height, Z the
+        /// width; the rear wall at Z 0): the floor (length x width) and the rear wall, the left and right walls by type
+        /// (2 left, 4 right, 6 both), as thin boxes; the top and bottom level lines along the walls (one line a wall,
         /// wallColor; the dash of levelLineLength every lineStep is not drawn) and the floor grid (lines every floorStep,
-        /// floorColor). One group named after the room. Units and materials are not used.
+        /// floorColor). One group named after the room, replacing the room the drawing had. Units and materials are not
+        /// used.
         /// </summary>
         public static void createRoom(string name, int type, int units, double length, double width, double height, bool top, bool bottom, bool floorGrid, double bottomLevel, double topLevel, double levelLineLength, double lineStep, double floorStep, string matLeft, string matRight, string matRear, string matFloor, int floorColor, int wallColor)
         {
+            foreach (Entity old in Drawing.TopLevel().Where(e => e.Data.ContainsKey(RoomGuid)).ToList()) Drawing.Delete(old.Id);
             const double t = 1;
             bool left = type == 2 || type == 6, right = type == 4 || type == 6;
             List<int> parts = new List<int>();
-            parts.Add(createBox(new[] { 0, 0, -t }, length, width, t, 1, 1, 1));
-            parts.Add(createBox(new[] { 0, width, 0 }, length, t, height, 1, 1, 1));
-            if (left) parts.Add(createBox(new[] { -t, 0, 0 }, t, width, height, 1, 1, 1));
-            if (right) parts.Add(createBox(new[] { length, 0, 0 }, t, width, height, 1, 1, 1));
+            parts.Add(createBox(new[] { 0, -t, 0 }, length, t, width, 1, 1, 1));
+            parts.Add(createBox(new[] { 0, 0, -t }, length, height, t, 1, 1, 1));
+            if (left) parts.Add(createBox(new[] { -t, 0, 0 }, t, height, width, 1, 1, 1));
+            if (right) parts.Add(createBox(new[] { length, 0, 0 }, t, height, width, 1, 1, 1));
             Func<double[], double[], int, int> line = (p1, p2, color) => { int id = createLine(p1, p2); Drawing.Find(id).Obj.color = color; return id; };
-            foreach (double z in new[] { top ? topLevel : double.NaN, bottom ? bottomLevel : double.NaN }.Where(v => !double.IsNaN(v)))
+            foreach (double y in new[] { top ? topLevel : double.NaN, bottom ? bottomLevel : double.NaN }.Where(v => !double.IsNaN(v)))
             {
-                if (left) parts.Add(line(new[] { 0, 0, z }, new[] { 0, width, z }, wallColor));
-                parts.Add(line(new[] { 0, width, z }, new[] { length, width, z }, wallColor));
-                if (right) parts.Add(line(new[] { length, width, z }, new[] { length, 0, z }, wallColor));
+                if (left) parts.Add(line(new[] { 0, y, width }, new[] { 0, y, 0 }, wallColor));
+                parts.Add(line(new[] { 0, y, 0 }, new[] { length, y, 0 }, wallColor));
+                if (right) parts.Add(line(new[] { length, y, 0 }, new[] { length, y, width }, wallColor));
             }
             if (floorGrid && floorStep > 0)
             {
-                for (double x = floorStep; x < length; x += floorStep) parts.Add(line(new[] { x, 0, 0 }, new[] { x, width, 0 }, floorColor));
-                for (double y = floorStep; y < width; y += floorStep) parts.Add(line(new[] { 0, y, 0 }, new[] { length, y, 0 }, floorColor));
+                for (double x = floorStep; x < length; x += floorStep) parts.Add(line(new[] { x, 0, 0 }, new[] { x, 0, width }, floorColor));
+                for (double z = floorStep; z < width; z += floorStep) parts.Add(line(new[] { 0, 0, z }, new[] { length, 0, z }, floorColor));
             }
             int g = Drawing.AddGroup(parts);
             Drawing.Find(g).Obj.name = name;
@@ -339,7 +342,7 @@ namespace CyteRel.bCAD4
         }
 
         /// <summary>The room record the host keeps on the room object (the plug-ins' fo.Room reads it): the room's
-        /// ids, its size, then tagged values (tag, size, value) ending with tag 0; the room's height is its Y.</summary>
+        /// ids, its size, then tagged values (tag, size, value) ending with tag 0.</summary>
         static readonly Guid RoomGuid = new Guid("1A79091A-097D-49B2-9F82-C9B29344D8B0");
 
         static byte[] RoomData(string name, int type, double length, double width, double height, double bottomLevel, double topLevel, double levelLineLength, double lineStep, double floorStep, int floorColor, int wallColor)
