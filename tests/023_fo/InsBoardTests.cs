@@ -8,7 +8,8 @@ namespace fo.Tests
     /// <summary>
     /// Test helper tool: puts an 18 mm panel between or beside the two panels picked, as the simple panel
     /// dialog's insert by boards does (InsBoard.Board). Asks the panels, the insert type (1, 2) and the border bits
-    /// (left 1, right 2, back 4, front 8); the panel's own sizes default to 500 x 300.
+    /// (left 1, right 2, back 4, front 8) and the left, back and front deltas (as a point); the panel's own sizes
+    /// default to 500 x 300.
     /// </summary>
     [CyteRel.bCAD4.PluginAttribute("Test.InsBoard")]
     public class InsertByBoards : bCADEditor
@@ -18,18 +19,20 @@ namespace fo.Tests
         protected override void OnEditorStarted()
         {
             int[] sel = bCAD.pickObject("boards", false, bCAD.pickAll) ?? new int[0];
-            double[] type = new double[1], borders = new double[1];
+            double[] type = new double[1], borders = new double[1], deltas = new double[3];
             bCAD.getLength("type", type, 0);
             bCAD.getLength("borders", borders, 0);
+            bCAD.getCoord("deltas", deltas, 0);
             int b = (int)borders[0];
             Board board = new Board(this);
             board.bCAD_Tform = new Tform();
             if (sel.Length > 0) board.FirstBoard = sel[0];
             if (sel.Length > 1) board.SecondBoard = sel[1];
-            board.setLeftBorder((b & 1) > 0, 0);
+            // back goes to the top border and front to the bottom one, as the dialog hands them on
+            board.setLeftBorder((b & 1) > 0, deltas[0]);
             board.setRightBorder((b & 2) > 0, 0);
-            board.setTopBorder((b & 4) > 0, 0);
-            board.setBottomBorder((b & 8) > 0, 0);
+            board.setTopBorder((b & 4) > 0, deltas[1]);
+            board.setBottomBorder((b & 8) > 0, deltas[2]);
             board.setInsertType((int)type[0]);
             if (board.canInsertBoard() != 0)
             {
@@ -81,7 +84,7 @@ namespace fo.Tests
         [Fact]
         public void AShelfBetweenTwoSides_FillsTheGap_AtTheTopWithTheirHeightToMoveIn()
         {
-            string o = CadHost.Script.Run(Sides + "tool Test.InsBoard\npick 7 14\nvalue 1\nvalue 3\nend");
+            string o = CadHost.Script.Run(Sides + "tool Test.InsBoard\npick 7 14\nvalue 1\nvalue 3\npoint 0 0 0\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Contains("trace: move 400", o);
             // 564 between the sides' inner faces, its own 300 deep in the middle of their 600
@@ -89,28 +92,35 @@ namespace fo.Tests
         }
 
         [Fact]
+        public void AShelfBoundedAtTheBackAndFront_TakesTheSidesDepthLessItsInsets()
+        {
+            // 10 in from the back, 20 from the front; the left delta lets it 5 into the left side
+            Assert.Contains("box=(13 382 10)-(582 400 580)", Insert(Sides, "pick 7 14\nvalue 1\nvalue 15\npoint 5 -10 -20"));
+        }
+
+        [Fact]
         public void AFrontalBoard_SpansTheSidesHeight_ButTheFloorsWidth()
         {
             // between sides (a vertical typed board) the insert types change places
-            Assert.Contains("box=(18 50 0)-(582 350 18)", Insert(Sides, "pick 7 14\nvalue 2\nvalue 3"));
-            Assert.Contains("box=(150 18 -400)-(450 500 -382)", Insert(Floors, "pick 7 14\nvalue 2\nvalue 3"));
+            Assert.Contains("box=(18 50 0)-(582 350 18)", Insert(Sides, "pick 7 14\nvalue 2\nvalue 3\npoint 0 0 0"));
+            Assert.Contains("box=(150 18 -400)-(450 500 -382)", Insert(Floors, "pick 7 14\nvalue 2\nvalue 3\npoint 0 0 0"));
         }
 
         [Fact]
         public void BesideOnePanel_TheBoardTakesItsOwnWidth_OnTheSideOfTheBorderLeftOpen()
         {
-            Assert.Contains("box=(18 382 150)-(518 400 450)", Insert(Sides, "pick 7\nvalue 1\nvalue 1"));
-            Assert.Contains("box=(82 382 150)-(582 400 450)", Insert(Sides, "pick 14\nvalue 1\nvalue 2"));
+            Assert.Contains("box=(18 382 150)-(518 400 450)", Insert(Sides, "pick 7\nvalue 1\nvalue 1\npoint 0 0 0"));
+            Assert.Contains("box=(82 382 150)-(582 400 450)", Insert(Sides, "pick 14\nvalue 1\nvalue 2\npoint 0 0 0"));
         }
 
         [Fact]
         public void PanelsNotParallel_NotFacingEachOther_OrNotPicked_AreRefused()
         {
-            string notParallel = Insert("tool Test.Panels\ntool Test.Place\npick 7\npoint 0 -1.5707963268 0\npoint 18 0 0\n", "pick 7 14\nvalue 1\nvalue 3");
+            string notParallel = Insert("tool Test.Panels\ntool Test.Place\npick 7\npoint 0 -1.5707963268 0\npoint 18 0 0\n", "pick 7 14\nvalue 1\nvalue 3\npoint 0 0 0");
             Assert.Contains("trace: BOARD_NOT_PARALLEL", notParallel);
-            string apart = Insert(Sides.Replace("600 0 0", "600 0 1000"), "pick 7 14\nvalue 1\nvalue 3");
+            string apart = Insert(Sides.Replace("600 0 0", "600 0 1000"), "pick 7 14\nvalue 1\nvalue 3\npoint 0 0 0");
             Assert.Contains("trace: BOARD_NOT_CROSS", apart);
-            string none = Insert(Sides, "esc\nvalue 1\nvalue 3");
+            string none = Insert(Sides, "esc\nvalue 1\nvalue 3\npoint 0 0 0");
             Assert.Contains("trace: " + CyteRel.Plugins.Furniture.foStrings.NO_SEL_BOARD, none);
             foreach (string o in new[] { notParallel, apart, none })
                 Assert.Contains("drawing: 14 objects", o);
