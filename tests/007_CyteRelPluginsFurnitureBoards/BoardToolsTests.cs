@@ -91,6 +91,19 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void SimplePanel_BetweenTwoPickedSidesFillsTheGap()
+        {
+            // Test.Panels' #7 and #14 stood up as sides at x 0-18 and 582-600, 600 deep.
+            string o = RunOnBank("tool Test.Panels\ntool Test.Place\npick 7\npoint 0 -1.5707963268 0\npoint 18 0 0\n" +
+                "tool Test.Place\npick 14\npoint 0 -1.5707963268 0\npoint 600 0 0\n" +
+                "tool Furniture.bSmpBoard\nset btnHorizontal true\nset btnBorderLeft true\nset btnBorderRight true\npress btnInsert\n" +
+                "point 9 200\npoint 591 200\npoint 300 300\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = o.Substring(o.LastIndexOf("< Furniture.bSmpBoard"));
+            Assert.Contains("box=(18 282 100)-(582 300 500) data{" + Simple.ToLower() + "}", after);
+        }
+
+        [Fact]
         public void SimplePanel_SizeThatIsNoNumberKeepsTheDialogOpen()
         {
             string o = RunOnBank("tool Furniture.bSmpBoard\nset sizeA abc\npress btnInsert\ncancel\nend");
