@@ -10,11 +10,12 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         internal static string RunOnBank(string script)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
-            foreach (string folder in new[] { "material", "bank", "ini" })
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
             {
-                Directory.CreateDirectory(bank + folder);
-                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", folder)))
-                    File.Copy(file, bank + folder + Path.DirectorySeparatorChar + Path.GetFileName(file));
+                string to = bank + file.Substring(shipped.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
             }
             string old = drarebex.sys.reg.readDataPath();
             drarebex.sys.reg.writeDataPath(bank);
@@ -101,6 +102,15 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             Assert.DoesNotContain("! ", o);
             string after = o.Substring(o.LastIndexOf("< Furniture.bSmpBoard"));
             Assert.Contains("box=(18 282 100)-(582 300 500) data{" + Simple.ToLower() + "}", after);
+        }
+
+        [Fact]
+        public void SimplePanel_EditOfAnEdgeGroupGoesToTheGrooveEditorAndBack()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\nset tabControl 1\nset selectEdgeSection.tVEdgeType Baseboard\n" +
+                "press selectEdgeSection.butEdit\ncancel\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(EditGrooveForm) <- cancel\n  dialog \"Simple panel\" (SimpleBoardForm) <- cancel", o);
         }
 
         [Fact]
