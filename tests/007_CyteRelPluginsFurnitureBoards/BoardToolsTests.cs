@@ -10,11 +10,12 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         internal static string RunOnBank(string script)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
-            foreach (string folder in new[] { "material", "bank", "ini" })
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
             {
-                Directory.CreateDirectory(bank + folder);
-                foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", folder)))
-                    File.Copy(file, bank + folder + Path.DirectorySeparatorChar + Path.GetFileName(file));
+                string to = bank + file.Substring(shipped.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
             }
             string old = drarebex.sys.reg.readDataPath();
             drarebex.sys.reg.writeDataPath(bank);
@@ -88,6 +89,28 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             string o = RunOnBank("tool Furniture.bSmpBoard\npress btnInsert\npoint 100 100 0\nesc\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Contains("(100 100 0)-(700 500 18) data{" + Simple.ToLower() + "}", o);
+        }
+
+        [Fact]
+        public void SimplePanel_BetweenTwoPickedSidesFillsTheGap()
+        {
+            // Test.Panels' #7 and #14 stood up as sides at x 0-18 and 582-600, 600 deep.
+            string o = RunOnBank("tool Test.Panels\ntool Test.Place\npick 7\npoint 0 -1.5707963268 0\npoint 18 0 0\n" +
+                "tool Test.Place\npick 14\npoint 0 -1.5707963268 0\npoint 600 0 0\n" +
+                "tool Furniture.bSmpBoard\nset btnHorizontal true\nset btnBorderLeft true\nset btnBorderRight true\npress btnInsert\n" +
+                "point 9 200\npoint 591 200\npoint 300 300\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = o.Substring(o.LastIndexOf("< Furniture.bSmpBoard"));
+            Assert.Contains("box=(18 282 100)-(582 300 500) data{" + Simple.ToLower() + "}", after);
+        }
+
+        [Fact]
+        public void SimplePanel_EditOfAnEdgeGroupGoesToTheGrooveEditorAndBack()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\nset tabControl 1\nset selectEdgeSection.tVEdgeType Baseboard\n" +
+                "press selectEdgeSection.butEdit\ncancel\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(EditGrooveForm) <- cancel\n  dialog \"Simple panel\" (SimpleBoardForm) <- cancel", o);
         }
 
         [Fact]
