@@ -8,10 +8,18 @@ namespace CyteRel.Plugins.Furniture.Tests
 {
     public class CryptTests
     {
-        /// <summary>A new bank: the sample materials and a binding bank with one encrypted block, chair.mcrc.</summary>
+        static string oldBank;
+
+        /// <summary>
+        /// A new bank, made the data bank and held (the binding bank is written only while held, as after the
+        /// binding dialog released it): the sample materials and a binding bank with one encrypted block, chair.mcrc.
+        /// </summary>
         static string MakeBank(string blockName = "chair.mcrc")
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            oldBank = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            ReadWriteBinding.lockBD();
             string block = bank + "block" + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(bank + "material");
             Directory.CreateDirectory(block);
@@ -30,10 +38,8 @@ namespace CyteRel.Plugins.Furniture.Tests
 
         static string Run(string script, string bank)
         {
-            string old = drarebex.sys.reg.readDataPath();
-            drarebex.sys.reg.writeDataPath(bank);
             try { return CadHost.Script.Run(script); }
-            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+            finally { ReadWriteBinding.unlockBD(); drarebex.sys.reg.writeDataPath(oldBank ?? ""); }
         }
 
         [Theory]

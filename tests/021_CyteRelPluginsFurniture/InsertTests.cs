@@ -13,9 +13,8 @@ namespace CyteRel.Plugins.Furniture.Tests
     /// </summary>
     public class InsertTests
     {
-        static string MakeBank()
+        static void MakeBank(string bank)
         {
-            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fobank");
             foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
@@ -35,17 +34,19 @@ namespace CyteRel.Plugins.Furniture.Tests
             ub.Block = box;
             BindingTreeNode cmp = new BindingTreeNode("c");
             cmp.addNode(new BindingTreeNode(ub));
+            // The binding bank is written only while held; the dialog releases it when it closes.
+            ReadWriteBinding.lockBD();
             ReadWriteBinding.writeBindingData(block, producers, currencies, blocks, new ListMat(),
                 new BindingTreeNode("a"), cmp);
-            return bank;
         }
 
         static string Run(string script)
         {
             string old = drarebex.sys.reg.readDataPath();
-            drarebex.sys.reg.writeDataPath(MakeBank());
-            try { return CadHost.Script.Run(script); }
-            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            drarebex.sys.reg.writeDataPath(bank);
+            try { MakeBank(bank); return CadHost.Script.Run(script); }
+            finally { ReadWriteBinding.unlockBD(); drarebex.sys.reg.writeDataPath(old ?? ""); }
         }
 
         /// <summary>The drawing lines the last tool printed that name obj.</summary>
