@@ -224,7 +224,7 @@ namespace CyteRel.Plugins.Furniture
         private void initMaterialData()
         {
             string baseDir = drarebex.sys.baseDir.getDataBankDir();
-            string matDir = baseDir + "Material\\";
+            string matDir = baseDir + "material\\";
             string binDir = baseDir + "block\\";
             // The profile section list file name carries the current language suffix, so each
             // language reads its own file.
