@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using drarebex.util;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.BoardDXF;
-using CyteRel.Plugins.Furniture.dxfcommon;
 
 namespace CyteRel.Plugins.Furniture
 {

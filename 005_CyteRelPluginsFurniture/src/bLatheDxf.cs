@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Globalization;
 
-using bCAD_DXF;
 using CyteRel;
 using CyteRel.bCAD4;
-using CyteRel.Furniture;
 using CyteRel.Plugins.Furniture.DxfWoodworker;
 using drarebex.sys;
 using drarebex.ui;
@@ -174,7 +172,7 @@ namespace CyteRel.Plugins.Furniture
 
 		private BaseBoard[] getBaseBoards(bCADEditor ctxt, int obj_type) 
 		{
-            ProgressDlgForm dialog = new ProgressDlgForm(BoardDXFStrings.ID_WAIT);
+            ProgressDlg dialog = new ProgressDlg(BoardDXFStrings.ID_WAIT);
 			dialog.Show();
             BaseBoardCreator boards = new BaseBoardCreator(ctxt, obj_type);
 			boards.create();

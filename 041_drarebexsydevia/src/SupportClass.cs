@@ -248,6 +248,14 @@ public class SupportClass
     }
 
     /// <summary>
+    /// Gives back its argument (a literal kept as the conversion wrote it).
+    /// </summary>
+    public static long Identity(long literal)
+    {
+        return literal;
+    }
+
+    /// <summary>
     /// An exception whose message is meant for the log.
     /// </summary>
     public class LoggableException : Exception
@@ -708,6 +716,26 @@ public class SupportClass
             // how many to read.
             if (this.CanWrite)
                 this.myBinaryWriter.Write(array);
+        }
+
+        /// <summary>
+        /// Writes characters one byte each, as WriteChar does.
+        /// </summary>
+        public void WriteChars(char[] array)
+        {
+            foreach (char c in array)
+                WriteChar(c);
+        }
+
+        /// <summary>
+        /// Reads count characters of one byte each, as ReadChar does.
+        /// </summary>
+        public char[] ReadChars(int count)
+        {
+            char[] result = new char[count];
+            for (int i = 0; i < count; i++)
+                result[i] = ReadChar();
+            return result;
         }
 
         /// <summary>

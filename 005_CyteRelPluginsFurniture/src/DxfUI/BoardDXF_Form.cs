@@ -251,8 +251,8 @@ namespace CyteRel.Plugins.Furniture.DxfUI
         {
             for (int i = 0; i < text.Length; i++)
             {
-                int w = drarebex.util.SupportClass.GraphicsManager.GetTextSize(
-                    g, drarebex.util.SupportClass.GraphicsManager.manager.GetFont(g), text[i]).X + 12;
+                int w = SupportClass.GraphicsManager.GetTextSize(
+                    g, SupportClass.GraphicsManager.manager.GetFont(g), text[i]).X + 12;
                 if (w > curW[i])
                 {
                     curW[i] = w;
@@ -296,7 +296,7 @@ namespace CyteRel.Plugins.Furniture.DxfUI
             // calculate column width
             for (int i = 0; i < colQty; i++)
             {
-                curW[i] = drarebex.util.SupportClass.GraphicsManager.GetTextSize(g, 
+                curW[i] = SupportClass.GraphicsManager.GetTextSize(g, 
                     lVPanels.Font, lVPanels.Columns[i+1].Text).X + 12;
             }
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using fo.ui;
 using fo.util;
-using fo.ui.ui_utils;
-using CyteRel.Graphics.DesignCore;
 
 
 namespace CyteRel.Plugins.Furniture.DxfUI

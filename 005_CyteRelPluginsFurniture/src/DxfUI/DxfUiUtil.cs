@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 
 using fo;
 using fo.util;
-using ui;
 
 namespace CyteRel.Plugins.Furniture.DxfUI
 {

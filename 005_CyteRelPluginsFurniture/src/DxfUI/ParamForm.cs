@@ -5,7 +5,6 @@ using bCAD_Controls;
 using fo.ui;
 using fo.util;
 using CyteRel.Plugins.Furniture.BoardDXF;
-using fo.points;
 using CyteRel.Plugins.Furniture.DxfWoodworker;
 
 namespace CyteRel.Plugins.Furniture.DxfUI

@@ -1,6 +1,5 @@
 namespace CyteRel.Plugins.Furniture.DxfUI
 {
-  using CyteRel.Core.Mini;
 
   /// <summary>
   /// Designer-visible settings panel for DXF export; the editor fields are public so the owning

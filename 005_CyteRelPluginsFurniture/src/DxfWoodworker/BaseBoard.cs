@@ -6,8 +6,8 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 	
 	using bCAD = CyteRel.bCAD4.bCAD;
 	using Tform = CyteRel.bCAD4.Tform;
-	using MemoryStream = drarebex.util.SupportClass.MemoryStream;
-	using GraphicsManager = drarebex.util.SupportClass.GraphicsManager;
+	using MemoryStream = SupportClass.MemoryStream;
+	using GraphicsManager = SupportClass.GraphicsManager;
 	using PanelDrUtils = paneldrawing.PanelDrUtils;
 	using fBoardObject = fo.BoardObject;
 	using fBoardHole = fo.BoardHole;
@@ -998,14 +998,14 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 				return null;
 			// tf is inverted for the copies and inverted back before returning, so the caller's
 			// tform is left as passed. The input array is not modified, and null stays null.
-			tf.TformInvers();
+			drarebex.geom.g3D.TformExt.TformInvers(tf);
 			StepCylContainer[] ret = new StepCylContainer[cont.Length];
 			for (int i = 0; i < ret.Length; i++)
 			{
 				ret[i] = new StepCylContainer(cont[i]);
 				ret[i].transform(tf);
 			}
-			tf.TformInvers();
+			drarebex.geom.g3D.TformExt.TformInvers(tf);
 			return ret;
 		}
 		

@@ -4,7 +4,7 @@ using drarebex.dxf;
 using drarebex.dxf.entities;
 using drarebex.dxf.util;
 using drarebex.exp;
-using drarebex.util.SupportClass;
+using static SupportClass;
 using CyteRel.Plugins.Furniture;
 using CyteRel.Plugins.Furniture.DxfUI;
 using CyteRel.Plugins.Furniture.paneldrawing;
@@ -711,7 +711,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker {
                 boards[i].prepareForExport(this);
             }
         }
-        protected internal virtual string getLayerName(String beg, String end, double val, String delim, int mul, int prec) {
+        protected internal virtual string getLayerName(String beg, String end, double val, String delim, int mul = 1, int prec = 1) {
             return BoardDxfUtils.getLayerName(beg, end, val, delim, mul, prec);
         }
         /// <summary>
@@ -756,7 +756,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker {
         /// The path and name are joined without a separator, so path must already end with one.
         /// </summary>
         protected internal virtual void writeFile(String path, String name, DocExport doc) {
-            drarebex.util.SupportClass.File df = drarebex.util.SupportClass.File.Create(path + name);
+            SupportClass.File df = SupportClass.File.Create(path + name);
             doc.write(df);
             df.Close();
         }

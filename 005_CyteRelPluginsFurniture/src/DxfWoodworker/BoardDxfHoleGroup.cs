@@ -270,7 +270,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		/// <param name="gr">Массив групп групп отверстий</param>
 		/// <param name="dx">Смешение по x</param>
 		/// <param name="dy">Смешение по y</param>
-		protected internal static void addToDxf(DocDXF doc, BoardDxfHoleGroup[] gr, double dx, double dy, int color, string blockName)
+		protected internal static void addToDxf(DocDXF doc, BoardDxfHoleGroup[] gr, double dx, double dy, int color, string blockName = null)
 		{
 			if(gr == null)	return;
 			for(int i=0;i<gr.Length;i++)
@@ -341,7 +341,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		/// <param name="delim">Разделитель</param>
 		/// <param name="mul">Множитель</param>
 		/// <param name="prec">Знаки после запятой</param>
-		protected internal static void setLayerNames(BoardDxfHoleGroup[] gr, string beg, string end, string delim, int mul, int prec)
+		protected internal static void setLayerNames(BoardDxfHoleGroup[] gr, string beg, string end, string delim, int mul = 1, int prec = 1)
 		{
 			if(gr == null)	return;
 			for(int i=0;i<gr.Length;i++)

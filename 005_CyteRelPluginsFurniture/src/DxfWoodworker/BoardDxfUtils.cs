@@ -24,7 +24,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		}
 
         // Получить значения ограниченного по диапазону double, округлённого до precision-го знака
-        public static double getValidDoubleValue(double curVal, double min, double max, int precision)
+        public static double getValidDoubleValue(double curVal, double min, double max, int precision = 1)
         {
             if (curVal < min)
             {
@@ -57,7 +57,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
             return curVal;
         }
 
-        public static void setDoubleToEdit(System.Windows.Forms.TextBox edt, double val, int prec)
+        public static void setDoubleToEdit(System.Windows.Forms.TextBox edt, double val, int prec = 1)
         {
             edt.Text = Round.round(val, prec, Round.delimeter(), false);
         }

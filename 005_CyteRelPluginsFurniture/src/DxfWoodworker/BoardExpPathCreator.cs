@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using fo = CyteRel.Plugins.Furniture.FurnitureObjects;
-using CyteRel.Plugins.Furniture.PartProgram;
 using CyteRel.Plugins.Furniture.DxfWoodworker;
-using CyteRel.Plugins.Furniture.FurUtils;
 
 using ContBase;
 using drarebex.geom;
@@ -118,7 +115,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
             ExportContPath[] cont = null;
 
             List<ExportContPath> pathes = new List<ExportContPath>();
-            int side = face ? (int)Side.FACE_BOARD : (int)Side.REVERSE_BOARD;
+            int side = face ? fo.BoardSideEnum.FACE : fo.BoardSideEnum.BACK;
 
             double sizeA = m_board.SizeA;
             double sizeB = m_board.SizeB;
@@ -148,7 +145,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
         {
             List<ExportContPath> pathes = new List<ExportContPath>();
 
-            int side = face ? (int)Side.FACE_BOARD : (int)Side.REVERSE_BOARD;
+            int side = face ? fo.BoardSideEnum.FACE : fo.BoardSideEnum.BACK;
             // The board's outer contour is the only clipping shape passed to the saw cut line
             // calculation.
             double[][] shapes = new double[1][];

@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 
 using drarebex.sys;
-using File = drarebex.util.SupportClass.File;
+using File = SupportClass.File;
 
 namespace CyteRel.Plugins.Furniture.DxfWoodworker
 {

@@ -71,7 +71,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		/// </summary>
 		/// <param name="stream"> Входной поток </param>
 		/// <returns> Описание параметров экспорта </returns>
-		public override BaseExport read(drarebex.util.SupportClass.DataStream stream)
+		public override BaseExport read(SupportClass.DataStream stream)
 		{
 			// A fresh instance starts with the constructor defaults, so fields missing from older
 			// streams keep those values.
@@ -159,9 +159,9 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		/// Записывает параметры экспорта в поток
 		/// </summary>
 		/// <param name="stream"> Выходной поток </param>
-		override public void write(drarebex.util.SupportClass.DataStream stream)
+		override public void write(SupportClass.DataStream stream)
 		{
-			drarebex.util.SupportClass.MemoryStream tempstream	= new drarebex.util.SupportClass.MemoryStream();
+			SupportClass.MemoryStream tempstream	= new SupportClass.MemoryStream();
 
 			this.writeBaseData(tempstream);
            

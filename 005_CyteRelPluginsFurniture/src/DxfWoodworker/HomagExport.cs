@@ -1,10 +1,9 @@
 using System;
 using fo;
 using drarebex.dxf;
-using static drarebex.util.SupportClass;
+using static SupportClass;
 using drarebex.dxf.entities;
 using drarebex.util;
-using drarebex.dxf.graphics;
 using drarebex.geom;
 using drarebex.dxf.blocks;
 

@@ -97,7 +97,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		/// know makes the whole read return null. Tag numbers must therefore match write() exactly
 		/// and never be reused for another field.
 		/// </summary>
-		public override BaseExport read(drarebex.util.SupportClass.DataStream stream)
+		public override BaseExport read(SupportClass.DataStream stream)
 		{
 			Nc1000Export exp = (Nc1000Export)getNewInstance();
 
@@ -246,9 +246,9 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		/// by a fixed tag, then a -1 terminator. Adding a field means adding the same tag to
 		/// read(), or older readers will reject the whole block.
 		/// </summary>
-		public override void write(drarebex.util.SupportClass.DataStream stream)
+		public override void write(SupportClass.DataStream stream)
 		{
-			drarebex.util.SupportClass.MemoryStream mem = new drarebex.util.SupportClass.MemoryStream();
+			SupportClass.MemoryStream mem = new SupportClass.MemoryStream();
 			
 			writeBaseData(mem);
 			

@@ -1,14 +1,12 @@
 using System;
 using drarebex.dxf;
 using drarebex.dxf.entities;
-using CyteRel.Plugins.Drawing;
 using CyteRel.Plugins.Furniture;
 using drarebex.util;
 using fo;
 using drarebex.dxf.tables;
 using CyteRel.Plugins.Furniture.DxfUI;
 using System.Windows.Forms;
-using CyteRel.Plugins.Furniture.PanelDrawing;
 
 namespace CyteRel.Plugins.Furniture.DxfWoodworker
 {

@@ -3,7 +3,6 @@ using fo;
 using drarebex.geom;
 using drarebex.util;
 using CyteRel.Plugins.Furniture.DxfUI;
-using CyteRel.Plugins.Furniture.dxfcommon;
 
 namespace CyteRel.Plugins.Furniture.DxfWoodworker
 {

@@ -1,5 +1,5 @@
 using System;
-using drarebex.util.SupportClass;
+using static SupportClass;
 using drarebex.dxf;
 using drarebex.dxf.entities;
 using System.Windows.Forms;

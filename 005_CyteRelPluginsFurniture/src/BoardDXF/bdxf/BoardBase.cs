@@ -171,7 +171,7 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 			if (string.IsNullOrEmpty(str))
 				return null;
 
-			drarebex.util.SupportClass.MemoryStream ms = new drarebex.util.SupportClass.MemoryStream();			
+			SupportClass.MemoryStream ms = new SupportClass.MemoryStream();			
 			char[] chs = str.ToCharArray();
 			char[] c;
 			for (int i = 0; i < chs.Length; i++)
@@ -191,9 +191,7 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 			}
 			
 			ms.Position = 0;			
-			// Length is in bytes and each char is counted as two bytes here, so half of it gives
-			// the character count.
-			chs = ms.ReadChars((int)(ms.Length/2));			
+			chs = ms.ReadChars((int)ms.Length);			
 			return new string(chs);
 			
 		}

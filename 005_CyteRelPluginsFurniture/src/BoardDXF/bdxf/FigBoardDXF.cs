@@ -2,7 +2,6 @@ using drarebex.dxf;
 using drarebex.geom;
 using drarebex.dxf.entities;
 
-using fo=CyteRel.Plugins.Furniture;
 
 
 namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
@@ -54,7 +53,7 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 	        createLayer (layersName);
 	
 	        // export parametrs
-	        fo.ContBase.ContPath mainContour =
+	        ContBase.ContPath mainContour =
 	            figBoard.getContour ().MainContour;
 	
 	        // coordinates of contours parts
@@ -64,7 +63,7 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 	        double[] pointst = arrV [1];
 	
 	          // reversing by parametrs if need
-	        if (fo.ContBase.ContUtil.clockWise (mainContour.getShape ())) {
+	        if (ContBase.ContUtil.clockWise (mainContour.getShape ())) {
 	            // The contour is reversed when it runs clockwise, so the outline, edges and saw
 	            // cuts below all see it counter-clockwise.
 	            mainContour = mainContour.getReversePath ();
@@ -96,7 +95,7 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 	        // sides of Board
 	        if (_add3D) {
 	            // getting pathes by IObject
-	            fo.ContBase.ContPath[] borderPath
+	            ContBase.ContPath[] borderPath
 	                = mainContour.getPathesByObjects ();
 	
 	            // Each path from getPathesByObjects is expected to start with an item attached to
