@@ -13,6 +13,7 @@ using fo;
 using fo.Edges;
 using PanelDrawing;
 using dim;
+using CyteRel.UILibrary;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {
@@ -229,6 +230,15 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
         /// Element 0 is the outer outline. The hole outlines follow it in their stored order, and
         /// this layout is what the saw-cut line clipping receives.
         /// </summary>
+        /// <summary>The caption of each edge drawn: its name.</summary>
+        private string[] getEdgeCaption(List<IEdge> edges)
+        {
+            string[] res = new string[edges.Count];
+            for (int i = 0; i < res.Length; ++i)
+                res[i] = edges[i].Name;
+            return res;
+        }
+
         private double[][] getBoardShape()
         {
             double[][] boardShape = new double[1 + (m_holeShape == null ? 0 : m_holeShape.Length)][];
