@@ -160,7 +160,7 @@ namespace CyteRel.Plugins.Furniture
 		private int getObjectType() 
 		{
 			fo.ui.ImportModeForm dlg = new fo.ui.ImportModeForm();
-			dlg.init(BoardDXFStrings.ID_CAPTION, false, false, false, BoardDXF.Properties.Settings.Default);
+			dlg.init(BoardDXFStrings.ID_CAPTION, false, false, false, ChangeCodeNameSettings.Default);
 			if (dlg.ShowDialog() == DialogResult.OK) {
 				if (dlg.AllBoard) return 1;
 				if (dlg.VisibleBoard) return 2; 
