@@ -50,13 +50,13 @@ namespace CyteRel.Plugins.Furniture
 
         internal override drarebex.util.editor.EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
-            drarebex.util.editor.EditorResult ret = drarebex.util.editor.EditorResult.Completed;
+            drarebex.util.editor.EditorResult ret = drarebex.util.editor.EditorResult.Cancel;
 
             if (objEdit != null && objEdit is SelPlacerObjsFromList)
             {
                 SelPlacerObjsFromList objsEdit = objEdit as SelPlacerObjsFromList;
                 int[] arrObjNums = objsEdit.Objects;
-                // With no objects picked, nothing moves and the result stays Completed.
+                // With no objects picked, nothing moves and the result stays Cancel (the tool ends).
                 if (null != arrObjNums && arrObjNums.Length > 0)
                 {
                     PlacerObjectsList objList = new PlacerObjectsList(arrObjNums);
@@ -66,12 +66,12 @@ namespace CyteRel.Plugins.Furniture
 
                     aligner.align(MoveAlignProp.ToLeft);
 
-                    // When the editor ended without a selection, Aborted is reported even though
-                    // alignment already ran.
+                    // A prior selection is done once and ends the tool (Cancel); after a fresh pick
+                    // the tool asks for the next objects (OK).
                     if (objsEdit.Selected)
-                        ret = drarebex.util.editor.EditorResult.Completed;
+                        ret = drarebex.util.editor.EditorResult.Cancel;
                     else
-                        ret = drarebex.util.editor.EditorResult.Aborted;
+                        ret = drarebex.util.editor.EditorResult.OK;
 
                 }
             }

@@ -10,11 +10,8 @@ using CyteRel.Plugins.Furniture.CPlacer;
 using CyteRel.UILibrary;
 using drarebex.sys;
 using drarebex.geom;
-using drarebex.mat;
-using drarebex.cad;
 using drarebex.util.editor;
 using CyteRel.bCAD4;
-using CyteRel.UILibrary.MyForms;
 
 namespace CyteRel.Plugins.Furniture
 {
@@ -53,8 +50,8 @@ namespace CyteRel.Plugins.Furniture
 
         internal override EditorResult OnEditorStoppedSpecific(Editor prev, int res)
         {
-            // RESTART is the default, so an empty pick simply starts picking again.
-            EditorResult resEdit = EditorResult.RESTART;
+            // Cancel is the default, so an empty pick ends the tool.
+            EditorResult resEdit = EditorResult.Cancel;
             if (objEdit != null && (objEdit is SelPlacerObjsFromList))
             {
                 SelPlacerObjsFromList o = (SelPlacerObjsFromList)objEdit;
@@ -66,12 +63,12 @@ namespace CyteRel.Plugins.Furniture
                     Mover mover = new Mover(m_room, m_allObjList, sel_o, o.Selected);
                     mover.move(MoveAlignProp.ToCeiling);
 
-                    // While objects stay selected the tool restarts for another move; otherwise it
-                    // finishes with SUCCESS.
+                    // A prior selection is done once and ends the tool (Cancel); after a fresh pick
+                    // the tool asks for the next objects (OK).
                     if (o.Selected)
-                        resEdit = EditorResult.RESTART;
+                        resEdit = EditorResult.Cancel;
                     else
-                        resEdit = EditorResult.SUCCESS;
+                        resEdit = EditorResult.OK;
                 }
             }
             return resEdit;

@@ -22,7 +22,7 @@ namespace CadHost
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
-        readonly HashSet<Form> _activated = new HashSet<Form>();
+        readonly HashSet<Form> _activated = new HashSet<Form>(), _busy = new HashSet<Form>();
         static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         int _tick;
         int _unanswered;
@@ -172,8 +172,11 @@ namespace CadHost
                 try { f.Close(); } catch (Exception e) { Crash(e); }
             }
             Application.DoEvents();
-            // A closed dialog the tool keeps is released here, not later by the finalizer, away from the window thread.
-            foreach (Form f in ToolDialogs.Where(f => !f.IsDisposed).ToArray())
+            // A closed dialog the tool keeps, and a form the tool or such a dialog keeps in a field, shown or not, is
+            // released here, not later by the finalizer, away from the window thread.
+            HashSet<Form> kept = new HashSet<Form>(ToolDialogs.Where(f => !f.IsDisposed));
+            foreach (object o in new object[] { tool }.Concat(kept.ToArray())) Kept(o, kept);
+            foreach (Form f in kept.Where(f => !f.IsDisposed).ToArray())
                 try { f.Dispose(); } catch (Exception e) { Crash(e); }
             ToolDialogs.Clear();
             Session.Tool = null;
@@ -181,6 +184,13 @@ namespace CadHost
             Say(Drawing.Dump().TrimEnd());
         }
         #endregion
+
+        /// <summary>The forms o keeps in its fields, and those they keep.</summary>
+        static void Kept(object o, HashSet<Form> found)
+        {
+            foreach (FieldInfo fi in o.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (typeof(Form).IsAssignableFrom(fi.FieldType) && fi.GetValue(o) is Form f && !f.IsDisposed && found.Add(f)) Kept(f, found);
+        }
 
         #region tools and the demo edition
         static string PluginName(Type t)
@@ -470,7 +480,8 @@ namespace CadHost
                 });
                 return;
             }
-            if (f == null || !f.Modal || _pending) return;
+            // A dialog whose last line is still running (the loop of a dialog it opened, closed, not yet left) waits for it.
+            if (f == null || !f.Modal || _pending || _busy.Contains(f)) return;
             int last;
             if (_acted.TryGetValue(f, out last) && _tick - last < 3) return;
             _acted[f] = _tick;
@@ -484,7 +495,9 @@ namespace CadHost
                 f.BeginInvoke((MethodInvoker)delegate
                 {
                     _pending = false;
+                    _busy.Add(f);
                     try { DoDialog(f, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                    finally { _busy.Remove(f); }
                 });
             }
             else
@@ -633,6 +646,16 @@ namespace CadHost
                 }
                 else if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
                 else node.Checked = true;
+            }
+            else if (c is DataGridView)
+            {
+                // A click into a cell: "ROW COLUMN", the column by name or index.
+                DataGridView g = (DataGridView)c;
+                string[] rc = value.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                int row = int.Parse(rc[0], Inv), col;
+                if (!int.TryParse(rc[1], NumberStyles.Integer, Inv, out col)) col = g.Columns[rc[1]].Index;
+                g.CurrentCell = g.Rows[row].Cells[col];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
             }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
