@@ -6,6 +6,7 @@ using fo;
 using fo.util;
 using fo.material;
 using CyteRel.Plugins.Furniture.paneldrawing;
+using ObjectCreator = fo.util.ObjectCreator;
 
 namespace CyteRel.Plugins.Furniture
 {
