@@ -56,6 +56,22 @@ namespace CyteRel.Plugins.Furniture.Tests
             return res;
         }
 
+        /// <summary>The entities of one kind (CIRCLE, LINE): "layer" then their coordinates and radius.</summary>
+        static List<string> Items(string dxf, string kind)
+        {
+            string[] l = File.ReadAllLines(dxf).Select(s => s.Trim()).ToArray();
+            var res = new List<string>();
+            string cur = null;
+            for (int i = Array.IndexOf(l, "ENTITIES") + 1; l[i + 1] != "ENDSEC"; i += 2)
+            {
+                if (l[i] == "0") { if (cur != null) res.Add(cur); cur = l[i + 1] == kind ? "" : null; }
+                else if (cur != null && new[] { "8", "10", "20", "30", "11", "21", "31", "40" }.Contains(l[i]))
+                    cur += (cur == "" ? "" : " ") + l[i + 1];
+            }
+            if (cur != null) res.Add(cur);
+            return res;
+        }
+
         const string Outline = ": 600,0 0,0 0,400 600,400 600,0";
 
         [Fact]
@@ -86,6 +102,24 @@ namespace CyteRel.Plugins.Furniture.Tests
             o = RunOnBank("tool Test.Panels\nend\nmark 14\ntool Furniture.bBoardDXF\nset rButSel true\nset chk3D false\n" +
                 "set edtFileName " + dxf + "\npress butExport\nend");
             Assert.Equal(new[] { "001-SIDE 0.0 6" + Outline }, Polylines(dxf));
+        }
+
+        [Fact]
+        public void BoardDxf_AFastenerInThePanels_GivesAHoleCircleAndItsDepthIntoThePanel_UnlessHolesAreOff()
+        {
+            string dxf = Path.Combine(Path.GetTempPath(), "export005-" + Guid.NewGuid() + ".dxf");
+            string o = RunOnBank("tool Test.Panels\nend\ntool Test.Dowel\nend\ntool Furniture.bBoardDXF\nset edtFileName " + dxf +
+                "\npress butExport\nend");
+            Assert.DoesNotContain("! ", o);
+            // The dowel enters the bottom face (z 0) at (300 200) and reaches 5 into the 18 thick panels.
+            Assert.Equal(new[] { "001-SHELF 300.0 200.0 0.0 4.0", "002-SIDE 300.0 200.0 0.0 4.0" }, Items(dxf, "CIRCLE"));
+            Assert.Equal(new[] { "001-SHELF 300.0 200.0 0.0 300.0 200.0 5.0", "002-SIDE 300.0 200.0 0.0 300.0 200.0 5.0" },
+                Items(dxf, "LINE"));
+
+            o = RunOnBank("tool Test.Panels\nend\ntool Test.Dowel\nend\ntool Furniture.bBoardDXF\nset chkHoles false\n" +
+                "set edtFileName " + dxf + "\npress butExport\nend");
+            Assert.Empty(Items(dxf, "CIRCLE"));
+            Assert.Equal(14, Polylines(dxf).Count);
         }
 
         [Fact]
