@@ -617,9 +617,14 @@ namespace CyteRel.bCAD4
         #endregion
 
         #region queries
+        /// <summary>
+        /// The objects of the drawing (visible ones only, if asked); with a guid, every object carrying it, inside
+        /// groups too (the callers count the parts of placed assemblies by it); without one, the top-level objects.
+        /// </summary>
         public static int[] getAllObjects(bool visible, Guid guid)
         {
-            return Scope(visible, false).Where(e => guid == Guid.Empty || e.Has(guid)).Select(e => e.Id).ToArray();
+            if (guid != Guid.Empty) return Search(Scope(visible, false), new[] { guid }, null).Distinct().ToArray();
+            return Scope(visible, false).Select(e => e.Id).ToArray();
         }
 
         public static int[] getAllObjects(bool visible, bool useGuid, ulong id0, ulong id1)
