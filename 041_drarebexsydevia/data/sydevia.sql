@@ -512,8 +512,23 @@ INSERT INTO GUI_lbl (key, value) VALUES
 ('msg_sel_sec_for_del','Выберите секцию для удаления'),('msg_sel_sec_ins_after','Выберите секцию, после которой вставить'),
 ('msg_sel_shelving','Выберите стеллаж');
 CREATE TABLE NonFoodCore (ShelvName TEXT(127), ShelvClassName TEXT(127), SecTypeTblName TEXT(50), SecTblName TEXT(50), ObjPoolTblName TEXT(50), ObjTblName TEXT(50));
+-- The non-food designer's one shelving system, Forte (ForteShelving; its sections read their parts from ForteBlock,
+-- which also holds its objects): one section type (the straight 2400 plated section, SectionStraightPlated2400),
+-- one section of it (type 1, 600 wide, whose supports are block 57550), one pool with one object (block 50765).
+-- The pictures (ImgFile, and folder.gif) are blank placeholders the build writes into Briririx\img\.
+INSERT INTO NonFoodCore VALUES ('Форте', 'drarebex.sydevia.nonfood.objtypes.ForteShelving', 'ForteSecType', 'ForteSec', 'FortePool', 'ForteBlock');
+CREATE TABLE ForteSecType (ID INTEGER, Name TEXT(127), ImgFile TEXT(254), ClassName TEXT(254));
+INSERT INTO ForteSecType VALUES (1, 'Этажерка 2400', 'forte_2400.gif', 'drarebex.sydevia.nonfood.objtypes.forte.SectionStraightPlated2400');
+CREATE TABLE ForteSec (Name TEXT(127), Type INTEGER, idSec INTEGER);
+INSERT INTO ForteSec VALUES ('Этажерка 2400 600', 1, 1);
+CREATE TABLE FortePool (ID INTEGER, Name TEXT(127), MatType INTEGER, Angularly BIT DEFAULT FALSE, ImgFile TEXT(254));
+INSERT INTO FortePool VALUES (1, 'Полки', 1, 0, 'forte_shelves.gif');
+CREATE TABLE ForteBlock (ID INTEGER, PoolID INTEGER, Alias TEXT(50), Code TEXT(50), Name TEXT(127), BlockFile TEXT(254), InsertFile TEXT(254), Price money NOT NULL DEFAULT 0.00, AddToReport BIT DEFAULT TRUE);
+INSERT INTO ForteBlock (ID, PoolID, Alias, Code, Name, BlockFile, InsertFile) VALUES
+(1, 0, '57550', '57550', 'Стойка этажерки 2400', '57550.mcr', NULL),
+(2, 1, '50765', '50765', 'Полка перфорированная 600', '50765.mcr', '50765.nonfoodext');
 CREATE TABLE NFMat (Type INTEGER, Name TEXT(127), GUID TEXT(50), TextureFile TEXT(254), ReflFile TEXT(254), TextureAmount DOUBLE DEFAULT 0, TextureSizeX DOUBLE DEFAULT 0, TextureSizeY DOUBLE DEFAULT 0,
  Red INTEGER DEFAULT 0, Green INTEGER DEFAULT 0, Blue INTEGER DEFAULT 0, Shininess DOUBLE DEFAULT 0, Roughness DOUBLE DEFAULT 0, Transparensy DOUBLE DEFAULT 0, Selfillum DOUBLE DEFAULT 0,
  Reflection DOUBLE DEFAULT 0, Randomness DOUBLE DEFAULT 0, Refraction DOUBLE DEFAULT 0);
-INSERT INTO NFMat (Type, Name, GUID, Red, Green, Blue) VALUES (1, 'RAL 9016', 'MET9016', 246, 246, 246), (4, 'ДСП белое', 'WOOD0001', 240, 240, 236);
+INSERT INTO NFMat (Type, Name, GUID, Red, Green, Blue) VALUES (1, 'RAL 9016', '{1491A6B3-3918-420e-BA3D-C5B0EC8B7185}', 246, 246, 246), (4, 'ДСП белое', 'WOOD0001', 240, 240, 236);
 

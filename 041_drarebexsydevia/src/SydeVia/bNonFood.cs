@@ -28,7 +28,8 @@ namespace SydeVia
         {
             bCAD.setTformIdentity();
         
-			ProjectObjects.path = bCAD.getAppletDir() + @"Briririx\img\";
+			// The pictures are opened by the graphics library, which reads no backslash paths off Windows.
+			ProjectObjects.path = (bCAD.getAppletDir() + @"Briririx\img\").Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
 			ProjectObjects.m_shelving = new ShelvingList(this);
 
