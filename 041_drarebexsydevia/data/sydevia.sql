@@ -525,7 +525,7 @@ CREATE TABLE FortePool (ID INTEGER, Name TEXT(127), MatType INTEGER, Angularly B
 INSERT INTO FortePool VALUES (1, 'Полки', 1, 0, 'forte_shelves.gif');
 CREATE TABLE ForteBlock (ID INTEGER, PoolID INTEGER, Alias TEXT(50), Code TEXT(50), Name TEXT(127), BlockFile TEXT(254), InsertFile TEXT(254), Price money NOT NULL DEFAULT 0.00, AddToReport BIT DEFAULT TRUE);
 INSERT INTO ForteBlock (ID, PoolID, Alias, Code, Name, BlockFile, InsertFile) VALUES
-(1, 0, '57550', '57550', 'Стойка этажерки 2400', '57550.mcr', NULL),
+(1, 0, '57550', '57550', 'Стойка этажерки 2400', '57550.mcr', '57550.nonfoodext'),
 (2, 1, '50765', '50765', 'Полка перфорированная 600', '50765.mcr', '50765.nonfoodext');
 CREATE TABLE NFMat (Type INTEGER, Name TEXT(127), GUID TEXT(50), TextureFile TEXT(254), ReflFile TEXT(254), TextureAmount DOUBLE DEFAULT 0, TextureSizeX DOUBLE DEFAULT 0, TextureSizeY DOUBLE DEFAULT 0,
  Red INTEGER DEFAULT 0, Green INTEGER DEFAULT 0, Blue INTEGER DEFAULT 0, Shininess DOUBLE DEFAULT 0, Roughness DOUBLE DEFAULT 0, Transparensy DOUBLE DEFAULT 0, Selfillum DOUBLE DEFAULT 0,

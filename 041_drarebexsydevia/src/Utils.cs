@@ -158,7 +158,8 @@ namespace drarebex.sydevia
                                         int code, String value_Renamed)
         {
             stream.WriteInt(code);
-            stream.WriteString(value_Renamed);
+            // A field never set (a section object's name) is written empty.
+            stream.WriteString(value_Renamed ?? "");
         }
 
         public static void writeString(SupportClass.DataStream stream,

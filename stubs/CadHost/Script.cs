@@ -18,6 +18,7 @@ namespace CadHost
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot", "activate" };
+        static readonly string[] EditorWords = { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" };
 
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
@@ -26,7 +27,7 @@ namespace CadHost
         static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         int _tick;
         int _unanswered;
-        bool _pending;
+        bool _pending, _inLine;
 
         Script(string text, TextWriter output)
         {
@@ -107,6 +108,7 @@ namespace CadHost
             {
                 KeyValuePair<int, string> l = _lines.Dequeue();
                 string w = Word(l.Value);
+                _inLine = true;
                 try
                 {
                     if (w == "tool" || w == "end")
@@ -119,10 +121,11 @@ namespace CadHost
                     else if (w == "print") Say(Drawing.Dump().TrimEnd());
                     else if (w == "data" || w == "mark") Attach(l.Key, w, Rest(l.Value));
                     else if (IsDialogWord(w) && WaitForm() != null) DoDialog(TopForm(), l.Key, l.Value);
-                    else if (Session.Active != null && new[] { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" }.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
+                    else if (Session.Active != null && EditorWords.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
                     else Fail(l.Key, "nothing asks for \"" + l.Value + "\"");
                 }
                 catch (Exception e) { Crash(e); }
+                _inLine = false;
                 Application.DoEvents();
             }
             if (tool != null) EndTool(tool, toolName);
@@ -468,6 +471,13 @@ namespace CadHost
                     try { ActivateForm.Invoke(f, new object[] { System.Windows.Forms.Message.Create(f.Handle, 0x0006 /* WM_ACTIVATE */, (IntPtr)1, IntPtr.Zero) }); }
                     catch (Exception x) { Crash(x); }
                 });
+                return;
+            }
+            // A tool that waits for its editor inside a line (its dialog hidden meanwhile) gets the editor's lines here.
+            if (f == null && _inLine && !_pending && Session.Active != null && _lines.Count > 0 && EditorWords.Contains(Word(_lines.Peek().Value)))
+            {
+                KeyValuePair<int, string> l = _lines.Dequeue();
+                try { ToEditor(Session.Active, l.Key, l.Value); } catch (Exception x) { Crash(x); }
                 return;
             }
             // A dialog whose last line is still running (the loop of a dialog it opened, closed, not yet left) waits for it.

@@ -37,7 +37,7 @@ namespace drarebex.sydevia.nonfood
 		public static readonly System.UInt64[] SEW_INT_873_2400 = new System.UInt64[]{11383602946570340546L, 11255530730086081001L};
 		public static readonly System.Guid SEW_INT_873_2400Guid = new System.Guid("9DFAAE91-266A-48c2-9C33-AD908D4621E9");
 		public static readonly System.UInt64[] SEW_INT_1173_2400 = new System.UInt64[]{18427393338850558004L, 10602451426159217540L};
-		public static readonly System.Guid SEW_INT_1173_2400Guid = new System.Guid("FFBB409B-F2964034-9323-7965DC8DCB84");
+		public static readonly System.Guid SEW_INT_1173_2400Guid = new System.Guid("FFBB409B-F296-4034-9323-7965DC8DCB84");
 		public static readonly System.UInt64[] SEW_INT_573_1370 = new System.UInt64[]{7265437431386161851L, 11584981576785082086L};
 		public static readonly System.Guid SEW_INT_573_1370Guid = new System.Guid("64D404D9-9399-42bb-A0C6-1F5D3DB836E6");
 		public static readonly System.UInt64[] SEW_INT_873_1370 = new System.UInt64[]{16787695959410426887L, 9310294168700491081L};

@@ -218,7 +218,8 @@ namespace CyteRel.bCAD4
             EXT3D b = new EXT3D();
             b.vertices = new[] { x, y, z, x + dx, y, z, x + dx, y + dy, z, x, y + dy, z, x, y, z + dz, x + dx, y, z + dz, x + dx, y + dy, z + dz, x, y + dy, z + dz };
             b.faces = new[] { 0, 2, 1, 0, 3, 2, 4, 5, 6, 4, 6, 7, 0, 1, 5, 0, 5, 4, 1, 2, 6, 1, 6, 5, 2, 3, 7, 2, 7, 6, 3, 0, 4, 3, 4, 7 };
-            b.edges = new[] { 0, 1, 1, 2, 2, 3, 3, 0, 4, 5, 5, 6, 6, 7, 7, 4, 0, 4, 1, 5, 2, 6, 3, 7 };
+            // Its twelve edges, each two vertex indexes and a flag (0: visible).
+            b.edges = new[] { 0, 1, 0, 1, 2, 0, 2, 3, 0, 3, 0, 0, 4, 5, 0, 5, 6, 0, 6, 7, 0, 7, 4, 0, 0, 4, 0, 1, 5, 0, 2, 6, 0, 3, 7, 0 };
             return Mesh(b);
         }
 
@@ -1026,11 +1027,31 @@ namespace CyteRel.bCAD4
         public static void newModel(string name) { Drawing.Clear(); Drawing.ModelName = name ?? ""; }
         public static void newView() { }
 
-        /// <summary>Saves the objects (as a group) under a file name kept in the host's block table.</summary>
+        /// <summary>
+        /// Saves the objects (as a group) under a file name kept in the host's block table, and writes the block file
+        /// (see LoadBlockFile): a box a plain object (its bounds, from base) and, for one saved object, its data blocks
+        /// and vertices, which the inserted group then carries.
+        /// </summary>
         public static int saveBlock(string file, string comment, double[] basePoint, int[] objs)
         {
             if (objs == null || objs.Length == 0 || objs.Any(o => Drawing.Find(o) == null)) return -1;
             Blocks[file ?? ""] = new KeyValuePair<string, int[]>(comment, objs.ToArray());
+            System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
+            Func<IEnumerable<double>, string> nums = v => string.Join(" ", v.Select(x => x.ToString("R", inv)));
+            List<string> lines = new List<string> { "# " + comment };
+            double[] lo = new double[3], hi = new double[3];
+            foreach (Entity e in objs.SelectMany(Drawing.Tree).Where(e => !e.IsGroup))
+                if (Drawing.Bounds(new[] { e.Id }, lo, hi))
+                    lines.Add("box " + nums(new[] { lo[0] - basePoint[0], lo[1] - basePoint[1], lo[2] - basePoint[2], hi[0] - lo[0], hi[1] - lo[1], hi[2] - lo[2] }));
+            Entity one = objs.Length == 1 ? Drawing.Find(objs[0]) : null;
+            if (one != null)
+            {
+                foreach (var d in one.Data) lines.Add("data " + d.Key + " " + BitConverter.ToString(d.Value ?? new byte[0]).Replace("-", ""));
+                foreach (var v in one.Verts) lines.Add("verts " + v.Key + " " + nums(v.Value.Select((x, i) => x - basePoint[i % 3])));
+            }
+            string path = (file ?? "").Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            try { System.IO.File.WriteAllLines(path, lines); }
+            catch (Exception e) { Session.Trace("saveBlock: " + file + ": " + e.Message); }
             return 0;
         }
 
@@ -1056,14 +1077,17 @@ namespace CyteRel.bCAD4
 
         /// <summary>
         /// A block file on disk (one not saved in this session): plain text, one object a line, "box X Y Z DX DY DZ" or
-        /// "line X1 Y1 Z1 X2 Y2 Z2 ..."; "#" starts a comment. Its objects are inserted as a group at base; -1 when the
-        /// file is missing or unreadable.
+        /// "line X1 Y1 Z1 X2 Y2 Z2 ..."; "#" starts a comment. Its objects are inserted as a group at base, which gets
+        /// the data blocks of its "data GUID HEX" lines and the vertices of its "verts GUID X Y Z ..." lines (from base);
+        /// -1 when the file is missing or unreadable.
         /// </summary>
         static int LoadBlockFile(string file, double[] basePoint)
         {
             string path = (file ?? "").Replace('\\', System.IO.Path.DirectorySeparatorChar);
             if (!System.IO.File.Exists(path)) { Session.Trace("loadBlock: no block " + file); return -1; }
             List<int> ids = new List<int>();
+            Dictionary<Guid, byte[]> data = new Dictionary<Guid, byte[]>();
+            Dictionary<Guid, double[]> verts = new Dictionary<Guid, double[]>();
             try
             {
                 foreach (string raw in System.IO.File.ReadAllLines(path))
@@ -1071,6 +1095,18 @@ namespace CyteRel.bCAD4
                     string line = raw.Split('#')[0].Trim();
                     if (line.Length == 0) continue;
                     string[] w = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    if (w[0] == "data")
+                    {
+                        byte[] b = new byte[w.Length > 2 ? w[2].Length / 2 : 0];
+                        for (int i = 0; i < b.Length; i++) b[i] = Convert.ToByte(w[2].Substring(2 * i, 2), 16);
+                        data[new Guid(w[1])] = b;
+                        continue;
+                    }
+                    if (w[0] == "verts")
+                    {
+                        verts[new Guid(w[1])] = w.Skip(2).Select((x, i) => double.Parse(x, System.Globalization.CultureInfo.InvariantCulture) + basePoint[i % 3]).ToArray();
+                        continue;
+                    }
                     double[] v = w.Skip(1).Select(x => double.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
                     for (int i = 0; i < v.Length && w[0] == "line"; i++) v[i] += basePoint[i % 3];
                     if (w[0] == "box") ids.Add(createBox(new[] { basePoint[0] + v[0], basePoint[1] + v[1], basePoint[2] + v[2] }, v[3], v[4], v[5], 1, 1, 1));
@@ -1085,7 +1121,10 @@ namespace CyteRel.bCAD4
                 return -1;
             }
             int g = Drawing.AddGroup(ids);
-            Drawing.Find(g).Obj.name = System.IO.Path.GetFileNameWithoutExtension(path);
+            Entity ge = Drawing.Find(g);
+            ge.Obj.name = System.IO.Path.GetFileNameWithoutExtension(path);
+            foreach (var d in data) ge.Data[d.Key] = d.Value;
+            foreach (var v in verts) ge.Verts[v.Key] = v.Value;
             return g;
         }
 

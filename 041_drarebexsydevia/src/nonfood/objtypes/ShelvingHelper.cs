@@ -21,11 +21,16 @@ namespace drarebex.sydevia.nonfood.objtypes
 		}
 
 		/// <summary>
-		/// Returns without running the editor, so every caller reads whatever state the editor
-		/// object already holds.
+		/// Runs the editor for the tool and waits until it exits (or the tool stops), so every
+		/// caller reads the state the user's input left in it.
 		/// </summary>
 		private void runEditor(Editor edt)
 		{
+			bool running = true;
+			edt.OnEditorStopped += delegate { running = false; };
+			edt.runEditor(m_ctxt);
+			while (running && !m_ctxt.Invalid())
+				Application.DoEvents();
 		}
 
 		public virtual void addNewShelving(bCADEditor ctxt, string qualifiedNameShelving, string qualifiedNameSec, int secType)
@@ -41,7 +46,8 @@ namespace drarebex.sydevia.nonfood.objtypes
 			if (wrdTf != null)
 			{
 				NonFoodShelving nonFoodShelving = NonFoodShelving.createSectionClassInstance(qualifiedNameShelving);
-				nonFoodShelving.addFirstSection(ctxt, qualifiedNameSec, secType, wrdTf);
+				// The form hands no tool in: the shelving's parts are made for the helper's tool.
+				nonFoodShelving.addFirstSection(ctxt ?? m_ctxt, qualifiedNameSec, secType, wrdTf);
 				bCAD.fixState(0);
 
 				ProjectObjects.m_shelving.addShelving(nonFoodShelving);
@@ -90,7 +96,7 @@ namespace drarebex.sydevia.nonfood.objtypes
 				curObject = insSecEdt.getSelectedSectionObject();
 				if(curObject != null)
 				{
-					accShelving.insertSection(ctxt, curObject.getOwnedSectionsGuidList(), qualifiedName, secType);
+					accShelving.insertSection(ctxt ?? m_ctxt, curObject.getOwnedSectionsGuidList(), qualifiedName, secType);
 					bCAD.fixState(0);
 				}
 			}while(curObject != null);
@@ -119,7 +125,7 @@ namespace drarebex.sydevia.nonfood.objtypes
 					// The id is read before deletion because deleting the last section sets
 					// ShelvingId to -1, and the old id is then needed to unregister the shelving.
 					int shelvingID = nfStelling.ShelvingId;
-					nfStelling.deleteSection(ctxt, curObject.getOwnedSectionsGuidList());
+					nfStelling.deleteSection(ctxt ?? m_ctxt, curObject.getOwnedSectionsGuidList());
 					if(nfStelling.ShelvingId == -1)
 					{
 						ProjectObjects.m_shelving.removeShelving(shelvingID);

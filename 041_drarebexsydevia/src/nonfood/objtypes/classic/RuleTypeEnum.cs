@@ -15,7 +15,7 @@ namespace drarebex.sydevia.nonfood.objtypes.classic
 		public static readonly System.UInt64[] INS_SEC_900_OBJ = new System.UInt64[]{12032620456651541881L, 12460005048370239350L};
 		public static readonly System.UInt64[] INS_SEC_1200_OBJ = new System.UInt64[]{12834046300957721386L, 12078578918231222401L};
 		public static readonly System.Guid INS_SEC_600Guid = new System.Guid("37DD60B6-CDB3-415c-A063-5A14C7B99362");
-		public static readonly System.Guid INS_SEC_900Guid = new System.Guid("A6FC748D-C3D0-4d79-ACEA-D49357AE9776L");
+		public static readonly System.Guid INS_SEC_900Guid = new System.Guid("A6FC748D-C3D0-4d79-ACEA-D49357AE9776");
 		public static readonly System.Guid INS_SEC_1200Guid = new System.Guid("B21BB11C-EF80-432a-A79F-BB87F4B1A881");
 		/// <summary>
 		/// Holders come in two ranges, 90–315 and 315–400, plus a general holder. Each has its own
@@ -43,7 +43,7 @@ namespace drarebex.sydevia.nonfood.objtypes.classic
 		public static readonly System.UInt64[] SEC_1800_INT = new System.UInt64[]{11682918516612745869L, 11920822554059476373L};
 		public static readonly System.UInt64[] SEC_2300_INT = new System.UInt64[]{11624956938731080936L, 13578431991629839000L};
 		public static readonly System.Guid SEC_1800_INTGuid = new System.Guid("A222107D-FA89-4a8d-A56F-44F4252E0D95");
-		public static readonly System.Guid SEC_2300_INTGuid = new System.Guid("A15424BE-7E47-4ce8-BC704-7F46BE57A98");
+		public static readonly System.Guid SEC_2300_INTGuid = new System.Guid("A15424BE-7E47-4ce8-BC70-47F46BE57A98");
 		
 		public RuleTypeEnum()
 		{
