@@ -473,11 +473,27 @@ namespace CadHost
                 });
                 return;
             }
-            // A tool that waits for its editor inside a line (its dialog hidden meanwhile) gets the editor's lines here.
-            if (f == null && _inLine && !_pending && Session.Active != null && _lines.Count > 0 && EditorWords.Contains(Word(_lines.Peek().Value)))
+            // A tool that waits for its editor inside a line (its dialog hidden meanwhile) gets the editor's lines here;
+            // with none next, the editor is sent Esc, and a tool still waiting after many is stopped.
+            if (f == null && _inLine && !_pending && Session.Active != null)
             {
-                KeyValuePair<int, string> l = _lines.Dequeue();
-                try { ToEditor(Session.Active, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                Editor ed = Session.Active;
+                if (_lines.Count > 0 && EditorWords.Contains(Word(_lines.Peek().Value)))
+                {
+                    KeyValuePair<int, string> l = _lines.Dequeue();
+                    _unanswered = 0;
+                    try { ToEditor(ed, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                }
+                else if (_tick % 3 == 0)
+                {
+                    Say("  " + ed.GetType().Name + ": no line for the editor in the script: esc");
+                    try
+                    {
+                        if (++_unanswered > 50 && Session.Tool != null) Session.Tool.StopTool();
+                        else ed.onChar((char)27);
+                    }
+                    catch (Exception x) { Crash(x); }
+                }
                 return;
             }
             // A dialog whose last line is still running (the loop of a dialog it opened, closed, not yet left) waits for it.

@@ -162,6 +162,58 @@ namespace SydeVia.Tests
             Assert.Contains("<x:t>Stream-M-150 VRN Правый RAL 3002</x:t></x:is></x:c><x:c r=\"C2\"><x:v>2</x:v>", sheet);
         }
 
+        // The non-food designer places the one Forte section at x = 1000: its two supports (blocks 57550, made with
+        // SetObjectDataForm) at x = 1000 -+ 299, grouped as the shelving, which carries the Forte data.
+        private const string PlaceForte = "tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\npoint 1000 0 0\npress butExit\n";
+
+        [Fact]
+        public void NonFood_places_a_shelving_section_with_its_supports()
+        {
+            string output = CadHost.Script.Run(PlaceForte + "end\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("#2 group name=\"57550\" layer=0 color=0 in=#5 members=[#1] box=(691 0 -200)-(711 2400 200)", output);
+            Assert.Contains("#4 group name=\"57550\" layer=0 color=0 in=#5 members=[#3] box=(1289 0 -200)-(1309 2400 200)", output);
+            Assert.Contains("#5 group layer=0 color=0 members=[#2 #4]", output);
+            Assert.Contains("data{4eee7f75-ea93-4101-bcf6-1e7c3530ed40}", output);
+
+            // Cancelled at the insertion point (a right click), nothing is placed.
+            output = CadHost.Script.Run("tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\nmouse rdown 0 0 0\npress butExit\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("drawing: 0 objects", output);
+        }
+
+        [Fact]
+        public void NonFoodChangeColor_gives_the_placed_shelving_the_metal_chosen()
+        {
+            // A click beside the shelving picks nothing: the selection is asked again, Esc ends it.
+            string output = CadHost.Script.Run(PlaceForte + "tool SydeVia.NonFoodChangeColor\nset cboMatMet \"RAL 3002\"\n" +
+                "set rButToShelving true\npress butOK\npoint 5000 1000 0\nesc\npress butExit\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Equal(246 / 255.0, CadHost.Drawing.Find(1).Material.r, 3);
+
+            output = CadHost.Script.Run(PlaceForte + "tool SydeVia.NonFoodChangeColor\nset cboMatMet \"RAL 3002\"\n" +
+                "set rButToShelving true\npress butOK\npoint 701 1000 0\nesc\npress butExit\nend\n");
+            Assert.DoesNotContain("! ", output);
+            foreach (int mesh in new[] { 1, 3 })
+                Assert.Equal(155 / 255.0, CadHost.Drawing.Find(mesh).Material.r, 3);
+        }
+
+        [Fact]
+        public void Report_counts_the_parts_inside_a_placed_showcase()
+        {
+            string book = Path.Combine(Environment.CurrentDirectory, "Book1.xlsx");
+            File.Delete(book);
+            string output = CadHost.Script.Run("tool SydeVia.VigoraRefrigerator\npress butSet\npress butInsert\npoint 1000 0 0\nmouse rdown 1000 0 0\ncancel\n" +
+                "tool SydeVia.Report\nok\npress btnExcel\ncancel\nend\n");
+            Assert.DoesNotContain("! ", output);
+            string sheet;
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(book))
+            using (var reader = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                sheet = reader.ReadToEnd();
+            File.Delete(book);
+            Assert.Contains("<x:t>VIGORA_M_190_BODY RAL 3002</x:t>", sheet);
+        }
+
         [Fact]
         public void Stretching_moves_the_end_zone_the_move_type_names()
         {

@@ -715,7 +715,7 @@ namespace CyteRel.bCAD4
             return InArea(c1, c2, boxpart, type, g, single);
         }
 
-        public static int[] getObjectsInArea(double[] c1, double[] c2, bool boxpart, int type, Guid guid) { return InArea(c1, c2, boxpart, type, new[] { guid }, false); }
+        public static int[] getObjectsInArea(double[] c1, double[] c2, bool boxpart, int type, Guid guid) { return getObjectsInArea(c1, c2, boxpart, type, new[] { guid }, false, false, false, null, false); }
 
         /// <summary>With guids, the objects carrying one are also found inside groups, except below a stop guid.</summary>
         public static int[] getObjectsInArea(double[] c1, double[] c2, bool boxpart, int type, Guid[] guids, bool single, bool dontAsk, bool a, Guid[] stop, bool b)

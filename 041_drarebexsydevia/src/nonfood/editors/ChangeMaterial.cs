@@ -32,6 +32,7 @@ namespace drarebex.sydevia.nonfood.editors
 			SelectShelvingObject sso = new SelectShelvingObject();
 			sso.ObjectGuid = SecObject.guid;			
 			sso.CaptionString = AppSpecific.db.getGUIString("msg_sel_obj_for_color_change");
+			sso.runEditor(m_ctxt);
 		}
 
 		public virtual SecObject getSelectedSecObject() { return m_obj; }

@@ -14,6 +14,10 @@ namespace drarebex.sydevia.nonfood.editors
 	{
 		
 		private Fantom m_fantom;
+
+		/// <summary> The tool this editor runs for; the selection editor it pushes runs for the
+		/// same tool.</summary>
+		protected internal bCADEditor m_ctxt;
 		
 		/// <summary> The transformation object which is used to convert the three
 		/// dimensional space into the two dimensional screen space,

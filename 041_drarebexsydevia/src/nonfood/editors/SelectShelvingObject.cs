@@ -71,10 +71,12 @@ namespace drarebex.sydevia.nonfood.editors
 		public override void  onLButtonDw(int nFlags, double[] world)
 		{
 			m_selObj = getObjectUnderTarget(world);
+			exit(0);
 		}
 		
 		public override void  onRButtonDw(int nFlags, double[] world)
 		{
+			exit(1);
 		}
 		public override void  onChar(char nChar)
 		{

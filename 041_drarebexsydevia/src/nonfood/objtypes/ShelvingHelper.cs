@@ -28,6 +28,8 @@ namespace drarebex.sydevia.nonfood.objtypes
 		{
 			bool running = true;
 			edt.OnEditorStopped += delegate { running = false; };
+			if (edt is NonFoodBaseEditor)
+				((NonFoodBaseEditor)edt).m_ctxt = m_ctxt;
 			edt.runEditor(m_ctxt);
 			while (running && !m_ctxt.Invalid())
 				Application.DoEvents();
