@@ -164,17 +164,22 @@ namespace SydeVia.Tests
 
         // The non-food designer places the one Forte section at x = 1000: its two supports (blocks 57550, made with
         // SetObjectDataForm) at x = 1000 -+ 299, grouped as the shelving, which carries the Forte data.
-        private const string PlaceForte = "tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\npoint 1000 0 0\npress butExit\n";
+        private const string PlaceForte = "tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\npoint 1000 0 0\n";
 
         [Fact]
-        public void NonFood_places_a_shelving_section_with_its_supports()
+        public void NonFood_places_a_shelving_adds_a_section_and_hangs_a_shelf()
         {
-            string output = CadHost.Script.Run(PlaceForte + "end\n");
+            // Then a section on the right (pick the shelving, click right of it) and the shelf 50765 on the first
+            // section (pick its support, click an insertion point: the rule's row at y = 1225).
+            string output = CadHost.Script.Run(PlaceForte + "press butAddSecLineOneLne\npoint 1000 1000 0\npoint 2000 1000 0\nesc\n" +
+                "set treeViewItems \"Полки\"\npress butAddDet\npoint 701 1000 0\npoint 1000 1225 25\nesc\nesc\npress butExit\nend\n");
             Assert.DoesNotContain("! ", output);
             Assert.Contains("#2 group name=\"57550\" layer=0 color=0 in=#5 members=[#1] box=(691 0 -200)-(711 2400 200)", output);
             Assert.Contains("#4 group name=\"57550\" layer=0 color=0 in=#5 members=[#3] box=(1289 0 -200)-(1309 2400 200)", output);
-            Assert.Contains("#5 group layer=0 color=0 members=[#2 #4]", output);
+            Assert.Contains("#5 group layer=0 color=0 members=[#2 #4 #7 #9]", output);
             Assert.Contains("data{4eee7f75-ea93-4101-bcf6-1e7c3530ed40}", output);
+            Assert.Contains("#7 group name=\"57550\" layer=0 color=0 in=#5 members=[#6] box=(1887 0 -200)-(1907 2400 200)", output);
+            Assert.Contains("#9 group name=\"50765\" layer=0 color=0 in=#5 members=[#8] box=(710 1225 -175)-(1290 1245 225)", output);
 
             // Cancelled at the insertion point (a right click), nothing is placed.
             output = CadHost.Script.Run("tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\nmouse rdown 0 0 0\npress butExit\nend\n");
@@ -186,12 +191,12 @@ namespace SydeVia.Tests
         public void NonFoodChangeColor_gives_the_placed_shelving_the_metal_chosen()
         {
             // A click beside the shelving picks nothing: the selection is asked again, Esc ends it.
-            string output = CadHost.Script.Run(PlaceForte + "tool SydeVia.NonFoodChangeColor\nset cboMatMet \"RAL 3002\"\n" +
+            string output = CadHost.Script.Run(PlaceForte + "press butExit\ntool SydeVia.NonFoodChangeColor\nset cboMatMet \"RAL 3002\"\n" +
                 "set rButToShelving true\npress butOK\npoint 5000 1000 0\nesc\npress butExit\nend\n");
             Assert.DoesNotContain("! ", output);
             Assert.Equal(246 / 255.0, CadHost.Drawing.Find(1).Material.r, 3);
 
-            output = CadHost.Script.Run(PlaceForte + "tool SydeVia.NonFoodChangeColor\nset cboMatMet \"RAL 3002\"\n" +
+            output = CadHost.Script.Run(PlaceForte + "press butExit\ntool SydeVia.NonFoodChangeColor\nset cboMatMet \"RAL 3002\"\n" +
                 "set rButToShelving true\npress butOK\npoint 701 1000 0\nesc\npress butExit\nend\n");
             Assert.DoesNotContain("! ", output);
             foreach (int mesh in new[] { 1, 3 })

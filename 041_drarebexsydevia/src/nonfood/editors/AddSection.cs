@@ -86,6 +86,7 @@ namespace drarebex.sydevia.nonfood.editors
 			SelectShelvingObject shelfEd = new SelectShelvingObject();
 			shelfEd.ObjectGuid = NonFoodShelving.type_guid;
 			shelfEd.CaptionString = AppSpecific.db.getGUIString("msg_sel_shelving");
+			shelfEd.runEditor(m_ctxt);
 		}
 		
 		/// <summary> Sets the section insert rule.

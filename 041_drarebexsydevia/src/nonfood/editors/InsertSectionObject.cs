@@ -123,6 +123,7 @@ namespace drarebex.sydevia.nonfood.editors
 			SelectShelvingObject selObj = new SelectShelvingObject();
 			selObj.ObjectGuid = SecObject.guid;
 			selObj.CaptionString = AppSpecific.db.getGUIString("msg_sel_base_obj");
+			selObj.runEditor(m_ctxt);
 		}
 		
 		/// <summary> Gets the section in which the specific object, that user clicks on

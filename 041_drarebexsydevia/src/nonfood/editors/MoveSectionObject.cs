@@ -50,6 +50,7 @@ namespace drarebex.sydevia.nonfood.editors
 			SelectShelvingObject editor = new SelectShelvingObject();
 			editor.ObjectGuid = SecObject.guid;
             editor.CaptionString = AppSpecific.db.getGUIString("msg_sel_obj_for_move");
+			editor.runEditor(m_ctxt);
 		}
 
 		private Section[] getSections(SecObject obj)
