@@ -33,7 +33,7 @@ namespace CyteRel.Plugins.Furniture
 				this.StopTool();
 				return ;
 			}
-			_mainForm = new SawmillCSV_ExportForm(this, objMode);
+			_mainForm = new SawmillCSV_ExportForm(this, (int)objMode);
 			this.ShowModalForm(this._mainForm);
 			this.StopTool();
 		}

@@ -36,7 +36,7 @@ namespace CyteRel.Plugins.Furniture
 				this.StopTool();
 				return ;
 			}
-			SawmillExportForm mainForm = new SawmillExportForm(this, objMode);
+			SawmillExportForm mainForm = new SawmillExportForm(this, (int)objMode);
 			this._mainForm = mainForm;
 			// A non-null message means the form cannot work; it is shown as an error and the form
 			// never opens.

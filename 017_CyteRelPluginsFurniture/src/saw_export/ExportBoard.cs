@@ -1,10 +1,9 @@
 using System;
-using fo = CyteRel.Plugins.Furniture;
 
-using drarebex.process;
 using drarebex.sys;
 using drarebex.util;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using fo;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.saw_export
 {
@@ -327,13 +326,13 @@ namespace CyteRel.Plugins.Furniture.saw_export
             // extra edge entry before the next side. With no corners the sides are B=0, L=1, T=2
             // and R=3. If only the left-bottom corner is cut, they become B=0, L=2, T=3 and R=4.
             int cnt = 1, cntL, cntR, cntB = 0, cntT;
-            if (board.cnLB.ObjState != fo.SmpBoardCornerState.None)
+            if (board.cnLB.ObjState != fo.Corner.stateSimple)
                 cnt++;
             cntL = cnt++;
-            if (board.cnLT.ObjState != fo.SmpBoardCornerState.None)
+            if (board.cnLT.ObjState != fo.Corner.stateSimple)
                 cnt++;
             cntT = cnt++;
-            if (board.cnRT.ObjState != fo.SmpBoardCornerState.None)
+            if (board.cnRT.ObjState != fo.Corner.stateSimple)
                 cnt++;
             cntR = cnt;
 

@@ -3,13 +3,11 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CyteRel.WinApp;
-using CyteRel.Serialize;
 using System.Reflection;
 using bcad = CyteRel.bCAD4.bCAD;
 using drarebex;
 using drarebex.sys;
 using drarebex.util;
-using furniture;
 using CyteRel.Plugins.Furniture.ExportData;
 
 namespace CyteRel.Plugins.Furniture.saw_export {

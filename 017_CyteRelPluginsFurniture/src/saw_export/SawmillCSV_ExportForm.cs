@@ -68,7 +68,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
         private fo.material.MatTreeNode m_materialTree;
         private void initMaterialData()
         {
-            string DataBankRootPath = drarebex.sys.baseDir.getDataBankDir() + "Material\\";
+            string DataBankRootPath = drarebex.sys.baseDir.getDataBankDir() + "material\\";
 
             fo.material.ListMat listBoardMats = new fo.material.ListMat();
             fo.material.ListMat listEdgeMats = new fo.material.ListMat();
@@ -742,7 +742,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
 
             try
             {
-                drarebex.util.SupportClass.File file = drarebex.util.SupportClass.File.Create(fileName);
+                SupportClass.File file = SupportClass.File.Create(fileName);
 
                 bool quotes = ExportDataSettings.Default.CSV_Quoters;
                 bool number = ExportDataSettings.Default.CSV_Number;
@@ -767,7 +767,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
 
                     // With numbering on, each row gets its 1-based position. Otherwise -1 is
                     // passed.
-                    fo.util.Export.exportStringsToCSV((drarebex.util.SupportClass.DataStream)file, srcData, srcData.Length, seporator, quotes, ((number) ? (i + 1) : (-1)));
+                    fo.util.Export.exportStringsToCSV((SupportClass.DataStream)file, srcData, srcData.Length, seporator, quotes, ((number) ? (i + 1) : (-1)));
                 }
 
                 file.Close ( );

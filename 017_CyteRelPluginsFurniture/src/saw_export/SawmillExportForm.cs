@@ -10,7 +10,7 @@ using CyteRel.Plugins.Furniture;
 using CyteRel.Plugins.Furniture.ExportData;
 using CyteRel.Plugins.Furniture.ExportData.Properties;
 
-using drarebex.util.SupportClass;
+using static SupportClass;
 using drarebex.sys;
 using fo;
 
@@ -407,7 +407,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
         {
             try
             {
-                drarebex.util.SupportClass.File writer = drarebex.util.SupportClass.File.Create(fileName);
+                SupportClass.File writer = SupportClass.File.Create(fileName);
 
                 Boolean matPath = chBoxMatPath.Checked;
                 if (chBoxCoreMat.Checked)

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace CyteRel.Plugins.Furniture.Tests
+{
+    public class ExportCsvTests
+    {
+        /// <summary>Runs the script with the data bank pointed at a fresh copy of 023's sample bank.</summary>
+        static string RunOnBank(string script)
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank017-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            try { return CadHost.Script.Run(script); }
+            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+        }
+
+        /// <summary>Runs the CSV export on Test.Panels' two panels into a new folder with the dialog lines given;
+        /// the folder. The folder the form keeps in the user settings is put back.</summary>
+        static string Export(string dialog, out string output)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "csv017-" + Guid.NewGuid());
+            Directory.CreateDirectory(dir);
+            var settings = ExportData.ExportDataSettings.Default;
+            string oldDir = settings.CSVfileDir;
+            try
+            {
+                output = RunOnBank("tool Test.Panels\ntool Furniture.ExportCSV\n" + dialog + "press butFilesDir\nfile " + dir +
+                    "\npress btnExport\nend");
+            }
+            finally { settings.CSVfileDir = oldDir; settings.Save(); }
+            Assert.DoesNotContain("! ", output);
+            return dir;
+        }
+
+        [Fact]
+        public void ExportCsv_WritesOneCutListPerMaterial_ARowAPanel()
+        {
+            string o;
+            string dir = Export("ok\n", out o);
+            Assert.Contains("dialog \"CSV\" (SawmillCSV_ExportForm) <- press btnExport", o);
+            // One file for the panels' core material; a row a panel: name, code, sizes A and B, billet sizes, count,
+            // thickness, area in square metres, the four edges (none banded), the comment, the material's sheet sizes
+            // and thickness from the bank, the grain flag.
+            Assert.Equal(new[] { Path.Combine(dir, "Chipboard 16.csv") }, Directory.GetFiles(dir));
+            Assert.Equal(new[]
+            {
+                "Shelf;S1;600;400;600;400;1;18;0.24;;;;;;2800_2070_16;1",
+                "Side;S2;600;400;600;400;1;18;0.24;;;;;;2800_2070_16;1",
+            }, File.ReadAllLines(Path.Combine(dir, "Chipboard 16.csv")));
+        }
+
+        [Fact]
+        public void ExportCsv_CancelledScopeDialog_EndsTheToolWithoutTheExportForm()
+        {
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.ExportCSV\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("dialog \"CSV\" (ImportModeForm) <- cancel", o);
+            Assert.DoesNotContain("SawmillCSV_ExportForm", o);
+        }
+    }
+}
