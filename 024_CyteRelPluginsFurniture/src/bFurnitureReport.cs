@@ -124,17 +124,17 @@ namespace CyteRel.Plugins.Furniture
             }
             // m_tree is dereferenced here without a null check, although the check above guards
             // only the naming.
-            MatTreeNode node = m_tree.getNode((int)Mat_type.mtBoard);
+            MatTreeNode node = m_tree.getNode((int)MAT_CONTROL_EN.MATERIAL);
             if (node != null && node.Data != null)
             {
                 node.Data.Name = material_board;
             }
-            node = m_tree.getNode((int)Mat_type.mtPlane);
+            node = m_tree.getNode((int)MAT_CONTROL_EN.MATERIAL_VENEER);
             if (node != null && node.Data != null)
             {
                 node.Data.Name = material_plane;
             }
-            node = m_tree.getNode((int)Mat_type.mtEdge);
+            node = m_tree.getNode((int)MAT_CONTROL_EN.MATERIAL_EDGE);
             if (node != null && node.Data != null)
             {
                 node.Data.Name = material_edge;
@@ -689,13 +689,13 @@ namespace CyteRel.Plugins.Furniture
             {
                 _edtInsert = _bindingForm.edtInsert;
                 // Both branches attach the same handler.
-                if (_edtInsert is BndSmartIns.EditorInsertInRoom)
+                if (_edtInsert is FurBnd.BndPlacer.BndSmartIns.EditorInsertInRoom)
                     _edtInsert.OnEditorStopped += new Editor.EditorStoppedHandler(onRestoreInsertBinding);
                 else
                     _edtInsert.OnEditorStopped += new Editor.EditorStoppedHandler(onRestoreInsertBinding);
                 // When the insert editor stops, onRestoreInsertBinding counts the copies it placed
                 // and deletes the source object.
-                _edtInsert.OnExitToDo = OnExitBehaviour.OnExitCurPointON;
+                _edtInsert.OnExitToDo = OnExitBehaviour.DoNothing;
                 _edtInsert.runEditor(this);
                 return;
             }
@@ -758,7 +758,7 @@ namespace CyteRel.Plugins.Furniture
             {
                 edtPoint = new EditorGetPoint(this, foStrings.ID_GET_POINT);
                 edtPoint.OnEditorStopped += new Editor.EditorStoppedHandler(edtSelectContourBasePoint_OnRestore);
-                edtPoint.OnExitToDo = OnExitBehaviour.OnExitCurPointON;
+                edtPoint.OnExitToDo = OnExitBehaviour.DoNothing;
                 edtPoint.ExitOnPointed = true;
                 edtPoint.UseApply = true;
                 edtPoint.runEditor(this);
@@ -1138,7 +1138,7 @@ namespace CyteRel.Plugins.Furniture
             edShow.StatusString = foStrings.ID_REPORT_RET;
             edShow.ShowCursor = PluginCursors.IDC_SIZEALL;
             edShow.OnEditorStopped += new Editor.EditorStoppedHandler(edtShow_OnRestore);
-            edShow.OnExitToDo = OnExitBehaviour.OnExitCurPointON;
+            edShow.OnExitToDo = OnExitBehaviour.DoNothing;
             edShow.runEditor(this);
 
         }

@@ -49,6 +49,17 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void FurnitureReport_ListsThePanelsInExcel()
+        {
+            foreach (string f in Directory.GetFiles(Directory.GetCurrentDirectory(), "Book*.xlsx"))
+                File.Delete(f);
+            // Test.Panels: "Shelf" S1 and "Side" S2, 600 x 400 x 18 of "Chipboard 16".
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.bFurnitureReport\nset rButAll true\nok\npress btnExcel\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("|1|Shelf|S1|600|400|18|", FirstSheet(o));
+        }
+
+        [Fact]
         public void SalonReport_CancelAtTheScopeEndsTheTool()
         {
             string o = RunOnBank("tool Test.Dowels\ntool Furniture.bSalonReport\ncancel\nend");
