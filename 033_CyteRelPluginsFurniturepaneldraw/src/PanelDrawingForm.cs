@@ -4,15 +4,13 @@ using System.Windows.Forms;
 
 using drarebex.ui;
 using drarebex.format;
-using fType = CyteRel.Furniture.FigureBoardType;
 using drarebex.sys;
 
 using CyteRel.Plugins.Furniture.Boards;
 
-using CyteRel.Subroutines;
-using IproUtils.PolySplit;
 using System.Drawing;
 using System.Reflection;
+using static SupportClass;
 
 namespace CyteRel.Plugins.Furniture.paneldrawing
 {
@@ -2197,7 +2195,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
             string orgLinePtrn = bCAD4.bCAD.getLinePattern();
             double orgLineWidth = bCAD4.bCAD.getLineWidth();
 
-            ProgressDlgForm prgDlg = new ProgressDlgForm(PanelDrawing.PanelDrawing.ID_WAIT_MSG);
+            ProgressDlg prgDlg = new ProgressDlg(PanelDrawing.PanelDrawing.ID_WAIT_MSG);
             prgDlg.Show();
             // getParam must run before getFormatData and prepareForDrawings, because both read the
             // values it stores in PanelDrConst.
@@ -2406,7 +2404,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
 
             if (fo.SmpBoard.isThisType(ids[0]))
             {
-                fo.SmpBoard obj = new CyteRel.Furniture.Objects.SmpBoard(m_ctxt);
+                fo.SmpBoard obj = new fo.SmpBoard(m_ctxt);
                 obj.fromBCAD(ids[0]);
 
                 if (smpForm == null)
@@ -2454,7 +2452,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
             }
             else if (fo.BentBoard.isThisType(ids[0]))
             {
-                fo.BentBoard obj = new CyteRel.Furniture.Objects.BentBoard(m_ctxt);
+                fo.BentBoard obj = new fo.BentBoard(m_ctxt);
                 obj.fromBCAD(ids[0]);
 
                 if (roundForm == null)
@@ -2478,7 +2476,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
             if (changes)
             {
                 // создание панели.
-                ProgressDlgForm prgDlg = new ProgressDlgForm(PanelDrawing.PanelDrawing.ID_WAIT_MSG);
+                ProgressDlg prgDlg = new ProgressDlg(PanelDrawing.PanelDrawing.ID_WAIT_MSG);
                 prgDlg.Show();
                 // After an edit the objects are created again, and the form is rebuilt from the
                 // new panel list with a new rename check.

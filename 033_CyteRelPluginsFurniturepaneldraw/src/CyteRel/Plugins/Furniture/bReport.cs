@@ -149,7 +149,7 @@ namespace CyteRel.Plugins.Furniture
 				edtShow.StatusString = PanelDrawing.PanelDrawing.ID_REPORT_RET;
 				edtShow.ShowCursor = PluginCursors.IDC_HAND;
 				edtShow.OnEditorStopped+= new CyteRel.bCAD4.Editor.EditorStoppedHandler(edtShow_OnRestore);
-				edtShow.OnExitToDo = OnExitBehaviour.Default;
+				edtShow.OnExitToDo = OnExitBehaviour.DoNothing;
 				edtShow.setOnStopTopEditor(false);
 				// Returns without restoring settings or stopping the tool; edtShow_OnRestore
 				// continues from here when the nested editor stops.
