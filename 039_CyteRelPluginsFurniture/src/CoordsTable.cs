@@ -84,7 +84,7 @@ namespace CyteRel.Plugins.Furniture
             _edtInsert.Copy = true;
             _edtInsert.CoordinateSystemUser = new TformExt(bCAD.getViewTform(), true);
 
-            _edtInsert.OnEditorStopped += new bCADEditor.EditorStoppedHandler(onRestoreInsert);
+            _edtInsert.OnEditorStopped += new Editor.EditorStoppedHandler(onRestoreInsert);
             _edtInsert.runEditor(this);
         }
 
@@ -95,7 +95,7 @@ namespace CyteRel.Plugins.Furniture
         /// </summary>
         public void onRestoreInsert(Editor prev, int res)
         {
-            prev.OnEditorStopped -= new bCADEditor.EditorStoppedHandler(onRestoreInsert);
+            prev.OnEditorStopped -= new Editor.EditorStoppedHandler(onRestoreInsert);
             bCAD.objectUnMarkAll();
             int[] objsID = _edtInsert.ObjsID;
             EditorResult editorRes = _edtInsert.Result;

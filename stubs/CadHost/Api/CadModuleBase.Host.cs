@@ -801,7 +801,8 @@ namespace CyteRel.bCAD4
             return Search(new[] { e }, new[] { guid }, stop).Distinct().ToArray();
         }
 
-        public static int[] groupObjects(int group) { return analyseGroup(group); }
+        /// <summary>The members of a group; null for an object that is no group.</summary>
+        public static int[] groupObjects(int group) { Entity e = Drawing.Find(group); return e != null && e.IsGroup ? e.Members.ToArray() : null; }
 
         public static void splitGroup(int group)
         {
@@ -889,6 +890,8 @@ namespace CyteRel.bCAD4
             else { OBJECT o = Drawing.Clone(e.Obj); o.serialNumber = -1; n = Drawing.Add(o); }
             Entity c = Drawing.Find(n);
             c.Comment = e.Comment; c.Parent = e.Parent; c.Obj.layer = e.Obj.layer; c.Obj.color = e.Obj.color;
+            // A copy is shown, also of a source hidden while an insert editor previews it.
+            c.Obj.visible = true;
             foreach (var d in e.Data) c.Data[d.Key] = (byte[])d.Value.Clone();
             foreach (var d in e.Verts) c.Verts[d.Key] = (double[])d.Value.Clone();
             c.Material = e.Material == null ? null : Drawing.Clone(e.Material);
