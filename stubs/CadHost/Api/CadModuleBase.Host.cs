@@ -827,11 +827,11 @@ namespace CyteRel.bCAD4
         public static void objectUnMark(List<int> objs) { objectUnMark(Arr(objs)); }
         public static void objectUnMarkAll() { Drawing.Marked.Clear(); }
         public static void objectSelect(List<int> objs) { objectUnMarkAll(); objectMark(objs); }
-        public static void addToMarked(int[] objs, bool redraw) { objectMark(objs); }
-        public static void addToMarked(List<int> objs, bool redraw) { objectMark(objs); }
-        public static void remFromMarked(int[] objs, bool redraw) { objectUnMark(objs); }
-        public static void remFromMarked(List<int> objs, bool redraw) { objectUnMark(objs); }
-        public static bool inMarkBuf(int obj) { return Drawing.Marked.Contains(obj); }
+        public static void addToMarked(int[] objs, bool redraw) { objectMark(objs); foreach (int id in objs ?? new int[0]) if (Drawing.Find(id) != null) Drawing.MarkBuf.Add(id); }
+        public static void addToMarked(List<int> objs, bool redraw) { addToMarked(Arr(objs), redraw); }
+        public static void remFromMarked(int[] objs, bool redraw) { objectUnMark(objs); foreach (int id in objs ?? new int[0]) Drawing.MarkBuf.Remove(id); }
+        public static void remFromMarked(List<int> objs, bool redraw) { remFromMarked(Arr(objs), redraw); }
+        public static bool inMarkBuf(int obj) { return Drawing.Marked.Contains(obj) || Drawing.MarkBuf.Contains(obj); }
 
         public static void toTempBuf(int obj) { if (!Drawing.TempBuf.Contains(obj)) Drawing.TempBuf.Add(obj); }
         public static void toTempBuf(int[] objs) { foreach (int id in objs ?? new int[0]) toTempBuf(id); }

@@ -43,6 +43,8 @@ namespace CadHost
         public static readonly Dictionary<string, int> Layers = new Dictionary<string, int>();
         public static readonly Dictionary<string, string> LayerComments = new Dictionary<string, string>();
         public static readonly HashSet<int> Marked = new HashSet<int>();
+        /// <summary>The host's mark buffer (addToMarked): the objects a tool leaves selected. Unmarking (objectUnMark, objectUnMarkAll, done by every tool's StopTool) does not empty it; remFromMarked does.</summary>
+        public static readonly HashSet<int> MarkBuf = new HashSet<int>();
         /// <summary>The user's selection when the tool started (the objects marked then); what the tool marks itself is not in it.</summary>
         public static readonly HashSet<int> Selection = new HashSet<int>();
         public static readonly List<int> TempBuf = new List<int>();
@@ -59,7 +61,7 @@ namespace CadHost
         /// <summary>Empties the drawing and resets the state.</summary>
         public static void Clear()
         {
-            Objects.Clear(); Layers.Clear(); LayerComments.Clear(); Marked.Clear(); Selection.Clear(); TempBuf.Clear(); Settings.Clear();
+            Objects.Clear(); Layers.Clear(); LayerComments.Clear(); Marked.Clear(); MarkBuf.Clear(); Selection.Clear(); TempBuf.Clear(); Settings.Clear();
             Layers["0"] = 1;
             CurrentLayer = "0"; LinePattern = "CONTINUOUS"; ModelName = ""; Current = new Tform();
             _next = 1; LastId = -1;
@@ -138,6 +140,7 @@ namespace CadHost
             if (e.Owner >= 0 && Objects.ContainsKey(e.Owner)) Objects[e.Owner].Members.Remove(id);
             Objects.Remove(id);
             Marked.Remove(id);
+            MarkBuf.Remove(id);
             TempBuf.Remove(id);
             return true;
         }
@@ -441,6 +444,7 @@ namespace CadHost
                 foreach (KeyValuePair<Guid, double[]> d in e.Verts) sb.Append(" verts{").Append(d.Key).Append("}=").Append(d.Value == null ? 0 : d.Value.Length);
                 if (e.Material != null && e.Material.Pigm != null && e.Material.Pigm.Image != null) sb.Append(" texture=").Append(e.Material.Pigm.Image.patt);
                 if (e.Modified) sb.Append(" modified");
+                if (MarkBuf.Contains(e.Id)) sb.Append(" selected");
                 sb.AppendLine();
             }
             return sb.ToString();
