@@ -92,6 +92,15 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void SimplePanel_SizedByARectangleDrawn()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\npress butSetGabarit\npoint 0 0 0\npoint 300 200 0\n" +
+                "press btnInsert\npoint 1000 0 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("box=(1000 0 0)-(1300 200 18) data{" + Simple.ToLower() + "}", o);
+        }
+
+        [Fact]
         public void SimplePanel_BetweenTwoPickedSidesFillsTheGap()
         {
             // Test.Panels' #7 and #14 stood up as sides at x 0-18 and 582-600, 600 deep.
