@@ -19,14 +19,19 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             }
             string old = drarebex.sys.reg.readDataPath();
             drarebex.sys.reg.writeDataPath(bank);
-            // The simple panel dialog keeps its last panel in the user's ini folder: put back as it was.
-            string ini = drarebex.sys.baseDir.getINITdir() + "SmpBoard.ini";
-            byte[] kept = File.Exists(ini) ? File.ReadAllBytes(ini) : null;
+            // The panel dialogs keep their last panel in the user's ini folder: put back as it was.
+            string ini = drarebex.sys.baseDir.getINITdir();
+            var kept = new System.Collections.Generic.Dictionary<string, byte[]>();
+            foreach (string file in Directory.GetFiles(ini))
+                kept[file] = File.ReadAllBytes(file);
             try { return CadHost.Script.Run(script); }
             finally
             {
                 drarebex.sys.reg.writeDataPath(old ?? "");
-                if (kept != null) File.WriteAllBytes(ini, kept); else File.Delete(ini);
+                foreach (string file in Directory.GetFiles(ini))
+                    if (!kept.ContainsKey(file)) File.Delete(file);
+                foreach (var file in kept)
+                    File.WriteAllBytes(file.Key, file.Value);
             }
         }
 
@@ -159,11 +164,29 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void FiguredPanel_InsertsTheChosenCoreOnTheContour()
+        {
+            string o = RunOnBank("add rect 0 0 600 400\ntool Furniture.bFigBoard\npoint 0 200\n" +
+                "press selCoreMat.butMat\nset tVMat Chipboard 18\nok\npress butInsert\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("box=(0 0 0)-(600 400 18) data{264b0cf2-046d-11d4-81ab-00c0dff194d3}", o);
+        }
+
+        [Fact]
         public void FiguredPanel_OpenContourOpensNoDialog()
         {
             string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bFigBoard\npoint 300 0\nesc\nesc\nend");
             Assert.DoesNotContain("! ", o);
             Assert.DoesNotContain("FigBoardForm", o);
+        }
+
+        [Fact]
+        public void BentPanel_InsertsTheChosenCoreWhereClicked()
+        {
+            string o = RunOnBank("tool Furniture.bRoundBoard\npress selCoreMat.butMat\nset tVMat Chipboard 18\nok\n" +
+                "press btnInsert\npoint 1000 0 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("box=(988 0 0)-(1388 400 89.809) data{a91e3d00-37c0-11d5-9d0b-0000e8dc4855}", o);
         }
 
         [Fact]
