@@ -807,7 +807,8 @@ namespace CyteRel.bCAD4
             return Search(new[] { e }, new[] { guid }, stop).Distinct().ToArray();
         }
 
-        public static int[] groupObjects(int group) { return analyseGroup(group); }
+        /// <summary>The members of a group; null for an object that is no group.</summary>
+        public static int[] groupObjects(int group) { Entity e = Drawing.Find(group); return e != null && e.IsGroup ? e.Members.ToArray() : null; }
 
         public static void splitGroup(int group)
         {
@@ -832,11 +833,11 @@ namespace CyteRel.bCAD4
         public static void objectUnMark(List<int> objs) { objectUnMark(Arr(objs)); }
         public static void objectUnMarkAll() { Drawing.Marked.Clear(); }
         public static void objectSelect(List<int> objs) { objectUnMarkAll(); objectMark(objs); }
-        public static void addToMarked(int[] objs, bool redraw) { objectMark(objs); }
-        public static void addToMarked(List<int> objs, bool redraw) { objectMark(objs); }
-        public static void remFromMarked(int[] objs, bool redraw) { objectUnMark(objs); }
-        public static void remFromMarked(List<int> objs, bool redraw) { objectUnMark(objs); }
-        public static bool inMarkBuf(int obj) { return Drawing.Marked.Contains(obj); }
+        public static void addToMarked(int[] objs, bool redraw) { objectMark(objs); foreach (int id in objs ?? new int[0]) if (Drawing.Find(id) != null) Drawing.MarkBuf.Add(id); }
+        public static void addToMarked(List<int> objs, bool redraw) { addToMarked(Arr(objs), redraw); }
+        public static void remFromMarked(int[] objs, bool redraw) { objectUnMark(objs); foreach (int id in objs ?? new int[0]) Drawing.MarkBuf.Remove(id); }
+        public static void remFromMarked(List<int> objs, bool redraw) { remFromMarked(Arr(objs), redraw); }
+        public static bool inMarkBuf(int obj) { return Drawing.Marked.Contains(obj) || Drawing.MarkBuf.Contains(obj); }
 
         public static void toTempBuf(int obj) { if (!Drawing.TempBuf.Contains(obj)) Drawing.TempBuf.Add(obj); }
         public static void toTempBuf(int[] objs) { foreach (int id in objs ?? new int[0]) toTempBuf(id); }
@@ -895,6 +896,8 @@ namespace CyteRel.bCAD4
             else { OBJECT o = Drawing.Clone(e.Obj); o.serialNumber = -1; n = Drawing.Add(o); }
             Entity c = Drawing.Find(n);
             c.Comment = e.Comment; c.Parent = e.Parent; c.Obj.layer = e.Obj.layer; c.Obj.color = e.Obj.color;
+            // A copy is shown, also of a source hidden while an insert editor previews it.
+            c.Obj.visible = true;
             foreach (var d in e.Data) c.Data[d.Key] = (byte[])d.Value.Clone();
             foreach (var d in e.Verts) c.Verts[d.Key] = (double[])d.Value.Clone();
             c.Material = e.Material == null ? null : Drawing.Clone(e.Material);
