@@ -110,11 +110,11 @@ namespace CyteRel.Plugins.Furniture
                 {
                     // byQtty or byDistance may throw BlockBoardException when there is too little
                     // room; in that case this object is left unchanged.
-                    case ArrangeQttyTypes.nroPiece:
+                    case ArrangeQttyTypes.setByQuontaty:
                         res = ArrangePlate.byQtty(_length, thickness, offsetStart, qtty, startFrom, stepRound, minDistance);
                         break;
-                    case ArrangeQttyTypes.variable:
-                    case ArrangeQttyTypes.distance:
+                    case ArrangeQttyTypes.setByStep:
+                    case ArrangeQttyTypes.setByDistance:
                         res = ArrangePlate.byDistance(_length, thickness, offsetStart, getDistance(), startFrom, -1, minDistance);
                         break;
                 }
@@ -152,11 +152,11 @@ namespace CyteRel.Plugins.Furniture
                 double step = d_c + thickness;
                 // The step is rounded up first; if that leaves too little room at the end, it is
                 // rounded again with the other mode.
-                ap._step = drarebex.util.Round.roundStep(step, stepRound, TypeRound.roundUp);
+                ap._step = drarebex.util.Round.roundStep(step, stepRound, TypeRound.RoundMax);
                 ap.free_length();
                 if (!ap.validDistances())
                 {
-                    ap._step = drarebex.util.Round.roundStep(step, stepRound, TypeRound.roundType);
+                    ap._step = drarebex.util.Round.roundStep(step, stepRound, TypeRound.RoundMin);
                     ap.free_length();
                 }
                 if (!ap.validDistances())
@@ -193,7 +193,7 @@ namespace CyteRel.Plugins.Furniture
                 // 600, a distance of 184 and a thickness of 16: (600 - 184 + .001) / 200 rounds
                 // down to 2.
                 double v = (length - offset + .001) / (distance + thickness);
-                ap.qtty = Convert.ToInt32(Convert.ChangeType(drarebex.util.Round.roundStep(v, 1, TypeRound.roundDown), typeof(int)));
+                ap.qtty = Convert.ToInt32(Convert.ChangeType(drarebex.util.Round.roundStep(v, 1, TypeRound.RoundMin), typeof(int)));
                 // A positive qty only lowers the count; it never raises it.
                 if (qty > 0 && qty < ap.qtty)
                 {
@@ -202,7 +202,7 @@ namespace CyteRel.Plugins.Furniture
                 ap.free_length();
                 if (!ap.validDistances())
                 {
-                    ap.qtty = Convert.ToInt32(Convert.ChangeType(drarebex.util.Round.roundStep(v, 1, TypeRound.roundType), typeof(int)));
+                    ap.qtty = Convert.ToInt32(Convert.ChangeType(drarebex.util.Round.roundStep(v, 1, TypeRound.RoundMin), typeof(int)));
                     ap.free_length();
                 }
                 if (!ap.validDistances())

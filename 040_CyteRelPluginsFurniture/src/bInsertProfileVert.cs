@@ -27,7 +27,7 @@ namespace CyteRel.Plugins.Furniture
             // The form is built over the same ArrangeData object that ArrangeObjectsProc later
             // casts back to InsertProfileData.
             _mainForm = new InsertProfileVertForm((InsertProfileData)ArrangeData, this);
-            _tool = FurnitureTool.insertProfileVert;
+            _tool = EditorSelectBox.INS_VPROFILE;
         }
 
         // ======================================================

@@ -14,6 +14,16 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
     }
 
     /// <summary>
+    /// How a rule's boards are counted, as the rules files store qttyType (read back as written).
+    /// </summary>
+    public enum QuantEachType
+    {
+        Module = 1,
+        Step = 2,
+        EachOne = 3
+    }
+
+    /// <summary>
     /// Negative values are failures and zero is success, so new codes should stay below zero.
     /// </summary>
     public enum ErrorLevel

@@ -126,7 +126,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             string Prefix;
             if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.Identical)
                 Prefix = m_autoCodeParam.prefixIdentical;
-            else if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.Board)
+            else if (this.m_autoCodeParam.codePrefixType == CodePrefixTypeEnum.SeparateByDetail)
                 Prefix = m_autoCodeParam.prefixSmpBoard;
             else
                 return;

@@ -314,7 +314,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			// The 0.001 added absorbs rounding before rounding up; for example length 800, offset
 			// 0, distance 300 and thickness 16 gives 800.001/316 ≈ 2.53, so 3.
 			double cnt= ( length- offset+ 0.001)/ ( distance+ thickness);
-			cnt= drarebex.util.Round.roundStep( cnt, 1, drarebex.util.TypeRound.UP);
+			cnt= drarebex.util.Round.roundStep( cnt, 1, drarebex.util.TypeRound.RoundMax);
       res = Convert.ToInt32( Convert.ChangeType( cnt, typeof( int ) ) );
 			return res;
 		}
@@ -395,8 +395,8 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			int side= Orientation.getFaceForvard( ins_data.direction);
 
 			if( 0> bb.insBoard(side, heightPan, deepPan, shiftLeft, shiftUp, shiftBack,ins_data._panelName) ) {
-				err = ErrorLevel.blockBoardError;
-				return ErrorLevel.blockBoardError;
+				err = ErrorLevel.notInsertBlock;
+				return ErrorLevel.notInsertBlock;
 			}
 
 			try {
@@ -556,8 +556,8 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 						res1= bb.insBoard( Orientation.getFacePlate( ins_data.direction), ins_data.sizeFirst, width, pntFirst[ 0], pntFirst[ 1], pntFirst[ 2],ins_data._panelName);
 
 					if( res1< 0) {
-						err = ErrorLevel.blockBoardError;
-						return ErrorLevel.blockBoardError;
+						err = ErrorLevel.notInsertBlock;
+						return ErrorLevel.notInsertBlock;
 					}
 
 					// The placed front is copied into the result before the next insert reuses bb
@@ -594,8 +594,8 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 							res1= bb.insBoard( Orientation.getFacePlate( ins_data.direction), step, width, doubleOrdinary[ 0], doubleOrdinary[ 1], doubleOrdinary[ 2],ins_data._panelName);
 
 						if( res1< 0) {
-							err = ErrorLevel.blockBoardError;
-							return ErrorLevel.blockBoardError;
+							err = ErrorLevel.notInsertBlock;
+							return ErrorLevel.notInsertBlock;
 						}
 
 						res[ indx++]= new BlockBoard( bb);
@@ -620,8 +620,8 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 						res1= bb.insBoard( Orientation.getFacePlate( ins_data.direction), ins_data.startOffset, width, doubleStart[ 0], doubleStart[ 1], doubleStart[ 2],ins_data._panelName);
 
 					if( res1< 0) {
-						err = ErrorLevel.blockBoardError;
-						return ErrorLevel.blockBoardError;
+						err = ErrorLevel.notInsertBlock;
+						return ErrorLevel.notInsertBlock;
 					}
 
 					res[ indx++]= new BlockBoard( bb);
@@ -641,8 +641,8 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 						res1= bb.insBoard( Orientation.getFacePlate( ins_data.direction), ins_data.endOffset, width, pnt1[ 0], pnt1[ 1], pnt1[ 2],ins_data._panelName);
 
 					if( res1< 0) {
-						err = ErrorLevel.blockBoardError;
-						return ErrorLevel.blockBoardError;
+						err = ErrorLevel.notInsertBlock;
+						return ErrorLevel.notInsertBlock;
 					}
 
 					res[ indx++]= new BlockBoard( bb);

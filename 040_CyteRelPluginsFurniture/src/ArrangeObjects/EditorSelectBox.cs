@@ -96,6 +96,14 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
         // New Color to highligt boundaries
         public const int PhantomColor3D = 3;
 
+        // The tools (_tool: 1 shelves and partitions, 2 fronts and inset boards, 3 rods) and the
+        // shelf dialog's orientations (0 shelves, 1 partitions).
+        public const int INS_PARTITION = 1;
+        public const int INS_FRONTBOARD = 2;
+        public const int INS_VPROFILE = 3;
+        public const int FRONT_HORIZONTAL_LINE = 0;
+        public const int FRONT_VERTICAL_LINE = 1;
+
         private int oldColor;
 
         public EditorSelectBox(CyteRel.bCAD4.bCADEditor api) : base(api, false)

@@ -10,6 +10,10 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
   public class InsertCoverData: InsertShelfData
   {
     public const string defINIFileName = "InsertCover.ini";
+    // The front dialog's cases, as the tools hand them on (ArrangeLineOrientation).
+    public const int CaseVertical = 0;
+    public const int CaseHorizontal = 1;
+    public const int CaseDeeping = 2;
 
     public double sizeFirst;
     public bool sizeFirstUse;
@@ -200,12 +204,12 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
       double _dist = (length + gap) / qtty1;
       // Rounding to the nearest step is tried first; if the resulting end offset or distance falls
       // under the minimum, rounding down is tried before failing.
-      _step = util.Round.roundStep( _dist, stepRound, util.TypeRound.typeTrue );
+      _step = util.Round.roundStep( _dist, stepRound, util.TypeRound.RoundNearest );
 
       free_length();
       if( ! validDistances() )
       {
-        _step = util.Round.roundStep( _dist, stepRound, util.TypeRound.typeMinus );
+        _step = util.Round.roundStep( _dist, stepRound, util.TypeRound.RoundMin );
         free_length();
         if( ! validDistances() )
           throw new BlockBoardException( ErrorLevel.smallDistance );
@@ -235,12 +239,12 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 
       // The 0.001 keeps an exact fit from rounding up past a whole count by float error.
       double qtty1 = (length + gap + 0.001) / _step;
-      qtty = Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.typePlus ));
+      qtty = Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.RoundMax ));
 
       free_length();
       if( ! validDistances() )
       {
-        qtty = Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.typeMinus ));
+        qtty = Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.RoundMin ));
         free_length();
       }
 
@@ -314,10 +318,10 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
       geom.BoxBoundary bb = null;
       switch( direction )
       {
-      case Directions.directionBack:
-      case Directions.directionFront:
-      case Directions.directionLeft:
-      case Directions.directionRight:
+      case Direction.BackToFront:
+      case Direction.FrontToBack:
+      case Direction.LeftToRight:
+      case Direction.RightToLeft:
         bb = box_src.offsetBox( OffsetWallRight,
                                 OffsetWallLeft,
                                 OffsetFront,

@@ -220,7 +220,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			btnInsert.Enabled = data.thickness > 0;
 			editGap.Text = ValidString(data.gap);
 			TestMaterial();
-			if (data.qttyType == ArrangeTypes.PanelsArrangeByStep)
+			if (data.qttyType == ArrangeQttyTypes.setByStep)
 			{
 				radioButtonStep.Checked = true;
 			}
@@ -530,14 +530,14 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(radioButtonQtty.Checked)
 			{
-				data.qttyType = ArrangeTypes.PanelsArrangeByQtty;
+				data.qttyType = ArrangeQttyTypes.setByQuontaty;
 				editArrangeStep.Enabled = false;				
 				upDownQtty.Enabled = true;
 				return;
 			}
 			if(radioButtonStep.Checked)
 			{
-				data.qttyType = ArrangeTypes.PanelsArrangeByStep;
+				data.qttyType = ArrangeQttyTypes.setByStep;
 				upDownQtty.Enabled = false;
 				editArrangeStep.Enabled = true;				
 			}

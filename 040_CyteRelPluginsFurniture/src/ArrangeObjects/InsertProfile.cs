@@ -137,7 +137,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
                 shTform = new CyteRel.bCAD4.Tform();
                 // The section's min point shift is applied after the user transform, so
                 // bb.MinPoint is taken as already in the final space.
-                bCAD4.Tform usrTform = insertTform.TformDouble(true);
+                bCAD4.Tform usrTform = TformExt.TformDouble(insertTform, true);
                 shTform.shift(bb.MinPoint.X, bb.MinPoint.Y, bb.MinPoint.Z);
                 assTform.tformTform(assTform, usrTform);
                 assTform.tformTform(assTform, shTform);
@@ -237,7 +237,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 
                 bCAD4.Tform assTform = new bCAD4.Tform();
                 shTform = new CyteRel.bCAD4.Tform();
-                bCAD4.Tform usrTform = insertTform.TformDouble(true);
+                bCAD4.Tform usrTform = TformExt.TformDouble(insertTform, true);
                 shTform.shift(bb.MinPoint.X, bb.MinPoint.Y, bb.MinPoint.Z);
                 assTform.tformTform(assTform, usrTform);
                 assTform.tformTform(assTform, shTform);

@@ -105,7 +105,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
 			updateRotateAngleBottons();
 
 			fo.FurnitureObject._ctxt = ctxt;
-			frm_prof = Prof.InsertProfile.initInsertProfile(ctxt, Prof.InsertProfileDialogMode.ftpHorDeepVert);
+			frm_prof = Prof.InsertProfile.initInsertProfile(ctxt, Prof.InsertProfileDialogMode.InBox);
 			// If the profile dialog could not be created, m_profile stays null and btnInsert_click
 			// returns without doing anything.
 			if (initSuccessful()) {

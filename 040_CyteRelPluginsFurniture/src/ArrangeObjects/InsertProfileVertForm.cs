@@ -77,7 +77,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		private InsertProfile frm_prof = null;
+		private Prof.InsertProfile frm_prof = null;
 		private double tst_res;
 		private fo.Material _material;
 		private ContBase.Contour _contour;
@@ -167,9 +167,9 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			KeyPreview = true;
 
 			// VERTAL
-			dir_start = (int)ArrangeTypes.Direction.FromRight;
-			dir_end = (int)ArrangeTypes.Direction.FromLeft;
-			dir_middle = (int)ArrangeTypes.Direction.HorOpp;
+			dir_start = (int)Direction.RightToLeft;
+			dir_end = (int)Direction.LeftToRight;
+			dir_middle = (int)Direction.CounterHorizontal;
 
 
 			this.setLangRes();
@@ -188,18 +188,18 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			switch(data.DirectionOffsetWidth)
 			{
 					// Стандарт
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetFront:
+				case (int)Direction.RightToLeft:
 					editOffsetHeight.Text	= Convert.ToString(data.OffsetWallRight);
 					editOffsetHeight.Enabled	= true;
 					rbDirStVert.Checked		= true;
 					break;
 					// От середины
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetWallLeft:
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetWallRight:
+				case (int)Direction.OppositeHorizontal:
+				case (int)Direction.CounterHorizontal:
 					editOffsetHeight.Enabled	= false;
 					rbDirOppVert.Checked	= true;
 					break;
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetBack:
+				case (int)Direction.LeftToRight:
 					// От задней
 				default:
 					editOffsetHeight.Text	= Convert.ToString(data.OffsetWallLeft);
@@ -212,15 +212,15 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			switch(data.DirectionOffsetDeeping)
 			{
 					// Стандарт
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetFront:
+				case (int)Direction.FrontToBack:
 					rbDirStHor.Checked		= true;
 					break;
 					// От середины
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetLeftFront:
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetRightFront:
+				case (int)Direction.OppositeDeepping:
+				case (int)Direction.CounterDeepping:
 					rbDirOppHor.Checked	= true;
 					break;
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetBack:
+				case (int)Direction.BackToFront:
 					// От задней
 				default:
 					rbDirEndHor.Checked	= true;
@@ -237,7 +237,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			// The context is stored before the profile dialog is created. OnUndo and OnRedo read
 			// it back from this static field.
 			fo.FurnitureObject._ctxt = ctxt; // "сбрасывание" внешнего контекста
-			frm_prof = InsertProfile.initInsertProfile(ctxt, InsertProfileDialogMode.SPEC
+			frm_prof = Prof.InsertProfile.initInsertProfile(ctxt, InsertProfileDialogMode.InBox
 				);
 
 			// When initialisation fails, the profile, its preview and the material and section
@@ -305,18 +305,18 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			switch(data.DirectionOffsetWidth)
 			{
 					// Стандарт
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetFront:
+				case (int)Direction.RightToLeft:
 					editOffsetHeight.Text	= Convert.ToString(data.OffsetWallRight);
 					editOffsetHeight.Enabled	= true;
 					rbDirStVert.Checked		= true;
 					break;
 					// От середины
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetWallLeft:
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetWallRight:
+				case (int)Direction.OppositeHorizontal:
+				case (int)Direction.CounterHorizontal:
 					editOffsetHeight.Enabled	= false;
 					rbDirOppVert.Checked	= true;
 					break;
-				case (int)ArrangeTypes.DirectionOffsetWidth.OffsetBack:
+				case (int)Direction.LeftToRight:
 					// От задней
 				default:
 					editOffsetHeight.Text	= Convert.ToString(data.OffsetWallLeft);
@@ -329,15 +329,15 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			switch(data.DirectionOffsetDeeping)
 			{
 					// Стандарт
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetFront:
+				case (int)Direction.FrontToBack:
 					rbDirStHor.Checked		= true;
 					break;
 					// От середины
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetLeftFront:
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetRightFront:
+				case (int)Direction.OppositeDeepping:
+				case (int)Direction.CounterDeepping:
 					rbDirOppHor.Checked	= true;
 					break;
-				case (int)ArrangeTypes.DirectionOffsetDeeping.OffsetBack:
+				case (int)Direction.BackToFront:
 					// От задней
 				default:
 					rbDirEndHor.Checked	= true;
@@ -599,16 +599,16 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			{
 				default:
 					break;
-				case (int)ArrangeTypes.RotateShelf.RotateUp:
+				case (int)RotateAngleType.ang0:
 					btGrd0.Checked		= true;
 					break;
-				case (int)ArrangeTypes.RotateShelf.RotateRight:
+				case (int)RotateAngleType.ang90:
 					btGrd90.Checked		= true;
 					break;
-				case (int)ArrangeTypes.RotateShelf.RotateTop:
+				case (int)RotateAngleType.ang180:
 					btGrd180.Checked	= true;
 					break;
-				case (int)ArrangeTypes.RotateShelf.RotateLeft:
+				case (int)RotateAngleType.ang270:
 					btGrd270.Checked	= true;
 					break;
 			}
@@ -664,7 +664,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			// keep their values for when an end is chosen again.
 			if(rbDirOppVert.Checked)
 			{
-				data.DirectionOffsetWidth = (int)ArrangeTypes.DirectionOffsetWidth.OffsetWallLeft;
+				data.DirectionOffsetWidth = (int)Direction.OppositeHorizontal;
 				rbDirStVert.Checked = false;
 				rbDirEndVert.Checked = false;
 				editOffsetHeight.Text	= Convert.ToString(0.0);
@@ -676,7 +676,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(rbDirStVert.Checked)
 			{
-				data.DirectionOffsetWidth = (int)ArrangeTypes.DirectionOffsetWidth.OffsetFront;
+				data.DirectionOffsetWidth = (int)Direction.RightToLeft;
 				rbDirOppVert.Checked = false;
 				rbDirEndVert.Checked = false;
 				editOffsetHeight.Text	= Convert.ToString(data.OffsetWallRight);
@@ -688,7 +688,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(rbDirEndVert.Checked)
 			{
-				data.DirectionOffsetWidth = (int)ArrangeTypes.DirectionOffsetWidth.OffsetBack;
+				data.DirectionOffsetWidth = (int)Direction.LeftToRight;
 				rbDirOppVert.Checked = false;
 				rbDirStVert.Checked = false;
 				editOffsetHeight.Text	= Convert.ToString(data.OffsetWallLeft);
@@ -700,7 +700,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(rbDirOppHor.Checked)
 			{
-				data.DirectionOffsetDeeping = (int)ArrangeTypes.DirectionOffsetDeeping.OffsetLeftFront;
+				data.DirectionOffsetDeeping = (int)Direction.OppositeDeepping;
 				rbDirStHor.Checked = false;
 				rbDirEndHor.Checked = false;
 				// Middle along the depth has no offset either, so the box is zeroed, disabled and
@@ -715,7 +715,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(rbDirStHor.Checked)
 			{
-				data.DirectionOffsetDeeping = (int)ArrangeTypes.DirectionOffsetDeeping.OffsetFront;
+				data.DirectionOffsetDeeping = (int)Direction.FrontToBack;
 				rbDirOppHor.Checked = false;
 				rbDirEndHor.Checked = false;
 				editOffsetForvard.Text	=  Convert.ToString(data.OffsetFront);
@@ -728,7 +728,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(rbDirEndHor.Checked)
 			{
-				data.DirectionOffsetDeeping = (int)ArrangeTypes.DirectionOffsetDeeping.OffsetBack;
+				data.DirectionOffsetDeeping = (int)Direction.BackToFront;
 				rbDirOppHor.Checked = false;
 				rbDirStHor.Checked = false;
 				editOffsetForvard.Text	=  Convert.ToString(data.OffsetBack);
@@ -742,7 +742,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			// direction other than OffsetBack writes OffsetFront.
 			if(TestValueDouble(editOffsetForvard))
 			{
-				if(data.DirectionOffsetDeeping==(int)ArrangeTypes.DirectionOffsetDeeping.OffsetBack)
+				if(data.DirectionOffsetDeeping==(int)Direction.BackToFront)
 				{
 					data.OffsetBack	= tst_res;
 					// The text is rewritten from the stored number, so an expression such as
@@ -762,7 +762,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			{
 				// Any direction other than OffsetBack writes OffsetWallRight, matching what the
 				// radio handlers show in the box.
-				if(data.DirectionOffsetWidth==(int)ArrangeTypes.DirectionOffsetWidth.OffsetBack)
+				if(data.DirectionOffsetWidth==(int)Direction.LeftToRight)
 				{
 					data.OffsetWallLeft	= tst_res;
 					editOffsetHeight.Text = data.OffsetWallLeft.ToString();
@@ -832,7 +832,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		private DialogResult profileDataFromDialog()
 		{
 			DialogResult dresult;
-			InsertProfile prof = frm_prof;
+			Prof.InsertProfile prof = frm_prof;
 
 			dresult  = prof.ShowDialog(this);
 			if(dresult==DialogResult.OK)
@@ -856,7 +856,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(btGrd0.Checked)
 			{
-				data.Rotate = (int)ArrangeTypes.RotateShelf.RotateUp;
+				data.Rotate = (int)RotateAngleType.ang0;
 				btGrd90.Checked = false;
 				btGrd180.Checked = false;
 				btGrd270.Checked = false;
@@ -867,7 +867,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(btGrd90.Checked)
 			{
-				data.Rotate = (int)ArrangeTypes.RotateShelf.RotateRight;
+				data.Rotate = (int)RotateAngleType.ang90;
 				btGrd0.Checked = false;
 				btGrd180.Checked = false;
 				btGrd270.Checked = false;
@@ -878,7 +878,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(btGrd180.Checked)
 			{
-				data.Rotate = (int)ArrangeTypes.RotateShelf.RotateTop;
+				data.Rotate = (int)RotateAngleType.ang180;
 				btGrd0.Checked = false;
 				btGrd90.Checked = false;
 				btGrd270.Checked = false;
@@ -889,7 +889,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(btGrd270.Checked)
 			{
-				data.Rotate = (int)ArrangeTypes.RotateShelf.RotateLeft;
+				data.Rotate = (int)RotateAngleType.ang270;
 				btGrd0.Checked = false;
 				btGrd90.Checked = false;
 				btGrd180.Checked = false;

@@ -209,7 +209,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			int iStartFrom			= DigitalParser.ParseInt(tr.ReadLine());
 			// Stored values above 2 are read back as AFromOffsetStart, so only values 0 to 2 keep
 			// their own ArrangeTypes member.
-			startFrom				= iStartFrom>2?ArrangeTypes.AFromOffsetStart:(ArrangeTypes)iStartFrom;
+			startFrom				= iStartFrom>2?ArrangeTypes.typeStartOffset:(ArrangeTypes)iStartFrom;
 
 			direction				= DigitalParser.ParseInt(tr.ReadLine());
 			

@@ -807,7 +807,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.chkRecalc.Font = null;
             this.errorProvider.SetIconAlignment(this.chkRecalc, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("chkRecalc.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.chkRecalc, ((int)(resources.GetObject("chkRecalc.IconPadding"))));
-            this.chkRecalc.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.calculator;
+            this.chkRecalc.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.calculator;
             this.chkRecalc.Name = "chkRecalc";
             this.toolTip.SetToolTip(this.chkRecalc, resources.GetString("chkRecalc.ToolTip"));
             this.chkRecalc.UseVisualStyleBackColor = true;
@@ -978,7 +978,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.rbtDirSt.Font = null;
             this.errorProvider.SetIconAlignment(this.rbtDirSt, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("rbtDirSt.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.rbtDirSt, ((int)(resources.GetObject("rbtDirSt.IconPadding"))));
-            this.rbtDirSt.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.FromBottom_x32;
+            this.rbtDirSt.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.FromBottom_x32;
             this.rbtDirSt.Name = "rbtDirSt";
             this.toolTip.SetToolTip(this.rbtDirSt, resources.GetString("rbtDirSt.ToolTip"));
             this.rbtDirSt.CheckedChanged += new System.EventHandler(this.rbDirSt_checkedChanged);
@@ -993,7 +993,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.rbtDirOpp.Font = null;
             this.errorProvider.SetIconAlignment(this.rbtDirOpp, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("rbtDirOpp.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.rbtDirOpp, ((int)(resources.GetObject("rbtDirOpp.IconPadding"))));
-            this.rbtDirOpp.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.VertOpp_x32;
+            this.rbtDirOpp.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.VertOpp_x32;
             this.rbtDirOpp.Name = "rbtDirOpp";
             this.toolTip.SetToolTip(this.rbtDirOpp, resources.GetString("rbtDirOpp.ToolTip"));
             this.rbtDirOpp.CheckedChanged += new System.EventHandler(this.rbDirOpp_checkedChanged);
@@ -1008,7 +1008,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.rbtDirEnd.Font = null;
             this.errorProvider.SetIconAlignment(this.rbtDirEnd, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("rbtDirEnd.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.rbtDirEnd, ((int)(resources.GetObject("rbtDirEnd.IconPadding"))));
-            this.rbtDirEnd.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.FromTop_x32;
+            this.rbtDirEnd.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.FromTop_x32;
             this.rbtDirEnd.Name = "rbtDirEnd";
             this.toolTip.SetToolTip(this.rbtDirEnd, resources.GetString("rbtDirEnd.ToolTip"));
             this.rbtDirEnd.CheckedChanged += new System.EventHandler(this.rbDirEnd_checkedChanged);
@@ -1211,7 +1211,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.btnInsert.Font = null;
             this.errorProvider.SetIconAlignment(this.btnInsert, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("btnInsert.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.btnInsert, ((int)(resources.GetObject("btnInsert.IconPadding"))));
-            this.btnInsert.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Check_32x32;
+            this.btnInsert.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Check_32x32;
             this.btnInsert.Name = "btnInsert";
             this.toolTip.SetToolTip(this.btnInsert, resources.GetString("btnInsert.ToolTip"));
             this.btnInsert.Click += new System.EventHandler(this.btnInsertClick);
@@ -1266,7 +1266,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.btnThickness.Font = null;
             this.errorProvider.SetIconAlignment(this.btnThickness, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("btnThickness.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.btnThickness, ((int)(resources.GetObject("btnThickness.IconPadding"))));
-            this.btnThickness.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Settings_x16;
+            this.btnThickness.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Settings_x16;
             this.btnThickness.Name = "btnThickness";
             this.toolTip.SetToolTip(this.btnThickness, resources.GetString("btnThickness.ToolTip"));
             this.btnThickness.Click += new System.EventHandler(this.btnProperties_click);
@@ -1281,7 +1281,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.btnRedo.Font = null;
             this.errorProvider.SetIconAlignment(this.btnRedo, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("btnRedo.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.btnRedo, ((int)(resources.GetObject("btnRedo.IconPadding"))));
-            this.btnRedo.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Redo_x32;
+            this.btnRedo.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Redo_x32;
             this.btnRedo.Name = "btnRedo";
             this.toolTip.SetToolTip(this.btnRedo, resources.GetString("btnRedo.ToolTip"));
             this.btnRedo.UseVisualStyleBackColor = true;
@@ -1297,7 +1297,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.btnUndo.Font = null;
             this.errorProvider.SetIconAlignment(this.btnUndo, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("btnUndo.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.btnUndo, ((int)(resources.GetObject("btnUndo.IconPadding"))));
-            this.btnUndo.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Undo_x32;
+            this.btnUndo.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Undo_x32;
             this.btnUndo.Name = "btnUndo";
             this.toolTip.SetToolTip(this.btnUndo, resources.GetString("btnUndo.ToolTip"));
             this.btnUndo.UseVisualStyleBackColor = true;
@@ -1313,7 +1313,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.butExit.Font = null;
             this.errorProvider.SetIconAlignment(this.butExit, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("butExit.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.butExit, ((int)(resources.GetObject("butExit.IconPadding"))));
-            this.butExit.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Log_Out_x32;
+            this.butExit.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Log_Out_x32;
             this.butExit.Name = "butExit";
             this.toolTip.SetToolTip(this.butExit, resources.GetString("butExit.ToolTip"));
             this.butExit.Click += new System.EventHandler(this.OnExit);
@@ -1328,7 +1328,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.butDelete.Font = null;
             this.errorProvider.SetIconAlignment(this.butDelete, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("butDelete.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.butDelete, ((int)(resources.GetObject("butDelete.IconPadding"))));
-            this.butDelete.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Delete;
+            this.butDelete.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Delete;
             this.butDelete.Name = "butDelete";
             this.toolTip.SetToolTip(this.butDelete, resources.GetString("butDelete.ToolTip"));
             this.butDelete.Click += new System.EventHandler(this.OnDelRule);
@@ -1343,7 +1343,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.butSet.Font = null;
             this.errorProvider.SetIconAlignment(this.butSet, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("butSet.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.butSet, ((int)(resources.GetObject("butSet.IconPadding"))));
-            this.butSet.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.set;
+            this.butSet.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.set;
             this.butSet.Name = "butSet";
             this.toolTip.SetToolTip(this.butSet, resources.GetString("butSet.ToolTip"));
             this.butSet.Click += new System.EventHandler(this.OnSetRule);
@@ -1398,7 +1398,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.chkNextStep.Font = null;
             this.errorProvider.SetIconAlignment(this.chkNextStep, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("chkNextStep.IconAlignment"))));
             this.errorProvider.SetIconPadding(this.chkNextStep, ((int)(resources.GetObject("chkNextStep.IconPadding"))));
-            this.chkNextStep.Image = global::CyteRel.Plugins.Furniture.ArrangeObjects.ArrangeObjectsImg.Next_x32;
+            this.chkNextStep.Image = global::CyteRel.Plugins.Furniture.ArrangeObjectsImg.Next_x32;
             this.chkNextStep.Name = "chkNextStep";
             this.toolTip.SetToolTip(this.chkNextStep, resources.GetString("chkNextStep.ToolTip"));
             this.chkNextStep.UseVisualStyleBackColor = true;
@@ -1661,7 +1661,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 				// (1000-48)/4+16 = 254, then rounded up to a multiple of stepRound.
 				double distance = (gap - qtty*data.thickness)/(qtty + 1) + data.thickness;
 
-				distance = Round.roundStep(distance, data.stepRound, TypeRound.upper);
+				distance = Round.roundStep(distance, data.stepRound, TypeRound.RoundMax);
                 // Minimum is taken from the board form's current thickness, not data.thickness, so
                 // it follows a material change made before data is refreshed.
                 var _thickness = _boardForm._board.ThicknessByMaterials;
@@ -1721,14 +1721,14 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			else
 			{
 				// edit distance when step used.
-				double distance = (gap - data.qtty*data.thickness)/(data.qtty + 1) + data.thickness;
-				distance = Round.roundStep(distance, data.stepRound, TypeRound.upper);
+				double dist = (gap - data.qtty*data.thickness)/(data.qtty + 1) + data.thickness;
+				dist = Round.roundStep(dist, data.stepRound, TypeRound.RoundMax);
                 var _thickness = _boardForm._board.ThicknessByMaterials;
                 double minV = data.minDistance + _thickness;
                 // The upper bound keeps an infinite or overflowing result out of the step field.
-                if (distance > minV && distance < double.MaxValue)
+                if (dist > minV && dist < double.MaxValue)
 				{
-					data._step = distance;
+					data._step = dist;
 					editArragneStep.Text	= Convert.ToString(data._step);
                     editDistance.Text = Convert.ToString(data.getDistance());
 				}

@@ -23,6 +23,20 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
         public const int CounterHorizontal = 11;
         public const int CounterDeepping = 12;
 
+        // The names the front dialog gives them: its start, end and middle per case, and the
+        // other codes it reads back from a rule (each a distinct code, as its switch needs).
+        public const int dirStart = BottomToTop;
+        public const int dirEnd = TopToBottom;
+        public const int dirMiddle = CounterVertical;
+        public const int dirRigth = RightToLeft;
+        public const int dirLeft = LeftToRight;
+        public const int dirHorizontal = CounterHorizontal;
+        public const int dirMiddleStart = OppositeVertical;
+        public const int dirMiddleEnd = OppositeHorizontal;
+        public const int dirTop = OppositeDeepping;
+        public const int dirDown = CounterDeepping;
+        public const int dirArbitrarily = 0;
+
         /// <summary>
         /// Adds distance to the vector slot for the direction's axis: X for width, Y for height, Z
         /// for depth. The vector needs at least three entries.

@@ -31,6 +31,19 @@ namespace drarebex.geom.g3D
         }
 
         /// <summary>
+        /// A copy of the box moved in from each face by the given amount: right and left along X,
+        /// front and back along Z, top and bottom along Y (the order 040's arrange data give them).
+        /// </summary>
+        public BoxBoundary offsetBox(double right, double left, double front, double back, double top, double bottom)
+        {
+            BoxBoundary res = new BoxBoundary(this);
+            res.Right -= right; res.Left += left;
+            res.Front -= front; res.Back += back;
+            res.Top -= top; res.Bottom += bottom;
+            return res;
+        }
+
+        /// <summary>
         /// Takes the box from its two opposite corners, in any order.
         /// </summary>
         public void loadData(double[] min, double[] max)
