@@ -207,7 +207,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			qtty					= DigitalParser.ParseInt(tr.ReadLine());
 
 			int iStartFrom			= DigitalParser.ParseInt(tr.ReadLine());
-			// Stored values above 2 are read back as AFromOffsetStart, so only values 0 to 2 keep
+			// Stored values above 2 are read back as typeStartOffset, so only values 0 to 2 keep
 			// their own ArrangeTypes member.
 			startFrom				= iStartFrom>2?ArrangeTypes.typeStartOffset:(ArrangeTypes)iStartFrom;
 
