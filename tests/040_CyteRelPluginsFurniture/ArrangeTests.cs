@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace CyteRel.Plugins.Furniture.ArrangeObjects.Tests
+{
+    /// <summary>
+    /// The arrange tools on a box of four boards: side walls #1 (x 0-18) and #2 (x 582-600), bottom #3 (y 0-18),
+    /// top #4 (y 702-720), 560 deep. The editor picks first wall, second wall, bottom, top; the settings dialog
+    /// (CheckGroups) comes first, as its "ask" setting is on.
+    /// </summary>
+    public class ArrangeTests
+    {
+        const string Box = "add box 0 0 0 18 720 560\nadd box 582 0 0 18 720 560\nadd box 18 0 0 564 18 560\nadd box 18 702 0 564 18 560\n";
+        const string Picks = "ok\npoint 9 360\npoint 591 360\npoint 300 9\npoint 300 711\n";
+
+        /// <summary>
+        /// Runs the script with the data bank pointed at a fresh copy of the shipped bank; the user's ini folder
+        /// (the dialogs' presets and rules) and the tools' settings are put back afterwards.
+        /// </summary>
+        static string Run(string script)
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            string ini = drarebex.sys.baseDir.getINITdir();
+            Dictionary<string, byte[]> kept = Directory.GetFiles(ini).ToDictionary(f => f, File.ReadAllBytes);
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(EditorSelectBox).Assembly
+                .GetType("CyteRel.Plugins.Furniture.ArrangeObjectsSettings").GetProperty("Default").GetValue(null);
+            var saved = settings.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => settings[p.Name]);
+            string o;
+            try { o = CadHost.Script.Run(script); }
+            finally
+            {
+                drarebex.sys.reg.writeDataPath(old ?? "");
+                foreach (string f in Directory.GetFiles(ini).Where(f => !kept.ContainsKey(f))) File.Delete(f);
+                foreach (var kv in kept) File.WriteAllBytes(kv.Key, kv.Value);
+                foreach (var kv in saved) settings[kv.Key] = kv.Value;
+                settings.Save();
+            }
+            Assert.DoesNotContain("! ", o);
+            return o;
+        }
+
+        /// <summary>The printed groups (the panels and rods made) of the drawing after the tool.</summary>
+        static string[] Made(string o)
+        {
+            return o.Substring(o.LastIndexOf("drawing:")).Split('\n').Where(l => l.Contains(" group ")).ToArray();
+        }
+
+        [Fact]
+        public void Shelves_OneShelfInTheMiddleBetweenTheWalls()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bShelfBoard\n" + Picks + "press btnInsert\nend"));
+            // 18 thick, halfway up the 684 high opening, 2 into each wall (the preset's wall offsets), the full depth.
+            Assert.Single(made);
+            Assert.Contains("box=(16 351 0)-(584 369 560) data{53095d11-c1c7-11d3-87a8-0020a9005259}", made[0]);
+        }
+
+        [Fact]
+        public void Partitions_OnePartitionInTheMiddle()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bPatitions\n" + Picks + "press btnInsert\nend"));
+            Assert.Single(made);
+            Assert.Contains("box=(291 16 0)-(309 704 560)", made[0]);
+        }
+
+        [Fact]
+        public void Fronts_TwoFrontsOneAboveTheOther()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bInsertFrontBoard\n" + Picks +
+                "set radioButtonQtty true\nset upDownQtty 2\npress btnInsert\nend"));
+            Assert.Equal(2, made.Length);
+            Assert.Contains("box=(16 18 560)-(584 360 578)", made[0]);
+            Assert.Contains("box=(16 360 560)-(584 702 578)", made[1]);
+        }
+
+        [Fact]
+        public void FrontsOtherDirection_TwoFrontsSideBySide()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bInsertFrontBoardHorizontalDirection\n" + Picks +
+                "set radioButtonQtty true\nset upDownQtty 2\npress btnInsert\nend"));
+            Assert.Equal(2, made.Length);
+            Assert.Contains("box=(300 18 560)-(584 702 578)", made[0]);
+            Assert.Contains("box=(16 18 560)-(300 702 578)", made[1]);
+        }
+
+        [Fact]
+        public void InsetBoard_TakesItsGapsAndForwardOffset()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bInsertInternalBoard\n" + Picks +
+                "set editOffsetForvard 20\nset editOffsetTop 3\nset editOffsetLeft 3\npress btnInsert\nend"));
+            Assert.Single(made);
+            Assert.Contains("box=(21 18 580)-(584 699 598)", made[0]);
+        }
+
+        /// <summary>The profile dialog: the bank's section "Strip 20x20", a name, a code and the material "Pine".</summary>
+        const string Strip = "press btnMaterial\nset tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\n" +
+            "press selProfMat.butMat\nset tVMat Pine\nok\nok\n";
+
+        [Fact]
+        public void HorizontalRod_SpansTheOpeningAtTheTop()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bInsertProfileHoriz\n" + Picks + Strip + "press btnInsert\nend"));
+            Assert.Single(made);
+            Assert.Contains("group kind=\"Strip\" layer=0 color=0 members=[#6 #5] box=(20 702 560)-(580 722 580)", made[0]);
+        }
+
+        [Fact]
+        public void VerticalRod_SpansTheOpeningsHeightInTheMiddle()
+        {
+            string[] made = Made(Run(Box + "tool Furniture.bInsertProfileVert\n" + Picks + Strip + "press btnInsert\nend"));
+            Assert.Single(made);
+            Assert.Contains("group kind=\"Strip\" layer=0 color=0 members=[#6 #5] box=(280 18 560)-(300 702 580)", made[0]);
+        }
+    }
+}
