@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Globalization;
 
-using bCAD_DXF;
 using CyteRel;
 using CyteRel.bCAD4;
-using CyteRel.Furniture;
 using CyteRel.Plugins.Furniture.DxfWoodworker;
 using drarebex.sys;
 using drarebex.ui;
@@ -162,7 +160,7 @@ namespace CyteRel.Plugins.Furniture
 		private int getObjectType() 
 		{
 			fo.ui.ImportModeForm dlg = new fo.ui.ImportModeForm();
-			dlg.init(BoardDXFStrings.ID_CAPTION, false, false, false, BoardDXF.Properties.Settings.Default);
+			dlg.init(BoardDXFStrings.ID_CAPTION, false, false, false, ChangeCodeNameSettings.Default);
 			if (dlg.ShowDialog() == DialogResult.OK) {
 				if (dlg.AllBoard) return 1;
 				if (dlg.VisibleBoard) return 2; 
@@ -174,7 +172,7 @@ namespace CyteRel.Plugins.Furniture
 
 		private BaseBoard[] getBaseBoards(bCADEditor ctxt, int obj_type) 
 		{
-            ProgressDlgForm dialog = new ProgressDlgForm(BoardDXFStrings.ID_WAIT);
+            ProgressDlg dialog = new ProgressDlg(BoardDXFStrings.ID_WAIT);
 			dialog.Show();
             BaseBoardCreator boards = new BaseBoardCreator(ctxt, obj_type);
 			boards.create();

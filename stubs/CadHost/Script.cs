@@ -18,6 +18,7 @@ namespace CadHost
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot", "activate" };
+        static readonly string[] EditorWords = { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" };
 
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
         readonly TextWriter _out;
@@ -26,7 +27,7 @@ namespace CadHost
         static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         int _tick;
         int _unanswered;
-        bool _pending;
+        bool _pending, _inLine;
 
         Script(string text, TextWriter output)
         {
@@ -107,6 +108,7 @@ namespace CadHost
             {
                 KeyValuePair<int, string> l = _lines.Dequeue();
                 string w = Word(l.Value);
+                _inLine = true;
                 try
                 {
                     if (w == "tool" || w == "end")
@@ -119,10 +121,11 @@ namespace CadHost
                     else if (w == "print") Say(Drawing.Dump().TrimEnd());
                     else if (w == "data" || w == "mark") Attach(l.Key, w, Rest(l.Value));
                     else if (IsDialogWord(w) && WaitForm() != null) DoDialog(TopForm(), l.Key, l.Value);
-                    else if (Session.Active != null && new[] { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" }.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
+                    else if (Session.Active != null && EditorWords.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
                     else Fail(l.Key, "nothing asks for \"" + l.Value + "\"");
                 }
                 catch (Exception e) { Crash(e); }
+                _inLine = false;
                 Application.DoEvents();
             }
             if (tool != null) EndTool(tool, toolName);
@@ -172,8 +175,11 @@ namespace CadHost
                 try { f.Close(); } catch (Exception e) { Crash(e); }
             }
             Application.DoEvents();
-            // A closed dialog the tool keeps is released here, not later by the finalizer, away from the window thread.
-            foreach (Form f in ToolDialogs.Where(f => !f.IsDisposed).ToArray())
+            // A closed dialog the tool keeps, and a form the tool or such a dialog keeps in a field, shown or not, is
+            // released here, not later by the finalizer, away from the window thread.
+            HashSet<Form> kept = new HashSet<Form>(ToolDialogs.Where(f => !f.IsDisposed));
+            foreach (object o in new object[] { tool }.Concat(kept.ToArray())) Kept(o, kept);
+            foreach (Form f in kept.Where(f => !f.IsDisposed).ToArray())
                 try { f.Dispose(); } catch (Exception e) { Crash(e); }
             ToolDialogs.Clear();
             Session.Tool = null;
@@ -181,6 +187,13 @@ namespace CadHost
             Say(Drawing.Dump().TrimEnd());
         }
         #endregion
+
+        /// <summary>The forms o keeps in its fields, and those they keep.</summary>
+        static void Kept(object o, HashSet<Form> found)
+        {
+            foreach (FieldInfo fi in o.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (typeof(Form).IsAssignableFrom(fi.FieldType) && fi.GetValue(o) is Form f && !f.IsDisposed && found.Add(f)) Kept(f, found);
+        }
 
         #region tools and the demo edition
         static string PluginName(Type t)
@@ -470,6 +483,29 @@ namespace CadHost
                 });
                 return;
             }
+            // A tool that waits for its editor inside a line (its dialog hidden meanwhile) gets the editor's lines here;
+            // with none next, the editor is sent Esc, and a tool still waiting after many is stopped.
+            if (f == null && _inLine && !_pending && Session.Active != null)
+            {
+                Editor ed = Session.Active;
+                if (_lines.Count > 0 && EditorWords.Contains(Word(_lines.Peek().Value)))
+                {
+                    KeyValuePair<int, string> l = _lines.Dequeue();
+                    _unanswered = 0;
+                    try { ToEditor(ed, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                }
+                else if (_tick % 3 == 0)
+                {
+                    Say("  " + ed.GetType().Name + ": no line for the editor in the script: esc");
+                    try
+                    {
+                        if (++_unanswered > 50 && Session.Tool != null) Session.Tool.StopTool();
+                        else ed.onChar((char)27);
+                    }
+                    catch (Exception x) { Crash(x); }
+                }
+                return;
+            }
             // A dialog whose last line is still running (the loop of a dialog it opened, closed, not yet left) waits for it.
             if (f == null || !f.Modal || _pending || _busy.Contains(f)) return;
             int last;
@@ -636,6 +672,16 @@ namespace CadHost
                 }
                 else if (node == null) throw new ArgumentException("no node " + value + " in " + c.Name);
                 else node.Checked = true;
+            }
+            else if (c is DataGridView)
+            {
+                // A click into a cell: "ROW COLUMN", the column by name or index.
+                DataGridView g = (DataGridView)c;
+                string[] rc = value.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                int row = int.Parse(rc[0], Inv), col;
+                if (!int.TryParse(rc[1], NumberStyles.Integer, Inv, out col)) col = g.Columns[rc[1]].Index;
+                g.CurrentCell = g.Rows[row].Cells[col];
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
             }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
