@@ -8,14 +8,22 @@ namespace CyteRel.Plugins.Furniture.Tests
 {
     public class CryptTests
     {
-        /// <summary>A new bank: the sample materials and a binding bank with one encrypted block, chair.mcrc.</summary>
+        static string oldBank;
+
+        /// <summary>
+        /// A new bank, made the data bank and held (the binding bank is written only while held, as after the
+        /// binding dialog released it): the sample materials and a binding bank with one encrypted block, chair.mcrc.
+        /// </summary>
         static string MakeBank(string blockName = "chair.mcrc")
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            oldBank = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            ReadWriteBinding.lockBD();
             string block = bank + "block" + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(bank + "material");
             Directory.CreateDirectory(block);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank", "material")))
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fobank", "material")))
                 File.Copy(file, bank + "material" + Path.DirectorySeparatorChar + Path.GetFileName(file));
             File.WriteAllText(block + blockName, "box 0 0 0 10 20 30\n");
             ListMat blocks = new ListMat();
@@ -30,14 +38,15 @@ namespace CyteRel.Plugins.Furniture.Tests
 
         static string Run(string script, string bank)
         {
-            string old = drarebex.sys.reg.readDataPath();
-            drarebex.sys.reg.writeDataPath(bank);
             try { return CadHost.Script.Run(script); }
-            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+            finally { ReadWriteBinding.unlockBD(); drarebex.sys.reg.writeDataPath(oldBank ?? ""); }
         }
 
         [Theory]
         [InlineData("Furniture.bDeCryptBindingMCRC", "chair.mcrc", "chair.mcr")]
+        [InlineData("Furniture.bCryptBindingMCR", "chair.mcr", "chair.mcrc")]
+        [InlineData("Furniture.bDeCriptBindingMCRC", "chair.mcrc", "chair.mcr")]
+        [InlineData("Furniture.bCriptBindingMCR", "chair.mcr", "chair.mcrc")]
         public void Crypt_ReloadsTheBlock_RenamesItInTheBank_DeletesTheOldFile(string tool, string from, string to)
         {
             string bank = MakeBank(from), block = bank + "block" + Path.DirectorySeparatorChar;
