@@ -57,7 +57,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
 		{
 			this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddBlocks));
-            this.breakLine1 = new CyteRel.Plugins.Furniture.Estimate.bCAD_Controls.BreakLine();
+            this.breakLine1 = new bCAD_Controls.BreakLine();
             this.butOK = new System.Windows.Forms.Button();
             this.butCancel = new System.Windows.Forms.Button();
             this.lblPiece = new System.Windows.Forms.Label();

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using fo.Data.PreProduction;
 using fo.util;
-using fo.FurInterior;
 using fo;
 using fo.material;
 

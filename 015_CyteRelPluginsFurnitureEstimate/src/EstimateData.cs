@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using fo = FurnitureMain;
 namespace CyteRel.Plugins.Furniture.Estimate
 {
 	//================ СМЕТА ОБЪЕКТА. базовый класс. содержит все характеристики ================

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using bCAD.NET;
 using drarebex;
-using typemat = Plugin.TYPESMAT;
 
 /* Файл интерфейса. 
 |* Выполнение расчета мат-ла и операций 

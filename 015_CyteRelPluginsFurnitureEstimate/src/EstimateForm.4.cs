@@ -6,26 +6,18 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 
-using bCAD.Controls;
 
-using bCAD_bCADGUI;
-using bCAD_Controls;
-using bCAD_bCADGUI.PropertyGrid;
-using bCAD_Geometry;
 
 using fo;
 using fo.ui;
 using fo.bnd;
 using fo.material;
 using fo.util;
-using fo.security;
-using fo.wordexp;
 
 using drarebex.util;
 using drarebex.sys;
 using drarebex.ui;
 
-using CyteRel.FurnConstr;
 using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.FurBnd;
 

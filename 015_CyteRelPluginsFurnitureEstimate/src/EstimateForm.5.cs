@@ -5,7 +5,6 @@ namespace CyteRel.Plugins.Furniture.Estimate
     using System.Collections.Generic;
     using System.Windows.Forms;
     using System.Collections;
-    using CyteRel.UILibrary.Windows;
 
     using CyteRel.Plugins.Furniture.FurBnd;
 

@@ -7,16 +7,12 @@ namespace CyteRel.Plugins.Furniture.Estimate
 
 	using CyteRel;
 	using CyteRel.bCAD4;
-	using CyteRel.FurnitureEditor;
 	using drarebex.xml;
     using drarebex.sys;
     using drarebex.util;
     using fo;
 
-    using EstProfMat = fo.EstProfMat;
-    using ProductElement = fo.ProductElement;
 
-    using wordexp = CyteRel.Plugins.Furniture.ExportWord;
 
     public partial class EstimateForm : Form
 	{

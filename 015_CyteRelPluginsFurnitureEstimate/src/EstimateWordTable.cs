@@ -2,7 +2,6 @@ using System;
 
 using Microsoft.Office.Interop.Word;
 
-using Microsoft.Office.Core;
 using wrd = Microsoft.Office.Interop.Word.WdParagraphAlignment;
 using Microsoft.Office.Interop.Word;
 using drarebex.util;

@@ -7,10 +7,7 @@ using fo.ui;
 using drarebex.util;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
-using drarebex.collections;
-using drarebex.collections.List;
 using CyteRel.bCAD4;
-using CyteRel.Engineering;
 
 namespace CyteRel.Plugins.Furniture.Estimate
 {
