@@ -138,7 +138,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
         // Materials without bank properties are shown in pieces, with coefficient 1, the main
         // currency and no code, producer or comment.
         to.code = "";
-        to.measure = fo.material.MeasureUnits.getMeasureUnitsText((int)fo.material.MEASUREUNITS.PIECE);
+        to.measure = fo.material.MeasureUnits.getMeasureUnitsText((int)fo.material.MeasureUnits.PIECE);
         to.calcCount = from.countSum;
         to.koeff = 1;
         to.price = from.m_price;
@@ -361,7 +361,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
       to._binding = bnd;
       to.path = bnd._path;
       to.code = bnd.code;
-      to.measure = fo.material.MeasureUnits.getMeasureUnitsText((int)fo.material.MEASUREUNITS.BINDING);
+      to.measure = fo.material.MeasureUnits.getMeasureUnitsText((int)fo.material.MeasureUnits.PIECE);
       to.calcCount = bnd.usedCount;
       // The coefficient column shows 1 + extra, but count stays usedCount and the extra is not
       // applied to the price.
@@ -408,7 +408,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
       to._name = bnd.Name;
       to.path = bnd._path;
       to.code = bnd.code;
-      to.measure = fo.material.MeasureUnits.getMeasureUnitsText((int)fo.material.MEASUREUNITS.BINDING);
+      to.measure = fo.material.MeasureUnits.getMeasureUnitsText((int)fo.material.MeasureUnits.PIECE);
       to.calcCount = bnd.usedCount;
       // Stored prices get the m_modPriceMarkup coefficient. After the recalculation below, the
       // markup is replaced by 1 + extra.
@@ -463,7 +463,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
       {
         List<EstMatPart> list = new List<EstMatPart>();
         for (int i = 0; i < m_estData.m_bnd.Length; i++)
-          if (m_estData.m_bnd[i].type != (int)TYPESMAT.TYPE_RIP)
+          if (m_estData.m_bnd[i].type != fo.BindingType.HOLE)
           {
             EstMatPart part = new EstMatPart();
             fillBinding(part, m_estData.m_bnd[i]);
@@ -544,7 +544,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
       if (m_estData.m_bnd == null)
         return calc;
       for (int i = 0; i < m_estData.m_bnd.Length; i++)
-        if (m_estData.m_bnd[i].type != (int)TYPESMAT.TYPE_RIP)
+        if (m_estData.m_bnd[i].type != fo.BindingType.HOLE)
           calc++;
       return calc;
     }
@@ -852,7 +852,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
       // idx counts only non-TYPE_RIP entries in m_bnd order, and an idx past them returns null.
       int j = -1;
       for (int i = 0; i < m_estData.m_bnd.Length; i++)
-        if (m_estData.m_bnd[i].type != (int)TYPESMAT.TYPE_RIP)
+        if (m_estData.m_bnd[i].type != fo.BindingType.HOLE)
         {
           j++;
           if (j == idx)
@@ -886,7 +886,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
       int j = -1;
       for (int i = 0; i < m_estData.m_bnd.Length; i++)
       {
-        if (m_estData.m_bnd[i].type != (int)TYPESMAT.TYPE_RIP)
+        if (m_estData.m_bnd[i].type != fo.BindingType.HOLE)
         {
           j++;
         }

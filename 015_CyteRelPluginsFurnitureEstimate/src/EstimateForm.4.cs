@@ -36,7 +36,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             double		m = m_CurProfitability / 100.0;
             // With RoundSumm set, money is rounded to whole units; otherwise it keeps two
             // decimals.
-            int         r = (fo.util.FurnitureSettings.Default.RoundSumm) ? 0 : 2;
+            int         r = (FurnitureSettings.Default.RoundSumm) ? 0 : 2;
             for (int i = 0; i < m_estWork.Length; i++) 
             {
                 int idx = startIdx + i;
@@ -483,13 +483,13 @@ namespace CyteRel.Plugins.Furniture.Estimate
                 switch (mat._type) 
                 {
                     default: return;
-                    case Material.TYPE_CORE   : list = m_estData.m_materialCore; break;
-                    case Material.TYPE_FACE   : list = m_estData.m_materialFace; break;
-                    case Material.TYPE_EDGE   : list = m_estData.m_materialEdge; break; 
-                    case Material.TYPE_ACC    : list = m_estData.m_materialAcc;  break; 
-                    case Material.TYPE_PROF   : list = m_estData.m_materialProf; break;
-                    case Material.TYPE_PROFLAM: list = m_estData.m_materialProfCover; break;
-                    case Material.TYPE_UNDEF  : return; 
+                    case MaterialType.CORE_TYPE   : list = m_estData.m_materialCore; break;
+                    case MaterialType.PLANE_TYPE   : list = m_estData.m_materialFace; break;
+                    case MaterialType.EDGE_TYPE   : list = m_estData.m_materialEdge; break; 
+                    case MaterialType.ACCESSORY_TYPE  : list = m_estData.m_materialAcc;  break; 
+                    case MaterialType.PROFILE_TYPE : list = m_estData.m_materialProf; break;
+                    case MaterialType.PROFILE_COVERING_TYPE: list = m_estData.m_materialProfCover; break;
+                    case MaterialType.ALL_TYPE : return; 
                 }
             }
             else if (furObj is ProfileAssortment)

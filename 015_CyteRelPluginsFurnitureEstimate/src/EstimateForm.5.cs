@@ -15,10 +15,10 @@ namespace CyteRel.Plugins.Furniture.Estimate
             // The report always goes to the same file in the temp directory, so each print
             // overwrites the previous one.
             string fileName = drarebex.sys.baseDir.getTmpDir() + "Estimate.html";
-            drarebex.util.SupportClass.File stream = null;
+            SupportClass.File stream = null;
             try
             {
-                stream = drarebex.util.SupportClass.File.Create(fileName);
+                stream = SupportClass.File.Create(fileName);
                 stream.writeStringCharsAnsi("<HTML><HEAD>\r\n");
                 stream.writeStringCharsAnsi(@"<style type=""text/css"">");
 
@@ -106,22 +106,22 @@ namespace CyteRel.Plugins.Furniture.Estimate
                 // Придать материалу нужный список
                 switch (material._type)
                 {
-                    case (int)drarebex.util.sys.MaterialType.korpus:
+                    case fo.material.MaterialType.CORE_TYPE:
                         list = m_estData.m_materialCore;
                         break;
-                    case (int)drarebex.util.sys.MaterialType.lico:
+                    case fo.material.MaterialType.PLANE_TYPE:
                         list = m_estData.m_materialFace;
                         break;
-                    case (int)drarebex.util.sys.MaterialType.kromka:
+                    case fo.material.MaterialType.EDGE_TYPE:
                         list = m_estData.m_materialEdge;
                         break;
-                    case (int)drarebex.util.sys.MaterialType.acc:
+                    case fo.material.MaterialType.ACCESSORY_TYPE:
                         list = m_estData.m_materialAcc;
                         break;
-                    case (int)drarebex.util.sys.MaterialType.profile:
+                    case fo.material.MaterialType.PROFILE_TYPE:
                         list = m_estData.m_materialProf;
                         break;
-                    case (int)drarebex.util.sys.MaterialType.profilecover:
+                    case fo.material.MaterialType.PROFILE_COVERING_TYPE:
                         list = m_estData.m_materialProfCover;
                         break;
                     default:
@@ -711,7 +711,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
         {
             // Запросить имя блока
             fo.FileSelector selector = new fo.FileSelector(string.Empty, string.Empty, string.Empty,
-                                                           (int) fo.GNFTYPES.FILE_BLOCK, true);
+                                                           fo.FileSelector.mcr_type, true);
             string fileName = selector.SelectFile();
             // The form is reactivated because the file selector can leave another window in front.
             Activate();

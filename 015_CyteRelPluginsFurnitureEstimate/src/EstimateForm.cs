@@ -645,7 +645,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             // createFurnitureObjects.
             ObjectCreator objectCreator = new ObjectCreator(_ctxt);
 
-            objectCreator.ApplicationType = (int)fo.util.ApplicationType.FURNITURE_ALONE;
+            objectCreator.ApplicationType = ObjectCreator.APP_MODE_ESTIMATE;
 
             objectCreator.setBankData(this.m_currencyList,
                 this.m_materialTree, this.m_binding, this.m_aTree, this.m_cTree);
@@ -668,10 +668,10 @@ namespace CyteRel.Plugins.Furniture.Estimate
         /// </summary>
         private int getObjectCreatorVisType(int objType)
         {
-            if (objType == (int)FurnitureObjectType.ASSEMBLY_VIEW)
-                return (int)FurnitureObjectType.ASSEMBLY_VIEW;
-            else if (objType == (int)FurnitureObjectType.TECH_JOCKET_VIEW)
-                return (int)FurnitureObjectType.TECH_JOCKET_VIEW;
+            if (objType == ObjectCreator.OBJ_TYPE_ALL)
+                return ObjectCreator.OBJ_TYPE_ALL;
+            else if (objType == ObjectCreator.OBJ_TYPE_SEL)
+                return ObjectCreator.OBJ_TYPE_SEL;
             else
                 return 2;//заготовка
         }
@@ -737,7 +737,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             else
             {
                 to.code = String.Empty;
-                to.measure = MeasureUnits.getMeasureUnitsText((int)PropName.num);
+                to.measure = MeasureUnits.getMeasureUnitsText(MeasureUnits.PIECE);
                 // Without an assortment, from is cast to FurObjectMat for its totals, so any other
                 // ProfileAssortment here throws InvalidCastException. The overdraft factor is
                 // fixed at 1, so count equals calcCount.

@@ -69,7 +69,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             try
             {
                 // Resets the state so an insert request from the previous round is not repeated.
-                _reportForm._state = MainFormState.None;
+                _reportForm._state = MainFormState.Common;
                 ShowModalForm(_reportForm);
                 // Only an explicit insert request continues. Any other close of the form ends the
                 // tool.
@@ -115,7 +115,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             // Copy places copies of the drawn table. The original is deleted in
             // onRestoreInsertObjs.
             _editorInsert.Copy = true;
-            _editorInsert.BasePointsLayersList = BoundingBox.BoundingBoxDirectionPointSet(_editorInsert.ObjsID, BoxDirectionEnum.OrigBox, false);
+            _editorInsert.BasePointsLayersList = BoundingBox.BoundingBoxDirectionPointSet(_editorInsert.ObjsID, BoxDirectionEnum.Min, false);
             _editorInsert.runEditor(this);
         }
 
