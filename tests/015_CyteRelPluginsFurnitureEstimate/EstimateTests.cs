@@ -41,9 +41,9 @@ namespace CyteRel.Plugins.Furniture.Tests
             foreach (string f in Directory.GetFiles(Directory.GetCurrentDirectory(), "Book*.xlsx"))
                 File.Delete(f);
             string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butToExcel\ncancel\nend");
-            File.WriteAllText("/tmp/est015.txt", o);
             Assert.DoesNotContain("! ", o);
-            Assert.Equal("", FirstSheet(o));
+            // Test.Panels: two panels of the bank's "Chipboard 16"; the material sheet lists it once.
+            Assert.Contains("|Chipboard 16|", FirstSheet(o));
         }
     }
 }
