@@ -115,7 +115,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             // Copy places copies of the drawn table. The original is deleted in
             // onRestoreInsertObjs.
             _editorInsert.Copy = true;
-            _editorInsert.BasePointsLayersList = BoundingBox.BoundingBoxDirectionPointSet(_editorInsert.ObjsID, BoxDirectionEnum.Min, false);
+            _editorInsert.BasePointsLayersList = BoundingBox.BoundingBoxDirectionPointSet(_editorInsert.ObjsID, BoxDirectionEnum.BackToFront, false);
             _editorInsert.runEditor(this);
         }
 

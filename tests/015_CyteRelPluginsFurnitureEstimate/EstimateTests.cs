@@ -45,5 +45,16 @@ namespace CyteRel.Plugins.Furniture.Tests
             // Test.Panels: two panels of the bank's "Chipboard 16"; the material sheet lists it once.
             Assert.Contains("|Chipboard 16|", FirstSheet(o));
         }
+
+        [Fact]
+        public void Estimate_InsertDrawsTheMaterialTableWhereClicked()
+        {
+            // The table is drawn, then placed by the insert editor from its bounding box's base points.
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress btnInsert\npoint 1000 0 0\nesc\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("NullReferenceException", o);
+            Assert.Matches("group layer=Estimate .* box=\\(1000 0 0\\)", o);
+            Assert.Contains("text=\"Chipboard 16\"", o);
+        }
     }
 }
