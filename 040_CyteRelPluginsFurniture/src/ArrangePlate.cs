@@ -144,6 +144,7 @@ namespace CyteRel.Plugins.Furniture
                 ap.thickness = thickness;
                 ap.startFrom = startFrom;
                 ap.offsetStart = offset;
+                ap.minDistance = minDistance;
                 // The free length is split into qtty + 1 equal gaps. For a length of 600, a
                 // thickness of 16 and 3 boards: (600 - 48) / 4 = 138, step 154.
                 double d_a = length - qtty * thickness;
@@ -183,6 +184,7 @@ namespace CyteRel.Plugins.Furniture
                 ap._step = distance + thickness;
                 ap.startFrom = startFrom;
                 ap.offsetStart = offset;
+                ap.minDistance = minDistance;
                 if (startFrom != ArrangeTypes.typeStartOffset)
                 {
                     // Outside fixed-offset mode, the first gap is the given distance, not the

@@ -123,5 +123,43 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects.Tests
             Assert.Single(made);
             Assert.Contains("group kind=\"Strip\" layer=0 color=0 members=[#6 #5] box=(280 18 560)-(300 702 580)", made[0]);
         }
+    
+
+        [Fact]
+        public void SameWallPickedTwice_IsRefusedAndEscEndsWithNothingMade()
+        {
+            string o = Run(Box + "tool Furniture.bShelfBoard\nok\npoint 9 360\npoint 9 360\nesc\nend");
+            // The second pick of the first wall gives no opening, so the editor still asks for the second wall.
+            Assert.DoesNotContain("EditorSelectBox <- point 300", o);
+            Assert.DoesNotContain("InsertShelfForm", o);
+            Assert.Contains("drawing: 4 objects", o);
+        }
+
+        [Fact]
+        public void OpeningTooLowForAShelf_IsReportedAndTheDialogComesBack()
+        {
+            // The top board at y 100: an opening of 82, less than a shelf and the minimum gap (100) below and above it.
+            string o = Run(Box.Replace("add box 18 702 0", "add box 18 100 0") + "tool Furniture.bShelfBoard\nok\npoint 9 360\npoint 591 360\n" +
+                "point 300 9\npoint 300 109\npress btnInsert\nok\ncancel\nesc\nend");
+            Assert.Contains("(MessageBoxForm) \"Высота меньше минимальной.\" <- ok", o);
+            Assert.Contains("(InsertShelfForm) <- cancel", o);
+        }
+
+        [Fact]
+        public void EqualBoards_StepRoundedUpUnlessTheEndsGetLessThanTheMinimumGap()
+        {
+            // 3 boards of 16 in 600: step 154; to 10 it rounds up to 160 (ends 132); to 50 up to 200 would leave ends
+            // of 92 < 100, so it rounds down to 150 (ends 142).
+            ArrangePlate p = ArrangePlate.byQtty(600, 16, 0, 3, ArrangeTypes.typeMiddle, 10, 100);
+            Assert.Equal(160, p._step);
+            Assert.Equal(132, p.offsetStart);
+            p = ArrangePlate.byQtty(600, 16, 0, 3, ArrangeTypes.typeMiddle, 50, 100);
+            Assert.Equal(150, p._step);
+            Assert.Equal(142, p.offsetEnd);
+            // By distance: 184 apart fit twice (ends 208); a length under two minimum gaps and a board is refused.
+            p = ArrangePlate.byDistance(600, 16, 0, 184, ArrangeTypes.typeMiddle, -1, 100);
+            Assert.Equal(2, p.qtty);
+            Assert.Equal(ErrorLevel.smallDistance, Assert.Throws<BlockBoardException>(() => ArrangePlate.byDistance(200, 16, 0, 50, ArrangeTypes.typeMiddle, -1, 100)).state);
+        }
     }
 }
