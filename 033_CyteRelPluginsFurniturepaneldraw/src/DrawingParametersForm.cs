@@ -339,10 +339,16 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
       this.tabPage1.Controls.Add(this.grBoxLines);
       this.tabPage1.Controls.Add(this.grBoxHole);
       this.tabPage1.Controls.Add(this.grBoxSet);
-      this.errorProvider.SetError(this.tabPage1, resources.GetString("tabPage1.Error"));
+      // Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+      // refuses (it takes only tab pages): there the tab pages get no error icon.
+      if (System.Type.GetType("Mono.Runtime") == null)
+        this.errorProvider.SetError(this.tabPage1, resources.GetString("tabPage1.Error"));
       this.tabPage1.Font = null;
-      this.errorProvider.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
-      this.errorProvider.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding"))));
+      if (System.Type.GetType("Mono.Runtime") == null)
+      {
+        this.errorProvider.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
+        this.errorProvider.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding"))));
+      }
       this.tabPage1.Name = "tabPage1";
       this.toolTip.SetToolTip(this.tabPage1, resources.GetString("tabPage1.ToolTip"));
       // 
@@ -1164,10 +1170,14 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
       this.tPFormat.Controls.Add(this.lblLayer);
       this.tPFormat.Controls.Add(this.grBoxType);
       this.tPFormat.Controls.Add(this.grBoxInscription);
-      this.errorProvider.SetError(this.tPFormat, resources.GetString("tPFormat.Error"));
+      if (System.Type.GetType("Mono.Runtime") == null)
+        this.errorProvider.SetError(this.tPFormat, resources.GetString("tPFormat.Error"));
       this.tPFormat.Font = null;
-      this.errorProvider.SetIconAlignment(this.tPFormat, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tPFormat.IconAlignment"))));
-      this.errorProvider.SetIconPadding(this.tPFormat, ((int)(resources.GetObject("tPFormat.IconPadding"))));
+      if (System.Type.GetType("Mono.Runtime") == null)
+      {
+        this.errorProvider.SetIconAlignment(this.tPFormat, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tPFormat.IconAlignment"))));
+        this.errorProvider.SetIconPadding(this.tPFormat, ((int)(resources.GetObject("tPFormat.IconPadding"))));
+      }
       this.tPFormat.Name = "tPFormat";
       this.toolTip.SetToolTip(this.tPFormat, resources.GetString("tPFormat.ToolTip"));
       // 

@@ -117,5 +117,16 @@ namespace CyteRel.Plugins.Furniture.Tests
             o = Report("", "set chkSimpleBoard false\nok\nok\n");
             Assert.Contains("(MessageBoxForm) \"Select panels for building drawings\" <- ok\n< Furniture.bReport\ndrawing: 14 objects", o);
         }
+
+        [Fact]
+        public void Report_ParametersDialog_WritesItsSetsIntoTheBank_TheNextOpeningReadsThem()
+        {
+            string o = Report("", "press butParam\nok\ncancel\ntool Furniture.bReport\nset rButAll true\nok\ncancel\n");
+            int second = o.LastIndexOf("> tool Furniture.bReport");
+            // The first opening finds no parameter file in the fresh bank; the second reads what OK wrote.
+            Assert.Contains("DraftOpt.drp", o.Substring(0, second));
+            Assert.Contains("(DrawingParametersForm) <- ok", o);
+            Assert.DoesNotContain("DraftOpt", o.Substring(second));
+        }
     }
 }
