@@ -3,10 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
-using FurBinding;
+using CyteRel.Plugins.Furniture.FurBinding;
 using SimpleBnd;
 using ContBase;
-using drarebex.bmp;
 using drarebex.sys;
 using drarebex.ui;
 using drarebex.util;
@@ -15,13 +14,8 @@ using fo.bnd;
 using fo.material;
 using fo.ui;
 using fo.util;
-using FurnitureBase;
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Util;
-using CyteRel.Plugins.Estimate;
 using CyteRel.Plugins.Furniture.FurBnd;
-using CyteRel.Plugins.Furniture.FurCont;
-using CyteRel.Plugins.Furniture.FurMaterial;
 using SimpleBnd;
 using wordexp;
 
@@ -651,7 +645,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             // createFurnitureObjects.
             ObjectCreator objectCreator = new ObjectCreator(_ctxt);
 
-            objectCreator.ApplicationType = (int)fo.util.ApplicationType.FURNITURE_ALONE;
+            objectCreator.ApplicationType = ObjectCreator.APP_MODE_ESTIMATE;
 
             objectCreator.setBankData(this.m_currencyList,
                 this.m_materialTree, this.m_binding, this.m_aTree, this.m_cTree);
@@ -674,10 +668,10 @@ namespace CyteRel.Plugins.Furniture.Estimate
         /// </summary>
         private int getObjectCreatorVisType(int objType)
         {
-            if (objType == (int)FurnitureObjectType.ASSEMBLY_VIEW)
-                return (int)FurnitureObjectType.ASSEMBLY_VIEW;
-            else if (objType == (int)FurnitureObjectType.TECH_JOCKET_VIEW)
-                return (int)FurnitureObjectType.TECH_JOCKET_VIEW;
+            if (objType == ObjectCreator.OBJ_TYPE_ALL)
+                return ObjectCreator.OBJ_TYPE_ALL;
+            else if (objType == ObjectCreator.OBJ_TYPE_SEL)
+                return ObjectCreator.OBJ_TYPE_SEL;
             else
                 return 2;//заготовка
         }
@@ -743,7 +737,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             else
             {
                 to.code = String.Empty;
-                to.measure = MeasureUnits.getMeasureUnitsText((int)PropName.num);
+                to.measure = MeasureUnits.getMeasureUnitsText(MeasureUnits.PIECE);
                 // Without an assortment, from is cast to FurObjectMat for its totals, so any other
                 // ProfileAssortment here throws InvalidCastException. The overdraft factor is
                 // fixed at 1, so count equals calcCount.

@@ -7,10 +7,7 @@ using fo.ui;
 using drarebex.util;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
-using drarebex.collections;
-using drarebex.collections.List;
 using CyteRel.bCAD4;
-using CyteRel.Engineering;
 
 namespace CyteRel.Plugins.Furniture.Estimate
 {
@@ -72,7 +69,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             try
             {
                 // Resets the state so an insert request from the previous round is not repeated.
-                _reportForm._state = MainFormState.None;
+                _reportForm._state = MainFormState.Common;
                 ShowModalForm(_reportForm);
                 // Only an explicit insert request continues. Any other close of the form ends the
                 // tool.
@@ -118,7 +115,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
             // Copy places copies of the drawn table. The original is deleted in
             // onRestoreInsertObjs.
             _editorInsert.Copy = true;
-            _editorInsert.BasePointsLayersList = BoundingBox.BoundingBoxDirectionPointSet(_editorInsert.ObjsID, BoxDirectionEnum.OrigBox, false);
+            _editorInsert.BasePointsLayersList = BoundingBox.BoundingBoxDirectionPointSet(_editorInsert.ObjsID, BoxDirectionEnum.BackToFront, false);
             _editorInsert.runEditor(this);
         }
 

@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace CyteRel.Plugins.Furniture.Tests
+{
+    public class EstimateTests
+    {
+        /// <summary>Runs the script with the data bank pointed at a fresh copy of 023's sample bank.</summary>
+        static string RunOnBank(string script)
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank015-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length + 1);
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to);
+            }
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank);
+            try { return CadHost.Script.Run(script); }
+            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+        }
+
+        /// <summary>The cells of the first worksheet of the workbook the Excel stand-in wrote, as plain text.</summary>
+        static string FirstSheet(string o)
+        {
+            string book = Path.Combine(Directory.GetCurrentDirectory(), "Book1.xlsx");
+            Assert.True(File.Exists(book), o);
+            using (ZipArchive zip = ZipFile.OpenRead(book))
+            using (StreamReader r = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                return Regex.Replace(r.ReadToEnd(), "(<[^>]+>)+", "|");
+        }
+
+        [Fact]
+        public void Estimate_ListsThePanelsMaterialInExcel()
+        {
+            foreach (string f in Directory.GetFiles(Directory.GetCurrentDirectory(), "Book*.xlsx"))
+                File.Delete(f);
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butToExcel\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            // Test.Panels: two panels of the bank's "Chipboard 16"; the material sheet lists it once.
+            Assert.Contains("|Chipboard 16|", FirstSheet(o));
+        }
+
+        [Fact]
+        public void Estimate_InsertDrawsTheMaterialTableWhereClicked()
+        {
+            // The table is drawn, then placed by the insert editor from its bounding box's base points.
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress btnInsert\npoint 1000 0 0\nesc\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("NullReferenceException", o);
+            Assert.Matches("group layer=Estimate .* box=\\(1000 0 0\\)", o);
+            Assert.Contains("text=\"Chipboard 16\"", o);
+        }
+    }
+}
