@@ -56,5 +56,13 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Matches("group layer=Estimate .* box=\\(1000 0 0\\)", o);
             Assert.Contains("text=\"Chipboard 16\"", o);
         }
+
+        [Fact]
+        public void Estimate_CancelAtTheScopeEndsTheTool()
+        {
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("EstimateForm", o);
+        }
     }
 }
