@@ -66,5 +66,28 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Contains("dialog \"CSV\" (ImportModeForm) <- cancel", o);
             Assert.DoesNotContain("SawmillCSV_ExportForm", o);
         }
+
+        [Fact]
+        public void SawmillExport_SavesTheCutList_ARowAPanel_NothingSelected_SaveGivesItsMessageAndNoFile()
+        {
+            string txt = Path.Combine(Path.GetTempPath(), "saw017-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.bSawmillExport\nok\npress butSave\nfile " + txt +
+                "\npress butCancel\nend");
+            Assert.DoesNotContain("! ", o);
+            // Tab-separated: name, code, core sizes, count, grain mark, core material, then the edges' names and codes.
+            Assert.Equal(new[]
+            {
+                "Shelf\tS1\t600\t400\t1\t*\tChipboard 16\t\t\t\t\t\t\t\t\t",
+                "Side\tS2\t600\t400\t1\t*\tChipboard 16\t\t\t\t\t\t\t\t\t",
+            }, File.ReadAllLines(txt));
+
+            // The scope dialog keeps its choice in the user settings: put back.
+            var settings = ExportData.ExportDataSettings.Default;
+            int oldScope = settings.AppObjectType;
+            try { o = RunOnBank("tool Test.Panels\ntool Furniture.bSawmillExport\nset rButSel true\nok\npress butSave\nok\npress butCancel\nend"); }
+            finally { settings.AppObjectType = oldScope; settings.Save(); }
+            Assert.Contains("(SawmillExportForm) <- press butSave\n  dialog \"Cut list\" (MessageBoxForm)", o);
+            Assert.DoesNotContain("ask file", o);
+        }
     }
 }
