@@ -136,8 +136,15 @@ namespace CyteRel.Plugins.Furniture.Estimate
 			tabPageMat.Controls.Add(lblMatCalc);
 			tabPageMat.Controls.Add(label1);
 			tabPageMat.Controls.Add(lVMat);
-			// No error icon on a tab page: under Mono an icon window cannot go into a TabControl (the texts are empty).
 			tabPageMat.Font = null;
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				errorProvider.SetError(tabPageMat, resources.GetString("tabPageMat.Error"));
+				errorProvider.SetIconAlignment(tabPageMat, (ErrorIconAlignment)resources.GetObject("tabPageMat.IconAlignment"));
+				errorProvider.SetIconPadding(tabPageMat, (int)resources.GetObject("tabPageMat.IconPadding"));
+			}
 			tabPageMat.Name = "tabPageMat";
 			toolTip.SetToolTip(tabPageMat, resources.GetString("tabPageMat.ToolTip"));
 			tabPageMat.UseVisualStyleBackColor = true;
@@ -359,8 +366,15 @@ namespace CyteRel.Plugins.Furniture.Estimate
 			tabPageWork.Controls.Add(lblWorkTotal);
 			tabPageWork.Controls.Add(label6);
 			tabPageWork.Controls.Add(lVWork);
-			// No error icon on a tab page: under Mono an icon window cannot go into a TabControl (the texts are empty).
 			tabPageWork.Font = null;
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				errorProvider.SetError(tabPageWork, resources.GetString("tabPageWork.Error"));
+				errorProvider.SetIconAlignment(tabPageWork, (ErrorIconAlignment)resources.GetObject("tabPageWork.IconAlignment"));
+				errorProvider.SetIconPadding(tabPageWork, (int)resources.GetObject("tabPageWork.IconPadding"));
+			}
 			tabPageWork.Name = "tabPageWork";
 			toolTip.SetToolTip(tabPageWork, resources.GetString("tabPageWork.ToolTip"));
 			tabPageWork.UseVisualStyleBackColor = true;
@@ -461,8 +475,15 @@ namespace CyteRel.Plugins.Furniture.Estimate
 			tabPagePrice.Controls.Add(edtTotMatPrice);
 			tabPagePrice.Controls.Add(label3);
 			tabPagePrice.Controls.Add(lblMatCurrency);
-			// No error icon on a tab page: under Mono an icon window cannot go into a TabControl (the texts are empty).
 			tabPagePrice.Font = null;
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				errorProvider.SetError(tabPagePrice, resources.GetString("tabPagePrice.Error"));
+				errorProvider.SetIconAlignment(tabPagePrice, (ErrorIconAlignment)resources.GetObject("tabPagePrice.IconAlignment"));
+				errorProvider.SetIconPadding(tabPagePrice, (int)resources.GetObject("tabPagePrice.IconPadding"));
+			}
 			tabPagePrice.Name = "tabPagePrice";
 			toolTip.SetToolTip(tabPagePrice, resources.GetString("tabPagePrice.ToolTip"));
 			tabPagePrice.UseVisualStyleBackColor = true;
