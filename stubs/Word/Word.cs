@@ -40,7 +40,27 @@ namespace Microsoft.Office.Interop.Word
         public Application Application { get { return this; } }
         public Documents Documents { get { return m_documents; } }
         public Selection Selection { get { return m_selection; } }
-        public bool Visible { get; set; }
+
+        /// <summary>
+        /// Word shows its documents to the user when made visible: here each open document is written to the
+        /// working folder as DocumentN.docx.
+        /// </summary>
+        public bool Visible
+        {
+            get { return m_visible; }
+            set
+            {
+                m_visible = value;
+                if (!value) return;
+                for (int i = 0; i < m_documents.Count; i++)
+                {
+                    object file = Path.Combine(Environment.CurrentDirectory, "Document" + (i + 1) + ".docx");
+                    m_documents[i].SaveAs(ref file);
+                    Console.WriteLine("Word: document shown, written to " + file);
+                }
+            }
+        }
+        private bool m_visible;
     }
 
     public class Documents
@@ -54,6 +74,7 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public int Count { get { return m_docs.Count; } }
+        internal Document this[int i] { get { return m_docs[i]; } }
 
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
         {

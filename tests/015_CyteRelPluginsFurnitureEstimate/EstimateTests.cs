@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Packaging;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 using Xunit;
 
 namespace CyteRel.Plugins.Furniture.Tests
@@ -44,6 +46,30 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotContain("! ", o);
             // Test.Panels: two panels of the bank's "Chipboard 16"; the material sheet lists it once.
             Assert.Contains("|Chipboard 16|", FirstSheet(o));
+        }
+
+        [Fact]
+        public void Estimate_WritesTheAccountFromTheVendorsTemplateInWord()
+        {
+            // The order dialog's OK stands only while one of the vendor's templates exists.
+            string template = Path.Combine(Path.GetTempPath(), "account015-" + Guid.NewGuid() + ".docx");
+            using (WordprocessingDocument t = WordprocessingDocument.Create(template, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                t.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(new W.Run(new W.Text("Account")))));
+            string doc = Path.Combine(Directory.GetCurrentDirectory(), "Document1.docx");
+            File.Delete(doc);
+            string old = FurnitureSettings.Default.VendorAccountTemplate;
+            FurnitureSettings.Default.VendorAccountTemplate = template;
+            string o;
+            try { o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butToWord\nset chBoxAccount true\nok\ncancel\nend"); }
+            finally { FurnitureSettings.Default.VendorAccountTemplate = old; }
+            Assert.DoesNotContain("! ", o);
+            Assert.True(File.Exists(doc), o);
+            using (WordprocessingDocument d = WordprocessingDocument.Open(doc, false))
+            {
+                string text = d.MainDocumentPart.Document.Body.InnerText;
+                Assert.StartsWith("Account", text);
+                Assert.Contains("Chipboard 16", text);
+            }
         }
 
         [Fact]
