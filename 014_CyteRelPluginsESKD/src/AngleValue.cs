@@ -1,13 +1,9 @@
-using bCAD.HistoryDatabase;
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.GClasses;
-using CyteRel.bCAD4.ORT;
 using CyteRel.Plugins.ESKD.Properties;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
-using TyperLibrary;
 using dim;
 using drarebex;
 

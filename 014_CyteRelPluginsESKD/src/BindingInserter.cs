@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using CyteRel.Plugins.ESKD.Properties;
 
 namespace CyteRel.Plugins.ESKD

@@ -1,5 +1,5 @@
 using drarebex.geom;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.ESKD
 {

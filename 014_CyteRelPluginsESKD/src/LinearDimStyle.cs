@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
-using ap = Teigha.DatabaseServices;
-using dim = Teigha.DatabaseServices.Dim;
 using CyteRel.Plugins.ESKD.Dimensions;
 
 namespace CyteRel.Plugins.ESKD

@@ -1,6 +1,5 @@
 namespace CyteRel.Plugins.ESKD
 {
-	using bcad4Core;
 	using CyteRel.bCAD4;
 	
     /// <summary>

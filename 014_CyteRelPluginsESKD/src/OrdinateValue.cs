@@ -1,7 +1,6 @@
 namespace CyteRel.Plugins.ESKD
 {
 	using System;
-	using bcad4Core;
 	using CyteRel.bCAD4;
 	using CyteRel.Plugins.ESKD;
 	using drarebex.util.editor;

@@ -1,4 +1,3 @@
-using bcad4Core;
 using CyteRel.bCAD4;
 using drarebex.util;
 

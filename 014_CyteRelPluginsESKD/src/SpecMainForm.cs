@@ -10,7 +10,6 @@ using drarebex.geom;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
 using FormatINI;
-using FurnitureMain;
 using CyteRel.bCAD4;
 using CyteRel.Works.Core;
 using CyteRel.Plugins.ESKD.Specification;

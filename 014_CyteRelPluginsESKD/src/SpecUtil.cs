@@ -123,7 +123,7 @@ namespace CyteRel.Plugins.ESKD
             {
                 return null;
             }
-            drarebex.util.SupportClass.MemoryStream specStm = new drarebex.util.SupportClass.MemoryStream();
+            SupportClass.MemoryStream specStm = new SupportClass.MemoryStream();
             
             long[] mHS = new long[metaSpecs.Count];
             long[] mTS = new long[metaSpecs.Count];

@@ -1,7 +1,4 @@
 using bCAD_Controls;
-using ESKD_Library;
-using ExportData.Non_standard_parts;
-using Furniture;
 using drarebex.geom;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
@@ -22,7 +19,7 @@ using Point = System.Drawing.Point;
 using MeasuredValue = CyteRel.Works.Core.Measures.MeasuredValue;
 using MeasureSystem = CyteRel.Works.Core.Measures.MeasureSystem;
 using Parser = drarebex.DigitalParser;
-using Tokenizer = drarebex.util.SupportClass.Tokenizer;
+using Tokenizer = SupportClass.Tokenizer;
 
 namespace CyteRel.Plugins.ESKD.Bolt
 {

@@ -1,5 +1,4 @@
 using CyteRel.bCAD4;
-using dim = ESKD.dimensioner;
 
 namespace CyteRel.Plugins.ESKD.Dimensions
 {

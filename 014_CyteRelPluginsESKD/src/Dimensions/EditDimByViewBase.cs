@@ -8,8 +8,6 @@ namespace CyteRel.Plugins.ESKD.Dimensions
   using drarebex.geom.g3D;
   using drarebex.geom;
   using drarebex.sys;
-  using CyteRel.Core.ATD;
-  using CyteRel.Core.Mini.API;
 
   /// <summary>
   /// Interactive editor for one dimension. It loops through Start, then Dir (only while DirAuto is

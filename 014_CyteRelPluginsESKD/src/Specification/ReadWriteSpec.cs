@@ -31,10 +31,10 @@ namespace CyteRel.Plugins.ESKD.Specification
         {
             if (partition.Length != 8)
                 return false;
-            drarebex.util.SupportClass.File file = null;
+            SupportClass.File file = null;
             try
             {
-                file = drarebex.util.SupportClass.File.Create(fileName);
+                file = SupportClass.File.Create(fileName);
                 file.WriteString(GUID);
                 // Format marker checked on read; changing it makes every existing file unreadable.
                 file.WriteInt(27042000);
@@ -82,7 +82,7 @@ namespace CyteRel.Plugins.ESKD.Specification
         {
             if (partition.Length != 8)
                 return null;
-            drarebex.util.SupportClass.MemoryStream file = new drarebex.util.SupportClass.MemoryStream();
+            SupportClass.MemoryStream file = new SupportClass.MemoryStream();
             try
             {
                 file.WriteString(GUID);
@@ -123,7 +123,7 @@ namespace CyteRel.Plugins.ESKD.Specification
                 return false;
             try
             {
-                drarebex.util.SupportClass.MemoryStream file = new drarebex.util.SupportClass.MemoryStream(buffer);
+                SupportClass.MemoryStream file = new SupportClass.MemoryStream(buffer);
                 file.Position = 0;
                 string guid = file.ReadString();
                 if (String.CompareOrdinal(guid, GUID) != 0)
@@ -171,10 +171,10 @@ namespace CyteRel.Plugins.ESKD.Specification
         {
             if (partition.Length != 8)
                 return false;
-            drarebex.util.SupportClass.File file = null;
+            SupportClass.File file = null;
             try
             {
-                file = drarebex.util.SupportClass.File.OpenRead(fileName);
+                file = SupportClass.File.OpenRead(fileName);
                 string guid = file.ReadString();
                 if (String.CompareOrdinal(guid, GUID) != 0)
                 {
@@ -229,10 +229,10 @@ namespace CyteRel.Plugins.ESKD.Specification
         {
             if (partition.Length != 8)
                 return false;
-            drarebex.util.SupportClass.File file = null;
+            SupportClass.File file = null;
             try
             {
-                file = drarebex.util.SupportClass.File.Create(fileName);
+                file = SupportClass.File.Create(fileName);
                 file.WriteString(GUID);
                 file.WriteInt(27042000);
                 for (int i = 0; i < partition.Length; i++)
@@ -276,7 +276,7 @@ namespace CyteRel.Plugins.ESKD.Specification
         {
             if (partition.Length != 8)
                 return null;
-            drarebex.util.SupportClass.MemoryStream file = new drarebex.util.SupportClass.MemoryStream();
+            SupportClass.MemoryStream file = new SupportClass.MemoryStream();
             try
             {
                 file.WriteString(GUID);
@@ -315,7 +315,7 @@ namespace CyteRel.Plugins.ESKD.Specification
                 return false;
             try
             {
-                drarebex.util.SupportClass.MemoryStream file = new drarebex.util.SupportClass.MemoryStream(buffer);
+                SupportClass.MemoryStream file = new SupportClass.MemoryStream(buffer);
                 file.Position = 0;
                 string guid = file.ReadString();
                 if (String.CompareOrdinal(guid, GUID) != 0)
@@ -364,10 +364,10 @@ namespace CyteRel.Plugins.ESKD.Specification
         {
             if (partition.Length != 8)
                 return false;
-            drarebex.util.SupportClass.File file = null;
+            SupportClass.File file = null;
             try
             {
-                file = drarebex.util.SupportClass.File.OpenRead(fileName);
+                file = SupportClass.File.OpenRead(fileName);
                 string guid = file.ReadString();
                 if (String.CompareOrdinal(guid, GUID) != 0)
                 {

@@ -72,13 +72,13 @@ namespace CyteRel.Plugins.ESKD.Specification {
 		/// Writes exactly seven strings in column order: Format, Zone, Position, Code, Name, Qtty,
 		/// Comment.
 		/// </summary>
-		public virtual void WriteData(drarebex.util.SupportClass.DataStream ds) {
+		public virtual void WriteData(SupportClass.DataStream ds) {
 			for(int i=0; i<7; i++) {
 				ds.WriteString(column[i]);
 			}
 		}
 
-		public virtual void ReadData(drarebex.util.SupportClass.DataStream ds) {
+		public virtual void ReadData(SupportClass.DataStream ds) {
 			for(int i=0; i<7; i++) {
 				ds.WriteString(column[i]);
 			}

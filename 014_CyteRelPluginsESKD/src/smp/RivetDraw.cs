@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
 using Controls;
-using CyteRel.Tables;
-using MechanikNS;
 
 namespace CyteRel.Plugins.ESKD.smp
 {
