@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using bCAD_Controls;
 using CyteRel.Plugins.ESKD.Properties;
 using CyteRel.Plugins.ESKD.smp;
 using CyteRel.UILibrary;
