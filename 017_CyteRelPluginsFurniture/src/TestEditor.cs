@@ -1,6 +1,6 @@
 using fo.util;
 using drarebex.sys;
-using drarebex.util.SupportClass;
+using SupportClass;
 using drarebex.xml;
 using CyteRel.bCAD3;
 using System.Collections;

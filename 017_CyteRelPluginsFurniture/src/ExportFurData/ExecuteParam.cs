@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using drarebex.util.SupportClass;
+using SupportClass;
 using System.IO;
 using drarebex.sys;
 using Microsoft.Win32;

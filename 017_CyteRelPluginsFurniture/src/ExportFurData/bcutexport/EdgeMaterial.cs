@@ -42,7 +42,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 			return m_mat.Equals(mat);
 		}
 
-		public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+		public override void writeElement(string indent, SupportClass.DataStream stream)
 		{
 			string eName = "material";
 			if (m_mat != null)
@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 			}
 		}
 
-		public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+		public override void writeBody(string indent, SupportClass.DataStream stream)
 		{
 			string auxIndent = indent + INDENTSTR;
 			writeElement(auxIndent, stream, "name", name);

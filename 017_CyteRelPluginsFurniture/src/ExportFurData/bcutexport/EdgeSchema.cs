@@ -1,7 +1,7 @@
 namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 {
  using System.Collections.Generic;
- using drarebex.util.SupportClass;
+ using SupportClass;
  using objxml = ExportFurData.objxml;
 
  /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using bgeo;
 using bCAD;
 using drarebex.util;
-using CyteRel.Core;
 using bg.collection;
 
 

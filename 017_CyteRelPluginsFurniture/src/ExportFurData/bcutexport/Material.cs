@@ -5,7 +5,7 @@ using CyteRel.Plugins.Furniture.ExportFurData.objxml;
 using fo = CyteRel.Plugins.Furniture;
 using drarebex.util;
 using drarebex.process;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 {

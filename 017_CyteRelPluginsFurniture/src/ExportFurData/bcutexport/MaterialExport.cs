@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using drarebex.util.SupportClass;
+using SupportClass;
 using sys = drarebex.sys;
 using CyteRel.Plugins.Furniture.ExportFurData.objxml;
 

@@ -95,7 +95,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objCSV
 		public virtual string save(string fileName)
 		{
 			string text = string.Empty;
-			drarebex.util.SupportClass.File file = null;
+			SupportClass.File file = null;
 			try
 			{
 				
@@ -108,7 +108,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objCSV
 				{
 					fileName = fileName + "." + FileExtension;
 				}
-				file = drarebex.util.SupportClass.File.Create(fileName);
+				file = SupportClass.File.Create(fileName);
 				string delim = CyteRel.Plugins.Furniture.saw_export.ExportBoard.DELIM;
 				// The shared ExportBoard delimiter is switched to a comma while writing and then
 				// put back. If writing throws, the restore line is skipped and the comma stays in

@@ -15,7 +15,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
     /// Adds ExportFileNameXML only when it is non-empty; the constructor sets it empty, so it
     /// appears only if set later.
     /// </summary>
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       base.writeBody(indent, stream);
       if ((this.exportFileNameXML != null) && ! string.Equals(this.exportFileNameXML, string.Empty)) {
         this.writeElement(indent, stream, "ExportFileNameXML", this.exportFileNameXML);

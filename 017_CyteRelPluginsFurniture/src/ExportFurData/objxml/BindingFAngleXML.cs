@@ -34,13 +34,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       throw new ApplicationException("Unknown fastening angle type");
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       this.writeBeginTag(indent, "BINDINGFANGLE", stream, true);
       this.writeBody(indent, stream);
       this.writeEndTag(indent, "BINDINGFANGLE", stream, true);
     }
 
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       base.writeBody(indent, stream);
       String eIndent = indent + INDENTSTR;
       this.writeElement(eIndent, stream, "TYPE", getTypeStr());

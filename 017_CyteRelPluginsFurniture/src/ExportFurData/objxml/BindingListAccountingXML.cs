@@ -22,7 +22,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       }
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       string tag = string.IsNullOrEmpty(m_xmlName) ? "BINDINGLISTACCOUNTING" : m_xmlName;
       this.writeBeginTag(indent, tag, stream, true);
       this.writeBody(indent, stream);
@@ -32,7 +32,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
     /// <summary>
     /// Assumes no element is null; a null element throws while writing.
     /// </summary>
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       this.writeElement(eIndent, stream, "QTY", this.qty);
       for (int i = 0; i < this.qty; i++) {

@@ -89,7 +89,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       }
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       this.writeBeginTag(indent, "BINDINGROOTACCOUNTING", stream, true);
       this.writeBody(indent, stream);
       this.writeEndTag(indent, "BINDINGROOTACCOUNTING", stream, true);
@@ -98,7 +98,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
     /// <summary>
     /// Names set here replace any the lists had; the write order is fixed.
     /// </summary>
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       if (this.cork!=null) {
         this.cork.ElementName = "CORK";

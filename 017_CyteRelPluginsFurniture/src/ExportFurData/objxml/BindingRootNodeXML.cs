@@ -19,14 +19,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             this.companentryBnd = companentryBnd;
         }
 
-		public override void  writeElement(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeElement(System.String indent, SupportClass.DataStream stream)
 		{
 			writeBeginTag(indent, "BINDINGROOTNODE", stream, true);
 			writeBody(indent, stream);
 			writeEndTag(indent, "BINDINGROOTNODE", stream, true);
 		}
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             System.String indObj = indent + this.INDENTSTR;
             if (axisSym != null)

@@ -2,7 +2,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {
  using System;
  using System.Collections.Generic;
- using drarebex.util.SupportClass;
+ using SupportClass;
  
  using fo = CyteRel.Plugins.Furniture.Furniture;
  /// <summary>

@@ -84,14 +84,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			}
 		}
 		
-		public override void  writeElement(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeElement(System.String indent, SupportClass.DataStream stream)
 		{
 			writeBeginTag(indent, "BOARDBENT", stream, true);
 			writeBody(indent, stream);
 			writeEndTag(indent, "BOARDBENT", stream, true);
 		}
 		
-		public override void  writeBody(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeBody(System.String indent, SupportClass.DataStream stream)
         {
             // The base body comes first, then the bent-board fields, so those fields are always
             // last in the element order.

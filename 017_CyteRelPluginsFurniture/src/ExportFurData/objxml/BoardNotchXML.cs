@@ -2,7 +2,7 @@ using System;
 using fo;
 using drarebex.util;
 using ContBase;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

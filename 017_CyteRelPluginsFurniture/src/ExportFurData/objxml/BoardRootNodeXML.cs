@@ -18,7 +18,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       this.bentBoards = bentBoards;
     }
     
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       writeBeginTag(indent, "BOARDROOTNODE", stream, true);
       writeBody(indent, stream);
       writeEndTag(indent, "BOARDROOTNODE", stream, true);
@@ -28,7 +28,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
     /// The element names are set just before writing, so whatever name a list carried is
     /// overwritten; the order here fixes the child order in the output.
     /// </summary>
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       if (smpBoards != null) {
         smpBoards.ElementName = "SMPBOARDS";

@@ -188,14 +188,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 		/// </summary>
 		/// <param name="indent">Indrag.</param>
 		/// <param name="stream">Dataström att skriva till.</param>
-		public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+		public override void writeElement(string indent, SupportClass.DataStream stream)
 		{
 			writeBeginTag(indent, "BOARDSMP", stream, true);
 			writeBody(indent, stream);
 			writeEndTag(indent, "BOARDSMP", stream, true);
 		}
 
-		public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+		public override void writeBody(string indent, SupportClass.DataStream stream)
 		{
 			base.writeBody(indent, stream);
 

@@ -1,6 +1,5 @@
 using System;
 
-using CyteRel.Core;
 using CyteRel.UILibrary;
 using CyteRel.bCAD4;
 using ContBase;
@@ -229,14 +228,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             }
         }
 
-        public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeElement(string indent, SupportClass.DataStream stream)
         {
             writeBeginTag(indent, "BOARD", stream, true);
             writeBody(indent, stream);
             writeEndTag(indent, "BOARD", stream, true);
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             System.String indBoard = indent + this.INDENTSTR;
             base.writeBody(indent, stream);

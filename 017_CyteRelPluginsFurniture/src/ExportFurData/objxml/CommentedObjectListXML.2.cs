@@ -1,6 +1,7 @@
 using System;
 
 using drarebex.util;
+using static SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

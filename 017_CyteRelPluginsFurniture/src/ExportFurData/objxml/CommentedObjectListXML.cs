@@ -36,7 +36,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             }
         }
 
-        public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeElement(string indent, SupportClass.DataStream stream)
         {
             // An empty list writes nothing, not even an empty element.
             if (list.Count > 0)
@@ -49,7 +49,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             }
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             string indObj = indent + this.INDENTSTR;
             foreach (CommentedObjectXML sItem in list)

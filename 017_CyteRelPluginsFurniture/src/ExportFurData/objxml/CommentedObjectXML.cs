@@ -1,5 +1,4 @@
 using System;
-using CyteRel.Core;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {
@@ -71,7 +70,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			this.m_sourceObject = b;
 		}
 		
-		public override void  writeElement(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeElement(System.String indent, SupportClass.DataStream stream)
 		{
 			if (m_xmlName.Equals(""))
 			{
@@ -82,9 +81,9 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			writeEndTag(indent, m_xmlName, stream, true);
 		}
 		
-		public override void  writeBody(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void  writeBody(System.String indent, SupportClass.DataStream stream)
 		{
-			System.String indObj = indent + this.INDENTSTR;
+			System.String indObj = indent + INDENTSTR;
 			writeElement(indObj, stream, "NAME", this.name);
 			writeElement(indObj, stream, "CODE", this.code);
 			System.String com = this.Comment;

@@ -48,13 +48,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       perimeter = arc.getPerimeter();
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       this.writeBeginTag(indent, "CONTITEMARC", stream, true);
       this.writeBody(indent, stream);
       this.writeEndTag(indent, "CONTITEMARC", stream, true);
     }
 
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       base.writeBody(indent, stream);
       String eIndent = indent + INDENTSTR;
       c.writeElement(eIndent, stream);

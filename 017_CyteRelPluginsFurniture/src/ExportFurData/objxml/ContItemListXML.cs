@@ -1,6 +1,6 @@
 using System;
 
-using drarebex.util.SupportClass;
+using SupportClass;
 
 using ContBase;
 

@@ -22,13 +22,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       this.index = idx;
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       this.writeBeginTag(indent, "CONTITEM", stream, true);
       this.writeBody(indent, stream);
       this.writeEndTag(indent, "CONTITEM", stream, true);
     }
 
-    public override void writeBody(String indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(String indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       this.writeElement(eIndent, stream, "INDEX", index);
       this.writeElement(eIndent, stream, "PERIMETER", perimeter);

@@ -1,7 +1,7 @@
 using System;
 using fo;
 using drarebex.util;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

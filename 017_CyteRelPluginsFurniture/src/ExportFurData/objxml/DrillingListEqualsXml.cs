@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using drarebex.util.SupportClass;
+using SupportClass;
 
 using CyteRel.Plugins.Furniture.paneldrawing;
 

@@ -1,5 +1,5 @@
 using System;
-using drarebex.util.SupportClass;
+using SupportClass;
 using fo;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

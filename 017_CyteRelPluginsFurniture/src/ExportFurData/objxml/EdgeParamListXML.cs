@@ -2,7 +2,7 @@ using System;
 using drarebex.util;
 using fo;
 using Associativity;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

@@ -54,14 +54,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       mox.ElementName = "MATERIAL";
       return mox;
     }
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       string tag = String.IsNullOrEmpty(m_xmlName) ? "EDGE" : m_xmlName;
       this.writeBeginTag(indent, tag, stream, true);
       this.writeBody(indent, stream);
       this.writeEndTag(indent, tag, stream, true);
     }
 
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       this.writeElement(eIndent, stream, "INDEX", index);
       // The GUID is written uppercase in braces, for example {0A1B...}.

@@ -4,8 +4,7 @@ using drarebex.util;
 using drarebex.sys;
 using CyteRel.Works.Core;
 using CyteRel.Plugins.Furniture.ExportData;
-using CyteRel.Core.Minimal;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

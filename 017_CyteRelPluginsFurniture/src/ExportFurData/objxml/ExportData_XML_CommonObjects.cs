@@ -5,7 +5,7 @@ using fo.util;
 using fo.material;
 using fo.bnd;
 using drarebex.sys;
-using drarebex.util.SupportClass;
+using SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

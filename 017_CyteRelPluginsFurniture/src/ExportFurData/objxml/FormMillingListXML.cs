@@ -30,14 +30,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       ElementName = "MILLING";
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       string tag = string.IsNullOrEmpty(m_xmlName) ? "FORMMILLINGLIST" : m_xmlName;
       this.writeBeginTag(indent, tag, stream, true);
       this.writeBody(indent, stream);
       this.writeEndTag(indent, tag, stream, true);
     }
 
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       this.writeElement(eIndent, stream, "QTY", qty);
       for (int i = 0; i < qty; i++) {

@@ -94,7 +94,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       this.secName = String.Empty;
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       string tag = String.IsNullOrEmpty(m_xmlName) ? "MATERIALACCOUNTING" : m_xmlName;
       this.writeBeginTag(indent, tag, stream, true);
       this.writeBody(indent, stream);
@@ -105,7 +105,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
     /// Child order is fixed: base fields, accounting fields, optional FACE/BACK/EDGE, then the
     /// kind-specific block, then CODE1C.
     /// </summary>
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       string eIndent = indent + INDENTSTR;
       base.writeBody(indent, stream);
       this.writeElement(eIndent, stream, "SUPPLIER", this.supplier);

@@ -1,6 +1,6 @@
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {
- using drarebex.util.SupportClass;
+ using SupportClass;
 
  using fo = CyteRel.Plugins.Furniture.Furniture;
 

@@ -44,7 +44,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
     /// Names set here replace any the lists had. Reordering these blocks changes the child element
     /// order the consumers read.
     /// </summary>
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       String eIndent = indent + INDENTSTR;
       if (this.coreBoardMat != null) {
         this.coreBoardMat.ElementName = "COREBOARDMAT";

@@ -1,6 +1,6 @@
 using System;
 using drarebex.data.xml;
-using drarebex.util.SupportClass;
+using SupportClass;
 using fo = CyteRel.Plugins.Furniture.furObj.core;
 using mat = CyteRel.Plugins.Furniture.furObj.material;
 using CyteRel.Plugins.Furniture.paneldrawing;
@@ -37,7 +37,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             }
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             base.writeBody(indent, stream);
             writeElement(indent, stream, "APPEARANCE", appearance);
@@ -62,7 +62,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             }
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             // The surface body, with its APPEARANCE element, is written before the assortment
             // details, so they always come in this order.

@@ -1,7 +1,7 @@
 using System;
 
 using fo;
-using drarebex.util.SupportClass;
+using SupportClass;
 using fo.util;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

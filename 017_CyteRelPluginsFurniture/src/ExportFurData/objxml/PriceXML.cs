@@ -21,7 +21,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             m_prop = property;
         }
 
-        public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeElement(string indent, SupportClass.DataStream stream)
         {
             // Without a currency property nothing is written, because writeBody reads the currency
             // name and sign from it.
@@ -34,7 +34,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             }
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             string indObj = indent + this.INDENTSTR;
             writeElement(indObj, stream, "VALUE", m_value);

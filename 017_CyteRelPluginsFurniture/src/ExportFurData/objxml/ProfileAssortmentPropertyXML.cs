@@ -1,5 +1,5 @@
 using System;
-using drarebex.util.SupportClass;
+using SupportClass;
 using fo;
 using fo.material;
 

@@ -75,7 +75,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             m_length = p.getPathLen();
         }
 
-		public override void writeElement(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void writeElement(System.String indent, SupportClass.DataStream stream)
 		{
 			writeBeginTag(indent, "PROFILE", stream, true);
 			writeBody(indent, stream);
@@ -86,7 +86,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 		/// The body is written out here instead of calling base.writeBody, so that the materials
 		/// and geometry fall between COMMENT and QTY in the element order.
 		/// </summary>
-		public override void writeBody(System.String indent, drarebex.util.SupportClass.DataStream stream)
+		public override void writeBody(System.String indent, SupportClass.DataStream stream)
 		{
 			System.String indObj = indent + this.INDENTSTR;
 			writeElement(indObj, stream, "NAME", name);

@@ -5,7 +5,7 @@ using fo;
 using Associativity;
 using drarebex.util;
 using System.IO;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {
@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
         public virtual String save(String fileName)
         {
             String lastErr = String.Empty;
-            drarebex.util.SupportClass.File file = null;
+            SupportClass.File file = null;
             try
             {
                 // A missing output directory is created first so File.Create does not fail on a
@@ -61,7 +61,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
                 {
                     Directory.CreateDirectory(dir);
                 }
-                file = drarebex.util.SupportClass.File.Create(fileName);
+                file = SupportClass.File.Create(fileName);
                 writeElement(String.Empty, (DataStream)file);
                 if (schema != null)
                 {

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
-using drarebex.util.SupportClass;
+using SupportClass;
 using drarebex.sys;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
@@ -68,10 +68,10 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
         public virtual string save(string fileName)
 		{
 			string rez = String.Empty;
-			drarebex.util.SupportClass.File file = null;
+			SupportClass.File file = null;
 			try
 			{
-                file = drarebex.util.SupportClass.File.Create(fileName);
+                file = SupportClass.File.Create(fileName);
                 writeElement("", file);
 
                 if (schemaLocation == 1)

@@ -32,7 +32,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       }
     }
 
-    public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeElement(string indent, SupportClass.DataStream stream) {
       string tag = string.IsNullOrEmpty(m_xmlName) ? "SHEETDATA" : m_xmlName;
       this.writeBeginTag(indent, tag, stream, true);
       // This class indents before calling writeBody, so writeBody writes at the indent it
@@ -41,7 +41,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       this.writeEndTag(indent, tag, stream, true);
     }
 
-    public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream) {
+    public override void writeBody(string indent, SupportClass.DataStream stream) {
       // A null rectangle is skipped, but DENSITY and TEXTURED are always written.
       if (m_rectangle != null) {
         this.m_rectangle.writeElement(indent, stream);

@@ -3,7 +3,7 @@ using drarebex.util;
 using fo;
 using drarebex.util.drawing;
 using primitives = drarebex.util.drawing;
-using DataStream = drarebex.util.SupportClass.DataStream;
+using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

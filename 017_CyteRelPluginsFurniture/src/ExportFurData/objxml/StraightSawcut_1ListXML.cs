@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using fo;
-using drarebex.util.SupportClass;
+using SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

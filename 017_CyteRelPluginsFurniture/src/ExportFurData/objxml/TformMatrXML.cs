@@ -1,4 +1,4 @@
-using drarebex.util.SupportClass;
+using SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

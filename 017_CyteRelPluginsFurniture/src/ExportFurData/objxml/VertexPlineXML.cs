@@ -14,14 +14,14 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             index = vertIdx;
         }
 
-        public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeElement(string indent, SupportClass.DataStream stream)
         {
             writeBeginTag(indent, "VERTEXPLINE", stream, true);
             writeBody(indent, stream);
             writeEndTag(indent, "VERTEXPLINE", stream, true);
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             System.String indObj = indent + this.INDENTSTR;
             // INDEX is written before the coordinates.

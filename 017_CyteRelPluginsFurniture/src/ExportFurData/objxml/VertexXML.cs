@@ -38,7 +38,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             Z = Round.roundDoubleGeom(Z);
         }
 
-        public override void writeElement(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeElement(string indent, SupportClass.DataStream stream)
         {
             string name = string.IsNullOrEmpty(m_xmlName)?"VERTEX":m_xmlName;
             writeBeginTag(indent, name, stream, true);
@@ -46,7 +46,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             writeEndTag(indent, name, stream, true);
         }
 
-        public override void writeBody(string indent, drarebex.util.SupportClass.DataStream stream)
+        public override void writeBody(string indent, SupportClass.DataStream stream)
         {
             System.String indObj = indent + this.INDENTSTR;
             writeElement(indObj, stream, "X", X);
