@@ -4,6 +4,7 @@ using drarebex.geom;
 using dim;
 using drarebex;
 using CyteRel.Plugins.ESKD.Dimensions;
+using DimSettings = CyteRel.Plugins.ESKD.Dimensions.DimSettings;
 using CyteRel.Plugins.ESKD.Properties;
 
 namespace CyteRel.Plugins.ESKD

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using CyteRel.Plugins.ESKD.Dimensions;
+using DimSettings = CyteRel.Plugins.ESKD.Dimensions.DimSettings;
 using dim;
 using CyteRel.Plugins.ESKD.Roughness;
 

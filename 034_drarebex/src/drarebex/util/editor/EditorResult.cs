@@ -10,5 +10,10 @@ namespace drarebex.util.editor
 		Cancel = 1,
 		StopTool = 2,
 		Fail = 3,
+		// The names 014's dimension editors use for the same results.
+		CANCEL = Cancel,
+		Canceled = Cancel,
+		USER_CANCELED = Cancel,
+		NORMAL_EXIT = OK,
 	}
 }

@@ -13,6 +13,12 @@ namespace drarebex.util.editor
 		/// The tool reads the editor's Result itself (031); nothing else is done on exit.
 		/// </summary>
 		EditorResult,
-		EditorResultMsg
+		EditorResultMsg,
+		/// <summary>
+		/// 014's editors: the tool reads the result itself (nothing else is done on exit).
+		/// </summary>
+		CALL_ONINIT,
+		SHOW_RESULT,
+		OnPointCopy
 	}
 }
