@@ -8,7 +8,6 @@ using bCAD_Controls;
 using drarebex.util;
 using CyteRel.Plugins.ESKD.C_Holes;
 using CyteRel.Works.Core;
-using CyteRel.Works.AcDrawingTools;
 namespace CyteRel.Plugins.ESKD
 {
 	public partial class C_HolesForm : CyteRel.WinApp.ErrorHandlingForm

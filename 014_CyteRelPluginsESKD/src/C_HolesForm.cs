@@ -4,10 +4,8 @@ using System.Drawing;
 using bCAD_Controls;
 
 using drarebex.util;
-using drarebex.util.events;
 
 using CyteRel.Works.Core;
-using CyteRel.Works.AcDrawingTools;
 using CyteRel.Plugins.ESKD.C_Holes;
 
 namespace CyteRel.Plugins.ESKD

@@ -1,7 +1,4 @@
 using bCAD_Controls;
-using ESKD_Library;
-using ExportData.Non_standard_parts;
-using Furniture;
 using drarebex.geom;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
@@ -22,7 +19,7 @@ using Point = System.Drawing.Point;
 using MeasuredValue = CyteRel.Works.Core.Measures.MeasuredValue;
 using MeasureSystem = CyteRel.Works.Core.Measures.MeasureSystem;
 using Parser = drarebex.DigitalParser;
-using Tokenizer = drarebex.util.SupportClass.Tokenizer;
+using Tokenizer = SupportClass.Tokenizer;
 
 namespace CyteRel.Plugins.ESKD.Bolt
 {
@@ -3585,7 +3582,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             componentResourceManager.ApplyResources((object)this.grBox6, "grBox6");
             this.grBox6.Name = "grBox6";
             this.grBox6.TabStop = false;
-            ((ContainerControl)this.edtHLW).AutoValidate = AutoValidate.EnablePreventFocusChange;
+            // AutoValidate: 034's UnNamedValueEditor is a text box; it takes back a refused value itself.
             this.edtHLW.DoubleValue = 2.0;
             componentResourceManager.ApplyResources((object)this.edtHLW, "edtHLW");
             ((Control)this.edtHLW).Name = "edtHLW";

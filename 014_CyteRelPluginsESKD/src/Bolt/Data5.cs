@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using CyteRel.bCAD4;
-using drarebex.util.SupportClass;
+using static SupportClass;
 using CyteRel.Plugins.ESKD.Properties;
 using System.Resources;
 using drarebex.util;

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using BCAD_Controls;
 using CyteRel.Plugins.ESKD.Properties;
-using CyteRel.Plugins.ESKD.SMP;
 using CyteRel.Plugins.ESKD.smp;
 using CyteRel.UILibrary;
 using CyteRel.WinApp;
@@ -16,6 +14,7 @@ using drarebex.geom.g3D;
 using drarebex.ui;
 using drarebex.util;
 using drarebex.util.editor;
+using bCAD_Controls;
 using Point = System.Drawing.Point;
 
 namespace CyteRel.Plugins.ESKD.Bolt

@@ -241,7 +241,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// Each resource string holds the standard's name, a comma, then its number. A string
 			// with no comma has no second token for the number read below, and a name containing a
 			// comma would be split in the wrong place.
-			drarebex.util.SupportClass.Tokenizer tokenizer=new drarebex.util.SupportClass.Tokenizer(str,",");
+			SupportClass.Tokenizer tokenizer=new SupportClass.Tokenizer(str,",");
 			// The first token goes into the name array and the second into the number array, both
 			// at the same index.
 			this.name_ISO[idx] = tokenizer.NextToken();

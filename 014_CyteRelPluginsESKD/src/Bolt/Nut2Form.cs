@@ -6,7 +6,6 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 	using CyteRel.Plugins.ESKD.smp;
 	using drarebex.geom.g3D;
 	
-	using drarebex.ObjectDB;
 	using drarebex.sys;
 	using drarebex.ui;
 	using drarebex.util;
@@ -2256,7 +2255,7 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			// The scale item is split on ":" and each side trimmed. Example: "1 : 2.5" gives 0.4
 			// and " 2.5 : 1" gives 2.5.
 			double scale = 1d;
-			drarebex.util.SupportClass.Tokenizer doubles = new drarebex.util.SupportClass.Tokenizer(this.cboScale.SelectedItem.ToString(), ":");
+			SupportClass.Tokenizer doubles = new SupportClass.Tokenizer(this.cboScale.SelectedItem.ToString(), ":");
 			scale *= drarebex.DigitalParser.ParseDouble(doubles.NextToken().Trim());
 			scale /= drarebex.DigitalParser.ParseDouble(doubles.NextToken().Trim());
 			return scale;

@@ -148,7 +148,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void fillGost(string str, int idx)
         {
-            drarebex.util.SupportClass.Tokenizer st = new drarebex.util.SupportClass.Tokenizer(str, ".");
+            SupportClass.Tokenizer st = new SupportClass.Tokenizer(str, ".");
             name_ISO[idx] = st.NextToken();
             number_ISO[idx] = st.NextToken();
         }

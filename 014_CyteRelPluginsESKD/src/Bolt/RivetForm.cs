@@ -6,7 +6,6 @@ using System.Reflection;
 using drarebex.ui;
 using drarebex.util.editor;
 using drarebex.util;
-using drarebex.util.resources;
 using CyteRel.Works.Core;
 using CyteRel.WinApp;
 using CyteRel.Plugins.ESKD.smp;
@@ -1362,7 +1361,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			double sc = 1;
 			// The scale text is split at ':' and gives numerator divided by denominator. For
 			// example "1 : 2.5" gives 0.4 and " 2.5 : 1" gives 2.5.
-			drarebex.util.SupportClass.Tokenizer s = new drarebex.util.SupportClass.Tokenizer(cboScale.SelectedItem.ToString(), ":");
+			SupportClass.Tokenizer s = new SupportClass.Tokenizer(cboScale.SelectedItem.ToString(), ":");
 			sc *= drarebex.DigitalParser.ParseDouble(s.NextToken().Trim());
 			sc /= drarebex.DigitalParser.ParseDouble(s.NextToken().Trim());
 			return sc;
@@ -1841,7 +1840,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 					// A typed l1 that falls outside [lmin, lmax] rebuilds the name from the
 					// diameter part, followed by the bracketed standard taken from the text after
 					// GOST_FL_S.
-					drarebex.util.SupportClass.Tokenizer s1 = new drarebex.util.SupportClass.Tokenizer(_name, "X");
+					SupportClass.Tokenizer s1 = new SupportClass.Tokenizer(_name, "X");
 					_name = s1.NextToken();
 					string s2 = s1.NextToken(GOST_FL_S);
 					s2 = s1.NextToken(GOST_FL_S);

@@ -1,7 +1,7 @@
 namespace CyteRel.Plugins.ESKD.Bolt
 {
     using drarebex.ui;
-    using drarebex.util.SupportClass;
+    using static SupportClass;
     using CyteRel.Plugins.ESKD.Properties;
     using System.Collections.Generic;
     

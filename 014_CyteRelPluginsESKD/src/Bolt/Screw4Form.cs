@@ -8,13 +8,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
 	using System.Resources;
 	using CyteRel.WinApp;
 	using CyteRel.Works.Core;
-	using bCAD2004;
 	using drarebex.sys;
 	using drarebex.geom;
 	using drarebex.geom.g3D;
 	using drarebex.util.editor;
 	using drarebex.util;
-	using drarebex.util.dimInsert;
 	using CyteRel.Plugins.ESKD.Properties;
 	using Microsoft.Win32;
     using bCAD4;

@@ -11,7 +11,6 @@ using drarebex.ui;
 using drarebex.util;
 using drarebex.util.editor;
 using CyteRel.Plugins.ESKD.smp;
-using CyteRel.Plugins.ESKD.smp1._5;
 using CyteRel.WinApp;
 using CyteRel.Works.Core;
 using Point = System.Drawing.Point;

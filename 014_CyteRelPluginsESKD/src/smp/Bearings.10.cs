@@ -1,5 +1,4 @@
 using System;
-using CyteRel.Core;
 using CyteRel.bCAD4;
 using drarebex.geom;
 

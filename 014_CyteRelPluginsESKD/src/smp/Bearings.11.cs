@@ -1,6 +1,5 @@
 using System;
 using CyteRel.bCAD4;
-using drarebex = CyteRel.Plugins.Geométrica;
 using FormatINI;
 # pragma warning disable
 

@@ -1,7 +1,6 @@
 using System;
 using CyteRel.bCAD4;
 using drarebex.geom;
-using CyteRel.Core;
 
 namespace CyteRel.Plugins.ESKD.smp {
     /// <summary>

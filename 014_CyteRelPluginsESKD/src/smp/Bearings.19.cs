@@ -1,5 +1,4 @@
 using System;
-using bCAD;
 using drarebex.geom;
 using CyteRel.bCAD4;
 namespace CyteRel.Plugins.ESKD.smp

@@ -3,11 +3,7 @@ namespace CyteRel.Plugins.ESKD.smp
 	using System;
 	
 	using CyteRel.bCAD4;
-	using FurnitureMain.spc;
-	using drarebex.fio;
 	using drarebex.geom;
-	using PP_Manager;
-	using papb;
 	
 	public partial class Bearings : DrawObject
 	{

@@ -2,10 +2,7 @@ using System;
 using CyteRel.bCAD4;
 #region using
 using drarebex.geom;
-using CyteRel.Core;
 using CyteRel.Plugins.ESKD;
-using CyteRel.Plugins.ESKD.grx;
-using CyteRel.Plugins.ESKD.obj;
 #endregion
 namespace CyteRel.Plugins.ESKD.smp
 {

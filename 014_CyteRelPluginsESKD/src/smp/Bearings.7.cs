@@ -1,7 +1,5 @@
 using System;
 using CyteRel.bCAD4;
-using FurnitureMain;
-using CyteRel.Core;
 
 namespace CyteRel.Plugins.ESKD.smp
 {

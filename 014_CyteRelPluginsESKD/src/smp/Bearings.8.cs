@@ -1,7 +1,4 @@
 using System;
-using drarebex.furn;
-using drarebex.math;
-using drarebex.graph;
 using CyteRel.bCAD4;
 
 

@@ -1,6 +1,5 @@
 using System;
 using CyteRel.bCAD4;
-using CyteRel.Controls;
 using drarebex.geom;
 
 namespace CyteRel.Plugins.ESKD.smp

@@ -3,7 +3,7 @@ namespace CyteRel.Plugins.ESKD.smp {
     /// <summary>
     /// Подшипники
     /// </summary>
-    public class Bearings :DrawObject {
+    public partial class Bearings :DrawObject {
         /// <summary>
         /// Simplified view of the 178800 type: a closed outline of the half-section above the axis
         /// plus a cross and two circles, mirrored about the axis at the end. c1 is not used here.

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using CyteRel.bCAD4;
 using Controls;
-using CyteRel.Tables;
-using MechanikNS;
 
 namespace CyteRel.Plugins.ESKD.smp
 {
@@ -109,7 +107,7 @@ namespace CyteRel.Plugins.ESKD.smp
 		/// </summary>
 		private void drawCountersunkHead(double[] bP, double d, double d1, double h, double angle)
 		{
-			angle = Extentions.DegToRad(angle);
+			angle = drarebex.geom.Vectmatr.DegToRad(angle);
 			double hp = (d1-d) / 2 / Math.Tan(angle/2);
 			double[] p = {bP[0], bP[1]-h, bP[2]};
 			if (hp > h) hp = h;
@@ -123,7 +121,7 @@ namespace CyteRel.Plugins.ESKD.smp
 		}
 		private void drawRotCountersunkHead(double[] bP, double d, double d1, double h, double angle)
 		{
-			angle = Extentions.DegToRad(angle);
+			angle = drarebex.geom.Vectmatr.DegToRad(angle);
 			double hp = (d1-d) / 2 / Math.Tan(angle/2);
 			double[] p = {bP[0], bP[1]+h, bP[2]};
 			if (hp > h) hp = h;
@@ -151,17 +149,17 @@ namespace CyteRel.Plugins.ESKD.smp
 		/// </summary>
 		private void drawFlatHead(double[] bP, double d, double h, double r)
 		{
-			double hp = r*Math.Sin(Extentions.DegToRad(15)); //высота дуги
+			double hp = r*Math.Sin(drarebex.geom.Vectmatr.DegToRad(15)); //высота дуги
 			double h1 = h - r + hp;
-			double l1 = h1 * Math.Tan(Extentions.DegToRad(15));
+			double l1 = h1 * Math.Tan(drarebex.geom.Vectmatr.DegToRad(15));
 			double dp = d - 2*l1;
 			drawTrapezium(bP, dp, d, h1);
-			double x = r * Math.Cos(Extentions.DegToRad(15));
+			double x = r * Math.Cos(drarebex.geom.Vectmatr.DegToRad(15));
 			double[] p = {bP[0]+d/2-x-l1, bP[1]+h-r, bP[2]};
-			id = bCAD.createArcA(p, r, Extentions.DegToRad(15), Math.PI/2);
+			id = bCAD.createArcA(p, r, drarebex.geom.Vectmatr.DegToRad(15), Math.PI/2);
 			idObject.Add(id);
 			p[0] = bP[0]-d/2+x+l1;
-			id = bCAD.createArcA(p, r, Math.PI/2, Math.PI-Extentions.DegToRad(15));
+			id = bCAD.createArcA(p, r, Math.PI/2, Math.PI-drarebex.geom.Vectmatr.DegToRad(15));
 			idObject.Add(id);
 			p[0] = bP[0];
 			p[1] = bP[1]+h;
@@ -171,17 +169,17 @@ namespace CyteRel.Plugins.ESKD.smp
 
 		private void drawRotFlatHead(double[] bP, double d, double h, double r)
 		{
-			double hp = r*Math.Sin(Extentions.DegToRad(15)); //высота дуги
+			double hp = r*Math.Sin(drarebex.geom.Vectmatr.DegToRad(15)); //высота дуги
 			double h1 = h - r + hp;
-			double l1 = h1 * Math.Tan(Extentions.DegToRad(15));
+			double l1 = h1 * Math.Tan(drarebex.geom.Vectmatr.DegToRad(15));
 			double dp = d - 2*l1;
 			drawTrapezium(bP, dp, d, -h1);
-			double x = r * Math.Cos(Extentions.DegToRad(15));
+			double x = r * Math.Cos(drarebex.geom.Vectmatr.DegToRad(15));
 			double[] p = {bP[0]+d/2-x-l1, bP[1]-h+r, bP[2]};
-			id = bCAD.createArcA(p, r, Extentions.DegToRad(270), -Extentions.DegToRad(15));
+			id = bCAD.createArcA(p, r, drarebex.geom.Vectmatr.DegToRad(270), -drarebex.geom.Vectmatr.DegToRad(15));
 			idObject.Add(id);
 			p[0] = bP[0]-d/2+x+l1;
-			id = bCAD.createArcA(p, r, Extentions.DegToRad(195), Extentions.DegToRad(270));
+			id = bCAD.createArcA(p, r, drarebex.geom.Vectmatr.DegToRad(195), drarebex.geom.Vectmatr.DegToRad(270));
 			idObject.Add(id);
 			p[0] = bP[0];
 			p[1] = bP[1]-h;

@@ -86,6 +86,35 @@ namespace drarebex.ui
 			return true;
 		}
 
+		/// <summary>Sets error when the text typed does not read as a value this editor takes.</summary>
+		public void Check(ref string error)
+		{
+			if (Text.Trim().Length == 0)
+				return;
+			double v = new ArithmeticParser().Parse(Text);
+			if (double.IsNaN(v))
+				error = "Not a number: " + Text;
+			else if (v < _min || v > _max || (_refuseZero && v == 0))
+				error = "Value not allowed: " + Text;
+		}
+
+		/// <summary>False, with error set, when nothing is typed.</summary>
+		public bool CheckEmpty(ref string error)
+		{
+			if (Text.Trim().Length > 0)
+				return true;
+			error = "No value";
+			return false;
+		}
+
+		/// <summary>Takes the typed value; a text that does not read throws.</summary>
+		public void Parse()
+		{
+			if (double.IsNaN(new ArithmeticParser().Parse(Text)))
+				throw new FormatException(Text);
+			Read();
+		}
+
 		protected override void OnLeave(EventArgs e)
 		{
 			bool changed = Read();
