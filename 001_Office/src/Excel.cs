@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -128,26 +129,27 @@ namespace _Office
         }
 
         /// <summary>
-        /// Writes rows (null: none) into sheet sheetIdx (from 1), named caption: row r in sheet row r, only the
-        /// row's fields at the indexes in columns, in that order.
+        /// Writes rows (null: none) into sheet sheetIdx (from 1), named caption: row r in sheet row r, field c in
+        /// column c; the fields at the indexes in textColumns go in as text, as for a list view.
         /// </summary>
-        public void ArrayToWorksheet(int sheetIdx, string[][] rows, string caption, System.Collections.Generic.List<int> columns)
+        public void ArrayToWorksheet(int sheetIdx, string[][] rows, string caption, System.Collections.Generic.List<int> textColumns)
         {
             Worksheet sheet = NamedSheet(sheetIdx, caption);
-            if (rows == null || rows.Length == 0 || columns.Count == 0)
+            int cols = rows == null || rows.Length == 0 ? 0 : rows.Max(r => r.Length);
+            if (cols == 0)
                 return;
-            object[,] cells = new object[rows.Length, columns.Count];
+            object[,] cells = new object[rows.Length, cols];
             for (int row = 0; row < rows.Length; row++)
-                for (int col = 0; col < columns.Count; col++)
+                for (int col = 0; col < cols; col++)
                 {
-                    string text = columns[col] < rows[row].Length ? rows[row][columns[col]] : "";
+                    string text = col < rows[row].Length ? rows[row][col] : "";
                     double number;
-                    if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                    if (!textColumns.Contains(col) && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                         cells[row, col] = number;
                     else
                         cells[row, col] = text;
                 }
-            sheet.get_Range("A1:" + ColumnName(columns.Count) + rows.Length).Value = cells;
+            sheet.get_Range("A1:" + ColumnName(cols) + rows.Length).Value = cells;
         }
 
         private static string ColumnName(int col)

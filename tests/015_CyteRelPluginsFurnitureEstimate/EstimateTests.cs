@@ -44,8 +44,9 @@ namespace CyteRel.Plugins.Furniture.Tests
                 File.Delete(f);
             string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butToExcel\ncancel\nend");
             Assert.DoesNotContain("! ", o);
-            // Test.Panels: two panels of the bank's "Chipboard 16"; the material sheet lists it once.
-            Assert.Contains("|Chipboard 16|", FirstSheet(o));
+            // Test.Panels: two panels 600 x 400 of the bank's "Chipboard 16" (10 EUR a square metre); the material
+            // sheet lists it once: unit, 0.48 square metres used, overdraft factor, total, price a unit, sum.
+            Assert.Contains("|Chipboard 16|xxx xxx xx|ID_SQUARE_METER|0.48|1|0.48|10|EUR|4.8|EUR|", FirstSheet(o));
         }
 
         [Fact]

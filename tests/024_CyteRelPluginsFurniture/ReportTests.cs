@@ -49,6 +49,16 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void SalonReport_InsertDrawsTheTableWhereClicked()
+        {
+            // The fasteners tab (4) is drawn as a table, then placed by the insert editor at the point clicked.
+            string o = RunOnBank("tool Test.Dowels\ntool Furniture.bSalonReport\nset rButAll true\nok\nset tabCtrl 4\npress btnInsert\npoint 1000 0 0\nesc\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Matches("group .*box=\\(1000 0 0\\)", o);
+            Assert.Contains("text=\"Dowel 8x30\"", o);
+        }
+
+        [Fact]
         public void FurnitureReport_ListsThePanelsInExcel()
         {
             foreach (string f in Directory.GetFiles(Directory.GetCurrentDirectory(), "Book*.xlsx"))
@@ -57,6 +67,15 @@ namespace CyteRel.Plugins.Furniture.Tests
             string o = RunOnBank("tool Test.Panels\ntool Furniture.bFurnitureReport\nset rButAll true\nok\npress btnExcel\ncancel\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Contains("|1|Shelf|S1|600|400|18|", FirstSheet(o));
+        }
+
+        [Fact]
+        public void FurnitureReport_InsertDrawsTheTableWhereClicked()
+        {
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.bFurnitureReport\nset rButAll true\nok\npress btnInsert\npoint 1000 0 0\nesc\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Matches("group .*box=\\(1000 0 0\\)", o);
+            Assert.Contains("text=\"Shelf\"", o);
         }
 
         [Fact]

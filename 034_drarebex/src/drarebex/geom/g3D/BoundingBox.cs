@@ -24,6 +24,15 @@ namespace drarebex.geom.g3D
 			CyteRel.bCAD4.bCAD.getObjectsBound(objs, ptLower, ptHigher, byView, true);
 			PointsSetLCS[] points = new PointsSetLCS[2];
 			
+			// No direction: an empty set, which the insert editor fills itself. Min: along the
+			// box's shortest side, from its lower face (a flat table: back to front).
+			if (direction == BoxDirectionEnum.none)
+				return new PointsLayersList();
+			if (direction == BoxDirectionEnum.Min)
+			{
+				double dx = ptHigher[0] - ptLower[0], dy = ptHigher[1] - ptLower[1], dz = ptHigher[2] - ptLower[2];
+				direction = dz <= dx && dz <= dy ? BoxDirectionEnum.BackToFront : dy <= dx ? BoxDirectionEnum.BottomToTop : BoxDirectionEnum.LeftToRight;
+			}
 			switch (direction)
 			{
 				case BoxDirectionEnum.BackToFront:

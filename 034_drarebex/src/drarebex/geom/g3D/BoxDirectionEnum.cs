@@ -13,7 +13,8 @@ namespace drarebex.geom.g3D
 		LeftToRight,
 		RightToLeft,
 		/// <summary>
-		/// No direction: BoundingBox gives no base points for these (024's report tables).
+		/// none: no direction (BoundingBox gives an empty set); Min: along the shortest side of the box
+		/// (024's report tables).
 		/// </summary>
 		none,
 		Min
