@@ -14,27 +14,24 @@ namespace SydeVia.Tests
     {
         private readonly string dbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "Briririx", "sydevia.mdb");
         private readonly string saved = Path.GetTempFileName();
-        // The dialogs keep their last choices in the user settings: they are put back too.
-        private readonly string userConfig = System.Configuration.ConfigurationManager.OpenExeConfiguration(
-            System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
-        private readonly string savedConfig = Path.GetTempFileName();
-        private readonly bool hadConfig;
+        // The dialogs keep their last choices in the user settings: they are put back too (by value: Mono keeps
+        // the settings file elsewhere than OpenExeConfiguration names).
+        private readonly System.Collections.Generic.Dictionary<string, object> savedSettings =
+            new System.Collections.Generic.Dictionary<string, object>();
 
         public SydeViaTests()
         {
             File.Copy(dbFile, saved, true);
-            hadConfig = File.Exists(userConfig);
-            if (hadConfig) File.Copy(userConfig, savedConfig, true);
+            foreach (System.Configuration.SettingsProperty p in SydeVia.Settings.Default.Properties)
+                savedSettings[p.Name] = SydeVia.Settings.Default[p.Name];
         }
 
         public void Dispose()
         {
             File.Copy(saved, dbFile, true);
             File.Delete(saved);
-            if (hadConfig) File.Copy(savedConfig, userConfig, true);
-            else if (File.Exists(userConfig)) File.Delete(userConfig);
-            File.Delete(savedConfig);
-            SydeVia.Settings.Default.Reload();
+            foreach (var p in savedSettings) SydeVia.Settings.Default[p.Key] = p.Value;
+            SydeVia.Settings.Default.Save();
         }
 
         private static DBAccess Open()
@@ -150,9 +147,11 @@ namespace SydeVia.Tests
         {
             string book = Path.Combine(Environment.CurrentDirectory, "Book1.xlsx");
             File.Delete(book);
+            int width = SydeVia.Settings.Default.ReportFormWidth;
             string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 0\nset edtQty 2\npress butInsert\npoint 0 0 0\nesc\n" +
                 "tool SydeVia.Report\nok\npress btnExcel\ncancel\nend\n");
             Assert.DoesNotContain("! ", output);
+            Assert.Equal(width, SydeVia.Settings.Default.ReportFormWidth); // the saved size comes back unscaled
             string sheet;
             using (var zip = System.IO.Compression.ZipFile.OpenRead(book))
             using (var reader = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))

@@ -69,8 +69,6 @@ namespace drarebex.sydevia.report
 		public ReportForm() : base()
 		{
 			initForm();
-			Width = SydeVia.Settings.Default.ReportFormWidth;
-			Height = SydeVia.Settings.Default.ReportFormHeigh;
 			m_reports = new System.Collections.ArrayList();
 			char deci = reg.readExcelSeparatorChar();
 			chkExcelDelimeter.Checked = deci == ',';
@@ -916,6 +914,17 @@ namespace drarebex.sydevia.report
 		protected override void WndProc(ref Message m)
 		{
 			base.WndProc(ref m);
+		}
+
+		/// <summary>
+		/// The saved size is set after the load has scaled the form to its font (AutoScaleBaseSize), so the size
+		/// saved on closing comes back as it was instead of being scaled again at every run.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			Width = SydeVia.Settings.Default.ReportFormWidth;
+			Height = SydeVia.Settings.Default.ReportFormHeigh;
 		}
 
         /// <summary>
