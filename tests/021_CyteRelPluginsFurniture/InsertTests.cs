@@ -4,6 +4,7 @@ using System.Linq;
 using Xunit;
 using fo.bnd;
 using fo.material;
+using CyteRel.Plugins.Furniture.FurBnd;
 
 namespace CyteRel.Plugins.Furniture.Tests
 {
@@ -99,6 +100,15 @@ namespace CyteRel.Plugins.Furniture.Tests
             string o = Run("tool Furniture.bSalonBinding\nset tvBinding Box\npress butInsert\npoint 200 300 0\nesc\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Contains("box=(200 300 0)-(300 350 20)", o);
+        }
+
+        [Fact]
+        public void FurBinding_Edit_OpensTheDowelUserBindingAndHoleEditors()
+        {
+            string o = Run("tool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butEdit\ncancel\n" +
+                           "set tvBinding Box\npress butEdit\ncancel\nset tvBinding " + BndConst.STR_HOLE + "\npress butEdit\ncancel\ncancel\nend");
+            foreach (string form in new[] { "Dowel_Form", "UserBindingForm", "Hole_Form" })
+                Assert.Contains("(" + form + ") <- cancel", o);
         }
     }
 }

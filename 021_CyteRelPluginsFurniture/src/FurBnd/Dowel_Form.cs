@@ -745,10 +745,15 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			resources.ApplyResources(this.tabPageOp, "tabPageOp");
 			this.tabPageOp.BackgroundImage = null;
 			this.tabPageOp.Controls.Add(this.opCtrl);
-			this.errorProvider.SetError(this.tabPageOp, resources.GetString("tabPageOp.Error"));
 			this.tabPageOp.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageOp, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageOp.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageOp, ((int)(resources.GetObject("tabPageOp.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (System.Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tabPageOp, resources.GetString("tabPageOp.Error"));
+				this.errorProvider.SetIconAlignment(this.tabPageOp, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageOp.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tabPageOp, ((int)(resources.GetObject("tabPageOp.IconPadding"))));
+			}
 			this.tabPageOp.Name = "tabPageOp";
 			this.toolTip.SetToolTip(this.tabPageOp, resources.GetString("tabPageOp.ToolTip"));
 			// opCtrl
@@ -786,10 +791,15 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			this.tabPageParam.Controls.Add(this.butDelete);
 			this.tabPageParam.Controls.Add(this.listBoxData);
 			this.tabPageParam.Controls.Add(this.picBoxImage);
-			this.errorProvider.SetError(this.tabPageParam, resources.GetString("tabPageParam.Error"));
 			this.tabPageParam.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageParam, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageParam.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageParam, ((int)(resources.GetObject("tabPageParam.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (System.Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tabPageParam, resources.GetString("tabPageParam.Error"));
+				this.errorProvider.SetIconAlignment(this.tabPageParam, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageParam.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tabPageParam, ((int)(resources.GetObject("tabPageParam.IconPadding"))));
+			}
 			this.tabPageParam.Name = "tabPageParam";
 			this.toolTip.SetToolTip(this.tabPageParam, resources.GetString("tabPageParam.ToolTip"));
 			// stdBndCtrl

@@ -108,10 +108,15 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			resources.ApplyResources(this.tabPageOp, "tabPageOp");
 			this.tabPageOp.BackgroundImage = null;
 			this.tabPageOp.Controls.Add(this.opCtrl);
-			this.errorProvider.SetError(this.tabPageOp, resources.GetString("tabPageOp.Error"));
 			this.tabPageOp.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageOp, ((ErrorIconAlignment)(resources.GetObject("tabPageOp.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageOp, ((int)(resources.GetObject("tabPageOp.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (System.Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tabPageOp, resources.GetString("tabPageOp.Error"));
+				this.errorProvider.SetIconAlignment(this.tabPageOp, ((ErrorIconAlignment)(resources.GetObject("tabPageOp.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tabPageOp, ((int)(resources.GetObject("tabPageOp.IconPadding"))));
+			}
 			this.tabPageOp.Name = "tabPageOp";
 			this.toolTip1.SetToolTip(this.tabPageOp, resources.GetString("tabPageOp.ToolTip"));
 			// 
@@ -149,10 +154,15 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			resources.ApplyResources(this.tabPageParam, "tabPageParam");
 			this.tabPageParam.BackgroundImage = null;
 			this.tabPageParam.Controls.Add(this.splitContainer1);
-			this.errorProvider.SetError(this.tabPageParam, resources.GetString("tabPageParam.Error"));
 			this.tabPageParam.Font = null;
-			this.errorProvider.SetIconAlignment(this.tabPageParam, ((ErrorIconAlignment)(resources.GetObject("tabPageParam.IconAlignment"))));
-			this.errorProvider.SetIconPadding(this.tabPageParam, ((int)(resources.GetObject("tabPageParam.IconPadding"))));
+			// Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+			// refuses (it takes only tab pages): there the tab pages get no error icon.
+			if (System.Type.GetType("Mono.Runtime") == null)
+			{
+				this.errorProvider.SetError(this.tabPageParam, resources.GetString("tabPageParam.Error"));
+				this.errorProvider.SetIconAlignment(this.tabPageParam, ((ErrorIconAlignment)(resources.GetObject("tabPageParam.IconAlignment"))));
+				this.errorProvider.SetIconPadding(this.tabPageParam, ((int)(resources.GetObject("tabPageParam.IconPadding"))));
+			}
 			this.tabPageParam.Name = "tabPageParam";
 			this.toolTip1.SetToolTip(this.tabPageParam, resources.GetString("tabPageParam.ToolTip"));
 			// 

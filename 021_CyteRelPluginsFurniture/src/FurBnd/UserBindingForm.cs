@@ -3572,10 +3572,15 @@ public class UserBindingForm : Form
             this.tabPageOp.Controls.Add(this.splitContainerOperations);
             this.tabPageOp.Controls.Add(this.butDelMat);
             this.tabPageOp.Controls.Add(this.lVBndOp);
-            this.errorProvider.SetError(this.tabPageOp, resources.GetString("tabPageOp.Error"));
             this.tabPageOp.Font = null;
-            this.errorProvider.SetIconAlignment(this.tabPageOp, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageOp.IconAlignment"))));
-            this.errorProvider.SetIconPadding(this.tabPageOp, ((int)(resources.GetObject("tabPageOp.IconPadding"))));
+            // Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+            // refuses (it takes only tab pages): there the tab pages get no error icon.
+            if (System.Type.GetType("Mono.Runtime") == null)
+            {
+                this.errorProvider.SetError(this.tabPageOp, resources.GetString("tabPageOp.Error"));
+                this.errorProvider.SetIconAlignment(this.tabPageOp, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageOp.IconAlignment"))));
+                this.errorProvider.SetIconPadding(this.tabPageOp, ((int)(resources.GetObject("tabPageOp.IconPadding"))));
+            }
             this.tabPageOp.Name = "tabPageOp";
             this.toolTip.SetToolTip(this.tabPageOp, resources.GetString("tabPageOp.ToolTip"));
             // 
@@ -3735,10 +3740,15 @@ public class UserBindingForm : Form
             resources.ApplyResources(this.tabPageParam, "tabPageParam");
             this.tabPageParam.BackgroundImage = null;
             this.tabPageParam.Controls.Add(this.splitContainerBinding);
-            this.errorProvider.SetError(this.tabPageParam, resources.GetString("tabPageParam.Error"));
             this.tabPageParam.Font = null;
-            this.errorProvider.SetIconAlignment(this.tabPageParam, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageParam.IconAlignment"))));
-            this.errorProvider.SetIconPadding(this.tabPageParam, ((int)(resources.GetObject("tabPageParam.IconPadding"))));
+            // Mono's ErrorProvider puts its icon window into the control's parent, which a TabControl
+            // refuses (it takes only tab pages): there the tab pages get no error icon.
+            if (System.Type.GetType("Mono.Runtime") == null)
+            {
+                this.errorProvider.SetError(this.tabPageParam, resources.GetString("tabPageParam.Error"));
+                this.errorProvider.SetIconAlignment(this.tabPageParam, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPageParam.IconAlignment"))));
+                this.errorProvider.SetIconPadding(this.tabPageParam, ((int)(resources.GetObject("tabPageParam.IconPadding"))));
+            }
             this.tabPageParam.Name = "tabPageParam";
             this.toolTip.SetToolTip(this.tabPageParam, resources.GetString("tabPageParam.ToolTip"));
             // 
