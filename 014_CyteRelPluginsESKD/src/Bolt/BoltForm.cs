@@ -3582,7 +3582,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             componentResourceManager.ApplyResources((object)this.grBox6, "grBox6");
             this.grBox6.Name = "grBox6";
             this.grBox6.TabStop = false;
-            ((ContainerControl)this.edtHLW).AutoValidate = AutoValidate.EnablePreventFocusChange;
+            // AutoValidate: 034's UnNamedValueEditor is a text box; it takes back a refused value itself.
             this.edtHLW.DoubleValue = 2.0;
             componentResourceManager.ApplyResources((object)this.edtHLW, "edtHLW");
             ((Control)this.edtHLW).Name = "edtHLW";
