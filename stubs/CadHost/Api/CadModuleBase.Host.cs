@@ -783,6 +783,8 @@ namespace CyteRel.bCAD4
         /// <summary>A new group of the objects (group -1), or the objects added to group.</summary>
         public static int makeGroup(int group, int[] objs)
         {
+            // Objects made as temporary and grouped with temp off are kept: the group owns them.
+            if (Drawing.Get("temp", 0) == 0) foreach (int id in objs ?? new int[0]) foreach (Entity e in Drawing.Tree(id).ToArray()) Drawing.TempBuf.Remove(e.Id);
             Entity g = group >= 0 ? Drawing.Find(group) : null;
             if (g == null) return Drawing.AddGroup(objs ?? new int[0], group);
             if (!g.IsGroup) return Drawing.AddGroup(objs ?? new int[0]);
