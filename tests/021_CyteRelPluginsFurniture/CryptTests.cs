@@ -11,8 +11,8 @@ namespace CyteRel.Plugins.Furniture.Tests
         static string oldBank;
 
         /// <summary>
-        /// A new bank, made the data bank and held (the binding bank is written only while held, as after the
-        /// binding dialog released it): the sample materials and a binding bank with one encrypted block, chair.mcrc.
+        /// A new bank, made the data bank: the sample materials and a binding bank with one encrypted block,
+        /// chair.mcrc. It is written while held and released then, as the binding dialog leaves it.
         /// </summary>
         static string MakeBank(string blockName = "chair.mcrc")
         {
@@ -33,13 +33,14 @@ namespace CyteRel.Plugins.Furniture.Tests
             currencies.addItem(new CurrencyProp("Dollar", "$", "c"));
             ReadWriteBinding.writeBindingData(block, producers, currencies, blocks, new ListMat(),
                 new BindingTreeNode("a"), new BindingTreeNode("c"));
+            ReadWriteBinding.unlockBD();
             return bank;
         }
 
         static string Run(string script, string bank)
         {
             try { return CadHost.Script.Run(script); }
-            finally { ReadWriteBinding.unlockBD(); drarebex.sys.reg.writeDataPath(oldBank ?? ""); }
+            finally { drarebex.sys.reg.writeDataPath(oldBank ?? ""); }
         }
 
         [Theory]

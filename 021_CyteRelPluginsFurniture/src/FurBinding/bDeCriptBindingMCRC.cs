@@ -144,8 +144,11 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 					bCAD.traceMessage(foStrings.ID_OK + ".");
 					bCAD.traceMessage(foStrings.MSG_SavingDataBank);
                     ReadWriteBinding.CreateBakFile = doBakFile;
+                    // Held for the write: once the binding dialog has taken and released the bank, it is written only while held.
+                    ReadWriteBinding.lockBD();
                     ReadWriteBinding.writeBindingData(bindingDIR, m_producer, m_currency, m_block, m_operation,
                        m_bndtree, m_componentry);
+                    ReadWriteBinding.unlockBD();
 					bCAD.traceMessage(foStrings.ID_OK + ".");
 					bCAD.traceMessage(foStrings.MSG_DeletingBlocks+extSrc);
 					deleteFileByList(blkConverted,extSrc);

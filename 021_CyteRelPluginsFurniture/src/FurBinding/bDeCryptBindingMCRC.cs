@@ -167,7 +167,10 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 				if (allConverted)
 				{
 					fo.bnd.ReadWriteBinding.CreateBakFile = createBak;
+					// Held for the write: once the binding dialog has taken and released the bank, it is written only while held.
+					fo.bnd.ReadWriteBinding.lockBD();
 					fo.bnd.ReadWriteBinding.writeBindingData(bindingDIR, m_producer, m_currency, m_block, m_operation, m_bndtree, m_componentry);
+					fo.bnd.ReadWriteBinding.unlockBD();
 					bCAD.traceMessage(foStrings.MSG_DeletingBlocks + extSrc);
 					deleteFileByList(blkConverted, extSrc);
 				}

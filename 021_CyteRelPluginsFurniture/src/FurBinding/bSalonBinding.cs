@@ -504,8 +504,11 @@ namespace CyteRel.Plugins.Furniture.FurBinding
 
                 // No backup file is made when the binding table is rewritten.
                 ReadWriteBinding.CreateBakFile = createBak;
+                // Held for the write: once the binding dialog has taken and released the bank, it is written only while held.
+                ReadWriteBinding.lockBD();
                 ReadWriteBinding.writeBindingData(bindingDIR, m_producer, m_currency, m_block,
                                                 m_operation, m_bndtree, m_componentry);
+                ReadWriteBinding.unlockBD();
 
 
                 // Delete MCR-Source upon completion
