@@ -1,0 +1,103 @@
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace CyteRel.Plugins.ESKD.Tests
+{
+    /// <summary>The fastener and centre-hole tools, run through the host stand-in.</summary>
+    public class FastenerTests
+    {
+        /// <summary>The top-level groups of the drawing printed when the last tool ended.</summary>
+        static string[] Groups(string output)
+        {
+            string last = output.Substring(output.LastIndexOf("\n< "));
+            return last.Split('\n').Where(l => l.Contains(" group ") && !l.Contains(" in=#")).ToArray();
+        }
+
+        /// <summary>Whether a printed object's box holds the point (x, y).</summary>
+        static bool Holds(string line, double x, double y)
+        {
+            Match m = Regex.Match(line, @"box=\(([-\d.]+) ([-\d.]+) [-\d.]+\)-\(([-\d.]+) ([-\d.]+) ");
+            double[] v = Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+            return v[0] <= x && x <= v[2] && v[1] <= y && y <= v[3];
+        }
+
+        static string Insert(string tool, string settings = "")
+        {
+            return CadHost.Script.Run("tool " + tool + "\n" + settings + "ok\npoint 100 50\ncancel\nend\n");
+        }
+
+        [Theory]
+        [InlineData("ESKD.bNut1", "ГОСТ 5915")]
+        [InlineData("ESKD.bNut2", "ГОСТ 3032")]
+        [InlineData("ESKD.bBolt2", "ГОСТ 7798")]
+        [InlineData("ESKD.Screw1", "ГОСТ 1491")]
+        [InlineData("ESKD.Screw3", "ГОСТ 7883")]
+        [InlineData("ESKD.Screw4", "ГОСТ 1476")]
+        [InlineData("ESKD.Screw5", "ГОСТ 10336")]
+        [InlineData("ESKD.Rivet", "ГОСТ 10299")]
+        public void Fastener_IsDrawnNamedByItsStandard_AtThePickedPoint(string tool, string standard)
+        {
+            string o = Insert(tool);
+            Assert.DoesNotContain("\n! ", o);
+            string g = Assert.Single(Groups(o));
+            Assert.Contains(standard, g);
+            Assert.True(Holds(g, 100, 50), g);
+        }
+
+        [Fact]
+        public void CentreHole_IsPlacedAtEachPointGiven()
+        {
+            string[] g = Groups(CadHost.Script.Run("tool ESKD.bC_Holes\nok\npoint 80 80\npoint 90 90\nesc\nend\n"));
+            Assert.Equal(2, g.Length);
+            Assert.True(Holds(g[0], 80, 80) && Holds(g[1], 90, 90), string.Join("\n", g));
+            Assert.All(g, l => Assert.Contains("GOST 14034", l));
+        }
+
+        /// <summary>The drawn objects are the insert's source: none stays when the insert is cancelled.</summary>
+        [Fact]
+        public void InsertCancelled_LeavesNothing()
+        {
+            string o = CadHost.Script.Run("tool ESKD.bNut1\nok\nesc\nend\n");
+            Assert.DoesNotContain("\n! ", o);
+            Assert.Contains("drawing: 0 objects", o);
+        }
+
+        /// <summary>A typed angle turns the nut; a text that does not read keeps the angle it had.</summary>
+        [Fact]
+        public void TypedAngle_TurnsTheNut_UnreadableTextKeepsTheAngle()
+        {
+            try
+            {
+                string plain = Assert.Single(Groups(Insert("ESKD.bNut1", "set edtAngle 0\n")));
+                string bad = Assert.Single(Groups(Insert("ESKD.bNut1", "set edtAngle abc\n")));
+                string turned = Assert.Single(Groups(Insert("ESKD.bNut1", "set edtAngle 90\n")));
+                string Box(string l) => Regex.Match(l, @"box=\S+ \S+ \S+").Value;
+                Assert.Equal(Box(plain), Box(bad));
+                Assert.NotEqual(Box(plain), Box(turned));
+            }
+            finally
+            {
+                Insert("ESKD.bNut1", "set edtAngle 0\n");
+            }
+        }
+
+        /// <summary>The dialog offers the size chosen last (kept in the user settings).</summary>
+        [Fact]
+        public void ChosenSize_IsOfferedAgain()
+        {
+            try
+            {
+                string first = Assert.Single(Groups(Insert("ESKD.bNut1", "set cboD 3\n")));
+                string again = Assert.Single(Groups(Insert("ESKD.bNut1")));
+                Assert.Equal(Regex.Match(first, "kind=\"[^\"]*\"").Value, Regex.Match(again, "kind=\"[^\"]*\"").Value);
+                Assert.NotEqual(Regex.Match(first, "kind=\"[^\"]*\"").Value, Regex.Match(Assert.Single(Groups(Insert("ESKD.bNut1", "set cboD 0\n"))), "kind=\"[^\"]*\"").Value);
+            }
+            finally
+            {
+                Insert("ESKD.bNut1", "set cboD 0\n");
+            }
+        }
+    }
+}
