@@ -8,6 +8,8 @@ namespace drarebex.util.editor
         None,
         Marker,
         Line,
-        Rectangle
+        Rectangle,
+        // 014's format tool names the rectangle cursor so.
+        Square = Rectangle
     }
 }
