@@ -208,7 +208,9 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
 
                 dgvcell_2.Value = name;
 
-                dgvcell_2.FlatStyle = FlatStyle.Popup;
+                // Mono's DataGridViewButtonCell refuses the Popup style (it throws): there the cells keep the standard one.
+                if (Type.GetType("Mono.Runtime") == null)
+                    dgvcell_2.FlatStyle = FlatStyle.Popup;
 
                 dgvcell_2.Style.BackColor = dgvcell_2.Style.SelectionBackColor = color;
                 dgvcell_2.Style.SelectionForeColor = dgvcell_2.Style.ForeColor;
@@ -220,7 +222,8 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
                 dgvcell_2 = new DataGridViewButtonCell();
 
                 dgvcell_2.Value = string.Empty;
-                dgvcell_2.FlatStyle = FlatStyle.Popup;
+                if (Type.GetType("Mono.Runtime") == null)
+                    dgvcell_2.FlatStyle = FlatStyle.Popup;
                 dgvcell_2.Style.BackColor = dgvcell_2.Style.SelectionBackColor = color;
                 dgvcell_2.Style.SelectionForeColor = dgvcell_2.Style.ForeColor;
 

@@ -93,9 +93,9 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials {
 			setLanguage(changeMat);
 			
 			// No separator is added after the bank dir, so for a bank dir "D:\Bank\" the profile
-			// file is "D:\Bank\Material\Profile" + language string + ".dat".
+			// file is "D:\Bank\material\Profile" + language string + ".dat".
 			string bankPath = drarebex.sys.baseDir.getDataBankDir();
-			string matPath = bankPath + "Material\\";
+			string matPath = bankPath + "material\\";
 			string contPath = matPath + "Profile" + Utils.getLangStr() + ".dat";
 			
 			fo.FurnitureObject.PATH = matPath;
