@@ -22,7 +22,7 @@ namespace CyteRel.Plugins.Furniture.FurCallout
 		private List<string> text;
 		private double len;
 		private EditorStates mode = EditorStates.BasePoint;		
-		public EditorSide _colloutDirection = EditorSide.Right;
+		public EditorSide _colloutDirection = EditorSide.LEFT;
 		public int[] _objId;
 		int _topStyle = 1;
 		public int _signString = -1;
@@ -92,11 +92,11 @@ namespace CyteRel.Plugins.Furniture.FurCallout
 					// rather than world X.
 					if (pnt1[0] > pnt2[0])
 					{
-						_colloutDirection = EditorSide.Left;
+						_colloutDirection = EditorSide.RIGHT;
 					}
 					else
 					{
-						_colloutDirection = EditorSide.Right;
+						_colloutDirection = EditorSide.LEFT;
 					}
 				}
 			}
@@ -104,9 +104,9 @@ namespace CyteRel.Plugins.Furniture.FurCallout
 			if (_fantom != null)
 			{
 				double[] fnt = new double[3];
-				// On the left side the preview is offset by the text length in view X, so the text
-				// ends at the cursor instead of starting there.
-				if (_colloutDirection == EditorSide.Left)
+				// The preview text is made left of its point; on the right side it is moved by the text
+				// length in view X, so the text starts at the cursor instead of ending there.
+				if (_colloutDirection == EditorSide.RIGHT)
 				{
 					TfView.tformVector(fnt, PointSnapped.Triplet);
 					fnt[0] += len;
@@ -182,7 +182,7 @@ namespace CyteRel.Plugins.Furniture.FurCallout
 		public override void onRButtonDw(int nFlags, double[] world)
 		{
 			_fantom = null;
-			_colloutDirection = EditorSide.Right;
+			_colloutDirection = EditorSide.LEFT;
 			// Right click during text placement drops the preview and returns to base point
 			// picking; otherwise it cancels the editor.
 			if (mode == EditorStates.TextPoint)
@@ -258,10 +258,10 @@ namespace CyteRel.Plugins.Furniture.FurCallout
 			int px1 = (int) vertex[0], py1 = (int) vertex[1];
 			
 			drawLine(x, y, px1, py1);
-			// The right side draws the shelf toward negative screen X, the opposite of the left
+			// The left side draws the shelf toward negative screen X, the opposite of the right
 			// side.
 			int Length = (int) (_screenScale * len); // calculate length in screen units
-			if (_colloutDirection == EditorSide.Right)
+			if (_colloutDirection == EditorSide.LEFT)
 			{
 				Length *= -1;
 			}

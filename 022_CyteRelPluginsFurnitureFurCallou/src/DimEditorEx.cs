@@ -4,12 +4,9 @@ using drarebex.geom;
 
 using CyteRel;
 using CyteRel.Plugins.Furniture;
-using CyteRel.DRAREBEX;
 
-using CyteRel.bCAD3;
-using CyteRel.Plugins.Furniture.dim;
-using CyteRel.Plugins.Furniture.Furniture;
-using ES;
+using CyteRel.bCAD4;
+using dim;
 
 namespace CyteRel.Plugins.Furniture.FurCallout
 {

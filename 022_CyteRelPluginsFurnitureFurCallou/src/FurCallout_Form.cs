@@ -6,7 +6,6 @@ using CyteRel.bCAD4;
 
 using System.Drawing;
 
-using fur.UIInterface;
 
 namespace CyteRel.Plugins.Furniture.FurCallout {
 	public partial class FurCallout_Form : System.Windows.Forms.Form {
