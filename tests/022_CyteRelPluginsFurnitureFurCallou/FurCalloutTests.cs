@@ -92,5 +92,16 @@ namespace CyteRel.Plugins.Furniture.FurCallout.Tests
             Assert.DoesNotContain("CalloutSetEditorEx", o);
             Assert.Contains("drawing: 14 objects", After(o, "Furniture.FurCallout"));
         }
+
+        [Fact]
+        public void PickingInsideGroups_TakesFurnitureOnly_APlainLineIsNotTaken()
+        {
+            // The pick then waits for the second corner of a box; the dialog's check is cleared again before Exit.
+            string o = CadHost.Script.Run("add line 1000 0 0 1300 0 0\ntool Furniture.FurCallout\nset chkIgnoreGroups true\n" +
+                "ok\npoint 1150 0\nmouse rdown 0 0\nset chkIgnoreGroups false\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("CalloutSetEditorEx", o);
+            Assert.Contains("drawing: 1 objects", After(o, "Furniture.FurCallout"));
+        }
     }
 }
