@@ -4,10 +4,8 @@ using Microsoft.Win32;
 using CyteRel.bCAD4;
 using fo;
 using drarebex.util;
-using drarebex.util.drawing;
 using CyteRel.Plugins.Furniture.ExportFurData;
 using CyteRel.Plugins.Furniture.ExportData.Properties;
-using foStrings = fo.Properties.Strings;
 using CyteRel.Plugins.Furniture.ExportFurData.objxml;
 
 namespace CyteRel.Plugins.Furniture

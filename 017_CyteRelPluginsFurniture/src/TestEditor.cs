@@ -1,8 +1,8 @@
 using fo.util;
 using drarebex.sys;
-using SupportClass;
+using static SupportClass;
 using drarebex.xml;
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using CyteRel.Plugins.Furniture.ExportFurData;
 using CyteRel.Plugins.Furniture.ExportFurData.bcutexport;
 using System.Globalization;

@@ -7,7 +7,7 @@ namespace CyteRel.Plugins.Furniture.Tests
     public class ExportCsvTests
     {
         /// <summary>Runs the script with the data bank pointed at a fresh copy of 023's sample bank.</summary>
-        static string RunOnBank(string script)
+        internal static string RunOnBank(string script)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank017-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");

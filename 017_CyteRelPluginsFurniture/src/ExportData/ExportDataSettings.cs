@@ -430,6 +430,22 @@ namespace CyteRel.Plugins.Furniture.ExportData
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool bcut_export_simple
+        {
+            get { return ((bool)(this["bcut_export_simple"])); }
+            set { this["bcut_export_simple"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool AskForSaveFile
+        {
+            get { return ((bool)(this["AskForSaveFile"])); }
+            set { this["AskForSaveFile"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string tmp_file_dir
         {

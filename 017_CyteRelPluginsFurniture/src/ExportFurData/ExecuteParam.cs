@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using SupportClass;
+using static SupportClass;
 using System.IO;
 using drarebex.sys;
 using Microsoft.Win32;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 using drarebex.ui;
 using Properties = CyteRel.Plugins.Furniture.ExportData.Properties;
 

@@ -4,7 +4,6 @@ using System.IO;
 using ContBase;
 using CyteRel.Plugins.Furniture.ExportFurData.objCSV;
 using CyteRel.Plugins.Furniture.ExportFurData.objxml;
-using CyteRel.Plugins.Furniture.FurnitureMain;
 using CyteRel.Plugins.Furniture.paneldrawing;
 using CyteRel.UILibrary;
 using fo;
@@ -14,6 +13,9 @@ using fo.material;
 using drarebex.sys;
 
 using fo.util;
+using ObjectCreator = fo.util.ObjectCreator;
+using DrillingListXml = CyteRel.Plugins.Furniture.ExportFurData.objxml.DrillingListXml;
+using DrillingListEqualsXml = CyteRel.Plugins.Furniture.ExportFurData.objxml.DrillingListEqualsXml;
 using MatTreeNode = fo.material.MatTreeNode;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData
@@ -226,7 +228,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
             string firstBankPath = drarebex.sys.baseDir.getDataBankDir();
             //строки с абсолютными путями к файлам данных
             string materialPath = firstBankPath
-                                  + @"Material" + Path.DirectorySeparatorChar;
+                                  + @"material" + Path.DirectorySeparatorChar;
             string bindingPath = firstBankPath
                                  + @"block" + Path.DirectorySeparatorChar;
 

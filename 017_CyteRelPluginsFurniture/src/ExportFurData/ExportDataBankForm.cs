@@ -5,13 +5,8 @@ using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 
-using drarebex.data;
-using bCAD.CADObjects;
-using bhl = bCAD.HelperRoutines;
-using bmd = bCAD.MainDlg;
 using ppui = CyteRel.UILibrary;
 using CyteRel.Plugins.Furniture.ExportFurData.objxml;
-using fo = FurnitureMain.Objects;
 
 
 namespace CyteRel.Plugins.Furniture.ExportFurData
@@ -76,7 +71,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
 			beginName = fdlg.SelectFile();
 			// Brings this form back to the front after the file selector closes.
 			this.Activate();
-			drarebex.ui.ProgressDlgForm dlgProgress = new drarebex.ui.ProgressDlgForm(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.MSG_WAIT);
+			drarebex.ui.ProgressDlg dlgProgress = new drarebex.ui.ProgressDlg(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.MSG_WAIT);
 			dlgProgress.Show();
 
 			// Any name not ending exactly in ".xml" gets the extension appended, e.g. "bank"

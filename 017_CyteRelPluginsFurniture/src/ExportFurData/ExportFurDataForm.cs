@@ -270,7 +270,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData {
             // With asking on, a file selector lets the user choose the target. An empty or
             // cancelled choice returns before anything is stored or exported.
             if (_ask == true) {
-                FileSelector sel = new FileSelector(fileName, _path, "", (int)drarebex.FileSelectorMode.WRITE, false);
+                FileSelector sel = new FileSelector(fileName, _path, "", FileSelector.xml_type, false);
                 str = sel.SelectFile();
                 // The selector can leave another window active, so focus is brought back before
                 // the long export starts.

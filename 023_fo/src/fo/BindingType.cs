@@ -79,5 +79,12 @@ namespace fo {
             }
             return false;
         }
+
+        /// <summary>
+        /// hinges, rails and bolts: 017's XML export leaves them out; no binding of the bank has these kinds yet
+        /// </summary>
+        public const int HINGE = 8192;
+        public const int RAIL = 16384;
+        public const int BOLT = 32768;
     }
 }

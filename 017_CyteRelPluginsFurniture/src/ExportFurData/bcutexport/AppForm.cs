@@ -15,7 +15,7 @@ using drarebex.sys;
 using drarebex.ui;
 using drarebex.xml;
 
-using CyteRel.bCAD3;
+using CyteRel.bCAD4;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport{
 

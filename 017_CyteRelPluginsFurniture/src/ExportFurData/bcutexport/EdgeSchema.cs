@@ -1,7 +1,7 @@
 namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 {
  using System.Collections.Generic;
- using SupportClass;
+ using static SupportClass;
  using objxml = ExportFurData.objxml;
 
  /// <summary>

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using bgeo;
-using bCAD;
 using drarebex.util;
-using bg.collection;
 
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport

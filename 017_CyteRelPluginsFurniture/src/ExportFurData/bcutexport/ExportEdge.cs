@@ -15,7 +15,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 		private string name = String.Empty;
 		private string allowance = String.Empty;
 
-		public ExportEdge(Material mat, string name, string allowance)
+		public ExportEdge(fo.Material mat, string name, string allowance)
 		{
 			this.name = name;
 			this.allowance = allowance;
@@ -28,7 +28,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 			}
 		}
 
-		public virtual bool isMaterialObjectsEquals(Material mat)
+		public virtual bool isMaterialObjectsEquals(fo.Material mat)
 		{
 			return material.isMaterialObjectsEquals(mat);
 		}

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using CyteRel.Plugins.Furniture.ExportFurData.objxml;
-using fo = CyteRel.Plugins.Furniture;
 using drarebex.util;
-using drarebex.process;
 using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport

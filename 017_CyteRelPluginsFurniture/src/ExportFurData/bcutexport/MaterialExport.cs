@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SupportClass;
+using static SupportClass;
 using sys = drarebex.sys;
 using CyteRel.Plugins.Furniture.ExportFurData.objxml;
 

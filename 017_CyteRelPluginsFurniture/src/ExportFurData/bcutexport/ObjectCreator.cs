@@ -193,7 +193,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 						// materials are skipped without a prompt.
 						if (askUser)
 						{
-                            if (MessageBox.Show(ExportData.Properties.Strings.ID_CHECK_ALL_MAT/* message*/
+                            if (MessageBox.Show(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_CHECK_ALL_MAT/* message*/
                                     , ""/*caption*/, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                             {
                                 // Answering No clears the list, so the export contains nothing.

@@ -258,13 +258,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
             bcp.MaterialExport ms = _creator.createBoarItems(rButVis.Checked, rButSel.Checked);
 
             if (ms.MaterialsCount == 0)
-                MessageBox.Show(this, Properties.Strings.ID_EMPTY_MAT, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_EMPTY_MAT, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             else
             {
                 bool result = true;
                 // Answering No skips writing and running bCUT, but the dialog still closes.
                 if (_creator.NotBankMaterial)
-                    result = MessageBox.Show(this, Properties.Strings.ID_CHECK_ALL_MAT, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+                    result = MessageBox.Show(this, CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_CHECK_ALL_MAT, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                 if (result)
                 {
                     // Plain concatenation relies on _files_dir ending with '\'. For example,
@@ -282,7 +282,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
                     {
                         if (!checkFolder(fileName))
                         {
-                            fo.FileSelector fileSel = new fo.FileSelector(fileName,_files_dir, string.Empty);
+                            fo.FileSelector fileSel = new fo.FileSelector(fileName,_files_dir, string.Empty, fo.FileSelector.bcut_type, false);
 
                             string file = fileSel.SelectFile();
                             //так как фокус теряется то потребуется его вернуть на главную форму,
@@ -366,9 +366,9 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
         private void OnCheckedAskChanged(object sender, EventArgs e)
         {
             if (chkAsk.Checked)
-                chkAsk.Image = Properties.Resources.askChecked;
+                chkAsk.Image = CyteRel.Plugins.Furniture.ExportData.Properties.Resources.askChecked;
             else
-                chkAsk.Image = Properties.Resources.ask;
+                chkAsk.Image = CyteRel.Plugins.Furniture.ExportData.Properties.Resources.ask;
 
         }
 
@@ -478,7 +478,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
             // chkAsk
             // 
             resources.ApplyResources(this.chkAsk, "chkAsk");
-            this.chkAsk.Image = Properties.Resources.ask;
+            this.chkAsk.Image = CyteRel.Plugins.Furniture.ExportData.Properties.Resources.ask;
             this.chkAsk.Name = "chkAsk";
             this.toolTip.SetToolTip(this.chkAsk, resources.GetString("chkAsk.ToolTip"));
             this.chkAsk.UseVisualStyleBackColor = true;

@@ -1,3 +1,4 @@
+using static SupportClass;
 using fo;
 using fo.util;
 using CyteRel.Plugins.Furniture.saw_export;

@@ -1,6 +1,6 @@
 using System;
 
-using SupportClass;
+using static SupportClass;
 
 using fo;
 using material = fo.material;

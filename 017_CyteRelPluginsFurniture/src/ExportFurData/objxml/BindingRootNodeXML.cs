@@ -28,7 +28,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public override void writeBody(string indent, SupportClass.DataStream stream)
         {
-            System.String indObj = indent + this.INDENTSTR;
+            System.String indObj = indent + INDENTSTR;
             if (axisSym != null)
             {
                 // The element name is set at write time, which overrides any name given to the

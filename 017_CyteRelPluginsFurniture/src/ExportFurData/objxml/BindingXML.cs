@@ -2,9 +2,8 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {
  using System;
  using System.Collections.Generic;
- using SupportClass;
+ using static SupportClass;
  
- using fo = CyteRel.Plugins.Furniture.Furniture;
  /// <summary>
  /// Represents binding entity (FurnituureBinding) for xml export
  /// </summary>
@@ -17,7 +16,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
   public static BindingXML create(fo.StepCilinder sc, int idx, int qty)
   {
    fo.CommonBinding cB = sc.getCommonBinding(null);
-   if((cB.type & fo.BindingTypes.BOLT) > 0)
+   if((cB.type & fo.BindingType.BOLT) > 0)
     return null;
    else
     return new BindingAxisSymXML(cB, idx, qty);
@@ -40,11 +39,11 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
   {
    // Angle and buckle checks come before the null cases, so a type that has both an angle bit and,
    // say, a hinge bit still gets an angle object.
-   if((cb.type & fo.BindingTypes.FASTENINGANGLE) > 0||(cb.type & fo.BindingTypes.BUCKLE) > 0)
+   if((cb.type & fo.BindingType.FASTENINGANGLE) > 0||(cb.type & fo.BindingType.BUCKLE) > 0)
     return new BindingFAngleXML(cb, idx);
 
    // Hinges, rails and bolts are not exported as bindings and return null.
-   if((cb.type & fo.BindingTypes.HINGE) > 0||(cb.type & fo.BindingTypes.RAIL) > 0||(cb.type & fo.BindingTypes.BOLT) > 0)
+   if((cb.type & fo.BindingType.HINGE) > 0||(cb.type & fo.BindingType.RAIL) > 0||(cb.type & fo.BindingType.BOLT) > 0)
     return null;
 
    return new BindingAxisSymXML(cb, idx, qty);

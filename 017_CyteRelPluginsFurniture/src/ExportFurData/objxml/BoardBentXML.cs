@@ -53,13 +53,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			switch(type)
 			{
 				case fo.BentBoardEdgeType.NoTrim:
-					return BentBoardEdgeTypeXML.NoTrim;
+					return BoardBentEdgeTypeXML.NOTRIM;
 					
 				case fo.BentBoardEdgeType.SideTrim:
-					return BentBoardEdgeTypeXML.SideTrim;
+					return BoardBentEdgeTypeXML.SIDETRIM;
 					
 				case fo.BentBoardEdgeType.SideBackTrim:
-					return BentBoardEdgeTypeXML.SideBack;
+					return BoardBentEdgeTypeXML.SIDEBACKTRIM;
 					
 				default:
 					throw new System.ApplicationException("Unknown BentBoard edge type");
@@ -70,13 +70,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 		{
 			switch(type)
 			{
-				case BentBoardEdgeTypeXML.NoTrim:
+				case BoardBentEdgeTypeXML.NOTRIM:
 					return "NOTRIM";
 					
-				case BentBoardEdgeTypeXML.SideTrim:
+				case BoardBentEdgeTypeXML.SIDETRIM:
 					return "SIDETRIM";
 					
-				case BentBoardEdgeTypeXML.SideBack:
+				case BoardBentEdgeTypeXML.SIDEBACKTRIM:
 					return "SIDEBACKTRIM";
 					
 				default:
@@ -96,7 +96,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             // The base body comes first, then the bent-board fields, so those fields are always
             // last in the element order.
             base.writeBody(indent, stream);
-            System.String indObj = indent + this.INDENTSTR;
+            System.String indObj = indent + INDENTSTR;
 			// All four edges are used without null checks, so this relies on getEdge returning an
 			// object for each edge.
 			edgeBot.writeElement(indObj, stream);

@@ -49,10 +49,10 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			this.sizeX = hole.m_xSize;
 			this.sizeY = hole.m_ySize;
 			
-			cnLB = CornerXML.create(hole._cnLB, CornerPosXML.LeftBottom);
-			cnLT = CornerXML.create(hole._cnLT, CornerPosXML.LeftTop);
-			cnRT = CornerXML.create(hole._cnRT, CornerPosXML.RightTop);
-			cnRB = CornerXML.create(hole._cnRB, CornerPosXML.RightBottom);
+			cnLB = CornerXML.create(hole._cnLB, CornerPosXML.LEFT_BOTTOM);
+			cnLT = CornerXML.create(hole._cnLT, CornerPosXML.LEFT_TOP);
+			cnRT = CornerXML.create(hole._cnRT, CornerPosXML.RIGHT_TOP);
+			cnRB = CornerXML.create(hole._cnRB, CornerPosXML.RIGHT_BOTTOM);
 			
 			// Only the first edge of the hole is exported.
 			edge = UtilsXML.getEdge(hole._edge[0], 0, "EDGE");

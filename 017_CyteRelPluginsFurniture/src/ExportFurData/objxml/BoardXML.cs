@@ -237,7 +237,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public override void writeBody(string indent, SupportClass.DataStream stream)
         {
-            System.String indBoard = indent + this.INDENTSTR;
+            System.String indBoard = indent + INDENTSTR;
             base.writeBody(indent, stream);
             writeElement(indBoard, stream, "SIZEX", sizeX);
             writeElement(indBoard, stream, "SIZEY", sizeY);

@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public override void writeBody(string indent, SupportClass.DataStream stream)
         {
-            string indObj = indent + this.INDENTSTR;
+            string indObj = indent + INDENTSTR;
             foreach (CommentedObjectXML sItem in list)
             {
                 sItem.writeElement(indObj, stream);

@@ -21,7 +21,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 					return new CornerSimpleXML(cn, pos);
 				case Corner.stateChamfer:
 					return new CornerChamberXML(cn, pos);
-				case Corner.stateRadius:
+				case Corner.stateRound:
 					return new CornerRoundXML(cn, pos);
 					default:
 					throw new System.ApplicationException("Unknown corner type");
@@ -53,16 +53,16 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			switch (m_pos)
 			{
 				
-				case CornerPosXML.LeftBottom: 
+				case CornerPosXML.LEFT_BOTTOM: 
 					return "LEFTBOTTOM";
 				
-				case CornerPosXML.LeftTop: 
+				case CornerPosXML.LEFT_TOP: 
 					return "LEFTTOP";
 				
-				case CornerPosXML.RightBottom: 
+				case CornerPosXML.RIGHT_BOTTOM: 
 					return "RIGHTBOTTOM";
 				
-				case CornerPosXML.RightTop: 
+				case CornerPosXML.RIGHT_TOP: 
 					return "RIGHTTOP";
 				
 				default: 

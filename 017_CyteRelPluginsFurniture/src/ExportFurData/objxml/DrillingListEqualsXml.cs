@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using SupportClass;
+using static SupportClass;
 
 using CyteRel.Plugins.Furniture.paneldrawing;
 
@@ -59,7 +59,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
         }
 
         // Не использовать допустимым считается только сегмент
-        public DrillingListEqualsXml(Hole hole, int idx) : this(hole.getAllHoles(), idx) { }
+        public DrillingListEqualsXml(Hole hole, int idx) : this((Hole[])hole.getAllHoles(), idx) { }
 
         // Не использовать допустимым считается только сегмент
         private DrillingListEqualsXml() { }

@@ -1,6 +1,6 @@
 using System;
 
-using SupportClass;
+using static SupportClass;
 
 using CyteRel.Plugins.Furniture.paneldrawing;
 

@@ -4,7 +4,7 @@ using fo;
 using fo.Edges;
 
 using CyteRel.bCAD4;
-using SupportClass;
+using static SupportClass;
 
 using CyteRel.Plugins.Furniture.paneldrawing;
 

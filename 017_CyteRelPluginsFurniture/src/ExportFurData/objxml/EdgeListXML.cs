@@ -1,5 +1,5 @@
 using System;
-using SupportClass;
+using static SupportClass;
 using fo;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

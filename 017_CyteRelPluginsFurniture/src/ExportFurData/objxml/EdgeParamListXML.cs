@@ -1,7 +1,6 @@
 using System;
 using drarebex.util;
 using fo;
-using Associativity;
 using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

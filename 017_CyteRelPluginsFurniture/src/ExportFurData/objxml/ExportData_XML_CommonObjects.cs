@@ -1,11 +1,10 @@
 using System;
-using CyteRel.Plugins.Furniture.FurnitureMain;
 using fo;
 using fo.util;
 using fo.material;
 using fo.bnd;
 using drarebex.sys;
-using SupportClass;
+using static SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

@@ -1,3 +1,4 @@
+using static SupportClass;
 using fo;
 using drarebex.util;
 using System;

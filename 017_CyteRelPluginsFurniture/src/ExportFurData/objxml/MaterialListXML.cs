@@ -1,3 +1,4 @@
+using static SupportClass;
 using System;
 
 using drarebex.util;

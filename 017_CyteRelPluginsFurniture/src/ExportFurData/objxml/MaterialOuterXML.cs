@@ -1,4 +1,4 @@
-using SupportClass;
+using static SupportClass;
 using fo;
 
 

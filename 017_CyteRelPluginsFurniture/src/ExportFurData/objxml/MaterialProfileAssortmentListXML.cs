@@ -1,8 +1,7 @@
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {
- using SupportClass;
+ using static SupportClass;
 
- using fo = CyteRel.Plugins.Furniture.Furniture;
  /// <summary>
  /// For export material list entities of profiles assortments
  /// </summary>

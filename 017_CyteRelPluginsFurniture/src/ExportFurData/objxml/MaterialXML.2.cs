@@ -1,12 +1,7 @@
 using System;
-using drarebex.data.xml;
-using SupportClass;
-using fo = CyteRel.Plugins.Furniture.furObj.core;
-using mat = CyteRel.Plugins.Furniture.furObj.material;
+using static SupportClass;
+using mat = fo.material;
 using CyteRel.Plugins.Furniture.paneldrawing;
-using CyteRel.Plugins.Furniture.material;
-using CyteRel.Plugins.Furniture.ParamsMat;
-using CyteRel.Common.Param;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

@@ -1,7 +1,5 @@
 using drarebex.util;
 using CyteRel.bCAD4;
-using CyteRel.bCAD4.Count;
-using CyteRel.Common;
 using System.Collections.Generic;
 using Properties = CyteRel.Plugins.Furniture.ExportData.Properties;
 

@@ -1,7 +1,7 @@
 using System;
 
 using fo;
-using SupportClass;
+using static SupportClass;
 using fo.util;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

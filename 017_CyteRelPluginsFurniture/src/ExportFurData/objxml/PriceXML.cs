@@ -36,7 +36,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public override void writeBody(string indent, SupportClass.DataStream stream)
         {
-            string indObj = indent + this.INDENTSTR;
+            string indObj = indent + INDENTSTR;
             writeElement(indObj, stream, "VALUE", m_value);
             writeElement(indObj, stream, "CURRENCY", m_prop.Name);
             writeElement(indObj, stream, "SIGN", m_prop.indication);

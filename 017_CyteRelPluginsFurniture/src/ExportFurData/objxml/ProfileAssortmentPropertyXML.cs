@@ -1,5 +1,5 @@
 using System;
-using SupportClass;
+using static SupportClass;
 using fo;
 using fo.material;
 

@@ -88,7 +88,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 		/// </summary>
 		public override void writeBody(System.String indent, SupportClass.DataStream stream)
 		{
-			System.String indObj = indent + this.INDENTSTR;
+			System.String indObj = indent + INDENTSTR;
 			writeElement(indObj, stream, "NAME", name);
 			writeElement(indObj, stream, "CODE", code);
 			System.String com = this.Comment;

@@ -1,8 +1,5 @@
 using System;
-using drarebex.util.drawing;
-using primitives = drarebex.util.drawing;
 using fo;
-using Associativity;
 using drarebex.util;
 using System.IO;
 using DataStream = SupportClass.DataStream;

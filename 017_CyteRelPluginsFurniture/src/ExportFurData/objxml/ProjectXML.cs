@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
-using SupportClass;
+using static SupportClass;
 using drarebex.sys;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

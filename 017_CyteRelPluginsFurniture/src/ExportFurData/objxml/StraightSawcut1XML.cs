@@ -1,7 +1,6 @@
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml 
 {
- using SupportClass;
- using fo=CyteRel.Plugins.Furniture.Furniture;
+ using static SupportClass;
  
  /// <summary>
  /// Class represents straight sawcut (type1) entity for xml export

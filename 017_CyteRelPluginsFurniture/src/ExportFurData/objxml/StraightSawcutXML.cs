@@ -1,8 +1,6 @@
 using System;
 using drarebex.util;
 using fo;
-using drarebex.util.drawing;
-using primitives = drarebex.util.drawing;
 using DataStream = SupportClass.DataStream;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml

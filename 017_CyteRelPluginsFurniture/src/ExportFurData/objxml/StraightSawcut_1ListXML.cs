@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using fo;
-using SupportClass;
+using static SupportClass;
 
 namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 {

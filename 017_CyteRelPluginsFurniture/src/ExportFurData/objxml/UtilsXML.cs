@@ -1,7 +1,7 @@
 using System;
 
 using CyteRel.bCAD4;
-using SupportClass;
+using static SupportClass;
 using bnd = fo.bnd;
 using fo;
 using fo.Edges;

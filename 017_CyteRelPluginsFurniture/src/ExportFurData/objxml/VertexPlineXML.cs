@@ -23,7 +23,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public override void writeBody(string indent, SupportClass.DataStream stream)
         {
-            System.String indObj = indent + this.INDENTSTR;
+            System.String indObj = indent + INDENTSTR;
             // INDEX is written before the coordinates.
             writeElement(indObj, stream, "INDEX", index);
             base.writeBody(indent, stream);

@@ -48,7 +48,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public override void writeBody(string indent, SupportClass.DataStream stream)
         {
-            System.String indObj = indent + this.INDENTSTR;
+            System.String indObj = indent + INDENTSTR;
             writeElement(indObj, stream, "X", X);
             writeElement(indObj, stream, "Y", Y);
             writeElement(indObj, stream, "Z", Z);
