@@ -10,10 +10,10 @@ using drarebex.geom;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
 using FormatINI;
-using FurnitureMain;
 using CyteRel.bCAD4;
 using CyteRel.Works.Core;
 using CyteRel.Plugins.ESKD.Specification;
+using Point = System.Drawing.Point;
 
 
 namespace CyteRel.Plugins.ESKD
