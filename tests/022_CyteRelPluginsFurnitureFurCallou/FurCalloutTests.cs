@@ -74,6 +74,18 @@ namespace CyteRel.Plugins.Furniture.FurCallout.Tests
         }
 
         [Fact]
+        public void AFastener_IsLabelledWithItsNameAndSize()
+        {
+            // Test.Dowels: dowel #1 (8 x 8 x 20) at the origin.
+            string o = CadHost.Script.Run("tool Test.Dowels\ntool Furniture.FurCallout\nok\npoint 0 0\npoint 0 0\n" +
+                "point 100 100\nmouse rdown 0 0\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = After(o, "Furniture.FurCallout");
+            Assert.Contains("text=\"Dowel 8x30\" box=(102.5 100 0)", after);
+            Assert.Contains("text=\"8x8x20\" box=(102.5 96.5 0)", after);
+        }
+
+        [Fact]
         public void AnObjectNoFurniture_IsLabelledWithItsSize()
         {
             string o = CadHost.Script.Run("add line 1000 0 0 1300 0 0\ntool Furniture.FurCallout\nok\npoint 1150 0\n" +
