@@ -99,5 +99,24 @@ namespace CyteRel.Plugins.ESKD.Tests
                 Insert("ESKD.bNut1", "set cboD 0\n");
             }
         }
+
+        /// <summary>"Own line width" is kept as the inverse of the automatic-width setting, as the dialog reads it back.</summary>
+        [Fact]
+        public void OwnLineWidthChoice_StaysOnReopening()
+        {
+            object settings = typeof(Bolt.bNut1).Assembly.GetType("CyteRel.Plugins.ESKD.Bolt.BoltSettings").GetProperty("Default").GetValue(null);
+            var autoWidth = settings.GetType().GetProperty("NutsAutoWidth");
+            try
+            {
+                Insert("ESKD.bNut1", "set chBoxLineWidth true\n");
+                Assert.False((bool)autoWidth.GetValue(settings));
+                Insert("ESKD.bNut1");
+                Assert.False((bool)autoWidth.GetValue(settings));
+            }
+            finally
+            {
+                Insert("ESKD.bNut1", "set chBoxLineWidth false\n");
+            }
+        }
     }
 }

@@ -1014,8 +1014,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void OnSaveINI()
         {
-            BoltSettings.Default.S_B_autoWidth = this.chBoxLineWidth.Checked;
-            BoltSettings.Default.S_B_autoDetail = this.chBoxLen.Checked;
+            BoltSettings.Default.S_B_autoWidth = !this.chBoxLineWidth.Checked;
+            BoltSettings.Default.S_B_autoDetail = !this.chBoxLen.Checked;
             if (this.rButMain.Checked)
                 BoltSettings.Default.S_B_representation = 1;
             if (this.rButHead.Checked)

@@ -575,7 +575,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
     /// </summary>
     private void OnSaveINI()
     {
-      BoltSettings.Default.NutsAutoWidth = this.chBoxLineWidth.Checked;
+      BoltSettings.Default.NutsAutoWidth = !this.chBoxLineWidth.Checked;
       BoltSettings.Default.NutsAutoDetail = !this.chBoxLen.Checked;
       if (this.rButMain.Checked)
         BoltSettings.Default.NutsRepresentation = 1;

@@ -1598,8 +1598,8 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 		/// Nut2LengthNumber and Nut2cLengthNumber are always saved as 0.
 		/// </summary>
 		void OnSaveINI() {
-			BoltSettings.Default.NutsAutoWidth = chBoxLineWidth.Checked;
-			BoltSettings.Default.NutsAutoDetail = chBoxLen.Checked;
+			BoltSettings.Default.NutsAutoWidth = !chBoxLineWidth.Checked;
+			BoltSettings.Default.NutsAutoDetail = !chBoxLen.Checked;
 			if (rButMain.Checked) { BoltSettings.Default.NutsRepresentation = 1; }
 			else if (rButSide.Checked) { BoltSettings.Default.NutsRepresentation = 2; }
 			else if (rButTop.Checked) { BoltSettings.Default.NutsRepresentation = 3; }

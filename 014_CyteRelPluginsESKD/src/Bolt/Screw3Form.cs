@@ -911,8 +911,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
 		private void OnSaveINI() //====================== Сохранение INI файла настроек
 		{
-			BoltSettings.Default.S_B_autoWidth = chBoxLineWidth.Checked;
-			BoltSettings.Default.S_B_autoDetail = chBoxLen.Checked;
+			BoltSettings.Default.S_B_autoWidth = !chBoxLineWidth.Checked;
+			BoltSettings.Default.S_B_autoDetail = !chBoxLen.Checked;
 			// These checks run one after another, so if several view buttons were checked the last
 			// true one (top) would win.
 			if (rButMain.Checked)

@@ -1636,8 +1636,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		}
 		private void OnSaveINI()
         {
-            BoltSettings.Default.S_B_autoWidth = chBoxLineWidth.Checked;
-            BoltSettings.Default.S_B_autoDetail = chBoxLen.Checked;
+            BoltSettings.Default.S_B_autoWidth = !chBoxLineWidth.Checked;
+            BoltSettings.Default.S_B_autoDetail = !chBoxLen.Checked;
 
 			if(rButMain.Checked)
 				BoltSettings.Default.S_B_representation = 1;

@@ -1891,8 +1891,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		}
 
 		private void OnSaveINI() {
-			BoltSettings.Default.S_B_autoWidth = chBoxLineWidth.Checked;
-			BoltSettings.Default.S_B_autoDetail = chBoxLen.Checked;
+			BoltSettings.Default.S_B_autoWidth = !chBoxLineWidth.Checked;
+			BoltSettings.Default.S_B_autoDetail = !chBoxLen.Checked;
 			// The view radio buttons are exclusive, so at most one of these assignments takes
 			// effect.
 			if (rButMain.Checked) {
