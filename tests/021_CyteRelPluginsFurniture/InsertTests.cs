@@ -110,5 +110,15 @@ namespace CyteRel.Plugins.Furniture.Tests
             foreach (string form in new[] { "Dowel_Form", "UserBindingForm", "Hole_Form" })
                 Assert.Contains("(" + form + ") <- cancel", o);
         }
+
+        [Fact]
+        public void FurBinding_EditAKindsGroupAndCancel_SelectsItsFirstItem()
+        {
+            // The hole group and the dowel group; then Insert takes the dowel selected.
+            string o = Run("tool Furniture.bFurBinding\nset tvBinding " + BndConst.STR_HOLE + "\npress butEdit\ncancel\n" +
+                           "set tvBinding " + BndConst.STR_DOWEL + "\npress butEdit\ncancel\npress butInsert\npoint 100 100 18\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Single(Groups(o, "Dowel 8x30"));
+        }
     }
 }

@@ -59,7 +59,9 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         /// The same types under the names the dialogs use.
         /// </summary>
         public const int NONE = BND_UNKNOWN;
-        public const int ROOT = BND_ROOT, TYPE_ROOT = BND_ROOT;
+        public const int ROOT = BND_ROOT;
+        /// <summary> The fastener dialog's root of one fitting kind: its group node (it edits the kind's first item and rebuilds its own children). </summary>
+        public const int TYPE_ROOT = BND_FOLDER;
         public const int FOLDER = BND_FOLDER;
         public const int COMPONENTRY = BND_COMPONENTRY;
         /// <summary> A node that is shown but cannot be inserted (011's componentry dialogs test it; nothing in the bank sets it yet). </summary>
