@@ -59,6 +59,28 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void ExportCsv_ColumnDialog_TheSeparatorChosenIsWritten()
+        {
+            // The dialog saves every CSV key on OK: all are put back.
+            var settings = ExportData.ExportDataSettings.Default;
+            var old = new System.Collections.Generic.Dictionary<string, object>();
+            foreach (System.Configuration.SettingsProperty p in settings.Properties) old[p.Name] = settings[p.Name];
+            try
+            {
+                string o;
+                string dir = Export("ok\npress btnSettings\nset cmbDelimeter Comma\nok\n", out o);
+                Assert.Contains("dialog \"CSV settings\" (ParamForm) <- ok", o);
+                Assert.Equal("Shelf,S1,600,400,600,400,1,18,0.24,,,,,,2800_2070_16,1",
+                    File.ReadAllLines(Path.Combine(dir, "Chipboard 16.csv"))[0]);
+            }
+            finally
+            {
+                foreach (var kv in old) settings[kv.Key] = kv.Value;
+                settings.Save();
+            }
+        }
+
+        [Fact]
         public void ExportCsv_CancelledScopeDialog_EndsTheToolWithoutTheExportForm()
         {
             string o = RunOnBank("tool Test.Panels\ntool Furniture.ExportCSV\ncancel\nend");

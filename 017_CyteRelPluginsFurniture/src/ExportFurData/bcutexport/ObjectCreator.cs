@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 		private void initMaterialData()
 		{
 			// fill mat tree
-			string basePath = baseDir.getDataBankDir() + @"Material\";
+			string basePath = baseDir.getDataBankDir() + @"material\";
             string profilePath = baseDir.getDataBankDir() + @"material\Profile" + fo.util.Utils.getLangStr() + ".dat";
 
 			ListMat coreMaterial   = new ListMat(); 
