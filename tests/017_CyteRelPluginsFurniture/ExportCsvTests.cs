@@ -7,7 +7,7 @@ namespace CyteRel.Plugins.Furniture.Tests
     public class ExportCsvTests
     {
         /// <summary>Runs the script with the data bank pointed at a fresh copy of 023's sample bank.</summary>
-        static string RunOnBank(string script)
+        internal static string RunOnBank(string script)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank017-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
@@ -56,6 +56,28 @@ namespace CyteRel.Plugins.Furniture.Tests
                 "Shelf;S1;600;400;600;400;1;18;0.24;;;;;;2800_2070_16;1",
                 "Side;S2;600;400;600;400;1;18;0.24;;;;;;2800_2070_16;1",
             }, File.ReadAllLines(Path.Combine(dir, "Chipboard 16.csv")));
+        }
+
+        [Fact]
+        public void ExportCsv_ColumnDialog_TheSeparatorChosenIsWritten()
+        {
+            // The dialog saves every CSV key on OK: all are put back.
+            var settings = ExportData.ExportDataSettings.Default;
+            var old = new System.Collections.Generic.Dictionary<string, object>();
+            foreach (System.Configuration.SettingsProperty p in settings.Properties) old[p.Name] = settings[p.Name];
+            try
+            {
+                string o;
+                string dir = Export("ok\npress btnSettings\nset cmbDelimeter Comma\nok\n", out o);
+                Assert.Contains("dialog \"CSV settings\" (ParamForm) <- ok", o);
+                Assert.Equal("Shelf,S1,600,400,600,400,1,18,0.24,,,,,,2800_2070_16,1",
+                    File.ReadAllLines(Path.Combine(dir, "Chipboard 16.csv"))[0]);
+            }
+            finally
+            {
+                foreach (var kv in old) settings[kv.Key] = kv.Value;
+                settings.Save();
+            }
         }
 
         [Fact]
