@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.ESKD
         bool _query = true;
         bool _first = true;
 		/// <summary>
-		/// In one-base mode, the Z of the first dimension is kept in _firstZ and reused for every
+		/// In a chain (ChainCount.One), the Z of the first dimension is kept in _firstZ and reused for every
 		/// later dimension.
 		/// </summary>
 		bool _firstSize = true;
@@ -317,7 +317,7 @@ namespace CyteRel.Plugins.ESKD
                     Vectmatr.vectCopy(_textVert, _text);
                 }             
 
-                // In one-base mode every dimension uses the Z of the first one, so the run stays
+                // In a chain every dimension uses the Z of the first one, so the run stays
                 // in one plane. Otherwise each dimension uses the Z of its own first point.
                 if(_chainParam.countType == ChainCount.One)
 				{
@@ -353,7 +353,7 @@ namespace CyteRel.Plugins.ESKD
                 _undoSteps++;
                 _redoSteps = 0;
 
-                // In one-base mode the next dimension starts at this end. Otherwise _start is
+                // In a chain the next dimension starts at this end. Otherwise _start is
                 // kept, giving a common base.
                 if (_chainParam.countType == ChainCount.One)
                 {

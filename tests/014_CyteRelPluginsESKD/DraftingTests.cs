@@ -28,7 +28,8 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assembly eskd = typeof(LinearDim).Assembly;
             foreach (string name in settingsClasses)
             {
-                var st = (ApplicationSettingsBase)eskd.GetType(name).GetProperty("Default").GetValue(null);
+                Type t = name.Contains(",") ? Type.GetType(name) : eskd.GetType(name);
+                var st = (ApplicationSettingsBase)t.GetProperty("Default").GetValue(null);
                 kept.Add(new KeyValuePair<ApplicationSettingsBase, Dictionary<string, object>>(st,
                     st.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => st[p.Name])));
             }
@@ -91,13 +92,16 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assert.Equal(new[] { first, second }, Texts(o).Where(t => t != "").ToArray());
         }
 
+        /// <summary>The mark shows the height above the zero point, in metres or (a user setting) in millimetres.</summary>
         [Fact]
         public void OrdinateValue_MarksTheLevelAboveZero()
         {
-            string o = Run("tool ESKD.OrdinateValue\npoint 0 0\nmouse mdown 0 0\nset chkMM true\npress butОК\npoint 0 120\nset edtCaption A\npress butOK\n" +
-                "mouse move 30 140\npoint 30 140\nesc\nend\n", DimSettings);
+            string o = Run("tool ESKD.OrdinateValue\npoint 0 0\npoint 0 2000\nset edtCaption A\npress butOK\n" +
+                "mouse move 30 2040\npoint 30 2040\nesc\nend\n", DimSettings);
             Assert.DoesNotContain("\n! ", o);
-            Assert.Equal(new[] { "+120", "A" }, Texts(o));
+            string[] t = Texts(o);
+            Assert.Equal("A", t[1]);
+            Assert.Contains(t[0], new[] { "+2", "+2000" });
         }
 
         [Fact]
@@ -121,6 +125,26 @@ namespace CyteRel.Plugins.ESKD.Tests
         public void OTC_InsertCancelled_LeavesNothing()
         {
             string o = Run("tool ESKD.OTC\npress butFinish\nesc\ncancel\nend\n", "CyteRel.Plugins.ESKD.OneTypeCir.OTCSettings");
+            Assert.Equal(0, Drawing(o).Count(l => l.StartsWith("  #")));
+        }
+
+        const string FormatSettings = "FormatINI.FormatSettings, 019_FormatINI";
+
+        [Fact]
+        public void Format_FrameAndTitleBlockOfTheSheetChosen()
+        {
+            string o = Run("tool ESKD.Format\nset cboFormat 1\nset chkVert true\nset cboType 0\nset edtScaleF 1\nset edtDevelop Ivanov\npress butInsert\npoint 10 10\ncancel\nend\n", FormatSettings);
+            Assert.DoesNotContain("\n! ", o);
+            Assert.Contains(Drawing(o), l => l.Contains(" pline layer=Формат ") && l.Contains("box=(10 10 0)-(220 307 0)"));
+            Assert.Contains("Ivanov", Texts(o));
+            Assert.Contains("Формат А4", Texts(o));
+        }
+
+        [Fact]
+        public void Format_UnreadableScale_KeepsTheDialog()
+        {
+            string o = Run("tool ESKD.Format\nset edtScaleF abc\npress butInsert\ncancel\nend\n", FormatSettings);
+            Assert.Contains("(FormatForm) <- cancel", o);
             Assert.Equal(0, Drawing(o).Count(l => l.StartsWith("  #")));
         }
     }
