@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.ESKD
 				double k = form.inScale();		// масштаб
 
 				scale(o_id, false, InPoint1, k, k, 1);
-				rotate(o_id, false, InPoint1, InPoint2, form.Angle / 565.4866776461628);
+				rotate(o_id, false, InPoint1, InPoint2, form.Angle * System.Math.PI / 180);
 
 				setFantom(InPoint1, o_id);		// фантом при начальной вставке 
 

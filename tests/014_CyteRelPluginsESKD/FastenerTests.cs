@@ -15,12 +15,25 @@ namespace CyteRel.Plugins.ESKD.Tests
             return last.Split('\n').Where(l => l.Contains(" group ") && !l.Contains(" in=#")).ToArray();
         }
 
+        /// <summary>A printed object's box: x and y of its lower left and upper right corners.</summary>
+        static double[] Bounds(string line)
+        {
+            Match m = Regex.Match(line, @"box=\(([-\d.]+) ([-\d.]+) [-\d.]+\)-\(([-\d.]+) ([-\d.]+) ");
+            return Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+        }
+
         /// <summary>Whether a printed object's box holds the point (x, y).</summary>
         static bool Holds(string line, double x, double y)
         {
-            Match m = Regex.Match(line, @"box=\(([-\d.]+) ([-\d.]+) [-\d.]+\)-\(([-\d.]+) ([-\d.]+) ");
-            double[] v = Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+            double[] v = Bounds(line);
             return v[0] <= x && x <= v[2] && v[1] <= y && y <= v[3];
+        }
+
+        /// <summary>The width and height of a printed object's box.</summary>
+        static double[] Size(string line)
+        {
+            double[] v = Bounds(line);
+            return new[] { v[2] - v[0], v[3] - v[1] };
         }
 
         static string Insert(string tool, string settings = "")
@@ -64,7 +77,7 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assert.Contains("drawing: 0 objects", o);
         }
 
-        /// <summary>A typed angle turns the nut; a text that does not read keeps the angle it had.</summary>
+        /// <summary>A typed angle (degrees) turns the nut, 90 by a quarter turn; a text that does not read keeps the angle it had.</summary>
         [Fact]
         public void TypedAngle_TurnsTheNut_UnreadableTextKeepsTheAngle()
         {
@@ -75,11 +88,29 @@ namespace CyteRel.Plugins.ESKD.Tests
                 string turned = Assert.Single(Groups(Insert("ESKD.bNut1", "set edtAngle 90\n")));
                 string Box(string l) => Regex.Match(l, @"box=\S+ \S+ \S+").Value;
                 Assert.Equal(Box(plain), Box(bad));
-                Assert.NotEqual(Box(plain), Box(turned));
+                Assert.Equal(Size(plain)[0], Size(turned)[1], 2);
+                Assert.Equal(Size(plain)[1], Size(turned)[0], 2);
             }
             finally
             {
                 Insert("ESKD.bNut1", "set edtAngle 0\n");
+            }
+        }
+
+        /// <summary>Screw 1 is drawn at the scale chosen in its list.</summary>
+        [Fact]
+        public void Screw1_IsDrawnAtTheChosenScale()
+        {
+            try
+            {
+                double[] full = Size(Assert.Single(Groups(Insert("ESKD.Screw1", "set cboScale 12\n"))));
+                double[] twice = Size(Assert.Single(Groups(Insert("ESKD.Screw1", "set cboScale 13\n"))));
+                Assert.Equal(2 * full[0], twice[0], 2);
+                Assert.Equal(2 * full[1], twice[1], 2);
+            }
+            finally
+            {
+                Insert("ESKD.Screw1", "set cboScale 12\n");
             }
         }
 

@@ -2735,7 +2735,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             // rotation axis as the drawing normal.
             pt1_2[2] = 30.0;
             CyteRel.bCAD4.bCAD.scale(ids, false, pt1_1, num2, num2, 1.0);
-            CyteRel.bCAD4.bCAD.rotate(ids, false, pt1_1, pt1_2, this.edtAngle.DoubleValue / (180.0 * Math.PI));
+            CyteRel.bCAD4.bCAD.rotate(ids, false, pt1_1, pt1_2, this.edtAngle.DoubleValue * Math.PI / 180.0);
             // The insertion base point is the origin where the head was drawn.
             this.BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(pt1_1), false);
             return ids;

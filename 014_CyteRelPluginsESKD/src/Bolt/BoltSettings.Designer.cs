@@ -981,27 +981,5 @@ namespace CyteRel.Plugins.ESKD.Bolt {
                 this["S_B_stepAngle"] = value;
             }
         }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
-        public int Scale1 {
-            get {
-                return ((int)(this["Scale1"]));
-            }
-            set {
-                this["Scale1"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
-        public int Scale2 {
-            get {
-                return ((int)(this["Scale2"]));
-            }
-            set {
-                this["Scale2"] = value;
-            }
-        }
     }
 }

@@ -2123,7 +2123,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
       // Scaling is applied after grouping, so the nut and its axes scale together about the insert
       // point. Z stays at 1.
       bCAD.scale(pID, false, point, pScale, pScale, 1.0);
-      bCAD.rotate(pID, false, point, numArray2, this.angle / 565.48667764616276);
+      bCAD.rotate(pID, false, point, numArray2, this.angle * Math.PI / 180.0);
       // The insert point becomes the base point for placing the objects.
       this.BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(point), false);
       return pID;

@@ -2302,7 +2302,7 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			da.setScale(scale);
 			// The same angle term is passed to bCAD.rotate below, so the nut's own angle and the
 			// group rotation stay equal. Change both together.
-			nut_obj.setAngle((this.angle) / 565.4866776461628d);
+			nut_obj.setAngle(this.angle * Math.PI / 180d);
 			if (chBoxLen.Checked) {
 				nut_obj.setScale(dashedDetail / 2.5d);
 				da.setLineScale(dashdotDetail / 6.3d);
@@ -2405,7 +2405,7 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			bCAD.scale(return_i, false, o, scale, scale, 1d);
 			// The rotation axis runs from the origin to a point straight above it, so the turn
 			// happens in the XY plane.
-			bCAD.rotate(return_i, false, o, o3, (this.angle) / 565.4866776461628d);
+			bCAD.rotate(return_i, false, o, o3, this.angle * Math.PI / 180d);
 			BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(o), false);
 			return return_i;
 		}

@@ -1583,8 +1583,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// also given as the base point. Scaling has to come first so that the axis caps
 			// computed in drawing units above still hold.
 			CyteRel.bCAD4.bCAD.scale(ids, false, cnt, scale, scale, 1.0);
-			// The rotation argument is computed as _angle/(180*Math.PI).
-			CyteRel.bCAD4.bCAD.rotate(ids, false, cnt, sp, _angle/(180*Math.PI));
+			CyteRel.bCAD4.bCAD.rotate(ids, false, cnt, sp, _angle*Math.PI/180);
 			BasePointsSetList = new drarebex.geom.g3D.PointsLayersList(new drarebex.geom.g3D.Point(cnt), false);
 			return ids;
 		}

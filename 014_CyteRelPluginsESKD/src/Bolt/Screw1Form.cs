@@ -2239,14 +2239,14 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		}
 
 		/// <summary>
-		/// Ratio of the two stored scale terms. Example: Scale1=1 and Scale2=2 give 0.5. A Scale2
-		/// of 0 gives infinity in double arithmetic.
+		/// Ratio of the two terms of the chosen scale item "a : b". Example: "1 : 2" gives 0.5.
 		/// </summary>
 		private double returnScale()
 		{
 			double num = 1.0;
-			double num2 = (double)BoltSettings.Default.Scale1;
-			double num3 = (double)BoltSettings.Default.Scale2;
+			SupportClass.Tokenizer tokenizer = new SupportClass.Tokenizer(this.cboScale.SelectedItem.ToString(), ":");
+			double num2 = drarebex.DigitalParser.ParseDouble(tokenizer.NextToken().Trim());
+			double num3 = drarebex.DigitalParser.ParseDouble(tokenizer.NextToken().Trim());
 			num = num2 / num3;
 			return num;
 		}
@@ -4010,7 +4010,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// Scaling and then rotating both use the origin base point, which also becomes the
 			// insertion base point.
 			bCAD.scale(array2, false, array, num10, num10, 1.0);
-			bCAD.rotate(array2, false, array, other, this.angle / 565.4866776461628);
+			bCAD.rotate(array2, false, array, other, this.angle * Math.PI / 180.0);
 			this.BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(array), false);
 			return array2;
 		}

@@ -1196,9 +1196,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// chosen drawing scale, so every length given to the drawing helpers is in real bolt
 			// units.
 			bCAD4.bCAD.scale(idList, false, basePoint, scale, scale, 1);
-			// The rotation call gets angle/(180*PI) rather than angle*PI/180; for 90 degrees that
-			// is about 0.159 and not 1.571.
-			bCAD4.bCAD.rotate(idList, false, basePoint, center, angle/(180*Math.PI));
+			bCAD4.bCAD.rotate(idList, false, basePoint, center, angle*Math.PI/180);
 
 			// The insert base point is always the origin of the unscaled drawing; scale and rotate
 			// above keep it fixed because they use it as their centre.

@@ -2685,7 +2685,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			if (!chBoxDrawHL.Checked) {
 				headsLine.setDrawHiddenLine(false); carvingLine.setDrawHiddenLine(false);
 			}
-			headsLine.setAngle(angle / (180.0 * Math.PI));
+			headsLine.setAngle(angle * Math.PI / 180.0);
 			double[] pV = new double[] { 0, 0, 0 };
 			// Each type reads its own columns from the table row. Types 2 and 9 use row pos + 2 to
 			// match their combo offset.
