@@ -492,7 +492,14 @@ namespace CadHost
                 {
                     KeyValuePair<int, string> l = _lines.Dequeue();
                     _unanswered = 0;
-                    try { ToEditor(ed, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                    // Run after this tick returns: a click may open a dialog, whose loop must get the ticks for its lines.
+                    _pending = true;
+                    IntPtr h = Session.Handle;
+                    Session.Window.BeginInvoke((MethodInvoker)delegate
+                    {
+                        _pending = false;
+                        try { ToEditor(ed, l.Key, l.Value); } catch (Exception x) { Crash(x); }
+                    });
                 }
                 else if (_tick % 3 == 0)
                 {
