@@ -193,9 +193,9 @@ namespace CyteRel.Plugins.ESKD.smp {
 			// at angle 0 has already been created from the unmirrored v, so the order of these
 			// steps matters.
 			v = mirrorX(bP, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
-			id = bCAD.createHatch(v3, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v3, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			// v3 still points at v2's array. Mirroring after the halfM_Pi hatch gives the fourth
 			// ring quarter with the opposite hatch angle.
@@ -458,9 +458,9 @@ namespace CyteRel.Plugins.ESKD.smp {
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
-			id = bCAD.createHatch(v3, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v3, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			v3 = mirrorX(bP, v3);
 			id = bCAD.createHatch(v3, "ansi31", hatchScale, 0);
@@ -581,7 +581,7 @@ namespace CyteRel.Plugins.ESKD.smp {
 			// A1 becomes the complement angle, so (S - l) / tan(A1) gives the horizontal half run
 			// of each slanted groove side. This run is reused for every V-shaped contact line and
 			// hatch vertex below.
-			A1 = Const.halfM_Pi - A1;
+			A1 = Const.M_Pi_2 - A1;
 			p[0] = bP[0] + b / 2;
 			p[1] = bP[1] + 0.25 * (bD + d);
 			id = bCAD.createCircleA(p, R / 2);
@@ -689,7 +689,7 @@ namespace CyteRel.Plugins.ESKD.smp {
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			// From vertex index 7 onward, every point is collapsed onto vertex 0. This turns the
 			// outline into the left half only, which is reused for the inner ring by mirroring it
@@ -707,12 +707,12 @@ namespace CyteRel.Plugins.ESKD.smp {
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			// mirrorY about mid-width supplies the right half of each inner ring, so four hatches
 			// in total cover both rings above and below the axis. Their angles alternate.
 			v = mirrorY(p, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);
@@ -820,7 +820,7 @@ namespace CyteRel.Plugins.ESKD.smp {
 			double S = 0.35 * h / 2;
 			double l = 0.3 * S;
 			double A1 = Math.Asin(R / 2 / (h / 4 - l));
-			A1 = Const.halfM_Pi - A1;
+			A1 = Const.M_Pi_2 - A1;
 			p[0] = bP[0] + b / 2;
 			p[1] = bP[1] + 0.25 * (bD + d);
 			id = bCAD.createCircleA(p, R / 2);
@@ -923,7 +923,7 @@ namespace CyteRel.Plugins.ESKD.smp {
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			for(int i=7;i<v.Length/3;i++) {
 				v[3*i] = v[0];
@@ -935,10 +935,10 @@ namespace CyteRel.Plugins.ESKD.smp {
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			v = mirrorY(p, v);
-			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.halfM_Pi);
+			id = bCAD.createHatch(v, "ansi31", hatchScale, Const.M_Pi_2);
 			idObject.Add(id);
 			v = mirrorX(bP, v);
 			id = bCAD.createHatch(v, "ansi31", hatchScale, 0);

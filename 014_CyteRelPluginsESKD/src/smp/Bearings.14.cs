@@ -54,9 +54,9 @@ namespace CyteRel.Plugins.ESKD.smp {
             p2[1] = p1[1] = bP[1] + d / 2.0 + r;
             p2[0] = bP[0] + b - r;
             p1[0] = bP[0] + r;
-            id = bCAD.createArcA(p2, r, Const.M_3Pi_2, 0.0);
+            id = bCAD.createArcA(p2, r, Const.M_1p5Pi, 0.0);
             idObject.Add(id);
-            id = bCAD.createArcA(p1, r, Const.M_Pi, Const.M_3Pi_2);
+            id = bCAD.createArcA(p1, r, Const.M_Pi, Const.M_1p5Pi);
             idObject.Add(id);
             //была веняра правая
             p1[0] = bP[0]; p1[1] = p2[1] = bP[1] + d / 2.0 + 0.75 * af;

@@ -80,7 +80,7 @@ namespace CyteRel.Plugins.ESKD.smp
 			id = bCAD.createLine(pR1, p2);
 			idObject.Add(id);
 			
-			id = bCAD.createArcA(pC1, s, def.pi/2-i, def.pi/2+i);
+			id = bCAD.createArcA(pC1, s, Const.M_Pi/2-i, Const.M_Pi/2+i);
 			idObject.Add(id);
 			
 			pmt[0] = bP[0]+b/2;
@@ -90,7 +90,7 @@ namespace CyteRel.Plugins.ESKD.smp
 			// centre of a concave arc of the same radius s for the element's inner edge.
 			pC1 = mirrorX( pmt, pC1 );
 			pC1 = mirrorY( pmt, pC1 );
-			id = bCAD.createArcA(pC1, s, 3*def.pi/2-k-l, 3*def.pi/2-l+k);
+			id = bCAD.createArcA(pC1, s, 3*Const.M_Pi/2-k-l, 3*Const.M_Pi/2-l+k);
 			idObject.Add(id);
 			
 			pmt[0] = bP[0]+b/2;
@@ -98,7 +98,7 @@ namespace CyteRel.Plugins.ESKD.smp
 			// A second Y mirror about the bearing mid-line gives the centre for the other
 			// element's arc.
 			pC1 = mirrorY( pmt, pC1 );
-			id = bCAD.createArcA(pC1, s, 3*def.pi/2-k+l, 3*def.pi/2+l+k);
+			id = bCAD.createArcA(pC1, s, 3*Const.M_Pi/2-k+l, 3*Const.M_Pi/2+l+k);
 			idObject.Add(id);
 			
 			pC1[0] = bP[0]+b/2;
@@ -201,8 +201,8 @@ namespace CyteRel.Plugins.ESKD.smp
 			// and 11.
 			for (int j = 8; j < 11; j++)
 			{
-				contour2[3*j] = pC1[0]+s*Math.Cos(3*def.pi/2-l+k-k/2*(j-7));
-				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*def.pi/2-l+k-k/2*(j-7));
+				contour2[3*j] = pC1[0]+s*Math.Cos(3*Const.M_Pi/2-l+k-k/2*(j-7));
+				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*Const.M_Pi/2-l+k-k/2*(j-7));
 			}
 			
 			pmt[0] = bP[0]+b/2;
@@ -211,8 +211,8 @@ namespace CyteRel.Plugins.ESKD.smp
 			// the point-18 value set earlier at 54/55 is replaced here.
 			for (int j = 15; j < 19; j++)
 			{
-				contour2[3*j] = pC1[0]+s*Math.Cos(3*def.pi/2+l+k-k/2*(j-14));
-				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*def.pi/2+l+k-k/2*(j-14));
+				contour2[3*j] = pC1[0]+s*Math.Cos(3*Const.M_Pi/2+l+k-k/2*(j-14));
+				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*Const.M_Pi/2+l+k-k/2*(j-14));
 			}
 			
 				bCAD.setLineWidth(thinLineWidth);
@@ -221,13 +221,13 @@ namespace CyteRel.Plugins.ESKD.smp
 				
 				// The mirrored copy is hatched at pi/2 so that its hatching runs the other way
 				// from the original half.
-				id = bCAD.createHatch(mirrorX(bP, contour1), "ansi31", hatchScale, def.pi/2);
+				id = bCAD.createHatch(mirrorX(bP, contour1), "ansi31", hatchScale, Const.M_Pi/2);
 				idObject.Add(id);
 				
 				id = bCAD.createHatch(contour2,  "ansi31",hatchScale, 0.0);
 				idObject.Add(id);
 				
-				id = bCAD.createHatch(mirrorX(bP, contour2), "ansi31", hatchScale, def.pi/2);
+				id = bCAD.createHatch(mirrorX(bP, contour2), "ansi31", hatchScale, Const.M_Pi/2);
 				idObject.Add(id);
 		}
 		
@@ -252,7 +252,7 @@ namespace CyteRel.Plugins.ESKD.smp
 			i = Math.Asin( 0.7*b/2/s );
 			pC1[0] = bP[0]+b/2;
 			pC1[1] = bP[1];
-			id = bCAD.createArcA( pC1, s, def.pi/2-i, def.pi/2+i);
+			id = bCAD.createArcA( pC1, s, Const.M_Pi/2-i, Const.M_Pi/2+i);
 			idObject.Add(id);
 			
 			// квадратики
@@ -349,7 +349,7 @@ namespace CyteRel.Plugins.ESKD.smp
 			id = bCAD.createLine(pR1, p2);
 			idObject.Add(id);
 			
-			id = bCAD.createArcA(pC1, s, def.pi/2-i, def.pi/2+i);
+			id = bCAD.createArcA(pC1, s, Const.M_Pi/2-i, Const.M_Pi/2+i);
 			idObject.Add(id);
 			
 			pmt[0] = bP[0]+b/2;
@@ -357,13 +357,13 @@ namespace CyteRel.Plugins.ESKD.smp
 			pmt = rotate( pC1, pmt, -l );
 			pC1 = mirrorX( pmt, pC1 );
 			pC1 = mirrorY( pmt, pC1 );
-			id = bCAD.createArcA(pC1, s, 3*def.pi/2-k-l, 3*def.pi/2-l+k);
+			id = bCAD.createArcA(pC1, s, 3*Const.M_Pi/2-k-l, 3*Const.M_Pi/2-l+k);
 			idObject.Add(id);
 			
 			pmt[0] = bP[0]+b/2;
 			
 			pC1 = mirrorY( pmt, pC1 );
-			id = bCAD.createArcA(pC1, s, 3*def.pi/2-k+l, 3*def.pi/2+l+k);
+			id = bCAD.createArcA(pC1, s, 3*Const.M_Pi/2-k+l, 3*Const.M_Pi/2+l+k);
 			idObject.Add(id);
 			
 			pC1[0] = bP[0]+b/2;
@@ -472,29 +472,29 @@ namespace CyteRel.Plugins.ESKD.smp
 			pC1 = mirrorY( pmt, pC1 );
 			for (int j = 8; j < 11; j++)
 			{
-				contour2[3*j] = pC1[0]+s*Math.Cos(3*def.pi/2-l+k-k/2*(j-7));
-				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*def.pi/2-l+k-k/2*(j-7));
+				contour2[3*j] = pC1[0]+s*Math.Cos(3*Const.M_Pi/2-l+k-k/2*(j-7));
+				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*Const.M_Pi/2-l+k-k/2*(j-7));
 			}
 			
 			pmt[0] = bP[0]+b/2;
 			pC1 = mirrorY( pmt, pC1 );
 			for (int j = 15; j < 19; j++)
 			{
-				contour2[3*j] = pC1[0]+s*Math.Cos(3*def.pi/2+l+k-k/2*(j-14));
-				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*def.pi/2+l+k-k/2*(j-14));
+				contour2[3*j] = pC1[0]+s*Math.Cos(3*Const.M_Pi/2+l+k-k/2*(j-14));
+				contour2[3*j+1] = pC1[1]+s*Math.Sin(3*Const.M_Pi/2+l+k-k/2*(j-14));
 			}
 			
 				bCAD.setLineWidth(thinLineWidth);
 				id = bCAD.createHatch(contour1, "ansi31", hatchScale, 0.0);
 				idObject.Add(id);
 				
-				id = bCAD.createHatch(mirrorX(bP, contour1), "ansi31", hatchScale, def.pi/2);
+				id = bCAD.createHatch(mirrorX(bP, contour1), "ansi31", hatchScale, Const.M_Pi/2);
 				idObject.Add(id);
 				
 				id = bCAD.createHatch(contour2,  "ansi31",hatchScale, 0.0);
 				idObject.Add(id);
 				
-				id = bCAD.createHatch(mirrorX(bP, contour2), "ansi31", hatchScale, def.pi/2);
+				id = bCAD.createHatch(mirrorX(bP, contour2), "ansi31", hatchScale, Const.M_Pi/2);
 				idObject.Add(id);
 		}
 		
@@ -517,7 +517,7 @@ namespace CyteRel.Plugins.ESKD.smp
 			i = Math.Asin( 0.7*b/2/s );
 			pC1[0] = bP[0]+b/2;
 			pC1[1] = bP[1];
-			id = bCAD.createArcA( pC1, s, def.pi/2-i, def.pi/2+i);
+			id = bCAD.createArcA( pC1, s, Const.M_Pi/2-i, Const.M_Pi/2+i);
 			idObject.Add(id);
 			
 			// квадратики
@@ -599,10 +599,10 @@ namespace CyteRel.Plugins.ESKD.smp
 			pR1[0] = pC1[0] = bP[0]+h-r;
 			pR1[1] = bP[1]+bD/2-r;
 			pC1[1] = bP[1]+d/2+r;
-			id = bCAD.createArcA(pR1, r, 0.0, def.pi/2);
+			id = bCAD.createArcA(pR1, r, 0.0, Const.M_Pi/2);
 			idObject.Add(id);
 			
-			id = bCAD.createArcA(pC1, r, 3*def.pi/2, 0.0);
+			id = bCAD.createArcA(pC1, r, 3*Const.M_Pi/2, 0.0);
 			idObject.Add(id);
 			
 			// левый рисок
@@ -634,10 +634,10 @@ namespace CyteRel.Plugins.ESKD.smp
 			pC1[0] = pR1[0] = bP[0]+r;
 			pC1[1] = bP[1]+bD/2-r;
 			pR1[1] = bP[1]+c/2+r;
-			id = bCAD.createArcA(pC1, r, def.pi/2, def.pi);
+			id = bCAD.createArcA(pC1, r, Const.M_Pi/2, Const.M_Pi);
 			idObject.Add(id);
 			
-			id = bCAD.createArcA(pR1, r, def.pi, 3*def.pi/2);
+			id = bCAD.createArcA(pR1, r, Const.M_Pi, 3*Const.M_Pi/2);
 			idObject.Add(id);
 			
 			mirrorX(bP);
@@ -728,13 +728,13 @@ namespace CyteRel.Plugins.ESKD.smp
 			id = bCAD.createHatch(contour1, "ansi31", hatchScale, 0.0);
 			idObject.Add(id);
 			
-			id = bCAD.createHatch(mirrorX(bP, contour1), "ansi31", hatchScale, def.pi/2);
+			id = bCAD.createHatch(mirrorX(bP, contour1), "ansi31", hatchScale, Const.M_Pi/2);
 			idObject.Add(id);
 			
 			id = bCAD.createHatch(contour2, "ansi31", hatchScale, 0.0);
 			idObject.Add(id);
 			
-			id = bCAD.createHatch(mirrorX(bP, contour2), "ansi31", hatchScale, def.pi/2);
+			id = bCAD.createHatch(mirrorX(bP, contour2), "ansi31", hatchScale, Const.M_Pi/2);
 			idObject.Add(id);
 		}
 		

@@ -38,10 +38,10 @@ namespace CyteRel.Plugins.ESKD.smp
             lP[1] += r;
             // These quarter arcs round the ring corners at the inner diameter d. Each one is
             // centred r inside the corner.
-            id = bCAD.createArcA(lP, r, Const.pi, Const.pi_2 * 3);
+            id = bCAD.createArcA(lP, r, Const.M_Pi, Const.M_Pi_2 * 3);
             idObject.Add(id);
             lP[1] = bP[1] + d1 / 2 - r;
-            id = bCAD.createArcA(lP, r, Const.pi/2, Const.pi);
+            id = bCAD.createArcA(lP, r, Const.M_Pi/2, Const.M_Pi);
             idObject.Add(id);
             tP[0] = lP[0] = bP[0] + h - a;
             tP[1] = bP[1] + bD1 / 2; lP[1] = bP[1] + bD / 2;
@@ -61,10 +61,10 @@ namespace CyteRel.Plugins.ESKD.smp
             id = bCAD.createLine(lP, tP);
             idObject.Add(id);
             lP[1] += r;
-            id = bCAD.createArcA(lP, r, Const.pi_2 * 3, 0);
+            id = bCAD.createArcA(lP, r, Const.M_Pi_2 * 3, 0);
             idObject.Add(id);
             lP[1] = bP[1] + bD / 2 - r;
-            id = bCAD.createArcA(lP, r, 0, Const.pi_2);
+            id = bCAD.createArcA(lP, r, 0, Const.M_Pi_2);
             idObject.Add(id);
             // The two lines sit b/2 above and below the mean of the ring seat diameters bD and
             // bD1, with b = (bD1 - bD)/4. For bD = 80 and bD1 = 100, they fall at 47.5 and 42.5
@@ -115,9 +115,9 @@ namespace CyteRel.Plugins.ESKD.smp
             idObject.Add(id);
             pP = mirrorX(bP, pP);
             pH = mirrorX(bP, pH);
-            id = bCAD.createHatch(pP, "ansi31", hatchScale, Const.pi_2);
+            id = bCAD.createHatch(pP, "ansi31", hatchScale, Const.M_Pi_2);
             idObject.Add(id);
-            id = bCAD.createHatch(pH, "ansi31", hatchScale, Const.pi_2);
+            id = bCAD.createHatch(pH, "ansi31", hatchScale, Const.M_Pi_2);
             idObject.Add(id);
         }
         private void draw9000BearingsSimp(double[] bP, double d, double d1, double bD, double bD1, double h, double r)
@@ -201,10 +201,10 @@ namespace CyteRel.Plugins.ESKD.smp
             id = bCAD.createLine(lP, tP);
             idObject.Add(id);
             lP[1] += r;
-            id = bCAD.createArcA(lP, r, Const.pi, Const.pi_2 * 3);
+            id = bCAD.createArcA(lP, r, Const.M_Pi, Const.M_Pi_2 * 3);
             idObject.Add(id);
             lP[1] = bP[1] + d1 / 2 - r;
-            id = bCAD.createArcA(lP, r, Const.pi / 2, Const.pi);
+            id = bCAD.createArcA(lP, r, Const.M_Pi / 2, Const.M_Pi);
             idObject.Add(id);
             tP[0] = lP[0] = bP[0] + h - a;
             tP[1] = bP[1] + bD1 / 2; lP[1] = bP[1] + bD / 2;
@@ -224,10 +224,10 @@ namespace CyteRel.Plugins.ESKD.smp
             id = bCAD.createLine(lP, tP);
             idObject.Add(id);
             lP[1] += r;
-            id = bCAD.createArcA(lP, r, Const.pi_2 * 3, 0);
+            id = bCAD.createArcA(lP, r, Const.M_Pi_2 * 3, 0);
             idObject.Add(id);
             lP[1] = bP[1] + bD / 2 - r;
-            id = bCAD.createArcA(lP, r, 0, Const.pi_2);
+            id = bCAD.createArcA(lP, r, 0, Const.M_Pi_2);
             idObject.Add(id);
             // There are three lines here, spaced b = (bD1 - bD)/6 apart around the mean seat
             // radius. This places them at mean + b, mean and mean - b.
@@ -273,9 +273,9 @@ namespace CyteRel.Plugins.ESKD.smp
             idObject.Add(id);
             pP = mirrorX(bP, pP);
             pH = mirrorX(bP, pH);
-            id = bCAD.createHatch(pP, "ansi31", hatchScale, Const.pi_2);
+            id = bCAD.createHatch(pP, "ansi31", hatchScale, Const.M_Pi_2);
             idObject.Add(id);
-            id = bCAD.createHatch(pH, "ansi31", hatchScale, Const.pi_2);
+            id = bCAD.createHatch(pH, "ansi31", hatchScale, Const.M_Pi_2);
             idObject.Add(id);
         }
         private void draw889000BearingsSimp(double[] bP, double d, double d1, double bD, double bD1, double h, double r)
@@ -353,7 +353,7 @@ namespace CyteRel.Plugins.ESKD.smp
             // shifted back right after, because every later point is measured from the original
             // bP.
             bP[0] += b / 2;
-            id = bCAD.createArcA(bP, l, Const.pi_2 - a, Const.pi_2 + a);
+            id = bCAD.createArcA(bP, l, Const.M_Pi_2 - a, Const.M_Pi_2 + a);
             idObject.Add(id);
             bP[0] -= b / 2;
             double[] lP;
@@ -370,9 +370,9 @@ namespace CyteRel.Plugins.ESKD.smp
             id = bCAD.createLine(lP, tP);
             idObject.Add(id);
             lP[1] = tP[1] += r;
-            id = bCAD.createArcA(lP, r, Const.pi, Const.pi_2 * 3);
+            id = bCAD.createArcA(lP, r, Const.M_Pi, Const.M_Pi_2 * 3);
             idObject.Add(id);
-            id = bCAD.createArcA(tP, r, Const.pi_2 * 3, 0);
+            id = bCAD.createArcA(tP, r, Const.M_Pi_2 * 3, 0);
             idObject.Add(id);
 
             // Ol is the height at which the lines x = ±c/2 from the centre meet the sphere of
@@ -392,9 +392,9 @@ namespace CyteRel.Plugins.ESKD.smp
             id = bCAD.createLine(lP, tP);
             idObject.Add(id);
             tP[1] = lP[1] -= r;
-            id = bCAD.createArcA(lP, r, Const.pi_2, Const.pi);
+            id = bCAD.createArcA(lP, r, Const.M_Pi_2, Const.M_Pi);
             idObject.Add(id);
-            id = bCAD.createArcA(tP, r, 0, Const.pi_2);
+            id = bCAD.createArcA(tP, r, 0, Const.M_Pi_2);
             idObject.Add(id);
             mirrorX(bP);
             // RO makes the outer ring's seat arc 3% larger than the inner sphere, so the two arcs
@@ -408,7 +408,7 @@ namespace CyteRel.Plugins.ESKD.smp
             // The same temporary shift of bP to the arc centre as above. It is undone before bP is
             // used again.
             bP[0] += b / 2;
-            id = bCAD.createArcA(bP, RO, Const.pi_2 - beta, Const.pi_2 + gamma);
+            id = bCAD.createArcA(bP, RO, Const.M_Pi_2 - beta, Const.M_Pi_2 + gamma);
             idObject.Add(id);
             bP[0] -= b / 2;
             // OL is the height of the RO arc at c/4 from the centre, sqrt(RO² - c²/16). It is
@@ -505,10 +505,10 @@ namespace CyteRel.Plugins.ESKD.smp
             // The lower copies use angle pi/2 so that the hatching of the two halves runs in
             // opposite directions.
             pP = mirrorX(bP, pP);
-            id = bCAD.createHatch(pP, "ansi31", hatchScale, Const.pi_2);
+            id = bCAD.createHatch(pP, "ansi31", hatchScale, Const.M_Pi_2);
             idObject.Add(id);
             pH = mirrorX(bP, pH);
-            id = bCAD.createHatch(pH, "ansi31", hatchScale, Const.pi_2);
+            id = bCAD.createHatch(pH, "ansi31", hatchScale, Const.M_Pi_2);
             idObject.Add(id);
         }
         /// <summary>
@@ -522,7 +522,7 @@ namespace CyteRel.Plugins.ESKD.smp
             double l = Math.Sqrt(d1 * d1 + b * b) / 2;
             double a = Math.Asin(b / 2 / l);
             bP[0] += b / 2;
-            id = bCAD.createArcA(bP, l, Const.pi_2 - a, Const.pi_2 + a);
+            id = bCAD.createArcA(bP, l, Const.M_Pi_2 - a, Const.M_Pi_2 + a);
             idObject.Add(id);
             bP[0] -= b / 2;
             double[] lP;

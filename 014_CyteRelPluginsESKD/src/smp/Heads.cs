@@ -77,29 +77,6 @@ namespace CyteRel.Plugins.ESKD.smp
             return dh;
         }
 
-        // точка, координатами которой является центр дуги, проходящий через 3 заданные точки
-        private double[] getArcCenter(double[] p1, double[] p2, double[] p3)
-        {
-            double[] arcCenter = new double[3];
-            // The formula divides by p2.x - p1.x and p3.x - p1.x. When p1 shares an x with p2 or
-            // p3, the centre is returned as (0, 0, 0) and is never computed.
-            if (p1[0] != p2[0] && p1[0] != p3[0])
-            {
-                double a, b;
-                a = (p2[1] - p1[1]) / (p2[0] - p1[0]) - (p3[1] - p1[1]) / (p3[0] - p1[0]);
-                b = 0.5 * (p2[0] - p3[0] +
-                        (p2[1] * p2[1] - p1[1] * p1[1]) / (p2[0] - p1[0]) -
-                        (p3[1] * p3[1] - p1[1] * p1[1]) / (p3[0] - p1[0]));
-                // The centre y is found first and then substituted back to get x. The z component
-                // stays 0.
-                arcCenter[1] = b / a;
-                arcCenter[0] = 0.5 * (p2[0] + p1[0] +
-                    (p2[1] * p2[1] - p1[1] * p1[1]) / (p2[0] - p1[0]) -
-                        arcCenter[1] * (p2[1] - p1[1]) / (p2[0] - p1[0]));
-            }
-            return arcCenter;
-        }
-
         // ордината верхней точки пересечения двух дуг, проходящих через заданные точки
         private double getYCoor(double[] arcCenter, double r, double width)
         {
