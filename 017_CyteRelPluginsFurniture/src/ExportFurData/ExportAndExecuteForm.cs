@@ -116,15 +116,15 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
             // The designer items are replaced by localized strings, and this must happen before
             // setAssembleFileNameRuleIdx selects an index.
             cboAssembleFileName.Items.Clear();
-            cboAssembleFileName.Items.Add(Properties.Strings.ID_Str_Designation);
-            cboAssembleFileName.Items.Add(Properties.Strings.ID_Str_Part_Code);
-            cboAssembleFileName.Items.Add(Properties.Strings.ID_Str_DesignationPlusCode);
+            cboAssembleFileName.Items.Add(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_Str_Designation);
+            cboAssembleFileName.Items.Add(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_Str_Part_Code);
+            cboAssembleFileName.Items.Add(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_Str_DesignationPlusCode);
             cboAssembleFileName.EndUpdate();
 
             // ----------      BOTTOM INFO
             label1.Text = m_exec_param.appName;
             
-            Text = Properties.Strings.ID_TITLE + " " + m_exec_param.appName;
+            Text = CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_TITLE + " " + m_exec_param.appName;
             
             // ----------      PROJECT NAME
             edtProjName.Text = projName;
@@ -209,12 +209,12 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
 		{
 			string fileName = edtProjName.Text;
 			fileName += ".xml";
-            fileName = FileNameRules.changeAllIllegalFileNameChars(fileName);
+            fileName = drarebex.sys.FileNameRules.changeAllIllegalFileNameChars(fileName);
 			saveFileDialog.FileName = fileName;
 			
             if ((saveFileDialog.ShowDialog() == DialogResult.OK))
             {
-                ProgressDlgForm wait = new ProgressDlgForm(Properties.Strings.MSG_WAIT);
+                ProgressDlg wait = new ProgressDlg(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.MSG_WAIT);
                 wait.Show();
 
                 fileName = saveFileDialog.FileName;
@@ -371,7 +371,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
 			openFileDialog.ValidateNames = true;
 			openFileDialog.FileName = m_exec_param.appFileName;
 
-            string filter1 = Properties.Strings.ID_EXE_APP + "|" + Path.GetFileName(m_exec_param.appFileName);
+            string filter1 = CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_EXE_APP + "|" + Path.GetFileName(m_exec_param.appFileName);
 			openFileDialog.Filter = (filter1);
 			CommonDialogMTA dlg = new CommonDialogMTA();
 			dlg.Parent = this;
@@ -390,8 +390,8 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
 			// the folder part of the result is stored.
 			openFileDialog.ValidateNames = false;
 			openFileDialog.InitialDirectory = m_exec_param.directory;
-            openFileDialog.FileName = Properties.Strings.ID_SELECT_FOLDER;
-			openFileDialog.Filter = Properties.Strings.ID_PROJECT_FOLDER;
+            openFileDialog.FileName = CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_SELECT_FOLDER;
+			openFileDialog.Filter = CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_PROJECT_FOLDER;
 			
 			CommonDialogMTA dlg = new CommonDialogMTA();
 			dlg.Parent				= this;

@@ -131,7 +131,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport{
 				}
                 return string.Empty;
 			}catch(Exception ex){
-				base_Renamed.traceErrorMessage("find_bCUT_Dir::",ex);
+				drarebex.sys.baseDir.traceErrorMessage("find_bCUT_Dir::",ex);
 				return string.Empty;
 			}
 		}
@@ -244,11 +244,11 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport{
 
             MaterialExport xecutor;
 			if(rButAll.Checked){
-				xecutor=m_oc.createAllItems();
+				xecutor=m_oc.createBoarItems(false, false);
 			}else if(rButVis.Checked){
-				xecutor=m_oc.createVisibleItems();
+				xecutor=m_oc.createBoarItems(true, false);
 			}else if(rButSel.Checked){
-				xecutor=m_oc.createSelectedItems();
+				xecutor=m_oc.createBoarItems(false, true);
 			}else{
 				throw new ApplicationException();
 			}
