@@ -43,6 +43,18 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void ExportDataXML_EqualPanels_AreOneEntryWithTheirCount()
+        {
+            string xml = Path.Combine(Path.GetTempPath(), "xml017-" + Guid.NewGuid() + ".xml");
+            string o = RunProjectExport("tool Test.Panels\ntool Test.Panels\ntool Furniture.bExportDataXML\npress butExport\nfile " + xml + "\nend");
+            Assert.DoesNotContain("! ", o);
+            XElement boards = XDocument.Load(xml).Root.Element("BOARDROOTNODE").Element("SMPBOARDS");
+            Assert.Equal("2", (string)boards.Element("QTY"));
+            Assert.Equal(new[] { "Shelf 2", "Side 2" },
+                boards.Elements("BOARDSMP").Select(b => (string)b.Element("NAME") + " " + (string)b.Element("QTY")));
+        }
+
+        [Fact]
         public void ExportDataBankXML_WritesTheBanksMaterialsAndBindings_WithItsSchema_NothingCheckedCannotExport()
         {
             string dir = Path.Combine(Path.GetTempPath(), "xml017-" + Guid.NewGuid());
