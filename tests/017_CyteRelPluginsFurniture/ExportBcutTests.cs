@@ -27,7 +27,7 @@ namespace CyteRel.Plugins.Furniture.Tests
         public void Export_bCUT_WritesTheMaterialsPanels_NothingSelectedGivesItsMessageAndNoFile()
         {
             string xml = Path.Combine(Path.GetTempPath(), "bcut017-" + Guid.NewGuid() + ".xml");
-            string o = Run("tool Test.Panels\ntool Furniture.Export_bCUT\nset rbtSimple true\npress butExport\nfile " + xml + "\nend");
+            string o = Run("tool Test.Panels\ntool Furniture.Export_bCUT\nset rbtSimple true\nset chkAsk true\npress butExport\nfile " + xml + "\nend");
             Assert.DoesNotContain("! ", o);
             XElement m = XDocument.Load(xml).Root.Element("material");
             Assert.Equal(new[] { "Chipboard 16", "16", "2800", "2070" },
