@@ -13,6 +13,7 @@ using FormatINI;
 using CyteRel.bCAD4;
 using CyteRel.Works.Core;
 using CyteRel.Plugins.ESKD.Specification;
+using Point = System.Drawing.Point;
 
 
 namespace CyteRel.Plugins.ESKD

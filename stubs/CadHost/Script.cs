@@ -585,6 +585,7 @@ namespace CadHost
                         // Of two buttons of one name (a hidden panel's and a shown one's) the one that can be clicked.
                         Button b = Named(f, rest).OfType<Button>().OrderBy(x => !x.CanSelect).FirstOrDefault()
                             ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
+                        if (b == null && PressToolOrMenu(f, rest)) break;
                         if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
                         Focus(b);
                         b.PerformClick();
@@ -605,6 +606,24 @@ namespace CadHost
                         break;
                     }
             }
+        }
+
+        /// <summary>A toolbar button (its click goes to the toolbar, as a click does) or a menu item of the form (its field's name), by name.</summary>
+        static bool PressToolOrMenu(Form f, string name)
+        {
+            foreach (ToolBar bar in All(f).OfType<ToolBar>())
+                foreach (ToolBarButton tb in bar.Buttons)
+                    if (string.Equals(tb.Name, name, StringComparison.OrdinalIgnoreCase) && tb.Enabled)
+                    {
+                        typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(tb) });
+                        return true;
+                    }
+            // Designer menu items carry no name: the form's field of that name.
+            FieldInfo fi = f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.IgnoreCase);
+            MenuItem mi = fi == null ? null : fi.GetValue(f) as MenuItem;
+            if (mi == null || !mi.Enabled) return false;
+            mi.PerformClick();
+            return true;
         }
 
         /// <summary>Paints the visible child controls over the form's picture.</summary>
