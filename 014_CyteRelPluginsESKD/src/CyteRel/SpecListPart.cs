@@ -237,6 +237,9 @@ namespace CyteRel
 
                     if (items.Count > 0)
                     {
+                        // Items added while detached made no closing row yet.
+                        if (m_emptyEndItem == null)
+                            m_emptyEndItem = new SpecListItem(this, SpecListItemType.EmptyEnd);
                         m_specList.Add(m_emptyEndItem);
                     }
                 }
