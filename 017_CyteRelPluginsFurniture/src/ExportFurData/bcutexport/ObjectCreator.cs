@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 		private void initMaterialData()
 		{
 			// fill mat tree
-			string basePath = baseDir.getDataBankDir() + @"Material\";
+			string basePath = baseDir.getDataBankDir() + @"material\";
             string profilePath = baseDir.getDataBankDir() + @"material\Profile" + fo.util.Utils.getLangStr() + ".dat";
 
 			ListMat coreMaterial   = new ListMat(); 
@@ -193,7 +193,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
 						// materials are skipped without a prompt.
 						if (askUser)
 						{
-                            if (MessageBox.Show(ExportData.Properties.Strings.ID_CHECK_ALL_MAT/* message*/
+                            if (MessageBox.Show(CyteRel.Plugins.Furniture.ExportData.Properties.Strings.ID_CHECK_ALL_MAT/* message*/
                                     , ""/*caption*/, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                             {
                                 // Answering No clears the list, so the export contains nothing.
