@@ -18,8 +18,10 @@ namespace CyteRel.Plugins.ESKD.Tests
             var ids = bearing.getID();
             Assert.NotEmpty(ids);
             Assert.All(ids, id => Assert.NotNull(Drawing.Find(id)));
+            // The outline drawn above the axis is mirrored below it; the hatches are placed on each side.
+            var lines = ids.Where(id => Drawing.TypeName(Drawing.Find(id)) != "hatch").ToList();
             double[] low = new double[3], high = new double[3];
-            Assert.True(Drawing.Bounds(ids, low, high));
+            Assert.True(Drawing.Bounds(lines, low, high));
             Assert.Equal(100, low[0], 6);
             Assert.Equal(115, high[0], 6);
             Assert.Equal(50 - 26, low[1], 6);
