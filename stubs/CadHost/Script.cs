@@ -634,6 +634,10 @@ namespace CadHost
                 if (!x.Visible || x.Width <= 0 || x.Height <= 0) continue;
                 Point p = new Point(at.X + x.Left, at.Y + x.Top);
                 x.DrawToBitmap(bmp, new Rectangle(p, x.Size));
+                // Mono paints no text of an editable drop-down (its text box is no child control): drawn here.
+                ComboBox cb = x as ComboBox;
+                if (cb != null && cb.DropDownStyle != ComboBoxStyle.DropDownList)
+                    using (Graphics g = Graphics.FromImage(bmp)) TextRenderer.DrawText(g, cb.Text, cb.Font, new Rectangle(p.X + 3, p.Y + 3, x.Width - 20, x.Height - 6), cb.ForeColor, TextFormatFlags.Left);
                 Draw(x, p, bmp);
             }
         }
@@ -669,7 +673,8 @@ namespace CadHost
         static void Set(Control c, string value)
         {
             if (c is CheckBox) ((CheckBox)c).Checked = Bool(value);
-            else if (c is RadioButton) ((RadioButton)c).Checked = Bool(value);
+            else if (c is RadioButton && Bool(value)) ((RadioButton)c).PerformClick(); // as a user clicks it: checked, CheckedChanged, Click
+            else if (c is RadioButton) ((RadioButton)c).Checked = false;
             else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(value, Inv);
             else if (c is TrackBar) ((TrackBar)c).Value = int.Parse(value, Inv);
             else if (c is TabControl)
