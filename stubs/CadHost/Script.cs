@@ -592,6 +592,7 @@ namespace CadHost
                         // Of two buttons of one name (a hidden panel's and a shown one's) the one that can be clicked.
                         Button b = Named(f, rest).OfType<Button>().OrderBy(x => !x.CanSelect).FirstOrDefault()
                             ?? All(f).OfType<Button>().FirstOrDefault(x => string.Equals(Strip(x.Text), rest, StringComparison.OrdinalIgnoreCase));
+                        if (b == null && PressToolOrMenu(f, rest)) break;
                         if (b == null) { Fail(n, "no button " + rest + " in " + f.GetType().Name); return; }
                         Focus(b);
                         b.PerformClick();
@@ -614,6 +615,24 @@ namespace CadHost
             }
         }
 
+        /// <summary>A toolbar button (its click goes to the toolbar, as a click does) or a menu item of the form (its field's name), by name.</summary>
+        static bool PressToolOrMenu(Form f, string name)
+        {
+            foreach (ToolBar bar in All(f).OfType<ToolBar>())
+                foreach (ToolBarButton tb in bar.Buttons)
+                    if (string.Equals(tb.Name, name, StringComparison.OrdinalIgnoreCase) && tb.Enabled)
+                    {
+                        typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(tb) });
+                        return true;
+                    }
+            // Designer menu items carry no name: the form's field of that name.
+            FieldInfo fi = f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.IgnoreCase);
+            MenuItem mi = fi == null ? null : fi.GetValue(f) as MenuItem;
+            if (mi == null || !mi.Enabled) return false;
+            mi.PerformClick();
+            return true;
+        }
+
         /// <summary>Paints the visible child controls over the form's picture.</summary>
         static void Draw(Control c, Point at, Bitmap bmp)
         {
@@ -622,6 +641,10 @@ namespace CadHost
                 if (!x.Visible || x.Width <= 0 || x.Height <= 0) continue;
                 Point p = new Point(at.X + x.Left, at.Y + x.Top);
                 x.DrawToBitmap(bmp, new Rectangle(p, x.Size));
+                // Mono paints no text of an editable drop-down (its text box is no child control): drawn here.
+                ComboBox cb = x as ComboBox;
+                if (cb != null && cb.DropDownStyle != ComboBoxStyle.DropDownList)
+                    using (Graphics g = Graphics.FromImage(bmp)) TextRenderer.DrawText(g, cb.Text, cb.Font, new Rectangle(p.X + 3, p.Y + 3, x.Width - 20, x.Height - 6), cb.ForeColor, TextFormatFlags.Left);
                 Draw(x, p, bmp);
             }
         }
@@ -657,7 +680,8 @@ namespace CadHost
         static void Set(Control c, string value)
         {
             if (c is CheckBox) ((CheckBox)c).Checked = Bool(value);
-            else if (c is RadioButton) ((RadioButton)c).Checked = Bool(value);
+            else if (c is RadioButton && Bool(value)) ((RadioButton)c).PerformClick(); // as a user clicks it: checked, CheckedChanged, Click
+            else if (c is RadioButton) ((RadioButton)c).Checked = false;
             else if (c is NumericUpDown) ((NumericUpDown)c).Value = decimal.Parse(value, Inv);
             else if (c is TrackBar) ((TrackBar)c).Value = int.Parse(value, Inv);
             else if (c is TabControl)
