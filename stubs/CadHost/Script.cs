@@ -25,7 +25,7 @@ namespace CadHost
         readonly Dictionary<Form, int> _acted = new Dictionary<Form, int>();
         readonly HashSet<Form> _activated = new HashSet<Form>(), _busy = new HashSet<Form>();
         static readonly MethodInfo ActivateForm = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-        int _tick;
+        int _tick, _closedTick = -10;
         int _unanswered;
         bool _pending, _inLine;
 
@@ -473,6 +473,7 @@ namespace CadHost
             Form f = TopForm();
             if (f != null && !_pending && _activated.Add(f))
             {
+                f.FormClosed += delegate { _closedTick = _tick; };
                 // As a window manager does (Xvfb has none), a window newly shown is activated: its Activated runs.
                 _pending = true;
                 f.BeginInvoke((MethodInvoker)delegate
@@ -487,6 +488,8 @@ namespace CadHost
             // with none next, the editor is sent Esc, and a tool still waiting after many is stopped.
             if (f == null && _inLine && !_pending && Session.Active != null)
             {
+                // A dialog just closed whose loop has not yet returned to its caller: the caller goes on first.
+                if (_tick - _closedTick < 3) return;
                 Editor ed = Session.Active;
                 if (_lines.Count > 0 && EditorWords.Contains(Word(_lines.Peek().Value)))
                 {
