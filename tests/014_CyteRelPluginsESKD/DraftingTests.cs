@@ -140,6 +140,14 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assert.Contains("Формат А4", Texts(o));
         }
 
+        /// <summary>By rectangle: the scale is the rectangle over the sheet less its margins (370 x 464 on A4 gives 2).</summary>
+        [Fact]
+        public void Format_ByRectangle_ScalesTheSheetToIt()
+        {
+            string o = Run("tool ESKD.Format\nset cboFormat 1\nset chkVert true\nset cboType 0\nset cboMul 0\npress butRect\npoint 0 0\npoint 370 464\npoint 0 0\ncancel\nend\n", FormatSettings);
+            Assert.Contains(Drawing(o), l => l.Contains(" pline layer=Формат ") && l.Contains("box=(0 0 0)-(420 594 0)"));
+        }
+
         [Fact]
         public void Format_UnreadableScale_KeepsTheDialog()
         {
