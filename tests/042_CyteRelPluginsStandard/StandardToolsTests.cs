@@ -134,24 +134,25 @@ namespace CyteRel.Plugins.Standard.Tests
         public void BlockRotate_TurnsTheBlockByTheTypedAngle()
         {
             Run(UnitBox, "tool Standard.BlockRotate", "point 50 50 0", "point -10 -10 0", "point 50 110 0", "point 0 0 0",
-                "point 0 100 0", "value 30");
-            Assert.Equal(-5.303, Box(1)[0], 3);
+                "point 0 100 0", "value 90");
+            Assert.Equal(-100, Box(1)[0], 3);
         }
 
         [Fact]
         public void BlockBend_BendsTheBlock()
         {
             Run(UnitBox, "tool Standard.BlockBend", "point 50 50 0", "point -10 -10 0", "point 110 110 0", "point 0 0 0",
-                "point 0 100 0", "value 100");
-            Assert.Equal(117.071, Box(1)[4], 3);
+                "point 0 100 0", "value 90");
+            // A quarter bend lays the 100 long block on an arc of radius 200 / pi.
+            Assert.Equal(-200 / Math.PI, Box(1)[0], 3);
         }
 
         [Fact]
         public void BlockTwist_TwistsTheBlock()
         {
             Run(UnitBox, "tool Standard.BlockTwist", "point 50 50 0", "point -10 -10 0", "point 110 110 0", "point 0 0 0",
-                "point 0 100 0", "value 100");
-            Assert.Equal(116.032, Box(1)[5], 3);
+                "point 0 100 0", "value 90");
+            Assert.Equal(-100, Box(1)[0], 3);
         }
 
         const string Square = "add line 0 0 0 100 0 0\nadd line 0 100 0 100 100 20\nadd line 0 0 0 0 100 0\nadd line 100 0 0 100 100 20";
@@ -255,6 +256,16 @@ namespace CyteRel.Plugins.Standard.Tests
         {
             string output = Run(UnitBox, "tool Standard.MeshObjEditor", "point 50 50 0", "key enter", "cancel");
             Assert.Contains("(EditorObjForm)", output);
+        }
+
+        [Fact]
+        public void MeshObjEditor_MovesAndTurnsThePickedVertices()
+        {
+            // The two top vertices at x 100 go up 50, then turn a typed 90 degrees about the origin.
+            Run(UnitBox, "tool Standard.MeshObjEditor", "point 50 50 0", "key enter", "point 100 100 100", "point 100 0 100",
+                "set tabControl1 1", "press butMove", "point 0 0 0", "point 0 0 50", "press butRotate", "point 0 0 0",
+                "point 100 0 0", "value 90");
+            Near(new double[] { -100, 0, 0, 100, 100, 150 }, Box(1));
         }
 
         [Fact]

@@ -74,11 +74,11 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
         public override void onKeyboard(double[] world, int nNumbers)
         {
-            // The typed value is scaled down by this fixed factor before it reaches the transform.
+            // The typed value is an angle in degrees.
             if (operation == 0)
-                ((TFBBend)_tf).update(world[0]/565.4866776461628);
+                ((TFBBend)_tf).update(world[0] * System.Math.PI / 180);
             else if (operation == 1)
-                ((TFBTwist)_tf).update(world[0] / 565.4866776461628);
+                ((TFBTwist)_tf).update(world[0] * System.Math.PI / 180);
 
             bool ok = bCAD.transform(_objects, false, _tf) == 0;
             if (ok)

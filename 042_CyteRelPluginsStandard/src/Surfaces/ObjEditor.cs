@@ -69,10 +69,10 @@ namespace CyteRel.Plugins.Standard.Surfaces {
             }
         }
         /// <summary>
-        /// Typed value is divided by this constant before use as the rotation amount.
+        /// The typed value is the rotation angle in degrees.
         /// </summary>
         public override void onKeyboard(double[] world, int nNumbers) {
-            ((TFBRot)this._tf).update(world[0] / 565.4866776461628);
+            ((TFBRot)this._tf).update(world[0] * Math.PI / 180);
             if (bCAD.transform(_objects, false, _tf) == 0) {
                 onOk();
             } else {

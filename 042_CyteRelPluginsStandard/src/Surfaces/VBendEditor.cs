@@ -101,7 +101,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
         public override void onKeyboard(double[] world, int nNumbers)
         {
-            ((TFVBend)(_tf)).update(world[0] / (180.0 * Math.PI));
+            ((TFVBend)(_tf)).update(world[0] * Math.PI / 180);
             int ret = bCAD.transform(_objects, false, _tf);
             if (ret == 0)
             {

@@ -66,7 +66,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
 		public override void onKeyboard(double[] world, int nNumbers)
 		{
-			((TFVRot)_tf).update(world[0]/(Math.PI*180));
+			((TFVRot)_tf).update(world[0] * Math.PI / 180);
 			if (bCAD.transform(_objects, false, _tf) == 0)
 				onOk();
 			else

@@ -148,6 +148,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butTwist.Name = "butTwist";
 			this.toolTip1.SetToolTip(this.butTwist, resources.GetString("butTwist.ToolTip"));
 			this.butTwist.UseVisualStyleBackColor = true;
+			this.butTwist.Click += new System.EventHandler(this.butTwist_Click);
 			// 
 			// butRotate
 			// 
@@ -156,6 +157,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butRotate.Name = "butRotate";
 			this.toolTip1.SetToolTip(this.butRotate, resources.GetString("butRotate.ToolTip"));
 			this.butRotate.UseVisualStyleBackColor = true;
+			this.butRotate.Click += new System.EventHandler(this.butRotate_Click);
 			// 
 			// butShiftR
 			// 
@@ -164,6 +166,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butShiftR.Name = "butShiftR";
 			this.toolTip1.SetToolTip(this.butShiftR, resources.GetString("butShiftR.ToolTip"));
 			this.butShiftR.UseVisualStyleBackColor = true;
+			this.butShiftR.Click += new System.EventHandler(this.butShiftR_Click);
 			// 
 			// butBend
 			// 
@@ -172,6 +175,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butBend.Name = "butBend";
 			this.toolTip1.SetToolTip(this.butBend, resources.GetString("butBend.ToolTip"));
 			this.butBend.UseVisualStyleBackColor = true;
+			this.butBend.Click += new System.EventHandler(this.butBend_Click);
 			// 
 			// butSkew
 			// 
@@ -180,6 +184,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butSkew.Name = "butSkew";
 			this.toolTip1.SetToolTip(this.butSkew, resources.GetString("butSkew.ToolTip"));
 			this.butSkew.UseVisualStyleBackColor = true;
+			this.butSkew.Click += new System.EventHandler(this.butSkew_Click);
 			// 
 			// butFlat
 			// 
@@ -188,6 +193,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butFlat.Name = "butFlat";
 			this.toolTip1.SetToolTip(this.butFlat, resources.GetString("butFlat.ToolTip"));
 			this.butFlat.UseVisualStyleBackColor = true;
+			this.butFlat.Click += new System.EventHandler(this.butFlat_Click);
 			// 
 			// butMove
 			// 
@@ -196,6 +202,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butMove.Name = "butMove";
 			this.toolTip1.SetToolTip(this.butMove, resources.GetString("butMove.ToolTip"));
 			this.butMove.UseVisualStyleBackColor = true;
+			this.butMove.Click += new System.EventHandler(this.butMove_Click);
 			// 
 			// btnUndo
 			// 
@@ -212,6 +219,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			this.butScale.Name = "butScale";
 			this.toolTip1.SetToolTip(this.butScale, resources.GetString("butScale.ToolTip"));
 			this.butScale.UseVisualStyleBackColor = true;
+			this.butScale.Click += new System.EventHandler(this.butScale_Click);
 			// 
 			// EditorObjForm
 			// 

@@ -116,6 +116,15 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			Settings.Default.Save();
         }
 		
+		/// <summary>
+		/// The vertex picker runs from the start, in the mode the settings keep.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			vEdit.runEditor(m_ctxt);
+		}
+
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			base.OnFormClosing(e);
@@ -308,6 +317,62 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			_butPushed = butMulVert;
 		}
 		
+		/// <summary>
+		/// Starts an edit of the picked vertices: the running editor is stopped and its result
+		/// taken over (setGeomData), then the new editor gets the selection.
+		/// </summary>
+		private void runVertEditor(VertEditor ed)
+		{
+			setGeomData();
+			editor = ed;
+			editor.setMarkerID(vEdit.getMarkerID(), vEdit.getTCMarkerID());
+			editor._cverts = vEdit._cverts;
+			editor._objects = vEdit._objects;
+			editor._eltextv = vEdit._eltextv;
+			editor._tcObj = vEdit._tcObj;
+			editor.runEditor(m_ctxt); // editor starten
+		}
+
+		void butMove_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VMoveEditor(m_ctxt, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butScale_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VScaleEditor(m_ctxt, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butRotate_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VRotEditor(m_ctxt, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butBend_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VBendEditor(m_ctxt, 0, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butTwist_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VBendEditor(m_ctxt, 1, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butSkew_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VShiftEditor(m_ctxt, 0, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butShiftR_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VShiftEditor(m_ctxt, 1, this.Handle.ToInt32(), btnUndo));
+		}
+
+		void butFlat_Click(object sender, EventArgs e)
+		{
+			runVertEditor(new VFlatEditor(m_ctxt, this.Handle.ToInt32(), btnUndo));
+		}
+
 		void editButtonsEnabled(bool enabled)
 		{
 			butScale.Enabled = enabled;

@@ -66,7 +66,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 			}
 
 			// Groups are split into their member objects before the form gets them.
-			objs = SelObjsUtils.splitGroups(objs, true);
+			objs = SelObjsUtils.splitGroups(objs, false);
 
 			_mainForm = new EditorObjForm(this, objs);
 			bCAD.setCursor(PluginCursors.IDC_ARROW);

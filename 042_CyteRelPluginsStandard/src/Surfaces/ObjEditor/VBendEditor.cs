@@ -102,7 +102,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 
         public override void onKeyboard(double[] world, int nNumbers)
         {
-            ((TFVBend)tf).update(world[0] / 565.4866776461628);
+            ((TFVBend)tf).update(world[0] * System.Math.PI / 180);
             editObj();
         }
         #endregion

@@ -88,7 +88,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
         }
         public override void onKeyboard(double[] world, int nNumbers)
         {
-            ((TFVRot)tf).update(world[0] / 565.4866776461628);
+            ((TFVRot)tf).update(world[0] * Math.PI / 180);
             editObj();
         }
         public override void drawCursor(int x, int y)
