@@ -48,11 +48,11 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         public bool BindingFormPreViewBig { get { return (bool)this["BindingFormPreViewBig"]; } set { this["BindingFormPreViewBig"] = value; } }
 
         [UserScopedSetting]
-        [DefaultSettingValue("720")]
+        [DefaultSettingValue("934")]
         public int BindingFormW { get { return (int)this["BindingFormW"]; } set { this["BindingFormW"] = value; } }
 
         [UserScopedSetting]
-        [DefaultSettingValue("560")]
+        [DefaultSettingValue("500")]
         public int BindingFormH { get { return (int)this["BindingFormH"]; } set { this["BindingFormH"] = value; } }
 
         [UserScopedSetting]
