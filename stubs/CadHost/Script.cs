@@ -120,6 +120,7 @@ namespace CadHost
                     else if (w == "add") Add(l.Key, l.Value);
                     else if (w == "print") Say(Drawing.Dump().TrimEnd());
                     else if (w == "data" || w == "mark") Attach(l.Key, w, Rest(l.Value));
+                    else if (w == "texture") Texture(l.Key, Rest(l.Value));
                     else if (IsDialogWord(w) && WaitForm() != null) DoDialog(TopForm(), l.Key, l.Value);
                     else if (Session.Active != null && EditorWords.Contains(w)) ToEditor(Session.Active, l.Key, l.Value);
                     else Fail(l.Key, "nothing asks for \"" + l.Value + "\"");
@@ -313,6 +314,29 @@ namespace CadHost
                 else foreach (string x in a) Drawing.Marked.Add(int.Parse(x.TrimStart('#'), Inv));
             }
             catch (Exception e) { Fail(n, w + ": " + e.Message); }
+        }
+
+        /// <summary>
+        /// 'texture ID [ID ...] FILE': gives the objects a material whose pigment is the picture FILE (a
+        /// texture of the bank), laid flat, as the host's material command does.
+        /// </summary>
+        void Texture(int n, string args)
+        {
+            string[] a = args.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries);
+            if (a.Length < 2 || IMAGE.loadMaterialPattern(null, a[a.Length - 1]) != 0) { Fail(n, "texture: no picture file"); return; }
+            try
+            {
+                for (int i = 0; i + 1 < a.Length; i++)
+                {
+                    Entity e = Drawing.Find(int.Parse(a[i].TrimStart('#'), Inv));
+                    if (e == null) { Fail(n, "texture: no object " + a[i]); continue; }
+                    MATERIAL m = Drawing.GetMaterial(e.Id);
+                    m.Pigm = new PIGM { Type = PIGM.BMT_IMAGE, Mmode = PIGM.TMM_PLANAR, Apply = 1, Image = new IMAGE { patt = a[a.Length - 1] } };
+                    e.Material = m;
+                    if (e.Obj is MESH3) ((MESH3)e.Obj).Material = m;
+                }
+            }
+            catch (Exception e) { Fail(n, "texture: " + e.Message); }
         }
         #endregion
 

@@ -186,21 +186,37 @@ namespace ContBase
                     verts[o + 2] = sec[k * 3 + 1];
                 }
             }
-            List<int> faces = new List<int>(), edges = new List<int>();
-            for (int r = 0; r + 1 < rows; r++)
-                for (int k = 0; k + 1 < m; k++)
-                {
-                    int a = r * m + k, b = a + 1, c = a + m, d = c + 1;
-                    faces.AddRange(new[] { a, c, b, b, c, d });
-                    edges.AddRange(new[] { a, c, a, b });
-                }
             EXT3D ext = new EXT3D();
             ext.vertices = verts;
-            ext.faces = faces.ToArray();
-            ext.edges = edges.ToArray();
+            grid(ext, rows, m);
             ext.M = rows;
             ext.N = m;
             return ext;
+        }
+
+        /// <summary>
+        /// The host's layout of a grid of rows x m vertices: edges (two vertexes and a flag, 0 drawn
+        /// or INVISIBLE) along the rows, then across them, then the hidden diagonals; faces as three
+        /// edge indexes each, two triangles a quad (a, c, b and b, c, d of the quad a b / c d).
+        /// </summary>
+        private static void grid(EXT3D ext, int rows, int m)
+        {
+            List<int> edges = new List<int>(), faces = new List<int>();
+            int across = rows * (m - 1), diag = across + (rows - 1) * m;
+            for (int r = 0; r < rows; r++)
+                for (int k = 0; k + 1 < m; k++) edges.AddRange(new[] { r * m + k, r * m + k + 1, 0 });
+            for (int r = 0; r + 1 < rows; r++)
+                for (int k = 0; k < m; k++) edges.AddRange(new[] { r * m + k, r * m + k + m, 0 });
+            for (int r = 0; r + 1 < rows; r++)
+                for (int k = 0; k + 1 < m; k++)
+                {
+                    edges.AddRange(new[] { r * m + k + 1, r * m + k + m, EXT3D.INVISIBLE });
+                    int d = diag + r * (m - 1) + k;
+                    faces.AddRange(new[] { across + r * m + k, d, r * (m - 1) + k });
+                    faces.AddRange(new[] { d, (r + 1) * (m - 1) + k, across + r * m + k + 1 });
+                }
+            ext.edges = edges.ToArray();
+            ext.faces = faces.ToArray();
         }
 
         /// <summary>
@@ -247,13 +263,15 @@ namespace ContBase
                     Array.Copy(q, 0, verts, i, 3);
                 }
             }
+            // createSurface takes triangles by vertex index and whether each side is drawn (the
+            // quad's diagonal is not).
             List<int> faces = new List<int>(), edges = new List<int>();
             for (int r = 0; r + 1 < rows; r++)
                 for (int k = 0; k + 1 < m; k++)
                 {
                     int a = r * m + k, b = a + 1, c = a + m, d = c + 1;
                     faces.AddRange(new[] { a, c, b, b, c, d });
-                    edges.AddRange(new[] { a, c, a, b });
+                    edges.AddRange(new[] { 1, 0, 1, 0, 1, 1 });
                 }
             if (mesh > 0)
             {
@@ -262,8 +280,7 @@ namespace ContBase
                 {
                     EXT3D ext = new EXT3D();
                     ext.vertices = verts;
-                    ext.faces = faces.ToArray();
-                    ext.edges = edges.ToArray();
+                    grid(ext, rows, m);
                     ext.M = rows;
                     ext.N = m;
                     obj.Exts = new EXT3D[] { ext };

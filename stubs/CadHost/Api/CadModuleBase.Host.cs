@@ -85,6 +85,28 @@ namespace CyteRel.bCAD4
             return Drawing.Add(m);
         }
 
+        /// <summary>The host's record of the stand-in's own solids: their triangles, an edge shared by two triangles of one plane hidden (a quad's diagonal, a cap's inner lines).</summary>
+        static EXT3D Tris(double[] v, IList<int> tri)
+        {
+            EXT3D x = EXT3D.FromTriangles(v, tri.ToArray(), null);
+            int n = x.faces.Length / 3;
+            double[][] nrm = new double[n][];
+            Dictionary<int, List<int>> uses = new Dictionary<int, List<int>>();
+            for (int i = 0; i < n; i++)
+            {
+                int[] t = x.get_vertices(i);
+                double[] a = { v[t[1] * 3] - v[t[0] * 3], v[t[1] * 3 + 1] - v[t[0] * 3 + 1], v[t[1] * 3 + 2] - v[t[0] * 3 + 2] };
+                double[] b = { v[t[2] * 3] - v[t[0] * 3], v[t[2] * 3 + 1] - v[t[0] * 3 + 1], v[t[2] * 3 + 2] - v[t[0] * 3 + 2] };
+                double[] c = { a[1] * b[2] - a[2] * b[1], a[2] * b[0] - a[0] * b[2], a[0] * b[1] - a[1] * b[0] };
+                double l = Math.Sqrt(c.Sum(q => q * q));
+                nrm[i] = l == 0 ? c : c.Select(q => q / l).ToArray();
+                for (int k = 0; k < 3; k++) { List<int> u; if (!uses.TryGetValue(x.faces[i * 3 + k], out u)) uses[x.faces[i * 3 + k]] = u = new List<int>(); u.Add(i); }
+            }
+            foreach (var u in uses)
+                if (u.Value.Count == 2 && Math.Abs(nrm[u.Value[0]].Zip(nrm[u.Value[1]], (p, q) => p * q).Sum()) > 1 - 1e-9) x.edges[u.Key * 3 + 2] = EXT3D.INVISIBLE;
+            return x;
+        }
+
         static int[] Arr(IEnumerable<int> ids) { return ids == null ? new int[0] : ids.ToArray(); }
 
         static bool Visible(Entity e)
@@ -215,12 +237,9 @@ namespace CyteRel.bCAD4
         public static int createBox(double[] p, double dx, double dy, double dz, int nx, int ny, int nz)
         {
             double x = p[0], y = p[1], z = p[2];
-            EXT3D b = new EXT3D();
-            b.vertices = new[] { x, y, z, x + dx, y, z, x + dx, y + dy, z, x, y + dy, z, x, y, z + dz, x + dx, y, z + dz, x + dx, y + dy, z + dz, x, y + dy, z + dz };
-            b.faces = new[] { 0, 2, 1, 0, 3, 2, 4, 5, 6, 4, 6, 7, 0, 1, 5, 0, 5, 4, 1, 2, 6, 1, 6, 5, 2, 3, 7, 2, 7, 6, 3, 0, 4, 3, 4, 7 };
-            // Its twelve edges, each two vertex indexes and a flag (0: visible).
-            b.edges = new[] { 0, 1, 0, 1, 2, 0, 2, 3, 0, 3, 0, 0, 4, 5, 0, 5, 6, 0, 6, 7, 0, 7, 4, 0, 0, 4, 0, 1, 5, 0, 2, 6, 0, 3, 7, 0 };
-            return Mesh(b);
+            double[] v = { x, y, z, x + dx, y, z, x + dx, y + dy, z, x, y + dy, z, x, y, z + dz, x + dx, y, z + dz, x + dx, y + dy, z + dz, x, y + dy, z + dz };
+            // Twelve triangles facing out: twelve drawn edges, the six diagonals hidden.
+            return Mesh(Tris(v, new[] { 0, 2, 1, 0, 3, 2, 4, 5, 6, 4, 6, 7, 0, 1, 5, 0, 5, 4, 1, 2, 6, 1, 6, 5, 2, 3, 7, 2, 7, 6, 3, 0, 4, 3, 4, 7 }));
         }
 
         /// <summary>Mesh of the contour moved along direction (side faces and, with caps, its ends).</summary>
@@ -233,7 +252,7 @@ namespace CyteRel.bCAD4
             List<int> f = new List<int>();
             for (int i = 0; i + 1 < n; i++) f.AddRange(new[] { i, i + 1, n + i + 1, i, n + i + 1, n + i });
             if (caps != 0) for (int i = 1; i + 1 < n; i++) f.AddRange(new[] { 0, i + 1, i, n, n + i, n + i + 1 });
-            EXT3D x = new EXT3D { vertices = v, faces = f.ToArray(), edges = new int[0] };
+            EXT3D x = Tris(v, f);
             if (mesh > 0 && Drawing.Find(mesh) != null && Drawing.Find(mesh).Obj is MESH3)
             {
                 MESH3 m = (MESH3)Drawing.Find(mesh).Obj;
@@ -262,7 +281,7 @@ namespace CyteRel.bCAD4
                 }
                 if (j > 0) for (int i = 0; i + 1 < n; i++) { int a = (j - 1) * n + i, b = j * n + i; f.AddRange(new[] { a, b, b + 1, a, b + 1, a + 1 }); }
             }
-            return Mesh(new EXT3D { vertices = v.ToArray(), faces = f.ToArray(), edges = new int[0] });
+            return Mesh(Tris(v.ToArray(), f));
         }
 
         public static int createCone(double[] bottom, double[] top, int r1, int r2, int capBottom, int capTop, int sides)
@@ -285,7 +304,7 @@ namespace CyteRel.bCAD4
                 int a = 2 * i, b = 2 * ((i + 1) % n);
                 f.AddRange(new[] { a, b, b + 1, a, b + 1, a + 1 });
             }
-            return Mesh(new EXT3D { vertices = v.ToArray(), faces = f.ToArray(), edges = new int[0] });
+            return Mesh(Tris(v.ToArray(), f));
         }
 
         public static int createSphere(double[] center, double r, int nu, int nv)
@@ -299,12 +318,13 @@ namespace CyteRel.bCAD4
                     v.AddRange(new[] { center[0] + r * Math.Sin(th) * Math.Cos(ph), center[1] + r * Math.Sin(th) * Math.Sin(ph), center[2] + r * Math.Cos(th) });
                     if (i > 0 && j > 0) { int a = (i - 1) * (nu + 1) + j - 1, b = i * (nu + 1) + j - 1; f.AddRange(new[] { a, b, b + 1, a, b + 1, a + 1 }); }
                 }
-            return Mesh(new EXT3D { vertices = v.ToArray(), faces = f.ToArray(), edges = new int[0] });
+            return Mesh(Tris(v.ToArray(), f));
         }
 
-        public static int createSurface(double[] vertices, int[] faces, int[] edges)
+        /// <summary>A mesh of triangles given by vertex indexes; attributes[j] nonzero draws side j (vertex j to the next of its triangle).</summary>
+        public static int createSurface(double[] vertices, int[] faces, int[] attributes)
         {
-            return Mesh(new EXT3D { vertices = vertices, faces = faces, edges = edges });
+            return Mesh(EXT3D.FromTriangles(vertices, faces, attributes));
         }
 
         /// <summary>
@@ -491,6 +511,7 @@ namespace CyteRel.bCAD4
             return Drawing.Find(obj) == null ? null : Drawing.Points(obj).SelectMany(p => p).ToArray();
         }
 
+        /// <summary>The faces of all the mesh's pieces, three edge indexes each (indexes into getEdges).</summary>
         public static int[] getFaces(int obj, bool all)
         {
             Entity e = Drawing.Find(obj);
@@ -498,10 +519,11 @@ namespace CyteRel.bCAD4
             if (m == null) return null;
             List<int> r = new List<int>();
             int off = 0;
-            foreach (EXT3D x in m.Exts) { if (x.faces != null) r.AddRange(x.faces.Select(i => i + off)); off += x.vertices == null ? 0 : x.vertices.Length / 3; }
+            foreach (EXT3D x in m.Exts) { if (x.faces != null) r.AddRange(x.faces.Select(i => i + off)); off += x.edges == null ? 0 : x.edges.Length / 3; }
             return r.ToArray();
         }
 
+        /// <summary>The edges of all the mesh's pieces, two vertex indexes each (indexes into getVertices).</summary>
         public static int[] getEdges(int obj, bool all)
         {
             Entity e = Drawing.Find(obj);
@@ -509,7 +531,11 @@ namespace CyteRel.bCAD4
             if (m == null) return null;
             List<int> r = new List<int>();
             int off = 0;
-            foreach (EXT3D x in m.Exts) { if (x.edges != null) r.AddRange(x.edges.Select(i => i + off)); off += x.vertices == null ? 0 : x.vertices.Length / 3; }
+            foreach (EXT3D x in m.Exts)
+            {
+                if (x.edges != null) for (int i = 0; i + 2 < x.edges.Length; i += 3) { r.Add(x.edges[i] + off); r.Add(x.edges[i + 1] + off); }
+                off += x.vertices == null ? 0 : x.vertices.Length / 3;
+            }
             return r.ToArray();
         }
 
@@ -1019,7 +1045,8 @@ namespace CyteRel.bCAD4
         public static void enableRedraw(bool on) { }
         public static void toggleCursor(bool on) { }
         public static void showPane(bool on) { }
-        public static void setViewport(double x0, double y0, double z0, double x1, double y1, double z1) { }
+        /// <summary>Sets the view: its three turn angles (radians), its scale and the lower left corner it shows (kept, printed with the drawing).</summary>
+        public static void setViewport(double x0, double y0, double z0, double x1, double y1, double z1) { Drawing.View = new[] { x0, y0, z0, x1, y1, z1 }; }
 
         /// <summary>Width of a text line: characters times the character width.</summary>
         public static double textLength(string text, string font, double w) { return (text ?? "").Length * w; }

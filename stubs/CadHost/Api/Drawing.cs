@@ -53,6 +53,8 @@ namespace CadHost
         public static string LinePattern = "CONTINUOUS";
         public static string ModelName = "";
         public static Tform Current = new Tform();
+        /// <summary>The view a tool set (setViewport): three angles, scale, corner x and y; null while none was set.</summary>
+        public static double[] View;
         public static int LastId;
         static int _next = 1;
 
@@ -63,7 +65,7 @@ namespace CadHost
         {
             Objects.Clear(); Layers.Clear(); LayerComments.Clear(); Marked.Clear(); MarkBuf.Clear(); Selection.Clear(); TempBuf.Clear(); Settings.Clear();
             Layers["0"] = 1;
-            CurrentLayer = "0"; LinePattern = "CONTINUOUS"; ModelName = ""; Current = new Tform();
+            CurrentLayer = "0"; LinePattern = "CONTINUOUS"; ModelName = ""; Current = new Tform(); View = null;
             _next = 1; LastId = -1;
         }
 
@@ -382,15 +384,13 @@ namespace CadHost
             if (m.Exts == null) return 0;
             foreach (EXT3D x in m.Exts)
             {
-                if (x == null || x.faces == null || x.vertices == null) continue;
+                if (x == null || x.faces == null || x.edges == null || x.vertices == null) continue;
                 for (int f = 0; f + 2 < x.faces.Length; f += 3)
                 {
+                    if (x.faces[f] * 3 + 2 >= x.edges.Length || x.faces[f + 1] * 3 + 2 >= x.edges.Length) continue;
                     List<double[]> tri = new List<double[]>();
-                    for (int k = 0; k < 3; k++)
-                    {
-                        int i = Math.Abs(x.faces[f + k]) % EXT3D.INVISIBLE;
-                        if (i * 3 + 2 < x.vertices.Length) tri.Add(new[] { x.vertices[i * 3], x.vertices[i * 3 + 1], x.vertices[i * 3 + 2] });
-                    }
+                    foreach (int i in x.get_vertices(f / 3))
+                        if (i >= 0 && i * 3 + 2 < x.vertices.Length) tri.Add(new[] { x.vertices[i * 3], x.vertices[i * 3 + 1], x.vertices[i * 3 + 2] });
                     if (tri.Count == 3) sum += PolyArea(tri);
                 }
             }
@@ -418,6 +418,9 @@ namespace CadHost
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("drawing: ").Append(Objects.Count).Append(" objects").AppendLine();
+            if (View != null)
+                sb.Append("  view: angles ").Append(P(View.Take(3).Select(a => a * 180 / Math.PI).ToArray())).Append(" degrees, scale ").Append(F(View[3]))
+                  .Append(", corner (").Append(F(View[4])).Append(' ').Append(F(View[5])).Append(')').AppendLine();
             foreach (Entity e in Objects.Values)
             {
                 OBJECT o = e.Obj;
@@ -432,6 +435,7 @@ namespace CadHost
                 if (e.Parent >= 0) sb.Append(" parent=#").Append(e.Parent);
                 if (e.IsGroup) sb.Append(" members=[").Append(string.Join(" ", e.Members.Select(m => "#" + m))).Append(']');
                 if (o is TEXT2) sb.Append(" text=\"").Append(((TEXT2)o).str).Append('"');
+                if (o.line_width != 0) sb.Append(" width=").Append(F(o.line_width));
                 double[] lo = new double[3], hi = new double[3];
                 if (Bounds(new[] { e.Id }, lo, hi)) sb.Append(" box=").Append(P(lo)).Append('-').Append(P(hi));
                 if (!e.IsGroup)
@@ -442,7 +446,19 @@ namespace CadHost
                 }
                 foreach (KeyValuePair<Guid, byte[]> d in e.Data) sb.Append(" data{").Append(d.Key).Append("}=").Append(d.Value == null ? 0 : d.Value.Length).Append('b');
                 foreach (KeyValuePair<Guid, double[]> d in e.Verts) sb.Append(" verts{").Append(d.Key).Append("}=").Append(d.Value == null ? 0 : d.Value.Length);
-                if (e.Material != null && e.Material.Pigm != null && e.Material.Pigm.Image != null) sb.Append(" texture=").Append(e.Material.Pigm.Image.patt);
+                if (e.Material != null && e.Material.Pigm != null && e.Material.Pigm.Image != null)
+                {
+                    sb.Append(" texture=").Append(e.Material.Pigm.Image.patt);
+                    // Where the picture lies: the sizes its unit square is stretched to, at the point its centre goes to.
+                    Tform t = e.Material.Pigm.tform;
+                    if (t != null && !t.dir.SequenceEqual(new Tform().dir))
+                    {
+                        double[] c = new double[3], x = new double[3], y = new double[3], z = new double[3];
+                        t.tformVector(c, new double[3], false); t.tformVector(x, new[] { 1.0, 0, 0 }, false);
+                        t.tformVector(y, new[] { 0, 1.0, 0 }, false); t.tformVector(z, new[] { 0, 0, 1.0 }, false);
+                        sb.Append(" map=").Append(P(new[] { Dist(x, c), Dist(y, c), Dist(z, c) })).Append('@').Append(P(c));
+                    }
+                }
                 if (e.Modified) sb.Append(" modified");
                 if (MarkBuf.Contains(e.Id)) sb.Append(" selected");
                 sb.AppendLine();

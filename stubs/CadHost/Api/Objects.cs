@@ -1,12 +1,18 @@
 // Stand-in for the CAD host's mesh and material records (part of the host side of the API that
 // 003 names but does not hold). They follow 003's OBJECT pattern: attach copies an object out of
 // the host's drawing, apply writes it back.
+using System;
+
 namespace CyteRel.bCAD4
 {
-    /// <summary>One piece of a mesh: triples of vertices, faces and edges as index triples.</summary>
+    /// <summary>
+    /// One piece of a mesh in the host's edge-based layout: vertices as x,y,z triples; edges as
+    /// triples (first vertex, second vertex, 0 when drawn or INVISIBLE); faces as triples of edge
+    /// indexes, the face's vertices running along its first edge into its second.
+    /// </summary>
     public class EXT3D
     {
-        /// <summary>Added to an edge index to hide the edge.</summary>
+        /// <summary>The flag of a hidden edge.</summary>
         public static int INVISIBLE = 1 << 30;
 
         public double[] vertices;
@@ -16,10 +22,39 @@ namespace CyteRel.bCAD4
         public int M;
         public int N;
 
-        /// <summary>The three vertex indexes of face i.</summary>
+        /// <summary>The three vertex indexes of face i: the ends of its first edge, the one shared with the second edge last, then the second edge's other end.</summary>
         public int[] get_vertices(int i)
         {
-            return new int[] { faces[i * 3], faces[i * 3 + 1], faces[i * 3 + 2] };
+            int a = faces[i * 3] * 3, b = faces[i * 3 + 1] * 3;
+            int[] v = new int[3];
+            bool flip = edges[a] == edges[b] || edges[a] == edges[b + 1];
+            v[0] = flip ? edges[a + 1] : edges[a];
+            v[1] = flip ? edges[a] : edges[a + 1];
+            v[2] = edges[b] == v[1] ? edges[b + 1] : edges[b];
+            return v;
+        }
+
+        /// <summary>
+        /// The record of triangles given by vertex indexes (as the host's createSurface takes them):
+        /// an edge a triangle side, shared sides once; visible[j], when given, tells whether side j
+        /// (vertex j to the next of its triangle) is drawn (nonzero), else every side is.
+        /// </summary>
+        public static EXT3D FromTriangles(double[] vertices, int[] triangles, int[] visible)
+        {
+            System.Collections.Generic.List<int> e = new System.Collections.Generic.List<int>();
+            System.Collections.Generic.Dictionary<long, int> at = new System.Collections.Generic.Dictionary<long, int>();
+            int[] f = new int[triangles == null ? 0 : triangles.Length / 3 * 3];
+            for (int j = 0; j < f.Length; j++)
+            {
+                int a = triangles[j], b = triangles[j % 3 == 2 ? j - 2 : j + 1];
+                long key = (long)Math.Min(a, b) << 32 | (uint)Math.Max(a, b);
+                bool shown = visible == null || j >= visible.Length || visible[j] != 0;
+                int k;
+                if (!at.TryGetValue(key, out k)) { k = e.Count / 3; at[key] = k; e.AddRange(new[] { a, b, shown ? 0 : INVISIBLE }); }
+                else if (shown) e[k * 3 + 2] = 0;
+                f[j] = k;
+            }
+            return new EXT3D { vertices = vertices, edges = e.ToArray(), faces = f };
         }
     }
 
