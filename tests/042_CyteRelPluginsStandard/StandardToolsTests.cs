@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CadHost;
+using CyteRel.bCAD4;
 using Xunit;
 
 namespace CyteRel.Plugins.Standard.Tests
@@ -192,10 +193,17 @@ namespace CyteRel.Plugins.Standard.Tests
         [Fact]
         public void ConeMorpher_AndConeSweeper_MakeACone()
         {
+            // Around the circle of radius 50 up to the apex at z 100, bulging out to the profile's 60.
             Run("add circle 0 0 50", "add line 50 0 0 60 0 50 0 0 100", "tool Standard.ConeMorpher", "pick 1", "pick 2", "ok");
-            Assert.Equal("mesh", Kind(3));
-            Run("add circle 0 0 50", "add line 50 0 0 60 0 50 0 0 100", "tool Standard.ConeSweeper", "pick 1", "pick 2", "ok");
-            Assert.Equal("mesh", Kind(3));
+            double[] b = Box(3);
+            Assert.InRange(b[2], -0.5, 0.5);
+            Assert.InRange(b[3], 50, 61);
+            // The profile given from the apex: the whole way round.
+            Run("add circle 0 0 50", "add line 0 0 100 60 0 50 50 0 0", "tool Standard.ConeSweeper", "pick 1", "pick 2", "ok");
+            b = Box(3);
+            Assert.InRange(b[1], -61, -50);
+            Assert.InRange(b[4], 50, 61);
+            Assert.InRange(b[5], 99, 100.5);
         }
 
         [Fact]
@@ -217,8 +225,10 @@ namespace CyteRel.Plugins.Standard.Tests
         [Fact]
         public void Body_MakesTheOffsetCopyAndItsWalls()
         {
-            Run(UnitBox, "tool Standard.Body", "pick 1", "set txtOffset 10", "ok");
-            Assert.Equal(3, Drawing.Objects.Count);
+            Run(Square, "tool Standard.FourBorders", "pick 1", "pick 2", "pick 3", "pick 4", "ok", "tool Standard.Body", "pick 5",
+                "set txtOffset 10", "ok");
+            // The walls join the surface's border (about 402.6 long) to the copy 10 away.
+            Assert.InRange(Drawing.Area(7), 4020, 4030);
         }
 
         [Fact]
@@ -226,6 +236,7 @@ namespace CyteRel.Plugins.Standard.Tests
         {
             Run(Square, "tool Standard.FourBorders", "pick 1", "pick 2", "pick 3", "pick 4", "ok", "tool Standard.MeshBorder", "pick 5");
             Assert.Equal("pline", Kind(6));
+            Assert.Equal(402.58, Drawing.Length(6), 2);
         }
 
         [Fact]
@@ -247,8 +258,22 @@ namespace CyteRel.Plugins.Standard.Tests
         [Fact]
         public void AxisView_TakesTwoPointsAndStartsAgain()
         {
-            string output = Run("tool Standard.AxisView", "point 0 0 0", "point 0 0 100", "esc");
+            string output = Run("tool Standard.AxisView", "point 0 0 0", "point 0 0 100", "point 0 0 0", "point 100 0 0", "esc");
             Assert.EndsWith("Specify axis start point", output.Split('\n').Where(l => l.Contains("status:")).Last().Trim());
+            // The last axis, along X: the view turned a quarter about Y, its corner 100 units before the start.
+            Near(new double[] { 0, 90, 0, 1, -100, -100 }, new[] { Drawing.View[0] * 180 / Math.PI, Drawing.View[1] * 180 / Math.PI,
+                Drawing.View[2] * 180 / Math.PI, Drawing.View[3], Drawing.View[4], Drawing.View[5] });
+        }
+
+        [Fact]
+        public void StretchTexture_LaysOnePictureOverThePickedMeshes()
+        {
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "042-texture.bmp");
+            System.IO.File.WriteAllBytes(picture, new byte[] { 66, 77 });
+            string output = Run("add box 0 0 0 100 50 20", "add box 200 0 0 50 50 50", "texture 1 2 " + picture, "mark 1 2",
+                "tool Standard.StretchTexture", "ok");
+            // Their common bounds: 250 by 50 from above, centred at (125 25 25).
+            Assert.Equal(2, output.Split('\n').Count(l => l.Contains("map=(250 50 1)@(125 25 25) modified")));
         }
 
         [Fact]
@@ -269,11 +294,23 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
-        public void Unify_RunsOnThePickedMesh()
+        public void Unify_TurnsTheFacesOfTheMeshOneWay()
         {
-            string output = Run(UnitBox, "tool Standard.bUnify", "press okButton", "pick 1");
-            Assert.Contains("ask pick \"Select a mesh\" -> #1", output);
-            Assert.Equal(60000, Drawing.Area(1), 3);
+            // Body's walls: a quad on each border edge of the surface; bUnify joins them and turns them all one way.
+            string output = Run(Square, "tool Standard.FourBorders", "pick 1", "pick 2", "pick 3", "pick 4", "ok", "tool Standard.Body",
+                "pick 5", "set txtOffset 10", "ok", "tool Standard.bUnify", "press okButton", "pick 7");
+            Assert.Contains("ask pick \"Select a mesh\" -> #7", output);
+            EXT3D x = ((MESH3)Drawing.Find(7).Obj).Exts[0];
+            int[] sides = Enumerable.Range(0, x.faces.Length / 3).Select(f =>
+            {
+                // The face's normal against the way out from the middle of the surface.
+                double[][] p = x.get_vertices(f).Select(v => new[] { x.vertices[v * 3], x.vertices[v * 3 + 1], x.vertices[v * 3 + 2] }).ToArray();
+                double ax = p[1][0] - p[0][0], ay = p[1][1] - p[0][1], bx = p[2][0] - p[0][0], by = p[2][1] - p[0][1];
+                double az = p[1][2] - p[0][2], bz = p[2][2] - p[0][2];
+                double nx = ay * bz - az * by, ny = az * bx - ax * bz;
+                return Math.Sign(Math.Round(nx * (p[0][0] + p[1][0] + p[2][0] - 150) + ny * (p[0][1] + p[1][1] + p[2][1] - 150), 6));
+            }).Where(v => v != 0).Distinct().ToArray();
+            Assert.Single(sides);
         }
         [Fact]
         public void TangElArcFromExtPoint_DrawsTheKeptTangentFromThePoint()

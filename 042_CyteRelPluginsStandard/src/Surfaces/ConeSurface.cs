@@ -48,7 +48,9 @@ namespace CyteRel.Plugins.Standard.Surfaces
                 throw new CalculationException(3);
             }
             
-            o_lines[0].Create(o_lines[0].GetVertices(), o_lines[0].CopyValue(o_lines[0]._last));
+            // The generator starts where it crosses the contour, in obj_dim points, one for each
+            // point of the axis.
+            o_lines[0].Create(SplineMath.MakeSpline(o_lines[0].GetVertices(), obj_dim, false), _contour.bp.point);
             _axis.Create(o_lines[0].GetCoord(0));
             _axis.AddPointsToEnd(o_lines[0].GetCoord(o_lines[0]._last));
             _axis.Create(SplineMath.MakeSpline(_axis.GetVertices(), obj_dim, false), o_lines[0].GetCoord(0));

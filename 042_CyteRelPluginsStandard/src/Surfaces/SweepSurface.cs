@@ -34,13 +34,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		public override void PrepareNet()
 		{
 			base.PrepareNet();
-			_axis.Create(o_lines[0].GetCoord(0));
-			_axis.AddPointsToEnd(o_lines[0].GetCoord(o_lines[0]._last));
-			_axis.Create(SplineMath.MakeSpline(_axis.GetVertices(), obj_dim, false), o_lines[0].GetCoord(0));
-			_axisNormal = CVector.VSubtract(_axis.GetValue(0), _axis.GetValue(_axis._last));
-			_axisNormal.Normalize();
 			int[] i_ends = new int[] { 0, 0, s_lines[0]._last, s_lines[0]._last };
-			int[] j_ends = new int[] { 0, 0, o_lines[0]._last, o_lines[0]._last };
+			int[] j_ends = new int[] { 0, o_lines[0]._last, 0, o_lines[0]._last };
 			double[] size = new double[4];
 			size[0] = CVector.VSubtract(s_lines[0].GetValue(0), o_lines[0].GetValue(0)).Mod();
 			size[1] = CVector.VSubtract(s_lines[0].GetValue(0), o_lines[0].GetValue(o_lines[0]._last)).Mod();
@@ -56,8 +51,15 @@ namespace CyteRel.Plugins.Standard.Surfaces
 					rmax = size[icur];
 					imin = icur;
 				}
-			_contour.Create(s_lines[0].GetVertices(), s_lines[0].GetValue(i_ends[imin]));
-			o_lines[0].Create(o_lines[0].GetVertices(), o_lines[0].GetValue(j_ends[imin]));
+			// The contour in sld_dim points, one a net line, and the generator in obj_dim points,
+			// one for each point of the axis, which runs along it from its start.
+			_contour.Create(SplineMath.MakeSpline(s_lines[0].GetVertices(), sld_dim, false), s_lines[0].GetValue(i_ends[imin]));
+			o_lines[0].Create(SplineMath.MakeSpline(o_lines[0].GetVertices(), obj_dim, false), o_lines[0].GetValue(j_ends[imin]));
+			_axis.Create(o_lines[0].GetCoord(0));
+			_axis.AddPointsToEnd(o_lines[0].GetCoord(o_lines[0]._last));
+			_axis.Create(SplineMath.MakeSpline(_axis.GetVertices(), obj_dim, false), o_lines[0].GetCoord(0));
+			_axisNormal = CVector.VSubtract(_axis.GetValue(0), _axis.GetValue(_axis._last));
+			_axisNormal.Normalize();
 		}
 		#endregion
 
