@@ -112,9 +112,12 @@ namespace CyteRel.Works.Manufacturing
 			return new SquareDimension(Length, Width);
 		}
 
+		/// <summary>Sums of sizes and cut widths are not exact (1124.4 + 4.4 is a hair above 1128.8).</summary>
+		private static readonly MeasuredValue Tolerance = new MeasuredValue(0.01, MeasureSystem.Millimeter);
+
 		private bool Contains(MeasuredValue x, MeasuredValue y, MeasuredValue l, MeasuredValue w)
 		{
-			return x >= X && y >= Y && x + l <= X + Length && y + w <= Y + Width;
+			return x + Tolerance >= X && y + Tolerance >= Y && x + l <= X + Length + Tolerance && y + w <= Y + Width + Tolerance;
 		}
 
 		private bool Holds(CuttingLine c)

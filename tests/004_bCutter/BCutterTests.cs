@@ -79,6 +79,9 @@ namespace bCutter.Tests
             CuttingTicket ticket = sawing.InfoDocument.GetGroupTicket(0, 0);
             DisplayDocument doc = new DisplayDocument(task, sawing, 0, ticket, 2, 1);
             doc.CreateTextFields(bCutter.Properties.DisplayPreferences.Instance, 1, 2, ticket.PatternStyle);
+            // The header texts are put together from the resources, the numbers between them.
+            Assert.Equal("ПЕРЕНО ЗАГОТОВКИ НА КАРТУ: 1 ИЗ 2 ", ((CyteRel.WinApp.Tables.StringRect)Field(doc, "_titleMap"))._value);
+            Assert.Equal("КОЛ-ВО ЛИСТОВ:", ((CyteRel.WinApp.Tables.StringRect)Field(doc, "_titleSheet"))._value);
             using (Bitmap bmp = new Bitmap(900, 680))
             {
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -123,6 +126,12 @@ namespace bCutter.Tests
             Assert.Equal(400.0, cuts[2]._cut.StartY.ToMillimeter, 3);
             Assert.False(cuts[2].ripFence);
             Assert.Equal(560.0, cuts[6]._cut.D0.ToMillimeter, 3);
+            // Both usable offcuts are freed (the first lies at 1124.4 + 4.4).
+            List<Scrap> freed = new List<Scrap>();
+            foreach (ACut c in cuts)
+                if (c._cut._scrap != null)
+                    freed.Add(c._cut._scrap);
+            Assert.Equal(2, freed.Count);
 
             Call(cutting, "OnNext", null, EventArgs.Empty);
             Call(cutting, "OnNext", null, EventArgs.Empty);
@@ -183,8 +192,7 @@ namespace bCutter.Tests
             string length = null, width = null;
             new Formatter().GetLength(new CyteRel.Works.Core.Measures.MeasuredValue(720, CyteRel.Works.Core.Measures.MeasureSystem.Millimeter),
                 new CyteRel.Works.Core.Measures.MeasuredValue(560, CyteRel.Works.Core.Measures.MeasureSystem.Millimeter), ref length, ref width);
-            Assert.StartsWith("Ограничения демо-версии", length);
-            Assert.DoesNotContain("720", length);
+            Assert.Equal("Ограничения демо-версии", length);
         }
 
         [Fact]
