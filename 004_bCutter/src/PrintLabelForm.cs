@@ -81,7 +81,11 @@ namespace bCutter
                 _printDialog.PrinterSettings.ToPage = (int)pageUpDown.Value;
             }
             printPreviewControl.Document.PrinterSettings = _printDialog.PrinterSettings;
-            printPreviewControl.Document.Print();
+            // A document of its own: the preview's keeps the preview's print controller, and
+            // printing it would print into the preview.
+            PrintDocument document = Program.PrintManager.CreateDocument(_labelReportDoc);
+            document.PrinterSettings = _printDialog.PrinterSettings;
+            document.Print();
         }
         /**
          * \brief присваивает документ для печати в окно просмотра

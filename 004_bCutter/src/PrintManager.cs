@@ -80,7 +80,7 @@ namespace bCutter
 			}
 		}
 
-		private PrintDocument CreateDocument(LabelReportDocument doc)
+		internal PrintDocument CreateDocument(LabelReportDocument doc)
 		{
 			PrintDocument document = new PrintDocument();
 			if (PrinterSettings.InstalledPrinters.Count > 0)

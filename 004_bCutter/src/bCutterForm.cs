@@ -267,13 +267,16 @@ namespace bCutter
         void CreateScrapLabels(IEnumerable<Scrap> scraps, List<Label> list, Label template,
           ISawing operation, uint mapNumber)
         {
+            uint number = 0;
             foreach (Scrap scrap in scraps)
             {
-                // Only usable scraps are labelled.
+                // Only usable scraps are labelled, numbered as the map numbers them.
                 if (scrap.Usable)
                 {
                     Label label = new Label(template);
                     label.FillLabel(scrap, operation, (int)mapNumber);
+                    label._detail.Number = ++number;
+                    label.FillLabel();
                     list.Add(label);
                 }
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
@@ -247,8 +248,13 @@ namespace CyteRel.WinApp.Label
 				}
 				else
 				{
+					// The place is given by the transform: Mono scales the point of DrawString on a
+					// printer's graphics by 100/72, not by the transform.
+					GraphicsState state = g.Save();
+					g.TranslateTransform(x, y);
 					using (Font font = new Font(FontFamily.GenericSansSerif, f.Size, f.Bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point))
-						g.DrawString(f.Value, font, Brushes.Black, x, y);
+						g.DrawString(f.Value, font, Brushes.Black, 0, 0);
+					g.Restore(state);
 				}
 			}
 		}

@@ -126,12 +126,13 @@ namespace bCutter.Tests
             Assert.Equal(400.0, cuts[2]._cut.StartY.ToMillimeter, 3);
             Assert.False(cuts[2].ripFence);
             Assert.Equal(560.0, cuts[6]._cut.D0.ToMillimeter, 3);
-            // Both usable offcuts are freed (the first lies at 1124.4 + 4.4).
+            // Both usable offcuts are freed (the first lies at 1124.4 + 4.4), numbered as on the map.
             List<Scrap> freed = new List<Scrap>();
             foreach (ACut c in cuts)
                 if (c._cut._scrap != null)
                     freed.Add(c._cut._scrap);
             Assert.Equal(2, freed.Count);
+            Assert.Equal(new[] { 2, 1 }, freed.ConvertAll(sc => (int)Call(cutting, "GetScrapN", sc)));
 
             Call(cutting, "OnNext", null, EventArgs.Empty);
             Call(cutting, "OnNext", null, EventArgs.Empty);
@@ -153,6 +154,11 @@ namespace bCutter.Tests
             CyteRel.WinApp.Label.Label first = report._labelDocument[0]._labels[0].Template;
             Assert.Equal(1u, first._detail.Number);
             Assert.Equal(new SizeF(70, 40), first._dimension);
+            List<uint> scrapNumbers = new List<uint>();
+            foreach (LabelDocument d in report._labelDocument)
+                if (d._labels[0].Template._detail.IsScrap)
+                    scrapNumbers.Add(d._labels[0].Template._detail.Number);
+            Assert.Equal(new uint[] { 1, 2, 1, 2, 1, 2 }, scrapNumbers);
 
             // The sheet printer of PrintManager, on an A4 page less 1 cm margins.
             object printer = Activator.CreateInstance(typeof(bCutterForm).Assembly.GetType("bCutter.LabelSheetPrinter"),
@@ -210,6 +216,29 @@ namespace bCutter.Tests
             ViewControl view = new ViewControl();
             label.FillLabel(detail, Sawing(OpenTask(view, Path.Combine(Dir, "task.xml"))), 3);
             Assert.Equal(0, label.TestBarcodes());
+        }
+
+        [Fact]
+        public void LabelText_IsDrawnInItsFrame_OnAPageInMillimetres()
+        {
+            CyteRel.WinApp.Label.Label label = new CyteRel.WinApp.Label.Label();
+            Assert.True(label.LoadXml(Path.Combine(Dir, "Labels", "ScrapLabel.xml")));
+            label.FillLabel(new Scrap(), Sawing(OpenTask(new ViewControl(), Path.Combine(Dir, "task.xml"))), 1);
+            using (Bitmap page = new Bitmap(700, 400))
+            {
+                page.SetResolution(254, 254);
+                Graphics g = Graphics.FromImage(page);
+                g.Clear(Color.White);
+                g.PageUnit = GraphicsUnit.Millimeter;
+                // 10 pixels a millimetre: the frame runs from 50 to 650 and 50 to 350. Under Mono the point
+                // of DrawString does not follow the page unit here, as it does not on a printer's page.
+                label.Draw(g, new PointF(5, 5), 1);
+                g.Dispose();
+                for (int x = 0; x < 700; x++)
+                    for (int y = 0; y < 400; y++)
+                        if (x < 45 || y < 45)
+                            Assert.True(page.GetPixel(x, y).R > 128, "ink at " + x + ", " + y);
+            }
         }
 
         [Fact]

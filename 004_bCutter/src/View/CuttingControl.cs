@@ -531,12 +531,15 @@ namespace bCutter.View
 
 		int GetScrapN(Scrap scrap)
 		{
+			int n = 0;
 			for (int i = 0; i < _doc.Ticket.ScrapList.Count; i++)
 			{
-				// Gives the 1-based position in ScrapList using ==, and falls back to 1 when the
-				// scrap is not found.
+				// Counts the usable offcuts up to this one (using ==), as the map numbers them,
+				// and falls back to 1 when the scrap is not found.
+				if (_doc.Ticket.ScrapList[i].Usable)
+					n++;
 				if (_doc.Ticket.ScrapList[i] == scrap)
-					return i + 1;
+					return n;
 			}
 			return 1;
 		}

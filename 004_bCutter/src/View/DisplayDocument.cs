@@ -954,8 +954,8 @@ namespace bCutter.View
             return false;
         }
         /// <summary>
-        /// Prints a label for the offcut under the click. Offcuts are numbered from 1 in ticket
-        /// order. The search stops at the first offcut with laser holes, so offcuts after it cannot
+        /// Prints a label for the offcut under the click. Usable offcuts are numbered from 1 in
+        /// ticket order, as DrawScraps numbers them; waste gets no label. The search stops at the first offcut with laser holes, so offcuts after it cannot
         /// be picked.
         /// </summary>
         public bool PrintScrapLabel(Point pt)
@@ -967,6 +967,8 @@ namespace bCutter.View
                 {
                     break;
                 }
+                if (!scrap.Usable)
+                    continue;
                 number += 1;
                 PointF detailLocation = ScrapLocation(scrap);
                 SizeF size = _view.CalcSize(scrap.Length, scrap.Width);
