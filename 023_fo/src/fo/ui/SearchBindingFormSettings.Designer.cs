@@ -98,7 +98,7 @@ namespace fo.ui {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("230")]
+        [global::System.Configuration.DefaultSettingValueAttribute("300")]
         public int WindowHight {
             get {
                 return ((int)(this["WindowHight"]));
@@ -110,7 +110,7 @@ namespace fo.ui {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("350")]
+        [global::System.Configuration.DefaultSettingValueAttribute("500")]
         public int WindowWidth {
             get {
                 return ((int)(this["WindowWidth"]));

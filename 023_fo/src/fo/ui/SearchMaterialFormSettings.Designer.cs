@@ -122,7 +122,7 @@ namespace fo.ui {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("400")]
+        [global::System.Configuration.DefaultSettingValueAttribute("330")]
         public int WindowHight {
             get {
                 return ((int)(this["WindowHight"]));

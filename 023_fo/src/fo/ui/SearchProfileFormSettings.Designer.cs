@@ -38,7 +38,7 @@ namespace fo.ui {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("400")]
+        [global::System.Configuration.DefaultSettingValueAttribute("300")]
         public int AssortmentWindowHight {
             get {
                 return ((int)(this["AssortmentWindowHight"]));
@@ -122,7 +122,7 @@ namespace fo.ui {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("400")]
+        [global::System.Configuration.DefaultSettingValueAttribute("175")]
         public int WindowHight {
             get {
                 return ((int)(this["WindowHight"]));
