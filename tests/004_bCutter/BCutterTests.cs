@@ -134,6 +134,26 @@ namespace bCutter.Tests
             Assert.Equal(2, freed.Count);
             Assert.Equal(new[] { 2, 1 }, freed.ConvertAll(sc => (int)Call(cutting, "GetScrapN", sc)));
 
+            // The first cut runs across the board, so the current-piece pane shows it turned, inside its outline.
+            MapDrawingPanel pane = (MapDrawingPanel)Field(cutting, "CurrentTicketPane");
+            pane.Size = new Size(400, 540);
+            using (Bitmap bmp = new Bitmap(700, 700))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                Call(pane, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, 400, 540)));
+                RectangleF board = ((MapView)Field(doc, "_view")).TicketRect;
+                int inside = 0, outside = 0;
+                for (int x = 0; x < 700; x += 4)
+                    for (int y = 0; y < 700; y += 4)
+                        if (bmp.GetPixel(x, y).ToArgb() == Settings.Default.DetailColorScreen.ToArgb())
+                        {
+                            if (board.Contains(x, y)) inside++; else outside++;
+                        }
+                Assert.True(board.Height > board.Width);
+                Assert.True(inside > 100 && outside == 0, inside + " part pixels inside the board, " + outside + " outside");
+            }
+
             Call(cutting, "OnNext", null, EventArgs.Empty);
             Call(cutting, "OnNext", null, EventArgs.Empty);
             Assert.Equal("400", ((TextBox)Field(cutting, "txtCrosscutFence")).Text);

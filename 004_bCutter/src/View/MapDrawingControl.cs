@@ -250,6 +250,14 @@ namespace bCutter.View
             return new RectangleF(P.X, P.Y, R.Width, R.Height);
         }
 
+        /// <summary>
+        /// The ticket and the board in the map's own axes, where the places are taken: a quarter
+        /// turn swaps the sides of TicketRect and BilletRect, and CalcTurnPosition swaps the
+        /// places about the ticket's corner afterwards.
+        /// </summary>
+        RectangleF MapTicketRect { get { return _turn ? CalcTurnRectangle(TicketRect) : TicketRect; } }
+        RectangleF MapBilletRect { get { return _turn ? CalcTurnRectangle(BilletRect) : BilletRect; } }
+
         public PointF CalcPositionHolzma(CyteRel.Works.Core.Measures.MeasuredValue X, CyteRel.Works.Core.Measures.MeasuredValue Y, bool ticket)
         {
             // Positions are relative to the stripe origin set in AdjustScaling, so a stripe cut
@@ -262,7 +270,7 @@ namespace bCutter.View
             if (ticket)
                 return new PointF(TicketRect.Left + ScreenLength(X1), TicketRect.Top + ScreenLength(Y1));
             else
-                return new PointF(BilletRect.Left + ScreenLength(X1), BilletRect.Top + ScreenLength(Y1));
+                return new PointF(MapBilletRect.Left + ScreenLength(X1), MapBilletRect.Top + ScreenLength(Y1));
         }
 
         public PointF CalcPositionHolzma(Double x, Double y, bool ticket)
@@ -273,7 +281,7 @@ namespace bCutter.View
             if (ticket)
                 return new PointF(TicketRect.Left + ScreenLength(x), TicketRect.Top + ScreenLength(y));
             else
-                return new PointF(BilletRect.Left + ScreenLength(x), BilletRect.Top + ScreenLength(y));
+                return new PointF(MapBilletRect.Left + ScreenLength(x), MapBilletRect.Top + ScreenLength(y));
         }
 
         public PointF CalcPositionAltendorf(MeasuredValue X, MeasuredValue Y, bool ticket)
@@ -284,9 +292,9 @@ namespace bCutter.View
             // Altendorf measures X from the right edge, so callers pass the far X edge of the item
             // to get its screen top-left.
             if (ticket)
-                return new PointF(TicketRect.Right - ScreenLength(X1), TicketRect.Top + ScreenLength(Y1));
+                return new PointF(MapTicketRect.Right - ScreenLength(X1), MapTicketRect.Top + ScreenLength(Y1));
             else
-                return new PointF(BilletRect.Right - ScreenLength(X1), BilletRect.Top + ScreenLength(Y1));
+                return new PointF(MapBilletRect.Right - ScreenLength(X1), MapBilletRect.Top + ScreenLength(Y1));
         }
 
         public PointF CalcPositionAltendorf(Double x, Double y, bool ticket)
@@ -295,9 +303,9 @@ namespace bCutter.View
             y = y - _stripeY.ToMillimeter;
 
             if (ticket)
-                return new PointF(TicketRect.Right - ScreenLength(x), TicketRect.Top + ScreenLength(y));
+                return new PointF(MapTicketRect.Right - ScreenLength(x), MapTicketRect.Top + ScreenLength(y));
             else
-                return new PointF(BilletRect.Right - ScreenLength(x), BilletRect.Top + ScreenLength(y));
+                return new PointF(MapBilletRect.Right - ScreenLength(x), MapBilletRect.Top + ScreenLength(y));
         }
 
         public PointF CalcPositionStandard(MeasuredValue X, MeasuredValue Y, bool ticket)
@@ -308,9 +316,9 @@ namespace bCutter.View
             // Standard measures Y upward from the bottom edge, so callers pass the top Y edge of
             // the item.
             if (ticket)
-                return new PointF(TicketRect.Left + ScreenLength(X1), TicketRect.Bottom - ScreenLength(Y1));
+                return new PointF(MapTicketRect.Left + ScreenLength(X1), MapTicketRect.Bottom - ScreenLength(Y1));
             else
-                return new PointF(BilletRect.Left + ScreenLength(X1), BilletRect.Bottom - ScreenLength(Y1));
+                return new PointF(MapBilletRect.Left + ScreenLength(X1), MapBilletRect.Bottom - ScreenLength(Y1));
         }
 
         public PointF CalcPositionStandard(Double x, Double y, bool ticket)
@@ -319,9 +327,9 @@ namespace bCutter.View
             y = y - _stripeY.ToMillimeter;
 
             if (ticket)
-                return new PointF(TicketRect.Left + ScreenLength(x), TicketRect.Bottom - ScreenLength(y));
+                return new PointF(MapTicketRect.Left + ScreenLength(x), MapTicketRect.Bottom - ScreenLength(y));
             else
-                return new PointF(BilletRect.Left + ScreenLength(x), BilletRect.Bottom - ScreenLength(y));
+                return new PointF(MapBilletRect.Left + ScreenLength(x), MapBilletRect.Bottom - ScreenLength(y));
         }
 
         public PointF CalcPositionRightDown(MeasuredValue X, MeasuredValue Y, bool ticket)
@@ -330,9 +338,9 @@ namespace bCutter.View
             MeasuredValue Y1 = Y - _stripeY;
 
             if (ticket)
-                return new PointF(TicketRect.Right - ScreenLength(X1), TicketRect.Bottom - ScreenLength(Y1));
+                return new PointF(MapTicketRect.Right - ScreenLength(X1), MapTicketRect.Bottom - ScreenLength(Y1));
             else
-                return new PointF(BilletRect.Right - ScreenLength(X1), BilletRect.Bottom - ScreenLength(Y1));
+                return new PointF(MapBilletRect.Right - ScreenLength(X1), MapBilletRect.Bottom - ScreenLength(Y1));
         }
 
         public PointF CalcPositionRightDown(Double x, Double y, bool ticket)
@@ -341,9 +349,9 @@ namespace bCutter.View
             y = y - _stripeY.ToMillimeter;
 
             if (ticket)
-                return new PointF(TicketRect.Right - ScreenLength(x), TicketRect.Bottom - ScreenLength(y));
+                return new PointF(MapTicketRect.Right - ScreenLength(x), MapTicketRect.Bottom - ScreenLength(y));
             else
-                return new PointF(BilletRect.Right - ScreenLength(x), BilletRect.Bottom - ScreenLength(y));
+                return new PointF(MapBilletRect.Right - ScreenLength(x), MapBilletRect.Bottom - ScreenLength(y));
         }
 
         public PointF CalcPosition(Double x, Double y, PointF point)
