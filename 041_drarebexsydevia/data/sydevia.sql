@@ -1,8 +1,9 @@
 -- The store equipment database of 041 (Plugins\Briririx\sydevia.mdb) in its plainest working form: the tables
 -- and columns that 041's own SQL reads and writes (DBAccess, the price editor, the report, the non-food designer).
 -- The build makes the SQLite file from this script (the ADODB stand-in under stubs/ADODB opens it).
--- Catalogue rows: one a block alias the code names (BlocksAlias), block file = alias, price 0; the rows that the
--- one-off patch SydeVia.FillTables adds (SNAKE_LEFTSIDE1990, SNAKE_SUPPORT1990, BOX_560, CASHBOX_560) are left to it.
+-- Catalogue rows: one a block alias the code names (BlocksAlias), block file = alias, price 0; then what the one-off
+-- patch SydeVia.FillTables makes (run once on this catalogue, its rows as the database dump gives them): the name of
+-- SUPPORT_INSULAR_1650 and the rows SNAKE_LEFTSIDE1990, SNAKE_SUPPORT1990 (the 1990 mm snake), BOX_560, CASHBOX_560 (at the end).
 
 CREATE TABLE Shelving (BlockAlias TEXT(50) DEFAULT NULL, BlockName TEXT(50) DEFAULT NULL, ObjectName TEXT(127) DEFAULT NULL, ObjectCode TEXT(10) DEFAULT NULL, BlockExist BIT DEFAULT TRUE, AddToReport BIT DEFAULT TRUE, ObjectComment TEXT(254) DEFAULT NULL, Price money NOT NULL DEFAULT 0.00);
 CREATE TABLE CashDesk (BlockAlias TEXT(50) DEFAULT NULL, BlockName TEXT(50) DEFAULT NULL, ObjectName TEXT(127) DEFAULT NULL, ObjectCode TEXT(10) DEFAULT NULL, BlockExist BIT DEFAULT TRUE, AddToReport BIT DEFAULT TRUE, ObjectComment TEXT(254) DEFAULT NULL, Price money NOT NULL DEFAULT 0.00);
@@ -40,7 +41,7 @@ INSERT INTO Shelving (BlockAlias, BlockName, ObjectName) VALUES
 ('SUPPORT_HEX_2650','SUPPORT_HEX_2650','SUPPORT_HEX_2650'),
 ('SUPPORT_INSULAR_1250','SUPPORT_INSULAR_1250','SUPPORT_INSULAR_1250'),
 ('SUPPORT_INSULAR_1450','SUPPORT_INSULAR_1450','SUPPORT_INSULAR_1450'),
-('SUPPORT_INSULAR_1650','SUPPORT_INSULAR_1650','SUPPORT_INSULAR_1650'),
+('SUPPORT_INSULAR_1650','SUPPORT_INSULAR_1650','Стойка стеллажа двусторонняя 165/30х60'),
 ('SUPPORT_INSULAR_1850','SUPPORT_INSULAR_1850','SUPPORT_INSULAR_1850'),
 ('SUPPORT_INSULAR_2250','SUPPORT_INSULAR_2250','SUPPORT_INSULAR_2250'),
 ('SUPPORT_INSULAR_2450','SUPPORT_INSULAR_2450','SUPPORT_INSULAR_2450'),
@@ -531,4 +532,7 @@ CREATE TABLE NFMat (Type INTEGER, Name TEXT(127), GUID TEXT(50), TextureFile TEX
  Red INTEGER DEFAULT 0, Green INTEGER DEFAULT 0, Blue INTEGER DEFAULT 0, Shininess DOUBLE DEFAULT 0, Roughness DOUBLE DEFAULT 0, Transparensy DOUBLE DEFAULT 0, Selfillum DOUBLE DEFAULT 0,
  Reflection DOUBLE DEFAULT 0, Randomness DOUBLE DEFAULT 0, Refraction DOUBLE DEFAULT 0);
 INSERT INTO NFMat (Type, Name, GUID, Red, Green, Blue) VALUES (1, 'RAL 9016', '{1491A6B3-3918-420e-BA3D-C5B0EC8B7185}', 246, 246, 246), (1, 'RAL 3002', 'MET3002', 155, 35, 33), (4, 'ДСП белое', 'WOOD0001', 240, 240, 236);
-
+INSERT INTO Shelving VALUES('SNAKE_LEFTSIDE1990','SnakeLeftSide_1990','Боковина Змейка левая 1990',NULL,1,1,NULL,0);
+INSERT INTO Shelving VALUES('SNAKE_SUPPORT1990','SnakeSupport_1990','Стойка в сборе Змейка 1990',NULL,1,1,NULL,0);
+INSERT INTO CashDesk VALUES('BOX_560',NULL,'Бокс',NULL,0,1,NULL,0);
+INSERT INTO CashDesk VALUES('CASHBOX_560',NULL,'Денежный ящик',NULL,0,1,NULL,0);

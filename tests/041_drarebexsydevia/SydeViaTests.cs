@@ -126,7 +126,7 @@ namespace SydeVia.Tests
         [Fact]
         public void ShelvingSnake_builds_a_snake_of_its_blocks()
         {
-            string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\nset cboH 1\npress butInsert\npoint 0 0 0\nesc\nend\n");
+            string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\npress butInsert\npoint 0 0 0\nesc\nend\n");
             Assert.DoesNotContain("! ", output);
             Assert.Equal(12, Count(output, "name=\"SNAKE_BASKET\""));
             Assert.Equal(6, Count(output, "name=\"SNAKE_MIRROR\""));
