@@ -62,6 +62,14 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void CryptThenDecrypt_InOneSession_KeepsTheBlocksObjects()
+        {
+            string bank = MakeBank("chair.mcr"), block = bank + "block" + Path.DirectorySeparatorChar;
+            Run("tool Furniture.bCryptBindingMCR\nok\ntool Furniture.bDeCryptBindingMCRC\nok\nend", bank);
+            Assert.Contains("box 0 0 0 10 20 30", File.ReadAllText(block + "chair.mcr"));
+        }
+
+        [Fact]
         public void Decrypt_AnsweredNo_LeavesTheBankAsItIs()
         {
             string bank = MakeBank(), block = bank + "block" + Path.DirectorySeparatorChar;

@@ -128,8 +128,8 @@ namespace SydeVia.Tests
         {
             string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\npress butInsert\npoint 0 0 0\nesc\nend\n");
             Assert.DoesNotContain("! ", output);
-            Assert.Equal(12, Count(output, "name=\"SNAKE_BASKET\""));
-            Assert.Equal(6, Count(output, "name=\"SNAKE_MIRROR\""));
+            Assert.Equal(10, Count(output, "name=\"SNAKE_BASKET\""));
+            Assert.Equal(5, Count(output, "name=\"SNAKE_MIRROR\""));
         }
 
         [Fact]

@@ -1069,11 +1069,14 @@ namespace CyteRel.bCAD4
 
         public static string blockComment(string file) { KeyValuePair<string, int[]> b; return Blocks.TryGetValue(file ?? "", out b) ? b.Key : ""; }
 
-        /// <summary>Inserts a saved block as a group at base; -1 when the block is unknown.</summary>
+        /// <summary>
+        /// Inserts a saved block as a group at base (from its file when it was not saved in this session or its saved
+        /// objects have been deleted since); -1 when the block is unknown.
+        /// </summary>
         public static int loadBlock(string file, double[] basePoint, double[] scale, double[] rotvec, double angle, bool group)
         {
             KeyValuePair<string, int[]> b;
-            if (!Blocks.TryGetValue(file ?? "", out b)) return LoadBlockFile(file, basePoint);
+            if (!Blocks.TryGetValue(file ?? "", out b) || b.Value.Any(o => Drawing.Find(o) == null)) return LoadBlockFile(file, basePoint);
             int[] copies = new int[b.Value.Length];
             Tform t = new Tform();
             t.shift(basePoint[0], basePoint[1], basePoint[2]);
