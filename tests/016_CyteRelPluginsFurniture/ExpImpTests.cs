@@ -125,8 +125,8 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotContain("! ", o);
             ListMat v = new ListMat(), t = new ListMat(), p = new ListMat(), c = new ListMat(), op = new ListMat();
             Assert.True(ReadWriteMaterial.readMaterialData(bank + "material" + S, v, t, p, c, op, MaterialUtil.initMaterialTreeNode()));
-            // The sample bank is written with no counts; its six materials name the one producer.
-            Assert.Equal(6, p.findObject("DEFAULT").usedCount);
+            // The sample bank is written with no counts; its eight materials and mouldings name the one producer.
+            Assert.Equal(8, p.findObject("DEFAULT").usedCount);
             Assert.True(c.findObject("EUR").usedCount > 0);
         }
 

@@ -65,7 +65,7 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Equal("ExportFurDataAcc.xsd", (string)p.Attribute(XName.Get("noNamespaceSchemaLocation", "http://www.w3.org/2001/XMLSchema-instance")));
             Assert.True(File.Exists(Path.Combine(dir, "ExportFurDataAcc.xsd")));
             XElement m = p.Element("MATERIALROOTACCOUNTING");
-            Assert.Equal("6", (string)m.Element("QTY"));
+            Assert.Equal("8", (string)m.Element("QTY"));
             XElement chip = m.Elements("MATERIALACCOUNTING").First(e => (string)e.Element("NAME") == "Chipboard 16");
             Assert.Equal(new[] { "2800", "2070", "16" }, new[] { "MAXLEN", "MAXWIDTH", "THICKNESS" }.Select(n => (string)chip.Element(n)));
             Assert.Equal(new[] { "Confirmat 7x50", "Dowel 8x30" },

@@ -44,6 +44,15 @@ namespace SydeVia.Tests
         [Fact]
         public void FillTables_patches_the_catalogue()
         {
+            // The shipped catalogue holds the rows the patch adds: taken out first, as before the patch.
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + dbFile))
+            {
+                c.Open();
+                var cmd = new Mono.Data.Sqlite.SqliteCommand("DELETE FROM Shelving WHERE BlockAlias IN (@a, @b); DELETE FROM CashDesk WHERE BlockAlias IN (@c, @d)", c);
+                foreach (var p in new[] { "@a SNAKE_LEFTSIDE1990", "@b SNAKE_SUPPORT1990", "@c BOX_560", "@d CASHBOX_560" })
+                    cmd.Parameters.AddWithValue(p.Split(' ')[0], p.Split(' ')[1]);
+                cmd.ExecuteNonQuery();
+            }
             string output = CadHost.Script.Run("tool SydeVia.FillTables\nend\n");
             Assert.DoesNotContain("! ", output);
 

@@ -319,11 +319,11 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             // Cleared first so that NeedSave reflects only this run.
             m_needSave = false;
             // Blocks are restored from the "block" subfolder of the data bank. Textures and the
-            // other material data come from the "Material" subfolder. With a bank dir of
-            // "D:\Bank\" that gives "D:\Bank\block\" and "D:\Bank\Material\".
+            // other material data come from the "material" subfolder. With a bank dir of
+            // "D:\Bank\" that gives "D:\Bank\block\" and "D:\Bank\material\".
             string ss = baseDir.getDataBankDir();
             string blockPath = ss + "block\\";
-            ss +=  "Material\\";
+            ss +=  "material\\";
 
             // Steps run in order and stop at the first failure. Anything merged before the failure
             // stays merged, and update() is not called.

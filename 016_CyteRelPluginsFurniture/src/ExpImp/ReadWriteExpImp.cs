@@ -847,7 +847,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
             {
                 string textureDir, blockDir;
                 textureDir = blockDir = drarebex.sys.baseDir.getDataBankDir();
-                textureDir += @"Material\";
+                textureDir += @"material\";
                 blockDir   += @"block\";
                 
                 // toto je dolezite, lebo export edges sa tiez pouziva.
