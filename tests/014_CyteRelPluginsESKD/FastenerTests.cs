@@ -131,6 +131,21 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>A size chosen after the dialog restored the last one names the bolt and offers its lengths.</summary>
+        [Fact]
+        public void Bolt_IsNamedByTheSizeChosen_AfterTheLastOneIsRestored()
+        {
+            try
+            {
+                Assert.Contains("Болт12 - 6g X 14 ", Assert.Single(Groups(Insert("ESKD.bBolt2", "set cboD 3\n"))));
+                Assert.Contains("Болт16 - 6g X 18 ", Assert.Single(Groups(Insert("ESKD.bBolt2", "set cboD 5\n"))));
+            }
+            finally
+            {
+                Insert("ESKD.bBolt2", "set cboD 0\n");
+            }
+        }
+
         /// <summary>"Own line width" is kept as the inverse of the automatic-width setting, as the dialog reads it back.</summary>
         [Fact]
         public void OwnLineWidthChoice_StaysOnReopening()

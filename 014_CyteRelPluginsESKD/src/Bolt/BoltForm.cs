@@ -965,6 +965,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 this.cboP.SelectedIndex = BoltSettings.Default.BoltcStepNumber;
             if (this.cboB.Items.Count > BoltSettings.Default.BoltcLengthNumber)
                 this.cboB.SelectedIndex = BoltSettings.Default.BoltcLengthNumber;
+            this.cboClick = 1;
             this.chBoxName.Checked = BoltSettings.Default.BoltNameBlock;
         }
 
