@@ -29,7 +29,7 @@ namespace CyteRel.Plugins.Furniture.Estimate {
 		public double CurProf { get { return ((double)(this["CurProf"])); } set { this["CurProf"] = value; } }
 
 		[global::System.Configuration.UserScopedSettingAttribute()]
-		[global::System.Configuration.DefaultSettingValueAttribute("0")]
+		[global::System.Configuration.DefaultSettingValueAttribute("1")]
 		public double RegionalCharges { get { return ((double)(this["RegionalCharges"])); } set { this["RegionalCharges"] = value; } }
 
 		[global::System.Configuration.UserScopedSettingAttribute()]

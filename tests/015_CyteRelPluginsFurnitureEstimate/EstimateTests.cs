@@ -85,6 +85,19 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Estimate_WritesTheMaterialsAndWorksAsText()
+        {
+            string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butSaveTXT\nfile " + txt + "\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            string text = File.ReadAllText(txt);
+            // The panels' material (4.80 EUR) and the works (Cutting, 2.00 EUR) sum to the price.
+            Assert.Contains("Chipboard 16", text);
+            Assert.Contains("Cutting", text);
+            Assert.Contains("6.80      EUR", text);
+        }
+
+        [Fact]
         public void Estimate_CancelAtTheScopeEndsTheTool()
         {
             string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\ncancel\nend");

@@ -117,7 +117,7 @@ namespace fo.util
                         length = ss.Length;
                     else
                         length = 0;
-                    stream.writeStringCharsAnsi(ss);
+                    stream.writeStringCharsAnsi(ss ?? "");
                     // Pads each cell to its column width plus a 4-space gap. Example: width 7 and
                     // "abc" give 7-3+4 = 8 spaces.
                     stream.writeStringCharsAnsi(space.Substring(0, columnsWidths[j] - length + 4));
