@@ -397,7 +397,7 @@ namespace CyteRel.Works.Server
         public override string ToString()
         {
             return string.Format("SheetBillet: {0}; {1} x {2}; wane {3}", Sheet.Name, Dimension.Length, Dimension.Width,
-                Wane == null ? "none" : Wane.Top.ToString());
+                Wane == null ? "none" : new MeasuredValue(Wane.Top, MeasureSystem.Millimeter).ToString());
         }
     }
 

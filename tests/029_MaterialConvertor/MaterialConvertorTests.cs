@@ -76,6 +76,15 @@ namespace MaterialConvertor.Tests
         }
 
         [Fact]
+        public void TheListingGivesTheWaneAsTyped()
+        {
+            SignIn();
+            Convert("12");
+            string listing = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable(ConnectionManager.StoreVariable), "Works.Assets.txt"));
+            Assert.Contains("wane 12 mm", listing);
+        }
+
+        [Fact]
         public void TheWaneMustBeAWholeNumberAboveZero()
         {
             Assert.True(ConvertorForm.canConvert("10"));
