@@ -61,6 +61,16 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
         }
 
         [Fact]
+        public void ProfileBank_SectionTakenFromTheDrawing_GoesToTheDrawingAndExitCloses()
+        {
+            string o = CadHost.Script.Run("add rect 0 0 60 40\ntool Furniture.bProfileBank\nok\nset tVProfile " + foStrings.ID_SECTION_CAP +
+                "\npress butSel\npoint 0 20\nkey enter\npoint 0 0\nset edtName Box60\npress butSet\npress butToDraw\npoint 100 100\npress butExit\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(EditProfile) <- press butExit\n< Furniture.bProfileBank", o);
+            Assert.Contains("pline layer=0 color=0 box=(100 100 0)-(160 140 0)", o);
+        }
+
+        [Fact]
         public void TreeImages_FolderBitsWinAndUnknownTypesThrow()
         {
             // Folder (16) before path (1) before section (2); milling (64) shows as a section.

@@ -219,7 +219,7 @@ namespace ContBase
         /// <summary>
         /// Builds cont from the drawing objects, carried into the plane by tf: the objects are
         /// chained into paths, the path around all the others becomes the main contour (with
-        /// mainType as its type) and the others its holes. Without the PATH bit in mainType every
+        /// mainType as its type, as cont has) and the others its holes. Without the PATH bit in mainType every
         /// path must be closed. Returns ContResult.RES_OK or an error code of ContResult.
         /// </summary>
         public virtual int createContours(bCAD ctxt, int[] ids, int mainType, Contour cont, Tform tf)
@@ -269,6 +269,7 @@ namespace ContBase
             if (main == null)
                 return ContResult.ERR_MORE_OUTSIDE;
             main.ObjType = mainType;
+            cont.ObjType = mainType;
             List<ContPath> holes = new List<ContPath>();
             foreach (ContPath p in paths)
                 if (p != main)

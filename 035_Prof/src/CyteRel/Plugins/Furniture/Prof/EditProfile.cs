@@ -1006,12 +1006,12 @@ namespace CyteRel.Plugins.Furniture.Prof
         }
 
         /// <summary>
-        /// Clears the drawing's marks on the selected objects before the dialog is shown again.
+        /// Clears the drawing's marks on the selected objects before the tool shows the dialog again
+        /// (modally: a form shown here first takes no clicks then under Mono).
         /// </summary>
         private void showAfterSelect()
         {
             bCAD.remFromMarked(bCAD.getSelectedObjects(), false);
-            Show();
         }
 
 

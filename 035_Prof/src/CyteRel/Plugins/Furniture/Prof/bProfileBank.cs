@@ -61,6 +61,8 @@ namespace CyteRel.Plugins.Furniture.Prof
 			else
 			{
 				_mainForm.Visible = false;
+				// Mono keeps the last result through ShowDialog: Exit (Close) would give the last OK again.
+				_mainForm.DialogResult = DialogResult.None;
 			}
 
 			var dlgRes = ShowModalForm(_mainForm);
