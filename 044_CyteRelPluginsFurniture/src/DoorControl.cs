@@ -8,8 +8,8 @@ namespace CyteRel.Plugins.Furniture
 	/// Page of the wardrobe designer for the doors: whether there are doors, how they are set (over
 	/// the front, sliding, inset), their count, level above the floor, gap to the walls and between
 	/// them, edges and thickness (from the door material), and per door its width, height and
-	/// mirror. A new count shares the width out evenly; a box that is not a number of at least 0
-	/// is marked and keeps its value.
+	/// mirror. A new count shares the width out (section by section where the doors stand so); a
+	/// box that is not a number of at least 0 is marked and keeps its value.
 	/// </summary>
 	[System.ComponentModel.ToolboxItem(true)]
 	public class DoorControl : UserControl, IFurControl
@@ -217,8 +217,12 @@ namespace CyteRel.Plugins.Furniture
 		/// <summary>
 		/// A new count or style shares the front out evenly: over the front between the wall gaps,
 		/// sliding doors across the inner width, inset doors between the sides less the wall gaps;
-		/// doors over the front and inset doors leave the gap between them. Doors kept keep their
-		/// mirror.
+		/// doors over the front and inset doors leave the gap between them. With one or two doors a
+		/// section, doors over the front and inset doors are shared out section by section, as
+		/// DrawWardroabeCupe.createDoor places them (one a section from the left, the doors beyond
+		/// the section count one a section from the right, so two share such a section): over the
+		/// front to the middle of the partitions (the wall gap at the ends), inset the wall gap
+		/// inside the section. Doors kept keep their mirror.
 		/// </summary>
 		private void upDownCount_valueChanged(object source, EventArgs e)
 		{
@@ -245,6 +249,20 @@ namespace CyteRel.Plugins.Furniture
 				door[i].number = i;
 				door[i].width = drarebex.util.Round.roundDouble(w, prec);
 				door[i].height = drarebex.util.Round.roundDouble(h, prec);
+			}
+			int secs = _wCupe._sec == null ? 0 : _wCupe._sec.Length, m = Math.Max(n - secs, 0);
+			double a = _wCupe.thickness, v = _wCupe.vertThickness, g = _wCupe.door_deltawall, s = _wCupe.door_s;
+			for (int i = 0; !rButSlider.Checked && secs <= n && n <= 2 * secs && i < secs; a += _wCupe._sec[i++].width + v)
+			{
+				int first = i < secs - m ? i : 2 * i - secs + m, k = i < secs - m ? 1 : 2;
+				double b = a + _wCupe._sec[i].width, l = a + g, r = i == secs - 1 ? _wCupe.cupeW - _wCupe.thickness - g : b - g;
+				if (rButOverlap.Checked)
+				{
+					l = i == 0 ? g : a - v / 2 + s / 2;
+					r = i == secs - 1 ? _wCupe.cupeW - g : b + v / 2 - s / 2;
+				}
+				for (int d = first; d < first + k; d++)
+					door[d].width = drarebex.util.Round.roundDouble((r - l - (k - 1) * s) / k, prec);
 			}
 			_door = door;
 			fillCombo();

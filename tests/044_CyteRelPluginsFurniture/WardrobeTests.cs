@@ -45,11 +45,13 @@ namespace CyteRel.Plugins.Furniture.Tests
                 + "press butNext\npress butNext\npress butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
             Assert.DoesNotContain("! ", o);
             // The wardrobe is one group carrying its design, its sides standing at both ends, three doors over the
-            // front, each a third of 1600.
+            // front of its two sections (776 wide, a 16 partition between): the first section's door to the middle
+            // of the partition, the second section's two doors sharing it.
             Assert.Contains("box=(0 0 0)-(1600 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
             Assert.Contains("box=(1584 0 0)-(1600 2200 484)", o);
-            Assert.Contains("box=(0 0 484)-(533.3 2200 500)", o);
-            Assert.Contains("box=(1066.7 0 484)-(1600 2200 500)", o);
+            Assert.Contains("box=(0 0 484)-(800 2200 500)", o);
+            Assert.Contains("box=(800 0 484)-(1200 2200 500)", o);
+            Assert.Contains("box=(1200 0 484)-(1600 2200 500)", o);
         }
 
         [Fact]
