@@ -84,6 +84,20 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void FurBinding_ByRule_PlacesTwoDowelsIntoTheEdgeOfAFiguredPanel()
+        {
+            string o = Run("add rect 0 0 600 400\ntool Furniture.bFigBoard\npoint 0 200\npress selCoreMat.butMat\nset tVMat Chipboard 18\nok\n" +
+                           "press butInsert\ntool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butInsertBy\n" +
+                           "set byEdgeCtrl.rButByCenter true\nset byEdgeCtrl.edtDeltaStart 50\nset byEdgeCtrl.edtDeltaEnd 50\n" +
+                           "ok\npoint 300 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            string[] g = Groups(o, "Dowel 8x30");
+            Assert.Equal(2, g.Length);
+            Assert.Contains(g, l => l.Contains("box=(46 -15 5)-(54 15 13)"));
+            Assert.Contains(g, l => l.Contains("box=(546 -15 5)-(554 15 13)"));
+        }
+
+        [Fact]
         public void FurBinding_ByRule_TooLongAForTheEdge_WarnsAndAsksForTheRuleAgain()
         {
             string o = Run("tool Test.Panels\ntool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butInsertBy\n" +
@@ -109,6 +123,15 @@ namespace CyteRel.Plugins.Furniture.Tests
                            "set tvBinding Box\npress butEdit\ncancel\nset tvBinding " + BndConst.STR_HOLE + "\npress butEdit\ncancel\ncancel\nend");
             foreach (string form in new[] { "Dowel_Form", "UserBindingForm", "Hole_Form" })
                 Assert.Contains("(" + form + ") <- cancel", o);
+        }
+
+        [Fact]
+        public void UserBindingEditor_FolderAndAddFolder_OpenTheirDialogs()
+        {
+            string o = Run("tool Furniture.bSalonBinding\nset tvBinding Box\npress butEdit\npress butFolder\ncancel\n" +
+                           "press butAddFolder\ncancel\ncancel\ncancel\nend");
+            Assert.Contains("(RenameForm) <- cancel", o);
+            Assert.Contains("(AddUserBinding) <- cancel", o);
         }
 
         [Fact]

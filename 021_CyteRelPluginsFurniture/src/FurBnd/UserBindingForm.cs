@@ -1419,6 +1419,8 @@ public class UserBindingForm : Form
 	/// </summary>
 	void setNodesToViews(TreeView tv)
 	{
+		// Under Mono a dialog shown by this one disables it (EnabledChanged): the nodes are already in this view.
+		if (m_cViewNode.TreeView == tv) return;
 		tv.BeginUpdate();
 		if (!m_salonMode) 
 		{

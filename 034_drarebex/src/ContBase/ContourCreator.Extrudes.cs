@@ -160,7 +160,8 @@ namespace ContBase
 
         /// <summary>
         /// Section `which` swept along its part of the outline: a strip of quads (two triangles
-        /// each) between the section's points at each vertex of the part.
+        /// each) between the section's points at each vertex of the part; its edges are the host's
+        /// triples (two vertexes, a flag: 0 shown).
         /// </summary>
         private static EXT3D sweep(List<double[]> pts, List<int> part, int segCount, bool closed, double side,
             double[][] section, int which)
@@ -192,7 +193,7 @@ namespace ContBase
                 {
                     int a = r * m + k, b = a + 1, c = a + m, d = c + 1;
                     faces.AddRange(new[] { a, c, b, b, c, d });
-                    edges.AddRange(new[] { a, c, a, b });
+                    edges.AddRange(new[] { a, c, 0, a, b, 0 });
                 }
             EXT3D ext = new EXT3D();
             ext.vertices = verts;
@@ -253,7 +254,7 @@ namespace ContBase
                 {
                     int a = r * m + k, b = a + 1, c = a + m, d = c + 1;
                     faces.AddRange(new[] { a, c, b, b, c, d });
-                    edges.AddRange(new[] { a, c, a, b });
+                    edges.AddRange(new[] { a, c, 0, a, b, 0 });
                 }
             if (mesh > 0)
             {
