@@ -160,7 +160,8 @@ namespace ContBase
 
         /// <summary>
         /// Section `which` swept along its part of the outline: a strip of quads (two triangles
-        /// each) between the section's points at each vertex of the part.
+        /// each) between the section's points at each vertex of the part; its edges are the host's
+        /// triples (two vertexes, a flag: 0 shown).
         /// </summary>
         private static EXT3D sweep(List<double[]> pts, List<int> part, int segCount, bool closed, double side,
             double[][] section, int which)
