@@ -104,7 +104,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.Editors
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(422, 215);
+            this.ClientSize = new System.Drawing.Size(490, 215);
             this.Controls.Add(this.chkWideScaling);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.Name = "MorpherForm";

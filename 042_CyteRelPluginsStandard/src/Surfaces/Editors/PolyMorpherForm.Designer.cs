@@ -23,7 +23,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.Editors
             // 
             // grpTolerance
             // 
-            this.grpTolerance.Size = new System.Drawing.Size(195, 60);
+            this.grpTolerance.Size = new System.Drawing.Size(230, 60);
             // 
             // label4
             // 
@@ -65,7 +65,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.Editors
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(422, 198);
+            this.ClientSize = new System.Drawing.Size(490, 198);
             this.Controls.Add(this.chkWideScaling);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.Name = "PolyMorpherForm";

@@ -43,7 +43,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.Editors
             this.btnOK.Location = new System.Drawing.Point(254, 159);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(422, 194);
+            this.ClientSize = new System.Drawing.Size(490, 194);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.Name = "ShapeForm";
             this.Text = "Поверхность по сечениям и пути";
