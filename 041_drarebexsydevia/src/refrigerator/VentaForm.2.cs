@@ -105,9 +105,9 @@ namespace drarebex.sydevia.refrigerator
 			// lblAngStep
 			//
 			this.lblAngStep.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
-			this.lblAngStep.Location = new System.Drawing.Point(344, 255);
+			this.lblAngStep.Location = new System.Drawing.Point(312, 255);
 			this.lblAngStep.Name = "lblAngStep";
-			this.lblAngStep.Size = new System.Drawing.Size(50, 16);
+			this.lblAngStep.Size = new System.Drawing.Size(86, 16);
 			this.lblAngStep.TabIndex = 17;
 			this.lblAngStep.Text = "Шаг по углу";
 			//
@@ -115,9 +115,10 @@ namespace drarebex.sydevia.refrigerator
 			//
 			this.butExit.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.butExit.Image = global::SydeVia.Properties.Resources.LogOut_x32;
-			this.butExit.Location = new System.Drawing.Point(58, 237);
+			this.butExit.Location = new System.Drawing.Point(94, 237);
+			this.butExit.Text = "Выход";
 			this.butExit.Name = "butExit";
-			this.butExit.Size = new System.Drawing.Size(40, 40);
+			this.butExit.Size = new System.Drawing.Size(80, 40);
 			this.toolTip.SetToolTip(butExit, "Выход");
 			this.butExit.TabIndex = 20;
 			this.butExit.Click += new System.EventHandler(this.butExit_click);
@@ -126,9 +127,10 @@ namespace drarebex.sydevia.refrigerator
 			//
 			this.butInsert.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.butInsert.Image = global::SydeVia.Properties.Resources.Check_x32;
-			this.butInsert.Location = new System.Drawing.Point(12, 237);
+			this.butInsert.Location = new System.Drawing.Point(8, 237);
+			this.butInsert.Text = "Вставить";
 			this.butInsert.Name = "butInsert";
-			this.butInsert.Size = new System.Drawing.Size(40, 40);
+			this.butInsert.Size = new System.Drawing.Size(80, 40);
 			this.toolTip.SetToolTip(butInsert, "Вставить");
 			this.butInsert.TabIndex = 19;
 			this.butInsert.Click += new System.EventHandler(this.butInsert_click);
@@ -147,9 +149,10 @@ namespace drarebex.sydevia.refrigerator
 			//
 			this.butSet.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
 			this.butSet.Image = global::SydeVia.Properties.Resources.@set;
-			this.butSet.Location = new System.Drawing.Point(144, 198);
+			this.butSet.Location = new System.Drawing.Point(358, 198);
+			this.butSet.Text = "Добавить";
 			this.butSet.Name = "butSet";
-			this.butSet.Size = new System.Drawing.Size(23, 23);
+			this.butSet.Size = new System.Drawing.Size(82, 23);
 			this.butSet.TabIndex = 8;
 			this.butSet.Click += new System.EventHandler(this.butSet_click);
 			//
@@ -157,9 +160,10 @@ namespace drarebex.sydevia.refrigerator
 			//
 			this.butMoveUp.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.butMoveUp.Image = global::SydeVia.Properties.Resources.MoveUp;
-			this.butMoveUp.Location = new System.Drawing.Point(92, 198);
+			this.butMoveUp.Location = new System.Drawing.Point(282, 198);
+			this.butMoveUp.Text = "Вверх";
 			this.butMoveUp.Name = "butMoveUp";
-			this.butMoveUp.Size = new System.Drawing.Size(23, 23);
+			this.butMoveUp.Size = new System.Drawing.Size(70, 23);
 			this.butMoveUp.TabIndex = 13;
 			this.butMoveUp.Click += new System.EventHandler(this.butMoveUp_click);
 			//
@@ -167,9 +171,10 @@ namespace drarebex.sydevia.refrigerator
 			//
 			this.butMoveDw.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.butMoveDw.Image = global::SydeVia.Properties.Resources.MoveDw;
-			this.butMoveDw.Location = new System.Drawing.Point(64, 198);
+			this.butMoveDw.Location = new System.Drawing.Point(206, 198);
+			this.butMoveDw.Text = "Вниз";
 			this.butMoveDw.Name = "butMoveDw";
-			this.butMoveDw.Size = new System.Drawing.Size(23, 23);
+			this.butMoveDw.Size = new System.Drawing.Size(70, 23);
 			this.butMoveDw.TabIndex = 12;
 			this.butMoveDw.Click += new System.EventHandler(this.butMoveDw_click);
 			//
@@ -177,9 +182,10 @@ namespace drarebex.sydevia.refrigerator
 			//
 			this.butRename.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.butRename.Image = global::SydeVia.Properties.Resources.rename;
-			this.butRename.Location = new System.Drawing.Point(36, 198);
+			this.butRename.Location = new System.Drawing.Point(96, 198);
+			this.butRename.Text = "Переименовать";
 			this.butRename.Name = "butRename";
-			this.butRename.Size = new System.Drawing.Size(23, 23);
+			this.butRename.Size = new System.Drawing.Size(104, 23);
 			this.butRename.TabIndex = 11;
 			this.butRename.Click += new System.EventHandler(this.butRename_click);
 			//
@@ -188,8 +194,9 @@ namespace drarebex.sydevia.refrigerator
 			this.butDelete.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.butDelete.Image = global::SydeVia.Properties.Resources.Delete_r_g;
 			this.butDelete.Location = new System.Drawing.Point(8, 198);
+			this.butDelete.Text = "Удалить";
 			this.butDelete.Name = "butDelete";
-			this.butDelete.Size = new System.Drawing.Size(23, 23);
+			this.butDelete.Size = new System.Drawing.Size(82, 23);
 			this.butDelete.TabIndex = 10;
 			this.butDelete.Click += new System.EventHandler(this.butDelete_click);
 			//
@@ -267,6 +274,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butNextName.Anchor = (System.Windows.Forms.AnchorStyles) (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
 			this.butNextName.Image = global::SydeVia.Properties.Resources.Next;
 			this.butNextName.Location = new System.Drawing.Point(416, 40);
+			this.butNextName.Text = ">";
 			this.butNextName.Name = "butNextName";
 			this.butNextName.Size = new System.Drawing.Size(20, 20);
 			this.butNextName.TabIndex = 4;
@@ -306,6 +314,7 @@ namespace drarebex.sydevia.refrigerator
 			this.rbtRightDir.Appearance = System.Windows.Forms.Appearance.Button;
 			this.rbtRightDir.Image = global::SydeVia.Properties.Resources.RightDir;
 			this.rbtRightDir.Location = new System.Drawing.Point(249, 237);
+			this.rbtRightDir.Text = "Вправо";
 			this.rbtRightDir.Name = "rbtRightDir";
 			this.rbtRightDir.Size = new System.Drawing.Size(59, 40);
 			this.rbtRightDir.TabIndex = 27;
@@ -320,6 +329,7 @@ namespace drarebex.sydevia.refrigerator
 			this.rbtLeftDir.Appearance = System.Windows.Forms.Appearance.Button;
 			this.rbtLeftDir.Image = global::SydeVia.Properties.Resources.LeftDir;
 			this.rbtLeftDir.Location = new System.Drawing.Point(184, 237);
+			this.rbtLeftDir.Text = "Влево";
 			this.rbtLeftDir.Name = "rbtLeftDir";
 			this.rbtLeftDir.Size = new System.Drawing.Size(59, 40);
 			this.rbtLeftDir.TabIndex = 26;

@@ -267,8 +267,9 @@ namespace drarebex.sydevia.report
       this.butSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
       this.butSave.Image = SydeVia.Properties.Resources.Save_x32;
       this.butSave.Location = new Point(8, 275);
+      this.butSave.Text = "Сохранить";
       this.butSave.Name = "butSave";
-      this.butSave.Size = new Size(40, 40);
+      this.butSave.Size = new Size(90, 40);
       this.butSave.TabIndex = 0;
       this.toolTip.SetToolTip(this.butSave, "Сохранить");
       this.butSave.Click += new EventHandler(this.OnSave);
@@ -277,9 +278,10 @@ namespace drarebex.sydevia.report
       // 
       this.butExit.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
       this.butExit.Image = SydeVia.Properties.Resources.LogOut_x32;
-      this.butExit.Location = new Point(54, 275);
+      this.butExit.Location = new Point(104, 275);
+      this.butExit.Text = "Выход";
       this.butExit.Name = "butExit";
-      this.butExit.Size = new Size(40, 40);
+      this.butExit.Size = new Size(90, 40);
       this.butExit.TabIndex = 1;
       this.toolTip.SetToolTip(this.butExit, "Выход");
       this.butExit.Click += new EventHandler(this.butExit_click);
