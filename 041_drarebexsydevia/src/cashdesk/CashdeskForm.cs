@@ -1076,6 +1076,7 @@ namespace drarebex.sydevia.cashdesk
             this.rbtXMinusDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtXMinusDir.Image = SydeVia.Properties.Resources.BuyerDir4;
             this.rbtXMinusDir.Location = new System.Drawing.Point(160, 24);
+            this.rbtXMinusDir.Text = "X-";
             this.rbtXMinusDir.Name = "rbtXMinusDir";
             this.rbtXMinusDir.Size = new System.Drawing.Size(40, 40);
             this.rbtXMinusDir.TabIndex = 3;
@@ -1088,6 +1089,7 @@ namespace drarebex.sydevia.cashdesk
             this.rbtXPlusDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtXPlusDir.Image = SydeVia.Properties.Resources.BuyerDir3;
             this.rbtXPlusDir.Location = new System.Drawing.Point(112, 24);
+            this.rbtXPlusDir.Text = "X+";
             this.rbtXPlusDir.Name = "rbtXPlusDir";
             this.rbtXPlusDir.Size = new System.Drawing.Size(40, 40);
             this.rbtXPlusDir.TabIndex = 2;
@@ -1100,6 +1102,7 @@ namespace drarebex.sydevia.cashdesk
             this.rbtZMinusDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtZMinusDir.Image = SydeVia.Properties.Resources.BuyerDir2;
             this.rbtZMinusDir.Location = new System.Drawing.Point(64, 24);
+            this.rbtZMinusDir.Text = "Z-";
             this.rbtZMinusDir.Name = "rbtZMinusDir";
             this.rbtZMinusDir.Size = new System.Drawing.Size(40, 40);
             this.rbtZMinusDir.TabIndex = 1;
@@ -1112,6 +1115,7 @@ namespace drarebex.sydevia.cashdesk
             this.rbtZPlusDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtZPlusDir.Image = SydeVia.Properties.Resources.BuyerDir1;
             this.rbtZPlusDir.Location = new System.Drawing.Point(16, 24);
+            this.rbtZPlusDir.Text = "Z+";
             this.rbtZPlusDir.Name = "rbtZPlusDir";
             this.rbtZPlusDir.Size = new System.Drawing.Size(40, 40);
             this.rbtZPlusDir.TabIndex = 0;
@@ -1191,6 +1195,7 @@ namespace drarebex.sydevia.cashdesk
             this.rbtRightDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtRightDir.Image = SydeVia.Properties.Resources.RightDir;
             this.rbtRightDir.Location = new System.Drawing.Point(298, 357);
+            this.rbtRightDir.Text = "Вправо";
             this.rbtRightDir.Name = "rbtRightDir";
             this.rbtRightDir.Size = new System.Drawing.Size(59, 40);
             this.rbtRightDir.TabIndex = 25;
@@ -1205,6 +1210,7 @@ namespace drarebex.sydevia.cashdesk
             this.rbtLeftDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtLeftDir.Image = SydeVia.Properties.Resources.LeftDir;
             this.rbtLeftDir.Location = new System.Drawing.Point(233, 357);
+            this.rbtLeftDir.Text = "Влево";
             this.rbtLeftDir.Name = "rbtLeftDir";
             this.rbtLeftDir.Size = new System.Drawing.Size(59, 40);
             this.rbtLeftDir.TabIndex = 24;
@@ -1217,9 +1223,10 @@ namespace drarebex.sydevia.cashdesk
             // 
             this.butExit.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.butExit.Image = SydeVia.Properties.Resources.LogOut_x32;
-            this.butExit.Location = new System.Drawing.Point(58, 357);
+            this.butExit.Location = new System.Drawing.Point(96, 357);
+            this.butExit.Text = "Выход";
             this.butExit.Name = "butExit";
-            this.butExit.Size = new System.Drawing.Size(40, 40);
+            this.butExit.Size = new System.Drawing.Size(80, 40);
             this.butExit.TabIndex = 23;
             this.toolTip.SetToolTip(this.butExit, "Выход");
             this.butExit.Click += new System.EventHandler(this.butExit_click);
@@ -1229,8 +1236,9 @@ namespace drarebex.sydevia.cashdesk
             this.butInsert.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.butInsert.Image = SydeVia.Properties.Resources.Check_x32;
             this.butInsert.Location = new System.Drawing.Point(12, 357);
+            this.butInsert.Text = "Вставить";
             this.butInsert.Name = "butInsert";
-            this.butInsert.Size = new System.Drawing.Size(40, 40);
+            this.butInsert.Size = new System.Drawing.Size(80, 40);
             this.butInsert.TabIndex = 22;
             this.toolTip.SetToolTip(this.butInsert, "Вставить");
             this.butInsert.Click += new System.EventHandler(this.butInsert_click);

@@ -699,6 +699,7 @@ namespace drarebex.sydevia.refrigerator {
             this.butDelete.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.butDelete.Image = global::SydeVia.Properties.Resources.Delete_r_g;
             this.butDelete.Location = new System.Drawing.Point(8, 192);
+            this.butDelete.Text = "×";
             this.butDelete.Name = "butDelete";
             this.butDelete.Size = new System.Drawing.Size(23, 23);
             this.butDelete.TabIndex = 12;
@@ -709,6 +710,7 @@ namespace drarebex.sydevia.refrigerator {
             this.butRename.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.butRename.Image = global::SydeVia.Properties.Resources.rename;
             this.butRename.Location = new System.Drawing.Point(36, 192);
+            this.butRename.Text = "✎";
             this.butRename.Name = "butRename";
             this.butRename.Size = new System.Drawing.Size(23, 23);
             this.butRename.TabIndex = 13;
@@ -719,6 +721,7 @@ namespace drarebex.sydevia.refrigerator {
             this.butMoveDw.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.butMoveDw.Image = global::SydeVia.Properties.Resources.MoveDw;
             this.butMoveDw.Location = new System.Drawing.Point(64, 192);
+            this.butMoveDw.Text = "↓";
             this.butMoveDw.Name = "butMoveDw";
             this.butMoveDw.Size = new System.Drawing.Size(23, 23);
             this.butMoveDw.TabIndex = 14;
@@ -729,6 +732,7 @@ namespace drarebex.sydevia.refrigerator {
             this.butMoveUp.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.butMoveUp.Image = global::SydeVia.Properties.Resources.MoveUp;
             this.butMoveUp.Location = new System.Drawing.Point(92, 192);
+            this.butMoveUp.Text = "↑";
             this.butMoveUp.Name = "butMoveUp";
             this.butMoveUp.Size = new System.Drawing.Size(23, 23);
             this.butMoveUp.TabIndex = 15;
@@ -739,6 +743,7 @@ namespace drarebex.sydevia.refrigerator {
             this.butSet.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.butSet.Image = global::SydeVia.Properties.Resources.set;
             this.butSet.Location = new System.Drawing.Point(144, 192);
+            this.butSet.Text = "+";
             this.butSet.Name = "butSet";
             this.butSet.Size = new System.Drawing.Size(23, 23);
             this.butSet.TabIndex = 11;
@@ -761,6 +766,7 @@ namespace drarebex.sydevia.refrigerator {
             this.rbtRightDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtRightDir.Image = global::SydeVia.Properties.Resources.RightDir;
             this.rbtRightDir.Location = new System.Drawing.Point(246, 241);
+            this.rbtRightDir.Text = "Вправо";
             this.rbtRightDir.Name = "rbtRightDir";
             this.rbtRightDir.Size = new System.Drawing.Size(59, 40);
             this.rbtRightDir.TabIndex = 25;
@@ -775,6 +781,7 @@ namespace drarebex.sydevia.refrigerator {
             this.rbtLeftDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtLeftDir.Image = global::SydeVia.Properties.Resources.LeftDir;
             this.rbtLeftDir.Location = new System.Drawing.Point(181, 241);
+            this.rbtLeftDir.Text = "Влево";
             this.rbtLeftDir.Name = "rbtLeftDir";
             this.rbtLeftDir.Size = new System.Drawing.Size(59, 40);
             this.rbtLeftDir.TabIndex = 24;
@@ -788,8 +795,9 @@ namespace drarebex.sydevia.refrigerator {
             this.butInsert.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.butInsert.Image = global::SydeVia.Properties.Resources.Check_x32;
             this.butInsert.Location = new System.Drawing.Point(8, 241);
+            this.butInsert.Text = "Вставить";
             this.butInsert.Name = "butInsert";
-            this.butInsert.Size = new System.Drawing.Size(40, 40);
+            this.butInsert.Size = new System.Drawing.Size(80, 40);
             this.butInsert.TabIndex = 18;
             this.toolTip.SetToolTip(this.butInsert, "Вставить");
             this.butInsert.Click += new System.EventHandler(this.butInsert_click);
@@ -798,9 +806,10 @@ namespace drarebex.sydevia.refrigerator {
             // 
             this.butExit.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.butExit.Image = global::SydeVia.Properties.Resources.LogOut_x32;
-            this.butExit.Location = new System.Drawing.Point(54, 241);
+            this.butExit.Location = new System.Drawing.Point(92, 241);
+            this.butExit.Text = "Выход";
             this.butExit.Name = "butExit";
-            this.butExit.Size = new System.Drawing.Size(40, 40);
+            this.butExit.Size = new System.Drawing.Size(80, 40);
             this.butExit.TabIndex = 19;
             this.toolTip.SetToolTip(this.butExit, "Выход");
             this.butExit.Click += new System.EventHandler(this.butExit_click);
@@ -897,6 +906,7 @@ namespace drarebex.sydevia.refrigerator {
             this.butNextName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.butNextName.Image = global::SydeVia.Properties.Resources.Next;
             this.butNextName.Location = new System.Drawing.Point(416, 72);
+            this.butNextName.Text = ">";
             this.butNextName.Name = "butNextName";
             this.butNextName.Size = new System.Drawing.Size(20, 20);
             this.butNextName.TabIndex = 6;

@@ -706,6 +706,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.butDelete.Image = SydeVia.Properties.Resources.Delete_r_g;
 			this.butDelete.Location = new System.Drawing.Point(8, 296);
+			this.butDelete.Text = "×";
 			this.butDelete.Name = "butDelete";
 			this.butDelete.Size = new System.Drawing.Size(23, 23);
 			this.butDelete.TabIndex = 6;
@@ -716,6 +717,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butRename.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.butRename.Image = SydeVia.Properties.Resources.rename;
 			this.butRename.Location = new System.Drawing.Point(36, 296);
+			this.butRename.Text = "✎";
 			this.butRename.Name = "butRename";
 			this.butRename.Size = new System.Drawing.Size(23, 23);
 			this.butRename.TabIndex = 7;
@@ -726,6 +728,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butMoveDw.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.butMoveDw.Image = SydeVia.Properties.Resources.MoveDw;
 			this.butMoveDw.Location = new System.Drawing.Point(64, 296);
+			this.butMoveDw.Text = "↓";
 			this.butMoveDw.Name = "butMoveDw";
 			this.butMoveDw.Size = new System.Drawing.Size(23, 23);
 			this.butMoveDw.TabIndex = 8;
@@ -736,6 +739,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butMoveUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.butMoveUp.Image = SydeVia.Properties.Resources.MoveUp;
 			this.butMoveUp.Location = new System.Drawing.Point(92, 296);
+			this.butMoveUp.Text = "↑";
 			this.butMoveUp.Name = "butMoveUp";
 			this.butMoveUp.Size = new System.Drawing.Size(23, 23);
 			this.butMoveUp.TabIndex = 9;
@@ -746,6 +750,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butSet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.butSet.Image = SydeVia.Properties.Resources.@set;
 			this.butSet.Location = new System.Drawing.Point(144, 296);
+			this.butSet.Text = "+";
 			this.butSet.Name = "butSet";
 			this.butSet.Size = new System.Drawing.Size(23, 23);
 			this.butSet.TabIndex = 10;
@@ -767,8 +772,9 @@ namespace drarebex.sydevia.refrigerator
 			this.butInsert.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.butInsert.Image = SydeVia.Properties.Resources.Check_x32;
 			this.butInsert.Location = new System.Drawing.Point(8, 342);
+			this.butInsert.Text = "Вставить";
 			this.butInsert.Name = "butInsert";
-			this.butInsert.Size = new System.Drawing.Size(40, 40);
+			this.butInsert.Size = new System.Drawing.Size(80, 40);
 			this.butInsert.TabIndex = 31;
 			this.toolTip.SetToolTip(this.butInsert, "Вставить");
 			this.butInsert.Click += new System.EventHandler(this.butInsert_click);
@@ -777,9 +783,10 @@ namespace drarebex.sydevia.refrigerator
 			// 
 			this.butExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.butExit.Image = SydeVia.Properties.Resources.LogOut_x32;
-			this.butExit.Location = new System.Drawing.Point(54, 342);
+			this.butExit.Location = new System.Drawing.Point(92, 342);
+			this.butExit.Text = "Выход";
 			this.butExit.Name = "butExit";
-			this.butExit.Size = new System.Drawing.Size(40, 40);
+			this.butExit.Size = new System.Drawing.Size(80, 40);
 			this.butExit.TabIndex = 32;
 			this.toolTip.SetToolTip(this.butExit, "Выход");
 			this.butExit.Click += new System.EventHandler(this.butExit_click);
@@ -871,6 +878,7 @@ namespace drarebex.sydevia.refrigerator
 			this.butNextName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.butNextName.Image = SydeVia.Properties.Resources.Next;
 			this.butNextName.Location = new System.Drawing.Point(416, 112);
+			this.butNextName.Text = ">";
 			this.butNextName.Name = "butNextName";
 			this.butNextName.Size = new System.Drawing.Size(20, 20);
 			this.butNextName.TabIndex = 17;
@@ -1063,6 +1071,7 @@ namespace drarebex.sydevia.refrigerator
 			this.rbtRightDir.Appearance = System.Windows.Forms.Appearance.Button;
 			this.rbtRightDir.Image = SydeVia.Properties.Resources.RightDir;
 			this.rbtRightDir.Location = new System.Drawing.Point(241, 342);
+			this.rbtRightDir.Text = "Вправо";
 			this.rbtRightDir.Name = "rbtRightDir";
 			this.rbtRightDir.Size = new System.Drawing.Size(59, 40);
 			this.rbtRightDir.TabIndex = 34;
@@ -1077,6 +1086,7 @@ namespace drarebex.sydevia.refrigerator
 			this.rbtLeftDir.Appearance = System.Windows.Forms.Appearance.Button;
 			this.rbtLeftDir.Image = SydeVia.Properties.Resources.LeftDir;
 			this.rbtLeftDir.Location = new System.Drawing.Point(176, 342);
+			this.rbtLeftDir.Text = "Влево";
 			this.rbtLeftDir.Name = "rbtLeftDir";
 			this.rbtLeftDir.Size = new System.Drawing.Size(59, 40);
 			this.rbtLeftDir.TabIndex = 33;

@@ -1052,6 +1052,7 @@ namespace drarebex.sydevia.shelving
 			butDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			butDelete.Image = SydeVia.Properties.Resources.Delete_r_g;
 			butDelete.Location = new System.Drawing.Point(8, 481);
+			butDelete.Text = "×";
 			butDelete.Name = "butDelete";
 			butDelete.Size = new System.Drawing.Size(23, 23);
 			butDelete.TabIndex = 8;
@@ -1062,6 +1063,7 @@ namespace drarebex.sydevia.shelving
 			butRename.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			butRename.Image = SydeVia.Properties.Resources.rename;
 			butRename.Location = new System.Drawing.Point(36, 481);
+			butRename.Text = "✎";
 			butRename.Name = "butRename";
 			butRename.Size = new System.Drawing.Size(23, 23);
 			butRename.TabIndex = 9;
@@ -1072,6 +1074,7 @@ namespace drarebex.sydevia.shelving
 			butMoveDw.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			butMoveDw.Image = SydeVia.Properties.Resources.MoveDw;
 			butMoveDw.Location = new System.Drawing.Point(64, 481);
+			butMoveDw.Text = "↓";
 			butMoveDw.Name = "butMoveDw";
 			butMoveDw.Size = new System.Drawing.Size(23, 23);
 			butMoveDw.TabIndex = 10;
@@ -1082,6 +1085,7 @@ namespace drarebex.sydevia.shelving
 			butMoveUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			butMoveUp.Image = SydeVia.Properties.Resources.MoveUp;
 			butMoveUp.Location = new System.Drawing.Point(92, 481);
+			butMoveUp.Text = "↑";
 			butMoveUp.Name = "butMoveUp";
 			butMoveUp.Size = new System.Drawing.Size(23, 23);
 			butMoveUp.TabIndex = 11;
@@ -1092,6 +1096,7 @@ namespace drarebex.sydevia.shelving
 			butSet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			butSet.Image = SydeVia.Properties.Resources.@set;
 			butSet.Location = new System.Drawing.Point(144, 481);
+			butSet.Text = "+";
 			butSet.Name = "butSet";
 			butSet.Size = new System.Drawing.Size(23, 23);
 			butSet.TabIndex = 12;
@@ -1277,6 +1282,7 @@ namespace drarebex.sydevia.shelving
 			butNextName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			butNextName.Image = SydeVia.Properties.Resources.Next;
 			butNextName.Location = new System.Drawing.Point(644, 8);
+			butNextName.Text = ">";
 			butNextName.Name = "butNextName";
 			butNextName.Size = new System.Drawing.Size(20, 20);
 			butNextName.TabIndex = 4;
@@ -1287,8 +1293,9 @@ namespace drarebex.sydevia.shelving
 			butInsert.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			butInsert.Image = SydeVia.Properties.Resources.Check_x32;
 			butInsert.Location = new System.Drawing.Point(8, 526);
+			butInsert.Text = "Вставить";
 			butInsert.Name = "butInsert";
-			butInsert.Size = new System.Drawing.Size(40, 40);
+			butInsert.Size = new System.Drawing.Size(80, 40);
 			butInsert.TabIndex = 14;
 			toolTip.SetToolTip(butInsert, "Вставить");
 			butInsert.Click += new System.EventHandler(butInsert_click);
@@ -1297,9 +1304,10 @@ namespace drarebex.sydevia.shelving
 			// 
 			butExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			butExit.Image = SydeVia.Properties.Resources.LogOut_x32;
-			butExit.Location = new System.Drawing.Point(54, 526);
+			butExit.Location = new System.Drawing.Point(92, 526);
+			butExit.Text = "Выход";
 			butExit.Name = "butExit";
-			butExit.Size = new System.Drawing.Size(40, 40);
+			butExit.Size = new System.Drawing.Size(80, 40);
 			butExit.TabIndex = 15;
 			toolTip.SetToolTip(butExit, "Выход");
 			butExit.Click += new System.EventHandler(butExit_click);
@@ -1310,6 +1318,7 @@ namespace drarebex.sydevia.shelving
 			rbtLeftDir.Appearance = System.Windows.Forms.Appearance.Button;
 			rbtLeftDir.Image = SydeVia.Properties.Resources.LeftDir;
 			rbtLeftDir.Location = new System.Drawing.Point(408, 528);
+			rbtLeftDir.Text = "Влево";
 			rbtLeftDir.Name = "rbtLeftDir";
 			rbtLeftDir.Size = new System.Drawing.Size(59, 40);
 			rbtLeftDir.TabIndex = 16;
@@ -1322,6 +1331,7 @@ namespace drarebex.sydevia.shelving
 			rbtRightDir.Appearance = System.Windows.Forms.Appearance.Button;
 			rbtRightDir.Image = SydeVia.Properties.Resources.RightDir;
 			rbtRightDir.Location = new System.Drawing.Point(472, 528);
+			rbtRightDir.Text = "Вправо";
 			rbtRightDir.Name = "rbtRightDir";
 			rbtRightDir.Size = new System.Drawing.Size(59, 40);
 			rbtRightDir.TabIndex = 17;

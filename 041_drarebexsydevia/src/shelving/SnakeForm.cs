@@ -286,8 +286,9 @@ namespace drarebex.sydevia.shelving
             this.butInsert.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.butInsert.Image = global::SydeVia.Properties.Resources.Check_x32;
             this.butInsert.Location = new System.Drawing.Point(8, 133);
+            this.butInsert.Text = "Вставить";
             this.butInsert.Name = "butInsert";
-            this.butInsert.Size = new System.Drawing.Size(40, 40);
+            this.butInsert.Size = new System.Drawing.Size(64, 40);
             this.butInsert.TabIndex = 0;
             this.toolTip.SetToolTip(this.butInsert, "Вставить");
             this.butInsert.Click += new System.EventHandler(this.butInsert_click);
@@ -296,9 +297,10 @@ namespace drarebex.sydevia.shelving
             // 
             this.butExit.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             this.butExit.Image = global::SydeVia.Properties.Resources.LogOut_x32;
-            this.butExit.Location = new System.Drawing.Point(64, 133);
+            this.butExit.Location = new System.Drawing.Point(76, 133);
+            this.butExit.Text = "Выход";
             this.butExit.Name = "butExit";
-            this.butExit.Size = new System.Drawing.Size(40, 40);
+            this.butExit.Size = new System.Drawing.Size(64, 40);
             this.butExit.TabIndex = 1;
             this.toolTip.SetToolTip(this.butExit, "Выход");
             this.butExit.Click += new System.EventHandler(this.butExit_click);
@@ -308,6 +310,7 @@ namespace drarebex.sydevia.shelving
             this.rbtRightDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtRightDir.Image = global::SydeVia.Properties.Resources.RightDir;
             this.rbtRightDir.Location = new System.Drawing.Point(80, 24);
+            this.rbtRightDir.Text = "Вправо";
             this.rbtRightDir.Name = "rbtRightDir";
             this.rbtRightDir.Size = new System.Drawing.Size(59, 24);
             this.rbtRightDir.TabIndex = 1;
@@ -319,6 +322,7 @@ namespace drarebex.sydevia.shelving
             this.rbtLeftDir.Appearance = System.Windows.Forms.Appearance.Button;
             this.rbtLeftDir.Image = global::SydeVia.Properties.Resources.LeftDir;
             this.rbtLeftDir.Location = new System.Drawing.Point(16, 24);
+            this.rbtLeftDir.Text = "Влево";
             this.rbtLeftDir.Name = "rbtLeftDir";
             this.rbtLeftDir.Size = new System.Drawing.Size(59, 24);
             this.rbtLeftDir.TabIndex = 0;

@@ -1191,8 +1191,9 @@ namespace drarebex.sydevia.nonfood.ui
             this.butAddShelving.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butAddShelving.Image = global::SydeVia.Properties.Resources.add_shelving;
             this.butAddShelving.Location = new System.Drawing.Point(8, 390);
+            this.butAddShelving.Text = "Добавить стеллаж";
             this.butAddShelving.Name = "butAddShelving";
-            this.butAddShelving.Size = new System.Drawing.Size(40, 40);
+            this.butAddShelving.Size = new System.Drawing.Size(76, 40);
             this.butAddShelving.TabIndex = 5;
             this.butAddShelving.Click += new System.EventHandler(this.butAddShelving_click);
             // 
@@ -1200,9 +1201,10 @@ namespace drarebex.sydevia.nonfood.ui
             // 
             this.butAddSecInside.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butAddSecInside.Image = global::SydeVia.Properties.Resources.add_section_inside;
-            this.butAddSecInside.Location = new System.Drawing.Point(88, 390);
+            this.butAddSecInside.Location = new System.Drawing.Point(168, 390);
+            this.butAddSecInside.Text = "Вставить секцию";
             this.butAddSecInside.Name = "butAddSecInside";
-            this.butAddSecInside.Size = new System.Drawing.Size(40, 40);
+            this.butAddSecInside.Size = new System.Drawing.Size(76, 40);
             this.butAddSecInside.TabIndex = 7;
             this.butAddSecInside.Click += new System.EventHandler(this.butAddSecInside_click);
             // 
@@ -1210,9 +1212,10 @@ namespace drarebex.sydevia.nonfood.ui
             // 
             this.butAddSecLineOneLne.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butAddSecLineOneLne.Image = global::SydeVia.Properties.Resources.add_section_line_on_line;
-            this.butAddSecLineOneLne.Location = new System.Drawing.Point(48, 390);
+            this.butAddSecLineOneLne.Location = new System.Drawing.Point(88, 390);
+            this.butAddSecLineOneLne.Text = "Добавить секцию";
             this.butAddSecLineOneLne.Name = "butAddSecLineOneLne";
-            this.butAddSecLineOneLne.Size = new System.Drawing.Size(40, 40);
+            this.butAddSecLineOneLne.Size = new System.Drawing.Size(76, 40);
             this.butAddSecLineOneLne.TabIndex = 6;
             this.butAddSecLineOneLne.Click += new System.EventHandler(this.butAddSecLineOneLne_click);
             // 
@@ -1220,9 +1223,10 @@ namespace drarebex.sydevia.nonfood.ui
             // 
             this.butDelSec.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butDelSec.Image = global::SydeVia.Properties.Resources.delete_section;
-            this.butDelSec.Location = new System.Drawing.Point(224, 390);
+            this.butDelSec.Location = new System.Drawing.Point(408, 390);
+            this.butDelSec.Text = "Удалить секцию";
             this.butDelSec.Name = "butDelSec";
-            this.butDelSec.Size = new System.Drawing.Size(40, 40);
+            this.butDelSec.Size = new System.Drawing.Size(76, 40);
             this.butDelSec.TabIndex = 10;
             this.butDelSec.Click += new System.EventHandler(this.butDelSec_click);
             // 
@@ -1230,9 +1234,10 @@ namespace drarebex.sydevia.nonfood.ui
             // 
             this.butAddDet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butAddDet.Image = global::SydeVia.Properties.Resources.add_section_detail;
-            this.butAddDet.Location = new System.Drawing.Point(128, 390);
+            this.butAddDet.Location = new System.Drawing.Point(248, 390);
+            this.butAddDet.Text = "Вставить элемент";
             this.butAddDet.Name = "butAddDet";
-            this.butAddDet.Size = new System.Drawing.Size(40, 40);
+            this.butAddDet.Size = new System.Drawing.Size(76, 40);
             this.butAddDet.TabIndex = 8;
             this.butAddDet.Click += new System.EventHandler(this.butAddDet_click);
             // 
@@ -1240,9 +1245,10 @@ namespace drarebex.sydevia.nonfood.ui
             // 
             this.butMoveDet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butMoveDet.Image = global::SydeVia.Properties.Resources.move_section_detail;
-            this.butMoveDet.Location = new System.Drawing.Point(184, 390);
+            this.butMoveDet.Location = new System.Drawing.Point(328, 390);
+            this.butMoveDet.Text = "Переместить элемент";
             this.butMoveDet.Name = "butMoveDet";
-            this.butMoveDet.Size = new System.Drawing.Size(40, 40);
+            this.butMoveDet.Size = new System.Drawing.Size(76, 40);
             this.butMoveDet.TabIndex = 9;
             this.butMoveDet.Click += new System.EventHandler(this.butMoveDet_click);
             // 
@@ -1250,9 +1256,10 @@ namespace drarebex.sydevia.nonfood.ui
             // 
             this.butDelDet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.butDelDet.Image = global::SydeVia.Properties.Resources.delete_section_detail;
-            this.butDelDet.Location = new System.Drawing.Point(264, 390);
+            this.butDelDet.Location = new System.Drawing.Point(488, 390);
+            this.butDelDet.Text = "Удалить элемент";
             this.butDelDet.Name = "butDelDet";
-            this.butDelDet.Size = new System.Drawing.Size(40, 40);
+            this.butDelDet.Size = new System.Drawing.Size(76, 40);
             this.butDelDet.TabIndex = 11;
             this.butDelDet.Click += new System.EventHandler(this.butDelDet_click);
             // 
@@ -1316,6 +1323,7 @@ namespace drarebex.sydevia.nonfood.ui
             this.butExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.butExit.Image = global::SydeVia.Properties.Resources.LogOut_x32;
             this.butExit.Location = new System.Drawing.Point(568, 390);
+            this.butExit.Text = "Выход";
             this.butExit.Name = "butExit";
             this.butExit.Size = new System.Drawing.Size(40, 40);
             this.butExit.TabIndex = 12;
