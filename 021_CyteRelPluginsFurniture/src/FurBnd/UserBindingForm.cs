@@ -1474,7 +1474,7 @@ public class UserBindingForm : Form
 	private void treeViewBnd_beforeSelect(object source, TreeViewCancelEventArgs e)
 	{
 		BndTreeNode node = getBndTreeNode(e.Node);
-		m_treePath = BindingUtil.getFullNodePath(node);
+		m_treePath = BindingUtil.getFullNodePath(node.Parent);
 		
 		int pageInd = tabCtrlParam.SelectedIndex;
 		int nodeType = node.NodeType;
