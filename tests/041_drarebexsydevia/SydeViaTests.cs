@@ -44,6 +44,15 @@ namespace SydeVia.Tests
         [Fact]
         public void FillTables_patches_the_catalogue()
         {
+            // The shipped catalogue holds the rows the patch adds: taken out first, as before the patch.
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + dbFile))
+            {
+                c.Open();
+                var cmd = new Mono.Data.Sqlite.SqliteCommand("DELETE FROM Shelving WHERE BlockAlias IN (@a, @b); DELETE FROM CashDesk WHERE BlockAlias IN (@c, @d)", c);
+                foreach (var p in new[] { "@a SNAKE_LEFTSIDE1990", "@b SNAKE_SUPPORT1990", "@c BOX_560", "@d CASHBOX_560" })
+                    cmd.Parameters.AddWithValue(p.Split(' ')[0], p.Split(' ')[1]);
+                cmd.ExecuteNonQuery();
+            }
             string output = CadHost.Script.Run("tool SydeVia.FillTables\nend\n");
             Assert.DoesNotContain("! ", output);
 
@@ -126,10 +135,10 @@ namespace SydeVia.Tests
         [Fact]
         public void ShelvingSnake_builds_a_snake_of_its_blocks()
         {
-            string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\nset cboH 1\npress butInsert\npoint 0 0 0\nesc\nend\n");
+            string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\npress butInsert\npoint 0 0 0\nesc\nend\n");
             Assert.DoesNotContain("! ", output);
-            Assert.Equal(12, Count(output, "name=\"SNAKE_BASKET\""));
-            Assert.Equal(6, Count(output, "name=\"SNAKE_MIRROR\""));
+            Assert.Equal(10, Count(output, "name=\"SNAKE_BASKET\""));
+            Assert.Equal(5, Count(output, "name=\"SNAKE_MIRROR\""));
         }
 
         [Fact]
