@@ -128,12 +128,12 @@ namespace CyteRel.Plugins.Furniture.Tests
         [Fact]
         public void UserBindingEditor_FolderAddsAFolderBesideTheItem_AddFolderOpensItsDialog()
         {
-            // The second folder of the same name is refused: the first is in the binding tree.
+            // The second folder of the same name is refused: the first is in the binding tree; the dialog takes the new tree.
             string o = Run("tool Furniture.bSalonBinding\nset tvBinding Box\npress butEdit\npress butAddFolder\ncancel\n" +
                            "press butFolder\nset edtName F1\nok\npress butFolder\nset edtName F1\nok\nok\ncancel\ncancel\nend");
             Assert.Contains("(AddUserBinding) <- cancel", o);
             Assert.Contains("(MessageBoxForm) \"" + foStrings.ID_MESSAGE_5 + "\" <- ok", o);
-            Assert.DoesNotContain("butFolder_click", o);
+            Assert.DoesNotContain("! ", o);
         }
 
         [Fact]

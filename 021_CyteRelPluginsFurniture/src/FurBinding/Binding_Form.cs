@@ -570,7 +570,8 @@ namespace CyteRel.Plugins.Furniture.FurBinding
                 SupportClass.InvokeMethodAsVirtual(node, "Collapse");
             }
 
-            int n = node.GetNodeCount(false);// false - first level only
+            // A folder added in the editor gives the rebuilt tree more nodes than the editor's.
+            int n = Math.Min(node.GetNodeCount(false), from.GetNodeCount(false));// false - first level only
             for (int i = 0; i < n; i++)
             {
                 expandNodes(from.Nodes[i], node.Nodes[i]);
@@ -1407,6 +1408,9 @@ namespace CyteRel.Plugins.Furniture.FurBinding
             {
                 selectedNode = tnode;
             }
+            // None when the rebuild above dropped it.
+            if (selectedNode != null && selectedNode.TreeView != tvBinding)
+                selectedNode = null;
 
             BindingUtil.selectNode(tvBinding, selectedNode);
         }
