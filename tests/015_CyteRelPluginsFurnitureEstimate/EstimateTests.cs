@@ -98,6 +98,19 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Estimate_AddMaterialAddsTheChosenMaterial()
+        {
+            string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress btnAddMaterial\n" +
+                                 "set tVMat Chipboard 18\nset edtCount 2\nok\npress butSaveTXT\nfile " + txt + "\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            // 2 square metres of "Chipboard 18" at 10 EUR join the panels' 4.80 EUR of material.
+            string text = File.ReadAllText(txt);
+            Assert.Contains("20.00", text);
+            Assert.Contains("24.80", text);
+        }
+
+        [Fact]
         public void Estimate_CancelAtTheScopeEndsTheTool()
         {
             string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\ncancel\nend");

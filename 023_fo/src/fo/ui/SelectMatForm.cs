@@ -1376,6 +1376,9 @@ namespace fo.ui
 		private void tabCtrl_selectedIndexChanged(object source, EventArgs e)
 		{
 			TabPage page = this.tabCtrl.SelectedTab;
+			// Mono raises this while create() empties the page list (no page selected); Windows does not.
+			if (page == null && Type.GetType("Mono.Runtime") != null)
+				return;
 			selectMaterial();
 			this.chkShortName.Checked = SelectMaterialSettings.Default.ShortName;
 			this.chkShowToolTips.Checked = SelectMaterialSettings.Default.ShowToolTips;
