@@ -663,7 +663,11 @@ namespace CadHost
         /// <summary>Paints the visible child controls over the form's picture.</summary>
         static void Draw(Control c, Point at, Bitmap bmp)
         {
-            foreach (Control x in c.Controls.Cast<Control>().Reverse())
+            // Mono's list view paints its header and rows in inner controls that its Controls do not list: taken too.
+            IEnumerable<Control> kids = c is ListView
+                ? (Control[])typeof(Control.ControlCollection).GetMethod("GetAllControls", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c.Controls, null)
+                : c.Controls.Cast<Control>();
+            foreach (Control x in kids.Reverse())
             {
                 if (!x.Visible || x.Width <= 0 || x.Height <= 0) continue;
                 Point p = new Point(at.X + x.Left, at.Y + x.Top);
