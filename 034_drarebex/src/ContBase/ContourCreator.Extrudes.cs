@@ -206,7 +206,8 @@ namespace ContBase
 
         /// <summary>
         /// Sweeps the section (x across, y up) along the path and adds the mesh to the drawing,
-        /// or puts it into mesh when one is given, placed by tf. The ends are cut square. Gives
+        /// or puts it into mesh when one is given, placed from the frame of tf (by its inverse, as the host
+        /// takes points under setTform). The ends are cut square. Gives
         /// the mesh's id, or null when the path or section has too few points.
         /// </summary>
         public virtual int[] createExtrude(bCAD ctxt, int mesh, Contour section, Contour path, Tform tf, bool haveTexture,
@@ -244,7 +245,7 @@ namespace ContBase
                 for (int i = 0; i + 2 < verts.Length; i += 3)
                 {
                     Array.Copy(verts, i, p, 0, 3);
-                    tf.tformVector(q, p, false);
+                    tf.tformVector(q, p, true);
                     Array.Copy(q, 0, verts, i, 3);
                 }
             }
