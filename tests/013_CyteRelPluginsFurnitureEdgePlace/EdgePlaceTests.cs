@@ -10,7 +10,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
     public class EdgePlaceTests
     {
         /// <summary>013's and the mode dialog's settings, as they were before the test changed them.</summary>
-        static string Run(string script, string edgeName = null)
+        static string Run(string script, string edgeName = null, string bank = null)
         {
             ApplicationSettingsBase[] all = {
                 (ApplicationSettingsBase)typeof(EdgePlacerForm).Assembly.GetType("CyteRel.Plugins.Furniture.EdgePlacer.EdgePlacerSettings").GetProperty("Default").GetValue(null),
@@ -21,7 +21,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
                 // The edge band the edge dialog starts with: the last one taken, under the bank's edge folder.
                 all[0]["EdgePath"] = "Rehau";
                 all[0]["EdgeName"] = edgeName ?? "";
-                return EdgePanel.RunOnBank(script);
+                return EdgePanel.RunOnBank(script, bank);
             }
             finally
             {
@@ -117,6 +117,18 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
             fo.Profile p = new fo.Profile(new EdgePanel());
             Assert.True(p.fromBCAD(Enumerable.Range(1, 100).First(fo.Profile.isThisType)));
             Assert.Equal("Laminate", p.CoverMaterial.m_name);
+        }
+
+        [Fact]
+        public void ProfileCovering_CoversAPlacedMouldingWhereItStands()
+        {
+            // The shipped bank's moulding along a rectangle, placed at (1000, 1000), then covered with its oak veneer.
+            string o = Run("add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
+                "activate\nset tabCtrlSec 0\nset tVAssortment Moulding 20x20 / Pine\nset cboName Strip\nset edtCode S-1\npress butInsert\npoint 1000 1000\nesc\n" +
+                "tool Furniture.ProfileCovering\nset rButAll true\nok\npress selCoverMat.butMat\nset tVMat Oak veneer\nok\nok\nend",
+                null, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "bank"));
+            Assert.DoesNotContain("! ", o);
+            Assert.Matches(@"mesh .* box=\(1000 1000 0\)-\(1600 1400 20\) .*texture=.*oak\.png", o.Substring(o.LastIndexOf("< Furniture.ProfileCovering")));
         }
     }
 }

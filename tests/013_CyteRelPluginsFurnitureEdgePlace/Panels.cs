@@ -56,11 +56,11 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
             return b.fromBCAD(id) ? b : null;
         }
 
-        /// <summary>Runs the script with the data bank pointed at a fresh copy of 023's bank.</summary>
-        public static string RunOnBank(string script)
+        /// <summary>Runs the script with the data bank pointed at a fresh copy of the test's bank (or of the folder from).</summary>
+        public static string RunOnBank(string script, string from = null)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank013-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
-            string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
+            from = from ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
             foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
             {
                 string to = bank + file.Substring(from.Length + 1);
