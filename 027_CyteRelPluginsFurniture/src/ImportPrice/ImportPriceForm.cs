@@ -651,9 +651,11 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
             // butSelFile
             // 
             butSelFile.Image = (Image)Properties.Resources.excel_16;
-            butSelFile.Location = new Point(296, 37);
+            butSelFile.Location = new Point(240, 37);
             butSelFile.Name = "butSelFile";
-            butSelFile.Size = new Size(24, 24);
+            butSelFile.Size = new Size(88, 32);
+            butSelFile.Text = "butSelFile";
+            butSelFile.TextImageRelation = TextImageRelation.ImageBeforeText;
             butSelFile.TabIndex = 2;
             butSelFile.Click += new EventHandler(butSelFile_click);
             // 
@@ -662,16 +664,18 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
             lblFileName.BorderStyle = BorderStyle.Fixed3D;
             lblFileName.Location = new Point(8, 37);
             lblFileName.Name = "lblFileName";
-            lblFileName.Size = new Size(280, 32);
+            lblFileName.Size = new Size(228, 32);
             lblFileName.TabIndex = 1;
             lblFileName.Text = "label1";
             // 
             // butSave
             // 
             butSave.Image = (Image)Properties.Resources.Save_32x32;
-            butSave.Location = new Point(70, 304);
+            butSave.Location = new Point(126, 304);
             butSave.Name = "butSave";
-            butSave.Size = new Size(40, 40);
+            butSave.Size = new Size(110, 40);
+            butSave.Text = "Сохранить";
+            butSave.TextImageRelation = TextImageRelation.ImageBeforeText;
             butSave.TabIndex = 3;
             toolTip.SetToolTip(butSave, "Сохранить");
             butSave.Click += new EventHandler(butSave_click);
@@ -679,18 +683,22 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
             // butPreview
             // 
             butPreview.Image = (Image)Properties.Resources.Zoom;
-            butPreview.Location = new Point(192, 191);
+            butPreview.Location = new Point(192, 188);
             butPreview.Name = "butPreview";
-            butPreview.Size = new Size(23, 23);
+            butPreview.Size = new Size(96, 28);
+            butPreview.Text = "butPreview";
+            butPreview.TextImageRelation = TextImageRelation.ImageBeforeText;
             butPreview.TabIndex = 15;
             butPreview.Click += new EventHandler(butPreview_click);
             // 
             // butExit
             // 
             butExit.Image = (Image)Properties.Resources.Log_Out_32x32;
-            butExit.Location = new Point(300, 304);
+            butExit.Location = new Point(244, 304);
             butExit.Name = "butExit";
-            butExit.Size = new Size(40, 40);
+            butExit.Size = new Size(100, 40);
+            butExit.Text = "Выход";
+            butExit.TextImageRelation = TextImageRelation.ImageBeforeText;
             butExit.TabIndex = 4;
             toolTip.SetToolTip(butExit, "Выход");
             butExit.Click += new EventHandler(butExit_click);
@@ -698,9 +706,11 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
             // btnApply
             // 
             btnApply.Image = (Image)Properties.Resources.Check_32x32;
-            btnApply.Location = new Point(24, 304);
+            btnApply.Location = new Point(8, 304);
             btnApply.Name = "btnApply";
-            btnApply.Size = new Size(40, 40);
+            btnApply.Size = new Size(110, 40);
+            btnApply.Text = "Применить";
+            btnApply.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnApply.TabIndex = 2;
             toolTip.SetToolTip(btnApply, "Применить");
             btnApply.Click += new EventHandler(butApply_click);
