@@ -121,8 +121,10 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
             butOK.Image = (Image)Properties.Resources.Check_32x32;
             butOK.Location = new Point(8, 236);
             butOK.Name = "butOK";
-            butOK.Size = new Size(40, 40);
+            butOK.Size = new Size(80, 40);
             butOK.TabIndex = 1;
+            butOK.Text = "ОК";
+            butOK.TextImageRelation = TextImageRelation.ImageBeforeText;
             toolTip.SetToolTip(butOK, "ОК");
             butOK.Click += new EventHandler(butOK_click);
             // 
