@@ -29,6 +29,7 @@ namespace CyteRel.Plugins.Furniture.Operation
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "ChangeOperationForm";
+            Text = "ChangeOperationForm";
         }
 
         public void SetOperationList(List<AccOperationProp> operationList, ListMat allOperations)
