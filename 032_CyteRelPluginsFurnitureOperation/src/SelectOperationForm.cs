@@ -27,6 +27,7 @@ namespace CyteRel.Plugins.Furniture.Operation
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "SelectOperationForm";
+            Text = Properties.Strings.SelectNewOperation;
             if (allOperations != null)
             {
                 for (int i = 0; i < allOperations.Count; i++)
