@@ -85,6 +85,32 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Estimate_WritesTheMaterialsAndWorksAsText()
+        {
+            string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butSaveTXT\nfile " + txt + "\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            string text = File.ReadAllText(txt);
+            // The panels' material (4.80 EUR) and the works (Cutting, 2.00 EUR) sum to the price.
+            Assert.Contains("Chipboard 16", text);
+            Assert.Contains("Cutting", text);
+            Assert.Contains("6.80      EUR", text);
+        }
+
+        [Fact]
+        public void Estimate_AddMaterialAddsTheChosenMaterial()
+        {
+            string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress btnAddMaterial\n" +
+                                 "set tVMat Chipboard 18\nset edtCount 2\nok\npress butSaveTXT\nfile " + txt + "\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            // 2 square metres of "Chipboard 18" at 10 EUR join the panels' 4.80 EUR of material.
+            string text = File.ReadAllText(txt);
+            Assert.Contains("20.00", text);
+            Assert.Contains("24.80", text);
+        }
+
+        [Fact]
         public void Estimate_CancelAtTheScopeEndsTheTool()
         {
             string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\ncancel\nend");

@@ -1419,6 +1419,8 @@ public class UserBindingForm : Form
 	/// </summary>
 	void setNodesToViews(TreeView tv)
 	{
+		// Under Mono a dialog shown by this one disables it (EnabledChanged): the nodes are already in this view.
+		if (m_cViewNode.TreeView == tv) return;
 		tv.BeginUpdate();
 		if (!m_salonMode) 
 		{
@@ -1472,7 +1474,7 @@ public class UserBindingForm : Form
 	private void treeViewBnd_beforeSelect(object source, TreeViewCancelEventArgs e)
 	{
 		BndTreeNode node = getBndTreeNode(e.Node);
-		m_treePath = BindingUtil.getFullNodePath(node);
+		m_treePath = BindingUtil.getFullNodePath(node.Parent);
 		
 		int pageInd = tabCtrlParam.SelectedIndex;
 		int nodeType = node.NodeType;
