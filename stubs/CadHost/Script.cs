@@ -745,6 +745,18 @@ namespace CadHost
                 g.CurrentCell = g.Rows[row].Cells[col];
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
             }
+            else if (c is ListView)
+            {
+                // A click on the row whose text (first column) is the value, else the row of that index.
+                ListView lv = (ListView)c;
+                int i = lv.Items.Cast<ListViewItem>().ToList().FindIndex(x => string.Equals(x.Text, value, StringComparison.OrdinalIgnoreCase));
+                ListViewItem item = lv.Items[i >= 0 ? i : int.Parse(value, Inv)];
+                lv.SelectedItems.Clear();
+                item.Selected = true;
+                item.Focused = true;
+                Rectangle r = item.Bounds;
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 1, r.Y + r.Height / 2, 0) });
+            }
             else if (c is ListControl && !(c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList))
             {
                 ListControl lc = (ListControl)c;
