@@ -130,5 +130,18 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
             Assert.DoesNotContain("! ", o);
             Assert.Matches(@"mesh .* box=\(1000 1000 0\)-\(1600 1400 20\) .*texture=.*oak\.png", o.Substring(o.LastIndexOf("< Furniture.ProfileCovering")));
         }
+
+        [Fact]
+        public void ProfileCovering_CoversAProfileMadeFromASectionAndAMaterial()
+        {
+            // No assortment: the section "Strip 20x20" and the material Pine, then the oak veneer.
+            string o = Run("add rect 0 0 600 400\ntool Furniture.bProfile\nset tabCtrl 2\npress butSelObj\npoint 300 0\nkey enter\npoint 0 0\n" +
+                "activate\nset tVSection Strip 20x20\nset tabCtrlSec 1\nset cboName Strip\nset edtCode S-1\npress selProfMat.butMat\nset tVMat Pine\nok\n" +
+                "press butInsert\npoint 1000 1000\nesc\n" +
+                "tool Furniture.ProfileCovering\nset rButAll true\nok\npress selCoverMat.butMat\nset tVMat Oak veneer\nok\nok\nend",
+                null, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "bank"));
+            Assert.DoesNotContain("! ", o);
+            Assert.Matches(@"mesh .* box=\(1000 1000 0\)-\(1600 1400 20\) .*texture=.*oak\.png", o.Substring(o.LastIndexOf("< Furniture.ProfileCovering")));
+        }
     }
 }

@@ -300,7 +300,9 @@ public	Profile(bCAD4.bCADEditor ctxt):base(ctxt)
 		{
 			if(m_matCover != null && m_matCover.HaveMaterialProp)
 			{
-				return FurUtil.getCoverVisualProp(m_pa.Assortment.visualProp, m_matCover.m_matProp.face);
+				fo.material.VisualProp core = m_pa != null && m_pa.HaveBankData ? m_pa.Assortment.visualProp
+					: m_material != null && m_material.HaveMaterialProp ? m_material.m_matProp.face : null;
+				return FurUtil.getCoverVisualProp(core, m_matCover.m_matProp.face);
 			}
 			else if(m_material != null && m_material.HaveMaterialProp)
 			{
