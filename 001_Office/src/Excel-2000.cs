@@ -15,7 +15,7 @@ namespace _Office
 
         public void Save()
         {
-            _workbook.GetType().InvokeMember("SaveAs", BindingFlags.InvokeMethod, null, this._workbook, null);
+            _workbook.GetType().InvokeMember("Save", BindingFlags.InvokeMethod, null, this._workbook, null);
         }
 
         public void SaveAs(string fileName)
