@@ -318,11 +318,11 @@ namespace CyteRel.bCAD4 {
         }
 
         public static int[] getObjectsInArea(double[] corner_one, double[] corner_two, bool boxpart, int object_type, bool single, bool dontAsk, ulong[] guids) {
-            return getObjectsInArea(corner_one, corner_two, boxpart, object_type, false, dontAsk, guids, false, false);
+            return getObjectsInArea(corner_one, corner_two, boxpart, object_type, single, dontAsk, guids, false, false);
         }
 
         public static int[] getObjectsInArea(double[] corner_one, double[] corner_two, bool boxpart, int object_type) {
-            return getObjectsInArea(corner_one, corner_two, boxpart, object_type, true, true, (ulong[])null);
+            return getObjectsInArea(corner_one, corner_two, boxpart, object_type, false, true, (ulong[])null);
         }
 
         public static int getObjectsBound(int[] objects, double[] low, double[] high) {
