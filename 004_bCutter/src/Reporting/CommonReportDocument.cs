@@ -66,9 +66,9 @@ namespace bCutter.Reporting
             if( cutWidht.BringToDefault == crossCutWidth.BringToDefault )
             {
                 regimeStr += ReportTitles.SawString + " " + cutWidht.ToString( "T" );
-                // Allowance is only ever set when a regime exists, so this branch cannot append it
-                // as written.
-                if( operation.Regime == null && allowance.BringToDefault > 0 )
+                // Allowance is only ever set when a regime exists, so this branch appends it
+                // only then.
+                if( operation.Regime != null && allowance.BringToDefault > 0 )
                     regimeStr += allowance.ToString();
             }
             else
