@@ -328,7 +328,7 @@ namespace bCutter
         private void OnSaveChanges()
         {
             Settings settings = Settings.Default; 
-            settings.ProgramLanguage = "ru-RU"; 
+            settings.ProgramLanguage = (cmbLanguage.SelectedIndex == 0) ? "en-US" : "ru-RU"; 
             UpdateSettings(false);
             settings.Save();
         }
