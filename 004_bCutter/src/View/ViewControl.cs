@@ -394,12 +394,13 @@ namespace bCutter.View
                         if (dos != null && dos.Count > 0)
                         {
                             // baseCount is the group index of the first ticket of the current
-                            // entry and advances by that entry's count. Example: counts 3 and 2
-                            // show tickets 0 and 3. Tickets 1 and 2 get the first map number and
-                            // ticket 4 gets the second.
+                            // entry. Later tickets of the group with the same detail numbers get
+                            // that entry's map number.
                             uint baseCount = 0;
                             for (int i = 0; i < dos.Count; i++)
                             {
+                                while (!SameDetails(dos[i]._details, _infoDoc.GetGroupTicket(group, baseCount)))
+                                    baseCount++;
                                 CuttingTicket ticket = _infoDoc.GetGroupTicket(group, baseCount);
                                 if (operation.Billet == null)
                                     operation.SetBilletFromCashe();
@@ -410,11 +411,12 @@ namespace bCutter.View
                                 ticket.Billet = customBillet;
                                 DisplayDocument displayDoc1 = new DisplayDocument(this._task, operation, group, ticket, dos[i]._num, mapNumber);
                                 uint kol = dos[i]._num;
-                                for (uint k = 1; k < kol; k++)
+                                for (uint k = baseCount + 1; k < _infoDoc.TicketsInGroup(group); k++)
                                 {
-                                    _infoDoc.GetGroupTicket(group, baseCount + k).MapNumber = mapNumber;
+                                    CuttingTicket other = _infoDoc.GetGroupTicket(group, k);
+                                    if (SameDetails(dos[i]._details, other))
+                                        other.MapNumber = mapNumber;
                                 }
-                                baseCount += kol;
                                 displayDoc1.CreateTextFields(DisplayPreferences.Instance, group + 1, _infoDoc.TicketGroupsCount, ticket.PatternStyle);
                                 mapNumber++;
                                 this._displayDocuments.Add(displayDoc1);
@@ -440,8 +442,24 @@ namespace bCutter.View
                 udDisplayedMap.Value = 1;
             }
             // Setting Value raises ValueChanged only when the value changes. That event is what
-            // shows the map through OnChangeDisplayedMap.
-            udDisplayedMap.Value = 1;
+            // shows the map through OnChangeDisplayedMap, which is called directly otherwise.
+            if (udDisplayedMap.Value == 1)
+                OnChangeDisplayedMap(this, EventArgs.Empty);
+            else
+                udDisplayedMap.Value = 1;
+        }
+
+        private static bool SameDetails(List<DetailsPlaceItem> details, CuttingTicket ticket)
+        {
+            List<DetailsPlaceItem> other = addNewTicket(ticket);
+            if (details.Count != other.Count)
+                return false;
+            for (int i = 0; i < details.Count; i++)
+            {
+                if (details[i]._detailNumber != other[i]._detailNumber)
+                    return false;
+            }
+            return true;
         }
         /// <summary>
         /// Flattens the details of all blocks in block order. CalcMapDetails compares these lists
