@@ -1493,6 +1493,12 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     // edge.
                     double[][] boardOut = null, ssActive = null, ssPassiv = null;
                     ss1.getLinesInBoardCoordSystem(bpShape, ref boardOut, ref ssActive, ref ssPassiv);
+                    // A saw cut that yields no lines in the board gets no end dimensions.
+                    if (ssActive == null)
+                    {
+                        ss1 = ss1.Next;
+                        continue;
+                    }
 
                     int lastPoint = ssActive.Length - 1;
                     double[] endP = new double[3];

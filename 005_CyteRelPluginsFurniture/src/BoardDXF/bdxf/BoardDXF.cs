@@ -357,12 +357,12 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 		{
 			// Front cuts are drawn at the top face and back cuts at 0, even without 3D.
 			double thickness = (front) ? m_board.Thickness : 0;
-			double[][] vert1 = null, vert2 = null, stripVert = null;
 			double[][] lines;
 			POLYLINE dxfObject;
 
 			for (int i = 0; i < ss.Length; i++)
 			{
+				double[][] vert1 = null, vert2 = null, stripVert = null;
 
 				//add DXF contours of straight saw cut
 				if (_addMainContour)
@@ -404,8 +404,11 @@ namespace CyteRel.Plugins.Furniture.BoardDXF.bdxf
 				//add DXF edges of straight saw cut
 
 				lines = vert1;
-				dxfObject = this.getEdgeContourPline(this.getContPath(lines[0]), getStraightSawcutEdgeCont(ss[i], front), thickness, false);
-				setDXFGeomParam(dxfObject, layerName, dxfObject.Elevation);
+				if (lines != null)
+				{
+					dxfObject = this.getEdgeContourPline(this.getContPath(lines[0]), getStraightSawcutEdgeCont(ss[i], front), thickness, false);
+					setDXFGeomParam(dxfObject, layerName, dxfObject.Elevation);
+				}
 			}
 
 		}

@@ -312,7 +312,7 @@ public class ObjectCreator
               StraightSawcut ss = board._ss1;
               while (ss != null)
               {
-                  ss.getLinesInBoardCoordSystem(bCont, ref linesBegPoints, ref linesEndPoints, ref linesNormals);
+                  if (!ss.getLinesInBoardCoordSystem(bCont, ref linesBegPoints, ref linesEndPoints, ref linesNormals)) { ss = ss.Next; continue; }
                   // Only the first and last line points are copied back. The start takes the first
                   // three values, and the end is written at offset 3 of the end point.
                   int lastIt = linesBegPoints.Length - 1;
