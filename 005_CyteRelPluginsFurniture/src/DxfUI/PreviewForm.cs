@@ -25,8 +25,8 @@ namespace CyteRel.Plugins.Furniture.DxfUI
 
         protected override void Dispose(bool disposing)
         {
-            // Base disposal always runs with true, whatever the disposing argument is.
-            base.Dispose(true);
+            // Base disposal runs with the same disposing argument.
+            base.Dispose(disposing);
             if (disposing && components != null)
             {
                 components.Dispose();
