@@ -1443,7 +1443,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 				return ;
 			BoardDxfHole[] temp;
 			
-			double[] bp = m_board.basePoints;
+			double[] bp = m_writeBoard.basePoints;
 			for (int i = 0; i < cont.Length; i++)
 			{
 				temp = BoardDxfHole.create(contExt, contInt, bp, cont[i], type);
