@@ -26,17 +26,17 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 
             // Compares the wanted direction with the outer contour's direction once. Every
             // resulting path, hole paths included, is reversed together when they differ, so holes
-            // that were already set to clockWiseHoles get flipped as well.
+            // are first set to the opposite of clockWiseHoles and end up in the requested direction.
             bool reverse = clockWiseExt != ContUtil.clockWise(cont.getAllShapes()[0]);
 
             ContPath[] pathes = null;
             if (m_board is fo.SmpBoard)
             {
-                pathes = getEqualsEdgePath((fo.SmpBoard)m_board, cont, onlyFig, face, addExt, addHoles, clockWiseHoles);
+                pathes = getEqualsEdgePath((fo.SmpBoard)m_board, cont, onlyFig, face, addExt, addHoles, clockWiseHoles != reverse);
             }
             else if (m_board is fo.FigBoard)
             {
-                pathes = getEqualsEdgePath((fo.FigBoard)m_board, cont, onlyFig, face, addExt, addHoles, clockWiseHoles);
+                pathes = getEqualsEdgePath((fo.FigBoard)m_board, cont, onlyFig, face, addExt, addHoles, clockWiseHoles != reverse);
             }
             else
             {
