@@ -582,7 +582,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
         // getShape returns x1, y1, z1, x2, y2, z2 of the cut line. The offset vector below is
         // built from these coordinates.
         double []sD=path[i]._path.getShape();
-        vect[0]=sD[4]-sD[1];
+        vect[0]=sD[1]-sD[4];
         vect[1]=sD[3]-sD[0];
         vect[2]=0;
         string lName=getLayerName(m_slotLayerBeg,m_slotLayerEnd,path[i]._depth,m_dotSign,0,1);
