@@ -486,43 +486,43 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		}
 
 		/// <summary>
-		/// The else-if chain stops at the first invalid layer start, so at most one of these checks
+		/// The else-if chain stops at the first invalid layer start, so at most one layer start check
 		/// adds a message.
 		/// </summary>
 		public override String getGUIErrorMsg()
 		{
 			String result = getErrorCommonParamGUI();
 			if (!isLayerBegValid(m_ctrl.edtBlankBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
             else if (!isLayerBegValid(m_ctrl.edtHole0LayerBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
             else if (!isLayerBegValid(m_ctrl.edtHole1LayerBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
             else if (!isLayerBegValid(m_ctrl.edtHole2LayerBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
             else if (!isLayerBegValid(m_ctrl.edtHole3LayerBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
             else if (!isLayerBegValid(m_ctrl.edtHole4LayerBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
 			else if (!isLayerBegValid(m_ctrl.edtSlotBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
 			else if (!isLayerBegValid(m_ctrl.edtContExtBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
 			else if (!isLayerBegValid(m_ctrl.edtHolesBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
 			else if (!isLayerBegValid(m_ctrl.edtMillingBeg))
-				combine(result, BaseExport.ERR_LAYER_BEG);
+				result = combine(result, BaseExport.ERR_LAYER_BEG);
 			else if (m_ctrl.chBoxWritePlaneBack.Checked)
 			{
 				if (!isLayerBegValid(m_ctrl.edtHole5LayerBeg))
-					combine(result, BaseExport.ERR_LAYER_BEG);
+					result = combine(result, BaseExport.ERR_LAYER_BEG);
 				else if (!isLayerBegValid(m_ctrl.edtSlotBackBeg))
-					combine(result, BaseExport.ERR_LAYER_BEG);
+					result = combine(result, BaseExport.ERR_LAYER_BEG);
 				else if (!isLayerBegValid(m_ctrl.edtMillingBackBeg))
-					combine(result, BaseExport.ERR_LAYER_BEG);
+					result = combine(result, BaseExport.ERR_LAYER_BEG);
 			}
-			else if(!isIntValueValid(m_ctrl.edtCupMin, 0, Int32.MaxValue))
-				combine(result, BaseExport.ERR_CUP_DIAM);
+			if(!isIntValueValid(m_ctrl.edtCupMin, 0, Int32.MaxValue))
+				result = combine(result, BaseExport.ERR_CUP_DIAM);
 
 			return result;
 		}
@@ -625,7 +625,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 				tieContPathes(doc, path, m_contExtLayerBeg, m_contExtLayerEnd, board.WriteBoardT);
 
 				path = board.getExternalContours(isClockWise(m_contExtDir),
-					isClockWise(m_holeDir), false, true, face, m_corner, false);
+					isClockWise(m_holeDir), false, true, false, m_corner, false);
 				tieContPathes(doc, path, m_holeLayerBeg, m_holeLayerEnd, board.WriteBoardT);
 
 				expPath = board.getFormMillingContours(isClockWise(m_millingBackDir), false, false);
@@ -727,7 +727,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 				writeBoardDxfHoleGroup(doc, dx, dy, expGroup, BEG + m_side0LayerBeg, m_side0LayerEnd, 100, 0);
 				// face side
 				expGroup = board.getFaceRotorHoleGroup(face);
-				BoardDxfHoleGroup.setLayerNames(expGroup, m_side0LayerBeg,
+				BoardDxfHoleGroup.setLayerNames(expGroup, BEG + m_side0LayerBeg,
 					m_side0LayerEnd, null, 100, 0);
 				BoardDxfHoleGroup.addToDxf(doc, expGroup, dx, dy, 7, null);
 	
