@@ -134,7 +134,7 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
             // Clamped so a stored index still selects an existing variant when the list is
             // shorter; an empty list gives -1, which clears the selection.
             if (m_setIndex < 0)
-                m_setIndex = 0;
+                m_setIndex = form.cboVariant.Items.Count > 0 ? 0 : -1;
             else if (m_setIndex >= form.cboVariant.Items.Count)
                 m_setIndex = form.cboVariant.Items.Count - 1;
             form.cboVariant.SelectedIndex = m_setIndex;
