@@ -108,6 +108,8 @@ namespace CyteRel.Plugins.Furniture.DxfWoodworker
 		{
 			if( p == null ) return false;
 
+			_textureAngle = p._textureAngle;
+
 			m_boardSizeA = p.m_boardSizeA;
 			m_boardSizeB = p.m_boardSizeB;
 
