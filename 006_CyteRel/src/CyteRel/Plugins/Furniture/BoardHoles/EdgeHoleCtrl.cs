@@ -234,6 +234,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
             if (edge == null) return;
 
             tVEdgeType.BeginUpdate();
+            tVEdgeType.Nodes.Clear();
             TreeNodeEdge root = _mainForm._rootEdge.getRootEdgeTree(true, 1);
             tVEdgeType.Nodes.Add(root);
             tVEdgeType.CollapseAll();
@@ -309,10 +310,10 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
             }
 
             m_edge_name = curEdge.Name;
-            chBoxRotate.Checked = m_hole._edge[0].rotate;
-
+            // Read before the check box changes: its handler writes them into the hole's edge.
             m_edgeMat = getMaterial(m_hole._edge[0]._material);
             m_matType = m_hole._edge[0].material_type;
+            chBoxRotate.Checked = m_hole._edge[0].rotate;
 
             m_edgeMat = getMaterial(m_hole._edge[0]._material);
             m_matType = m_hole._edge[0].material_type;
@@ -428,7 +429,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
             if (curEdge != null)
             {
                 curEdge.Rotated = chBoxRotate.Checked;
-                m_hole._edge[0] = curEdge.getEdge();
+                copyToHoleEdge();
             }
         }
 
@@ -446,7 +447,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
             List<IEdge> childs = parent.AllEdges;
 
             tVEdgeType.BeginUpdate();
-            selected.Remove();
+            selected.Nodes.Clear();
             try {
                 for (int i = 0; i < childs.Count; i++) {
                     selected.Nodes.Add(childs[i].getEdgeTree(true));
