@@ -215,7 +215,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 			TreeNode findNode = edge == null ? ((m_rootEdge == null) ? null : (TreeNode)m_rootEdge.AttachedObj) : (TreeNode)edge.AttachedObj;
 			string selName = BoardHolesSettings.Default.ContHoleEdgeName;
 
-			if (!String.IsNullOrEmpty(selName))
+			if (edge == null && !String.IsNullOrEmpty(selName))
 			{
 				TreeNode[] findNodes = tVEdgeType.Nodes.Find(selName, true);
 

@@ -159,6 +159,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 				{
 					IEdge newEdge = renameItems[i][1];
 					m_curEdge= (EdgeSlot)m_rootEdge.find(newEdge.Name, newEdge.getParameters());
+					return m_curEdge;
 				}
 			}
 			// The new entry takes the profile's name, parameters and a copied contour, so it
@@ -186,9 +187,9 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 				node = (TreeNode)edge.AttachedObj;
 			}
 			string skey = BoardHolesSettings.Default.SawcutEdgeName;
-			if(!string.IsNullOrEmpty(skey))
+			if(edge == null && !string.IsNullOrEmpty(skey))
 			{
-				// A remembered node name wins over the edge passed in; selecting it here runs the
+				// Without an edge passed in, a remembered node name is used; selecting it here runs the
 				// thickness check and saves the name again.
 				TreeNode[] items = tVEdgeType.Nodes.Find(skey,true);
 				if(items!=null && items.Length>0)
@@ -198,8 +199,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 					selectNode((TreeNodeEdge)node,true);
 					return;
 				}
-				// The remembered name is not in the tree, so fall back to the root node instead of
-				// the sawcut's own edge.
+				// The remembered name is not in the tree, so the root node is selected.
 				if(tVEdgeType.Nodes.Count>0)
 				{
 					tVEdgeType.SelectedNode = tVEdgeType.Nodes[0];
@@ -323,7 +323,7 @@ namespace CyteRel.Plugins.Furniture.BoardHoles
 			for(int i=0; i<renameItems.Count;i++)
 			{
 				IEdge item = renameItems[i][0];
-				if(item.Name == m_curEdge.Name)
+				if(m_curEdge != null && item.Name == m_curEdge.Name)
 				{
 					IEdge newEdge = renameItems[i][1];
 					m_curEdge=(EdgeSlot)m_rootEdge.find(newEdge.Name, newEdge.getParameters());
