@@ -297,12 +297,12 @@ namespace CyteRel.Plugins.Furniture.BoardHoles {
 				throw new ApplicationException("Unknown direction radio button");
 			}
 			m_ss.setPlaceParam(pnt, dir);
-			// Margins come from the saved settings, which editLeave updates when a box is left
-			// with a valid value. They are not read from the delta text boxes here.
-			m_ss.DeltaB = BoardHolesSettings.Default.SawCut1DeltaBot;
-			m_ss.DeltaL = BoardHolesSettings.Default.SawCut1DeltaLeft;
-			m_ss.DeltaR = BoardHolesSettings.Default.SawCut1DeltaRight;
-			m_ss.DeltaT = BoardHolesSettings.Default.SawCut1DeltaTop;
+			// Margins are read from the delta text boxes, which editLeave checks when a box is
+			// left.
+			m_ss.DeltaB = this.DeltaBot;
+			m_ss.DeltaL = this.DeltaLeft;
+			m_ss.DeltaR = this.DeltaRight;
+			m_ss.DeltaT = this.DeltaTop;
 		}
 
 		/// <summary>
@@ -533,13 +533,12 @@ namespace CyteRel.Plugins.Furniture.BoardHoles {
 				val = ((int)((k + 0.05) * 10)) / (double)10;
 			}
 			string mess = string.Empty;
-			// Only the four snap boxes are range-checked, against the board width or height. The
-			// delta boxes pass any value.
-			if (edt == edtLeftSnap || edt == edtRightSnap)
+			// The snap and delta boxes are range-checked against the board width or height.
+			if (edt == edtLeftSnap || edt == edtRightSnap || edt == edtDeltaLeft || edt == edtDeltaRight)
 			{
 				mess = getSnapMessage(val, m_boardA);
 			}
-			else if (edt == edtTopSnap || edt == edtBottomSnap)
+			else if (edt == edtTopSnap || edt == edtBottomSnap || edt == edtDeltaTop || edt == edtDeltaBot)
 			{
 				mess = getSnapMessage(val, m_boardB);
 			}
