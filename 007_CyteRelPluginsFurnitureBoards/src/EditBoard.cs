@@ -42,9 +42,9 @@ namespace CyteRel.Plugins.Furniture.Boards {
 			m_onlySmpBoard = onlySmpBoard;
         }
         public override void onInit() {
-            // If loading the material data fails, editing is cancelled, but the pick loop below
-            // still runs.
-            if (!init()) { OnCancel(); }
+            // If loading the material data fails, editing is cancelled and the pick loop below
+            // is skipped.
+            if (!init()) { OnCancel(); return; }
 
             bool doing = true;
             int board = -1;
