@@ -173,7 +173,7 @@ namespace CyteRel.Plugins.Furniture.Boards {
 		/// reselected by name, falling back to the parent.
 		/// </summary>
 		protected override void OnVisibleChanged(EventArgs e) {
-			if(EdgeReadWrite.canWrite() && tVEdgeType.SelectedNode != null) {
+			if(EdgeReadWrite.canWrite() && tVEdgeType.SelectedNode != null && _editContForm != null) {
 				var parent = (TreeNodeEdge)tVEdgeType.SelectedNode.Parent;
 				var selParent = parent;
 				IEdge selNode = parent.EdgeObject;
