@@ -369,7 +369,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             Edge[] cur_edges = getEdge();
             butSimpleEdge.Enabled = !isAllSimpleEdge(cur_edges);
             // Determine if the curernt geometry parameters are changed
-            if (isEdgesEqual(_edge, cur_edges))
+            if (!isEdgesEqual(_edge, cur_edges))
             {
                 _undoSteps++;
             }
