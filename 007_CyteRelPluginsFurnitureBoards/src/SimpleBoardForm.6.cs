@@ -587,6 +587,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 
                 _board.basePoints = bCAD.getObjectVertices(_board.ObjID, StdGuids.BoardBasepointsGuid);
                 int bID = (int)_board.ObjID;
+                int editedID = bID;
 
                 _board.ObjectColor = ((bCAD_Controls.ColorNumberButton)(btnColor)).ColorNumber;
                 
@@ -596,8 +597,8 @@ namespace CyteRel.Plugins.Furniture.Boards
                 InsertState = 0;
                 DialogResult = System.Windows.Forms.DialogResult.OK;
 
-                // The same panel data are applied to every other selected object. bID skips the
-                // object that was already updated, and boardID collects the object ids as they
+                // The same panel data are applied to every other selected object. editedID skips
+                // the object that was already updated, and boardID collects the object ids as they
                 // stand after each update.
                 if ((null != m_boardID) && (m_boardID.Count > 0))
                 {
@@ -606,7 +607,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 
                     for (int p = 0; p < m_boardID.Count; p++)
                     {
-                        if (m_boardID[p] != bID)
+                        if (m_boardID[p] != editedID)
                         {
                             _board.ObjID = m_boardID[p];
                             _board.basePoints = bCAD.getObjectVertices((int)m_boardID[p], StdGuids.BoardBasepointsGuid);
@@ -1087,7 +1088,9 @@ namespace CyteRel.Plugins.Furniture.Boards
                 {
                     EdgeRow rowEdg = group[i];
                     rowEdg.Rotated = check;
-                    storeChecks(gridRow, check);
+                    foreach (DataGridViewRow groupRow in lVEdge.Rows)
+                        if (ReferenceEquals(groupRow.DataBoundItem, rowEdg))
+                            storeChecks(groupRow, check);
                 }
                 curEdge.ResetBindings();
                 select = true;
