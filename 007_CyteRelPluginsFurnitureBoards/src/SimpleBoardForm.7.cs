@@ -186,14 +186,19 @@ namespace CyteRel.Plugins.Furniture.Boards
                 _board.straightSawcut = null;
                 _board.straightSawcut1 = null;
 
-                // If writeData throws, the catch below swallows it and the four machining fields
-                // stay null on _board.
-                mainIni.WriteBytes(_board.writeData());
-
-                _board._holes = hs;
-                _board.formMilling = formMilling;
-                _board.straightSawcut = straightSawcut;
-                _board.straightSawcut1 = straightSawcut1;
+                // If writeData throws, the catch below swallows it, and the four machining fields
+                // are put back on _board first.
+                try
+                {
+                    mainIni.WriteBytes(_board.writeData());
+                }
+                finally
+                {
+                    _board._holes = hs;
+                    _board.formMilling = formMilling;
+                    _board.straightSawcut = straightSawcut;
+                    _board.straightSawcut1 = straightSawcut1;
+                }
 
                 if (this._comboBoxEx)
                 {
