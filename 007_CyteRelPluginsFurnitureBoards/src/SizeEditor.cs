@@ -34,8 +34,8 @@ namespace CyteRel.Plugins.Furniture.Boards
 
         public virtual void setTform(Tform tf)
         {
-           // Copies from this editor's transform into tf, so setTform reads the current frame out
-           // into the caller's object rather than setting it.
+           // Copies from tf into this editor's transform, so the caller's frame becomes the
+           // local frame of the rectangle.
            Vectmatr.arrayCopy(m_tf.dir, tf.dir, tf.dir.Length);
            Vectmatr.arrayCopy(m_tf.inv, tf.inv, tf.inv.Length);
         }
