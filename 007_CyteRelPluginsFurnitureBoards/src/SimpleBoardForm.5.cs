@@ -112,8 +112,8 @@ namespace CyteRel.Plugins.Furniture.Boards
             // The preview is a 3x3 grid of elSize cells indexed row-major, 0..8; index 4 is the
             // centre cell. For example a click at (1.5*elSize, 2.2*elSize) gives column 1, row 2,
             // index 7.
-            int iCol = (int)(e.X / elSize);
-            int iRow = (int)(e.Y / elSize);
+            int iCol = Math.Min(e.X / elSize, 2);
+            int iRow = Math.Min(e.Y / elSize, 2);
             int iGlobal = iRow * 3 + iCol;
 
             // Clicking the centre toggles every cell together. If, after the toggle, all cells

@@ -1097,8 +1097,8 @@ namespace CyteRel.Plugins.Furniture.Boards
 
       // Cell of the click in the 3×3 preview. Example: with elSize 60, a click at (130, 70) gives
       // x 2, y 1, index 5, the right side 2-3.
-      int x = e.X / elSize;
-      int y = e.Y / elSize;
+      int x = Math.Min(e.X / elSize, 2);
+      int y = Math.Min(e.Y / elSize, 2);
       int index = y * 3 + x;
 
       if (index == 4)
@@ -1588,7 +1588,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			DataGridViewRow row = this.lVEdge.Rows[i];
 			EdgeRow r = (EdgeRow)row.DataBoundItem;
 
-			row.Cells[2].Value = r.RotatedImage;
+			row.Cells[this.Rotate.Index].Value = r.RotatedImage;
 		}
 	}
 
