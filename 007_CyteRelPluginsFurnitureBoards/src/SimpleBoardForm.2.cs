@@ -445,6 +445,9 @@ namespace CyteRel.Plugins.Furniture.Boards
 
 		public bool PutBoard()
 		{
+			_board.setSizeA(dataAsize);
+			_board.setSizeB(dataBsize);
+
 			string msg = BoardUtil.getMaterialGabaritErrorString(_board);
 			if ( !string.IsNullOrEmpty(msg) )
 			{
@@ -463,8 +466,6 @@ namespace CyteRel.Plugins.Furniture.Boards
 			int parent = CyteRel.bCAD4.bCAD.objectParent(_board.ObjID);
 			
 			_board.ObjectColor = btnColor.ColorNumber;
-			_board.setSizeA(dataAsize);
-			_board.setSizeB(dataBsize);
             _board.updateBoard(true, false);
 			if (parent > 0)
 				bCAD.linkToParent(parent, _board.ObjID);

@@ -350,15 +350,15 @@ namespace CyteRel.Plugins.Furniture.Boards
             if (string.IsNullOrEmpty(file))
                 return;
             SupportClass.File strm = null;
-            // Write errors are ignored silently. The stream is still flushed and closed when it
-            // was opened.
+            // A write error is shown. The stream is still flushed and closed when it was opened.
             try
             {
                 strm = SupportClass.File.Create(file);
                 strm.WriteBytes(_board.writeData());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, foStrings.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

@@ -1051,6 +1051,8 @@ namespace CyteRel.Plugins.Furniture.Boards {
         }
 
         public bool PutBoard() {
+            board.setSizeA(geomCtrl.dataAsize);
+            board.setSizeB(geomCtrl.dataBsize);
 
 
             string errMessage = BoardUtil.getMaterialGabaritErrorString(board);
@@ -1066,8 +1068,6 @@ namespace CyteRel.Plugins.Furniture.Boards {
                 return false;
             }
             board.ObjectColor = btnColor.ColorNumber;
-            board.setSizeA(geomCtrl.dataAsize);
-            board.setSizeB(geomCtrl.dataBsize);
             board.updateBoard();
             bCAD.fixState(0);
             m_changeBoard = true;
@@ -1350,7 +1350,12 @@ namespace CyteRel.Plugins.Furniture.Boards {
                     // sawcut.
                     f.WriteBytes(board.writeData());
                 }
-                catch (Exception) {
+                catch (Exception ex) {
+                    MessageBox.Show(this,
+                                    ex.Message,
+                                    foStrings.IDS_ERROR,
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Error);
                 }
                 finally {
                     if (f != null) {
