@@ -430,6 +430,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			if (_figBoard.fromBCAD(id))
 			{
 				_figBrdForm = new FigBoardForm(this, true);
+				_editGrooveForm = null;
 				_figBrdForm.setMaterialData(m_tree, m_favList);
 				_figBrdForm.setEditBoard(_figBoard, this);
 
@@ -456,6 +457,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             SimpleBoardForm.INIFILENAME_PANEL_MATERIALS = "SmpBoardPanelMaterials.ini";
 
 			_smpBrdForm = new SimpleBoardForm(this, true);
+			_editGrooveForm = null;
 			_smpBrdForm.setMaterialData(m_tree, m_favList);
 			_smpBrdForm.setEditBoard(smpBoard, false); //false - Не редактировать углы(вырез)	
 
@@ -547,8 +549,11 @@ namespace CyteRel.Plugins.Furniture.Boards
 			}
 			// The dialog is shown again even when picking the template was cancelled, so the user
 			// returns to it.
-			ShowSmpBoardForm();
-			OnEditorStarted();
+			int regNum = ShowSmpBoardForm();
+			if (regNum < 0)
+			{
+				StartSelectObject();
+			}
 		}
 
 		public void onRestoreByRectangle(Editor prev, int res)

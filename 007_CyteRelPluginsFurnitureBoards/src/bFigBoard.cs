@@ -227,6 +227,7 @@ namespace CyteRel.Plugins.Furniture.Boards
             }
             else if (_mainForm.InsertState == MainFormInsertState.SEL_EDGE)
             {
+                _editGrooveForm = null;
                 OnSelectEdgeForm();
             }
             else if (_mainForm.InsertState == MainFormInsertState.SET_ENDG_EDIT_PARAM)

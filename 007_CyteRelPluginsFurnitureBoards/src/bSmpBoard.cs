@@ -130,6 +130,7 @@ namespace CyteRel.Plugins.Furniture.Boards
         }
         if (iv == 10)
         {
+          _editGrooveForm = null;
           OnEditEdgeForm();
           return;
         }
