@@ -111,6 +111,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 
             if (ids == null || ids.Length == 0)
             {
+                _toolStopped = true;
                 StopTool();
                 return;
             }
@@ -140,6 +141,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                     // so the tool ends instead of restarting.
                     if (ignorePreSelected)
                     {   // stop tool
+                        _toolStopped = true;
                         StopTool();
                         return;
                     }
@@ -166,6 +168,7 @@ namespace CyteRel.Plugins.Furniture.Boards
                     MessageBox.Show(err_create, err_caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     if (ignorePreSelected)
                     { // stop tool
+                        _toolStopped = true;
                         StopTool();
                         return;
                     }
