@@ -471,7 +471,7 @@ namespace CyteRel.Plugins.Furniture.ChangeBnd
             this.Img.Name = colImgStr;
             this.Img.ReadOnly = true;
             this.Img.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.Img.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.Img.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Img.Width = 20;
             //
             // Old
