@@ -62,8 +62,8 @@ namespace ccn {
         private void fillInvokeList(int field, int[] methodIndex) {
             int k       = 0;
             // When name sorting is on, the code getters sit at positions 2 and 3 of methodIndex;
-            // otherwise at 0 and 1.
-            int kName   = m_sortName ? 2 : 0;
+            // otherwise at 1 and 2.
+            int kName   = m_sortName ? 2 : 1;
             m_invokeList = new MethodInfo[methodIndex.Length];
             switch(field) {
                 case 2:
@@ -89,11 +89,10 @@ namespace ccn {
                     }
                     break;
             }
-            // The remaining getters are taken by position i in m_method, not by the value stored
-            // in methodIndex.
+            // The remaining getters are taken from m_method by the value stored in methodIndex.
             for(int i = 0; i < methodIndex.Length; i++) {
                 if(methodIndex[i] >= 0) {
-                    m_invokeList[k++] = m_method[i];
+                    m_invokeList[k++] = m_method[methodIndex[i]];
                 }
             }
         }
@@ -104,10 +103,10 @@ namespace ccn {
                 // then throw on first use.
                 Type TTT = Type.GetType("ccn.BaseChange");
                 m_method = new MethodInfo[4];
-                m_method[0] = TTT.GetMethod("getNewName", new Type[] { } );
-                m_method[1] = TTT.GetMethod("getOldName", new Type[] { } );
-                m_method[2] = TTT.GetMethod("getNewCode", new Type[] { } );
-                m_method[3] = TTT.GetMethod("getOldCode", new Type[] { } );
+                m_method[0] = TTT.GetMethod("get_NameNew", new Type[] { } );
+                m_method[1] = TTT.GetMethod("get_NameOld", new Type[] { } );
+                m_method[2] = TTT.GetMethod("get_CodeNew", new Type[] { } );
+                m_method[3] = TTT.GetMethod("get_CodeOld", new Type[] { } );
             } catch(Exception) {
             }
         }
