@@ -382,8 +382,8 @@ namespace ccn
             }
             setColumnImage(HDM_HANDLE_B, m_sortTypeBoard, m_sortColBoard);
             // The code columns move one place left when there is no new-name column, so the column
-            // index is raised by one in that layout before it is turned into a compare field.
-            sortByItem(m_boards, (m_changeBoardName ? e.Column : e.Column + 1), m_sortTypeBoard, m_begSortBoards,
+            // index of those columns is raised by one in that layout before it is turned into a compare field.
+            sortByItem(m_boards, (m_changeBoardName || e.Column == 1 ? e.Column : e.Column + 1), m_sortTypeBoard, m_begSortBoards,
                 m_changeBoardName, m_changeBoardCode);
             fillListView(lVBoards, m_boards, m_changeBoardName, m_changeBoardCode);
         }
@@ -410,7 +410,7 @@ namespace ccn
             }
             setColumnImage(HDM_HANDLE_P, m_sortTypeProfile, m_sortColProfile);
             sortByItem(m_profiles,
-                (m_changeProfileName ? e.Column : e.Column + 1),
+                (m_changeProfileName || e.Column == 1 ? e.Column : e.Column + 1),
                 m_sortTypeProfile, m_begSortProfiles,
                 m_changeProfileName, m_changeProfileCode);
             fillListView(lVProfiles, m_profiles, m_changeProfileName, m_changeProfileCode);
