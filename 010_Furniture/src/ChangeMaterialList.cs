@@ -83,18 +83,18 @@ public class ChangeMaterial
     protected internal ChangeMaterial next;
 
     /// <summary>
-    /// The old slot is also copied from newMat, so old and new start out equal until m_newMat is
-    /// replaced. Throws when oldMat is neither a Material nor a ProfileAssortment.
+    /// The old slot is copied from oldMat and the new slot from newMat.
+    /// Throws when oldMat is neither a Material nor a ProfileAssortment.
     /// </summary>
     public ChangeMaterial(FurObjectMat oldMat, FurObjectMat newMat)
     {
         if (oldMat is Material)
         {
-            m_oldMat = new Material((Material)newMat);
+            m_oldMat = new Material((Material)oldMat);
         }
         else if (oldMat is ProfileAssortment)
         {
-            m_oldMat = new ProfileAssortment((ProfileAssortment)newMat);
+            m_oldMat = new ProfileAssortment((ProfileAssortment)oldMat);
         }
 
         if (newMat is Material)
