@@ -72,7 +72,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
             this.m_size = 1;
             this.m_nodes.Clear();
 
-            this.IOB_Grid.RowCount = this.m_size;
+            this.IOB_Grid.RowCount = this.m_size - 1;
         }
 
         public void OnRecalcNames(bool shortNames)
@@ -197,7 +197,7 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
 
                 IOB_Grid.Rows[row].Cells[0] = dgvcell;
 
-                if (!changeMaterial.m_newMat.HaveBankData)
+                if (changeMaterial.m_newMat == null || !changeMaterial.m_newMat.HaveBankData)
                 {
                     color = COLOR_NO_DATA;
                 }
@@ -412,9 +412,11 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
 
                         string name = string.Empty;
 
-                        if ((fom_new is Material) && (node.m_node.m_setT))
+                        FurObjectMat fom = isLeft ? fom_old : fom_new;
+
+                        if ((fom is Material) && (node.m_node.m_setT))
                         {
-                            Material m = (Material)fom_new;
+                            Material m = (Material)fom;
 
                             name += " t = " + drarebex.util.Round.round(m.m_thickness, 1);
                         }
