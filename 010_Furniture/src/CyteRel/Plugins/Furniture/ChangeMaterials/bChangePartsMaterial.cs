@@ -20,7 +20,6 @@ namespace CyteRel.Plugins.Furniture.ChangeMaterials
             CyteRel.bCAD4.bCAD.LanguageID = langID;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
             yield return new ToolUIEnrty(bcadVers.Salon, foStrings.EngineeringCategory, foStrings.PanelEdit, foStrings.ID_CAP_MAT, foStrings.ID_CAP_MAT, null, foIMG.bChangePartsMaterial);
-            yield return new ToolUIEnrty(bcadVers.Salon, foStrings.EngineeringCategory, foStrings.PanelEdit, foStrings.ID_CAP_MAT, foStrings.ID_CAP_MAT, null, foIMG.bChangePartsMaterial);
         }
 
         private fo.ui.ImportModeForm getImportModeForm()
