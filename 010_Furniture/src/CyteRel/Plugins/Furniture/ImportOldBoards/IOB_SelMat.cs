@@ -175,7 +175,7 @@ namespace CyteRel.Plugins.Furniture.ImportOldBoards
 
                 if (node.m_setT)
                 {
-                    if (node.m_chMat[i].m_newMat is Material)
+                    if (node.m_chMat[i].m_oldMat is Material)
                     {
                         Material old = (Material)node.m_chMat[i].m_oldMat;
                         System.String otext = " t = " + drarebex.util.Round.round(old.m_thickness, 1);
@@ -183,13 +183,16 @@ namespace CyteRel.Plugins.Furniture.ImportOldBoards
                         // calc cell name
                         otext = CalcName(matcell, old, otext);
 
-                        matcell.Value = (otext + " t = " + drarebex.util.Round.round(old.m_thickness, 1));
+                        matcell.Value = otext;
 
-                        Material nnew = (Material)node.m_chMat[i].m_newMat;
-                        if (nnew.m_thickness != old.m_thickness)
-                            ncolor = COLOR_DIFF_T;
+                        if (node.m_chMat[i].m_newMat is Material)
+                        {
+                            Material nnew = (Material)node.m_chMat[i].m_newMat;
+                            if (nnew.m_thickness != old.m_thickness)
+                                ncolor = COLOR_DIFF_T;
 
-                        ntext += " t = " + drarebex.util.Round.round(nnew.m_thickness, 1);
+                            ntext += " t = " + drarebex.util.Round.round(nnew.m_thickness, 1);
+                        }
                     }
                 }
                 else
@@ -396,9 +399,10 @@ namespace CyteRel.Plugins.Furniture.ImportOldBoards
                         FurObjectMat oldObjMat = node.m_node.m_chMat[mindex].m_oldMat;
 
                         string iniName = String.Empty;
-                        if (newObjMat is Material)
+                        FurObjectMat tObjMat = not_new ? oldObjMat : newObjMat;
+                        if (tObjMat is Material)
                         {
-                            Material newmat = (Material)newObjMat;
+                            Material newmat = (Material)tObjMat;
 
                             if (node.m_node.m_setT)
                                 iniName += " t = " + drarebex.util.Round.round(newmat.m_thickness, 1);
