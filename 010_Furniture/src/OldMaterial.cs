@@ -33,8 +33,8 @@ public class OldMaterial
 
 	public override int GetHashCode()
 	{
-		// The base hash breaks hashing by value: equal instances can give different hashes, so
-		// hash based collections will not match them.
-		return base.GetHashCode();
+		// Only the name is hashed, since thickness compares within a tolerance and equal
+		// instances must give the same hash.
+		return m_name == null ? 0 : m_name.GetHashCode();
 	}
 }
