@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.Furniture.FurCallout {
 		}
 
 		protected override void Dispose(bool disposing) {
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

@@ -103,7 +103,7 @@ namespace CyteRel.Plugins.Furniture.ChangeBnd
             {
                 this.components.Dispose();
             }
-            base.Dispose(true);
+            base.Dispose(disposing);
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 		if (disposing && components != null) {
 		components.Dispose();
 		}
-		base.Dispose(true);
+		base.Dispose(disposing);
 	}
 
 	public InsertComponentryForm(CyteRel.bCAD4.bCADEditor ctxt, fo.Room room, RoomDataCreator rd) {

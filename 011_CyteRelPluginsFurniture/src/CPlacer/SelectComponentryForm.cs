@@ -99,7 +99,7 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 					components.Dispose();
 				}
 			}
-			base.Dispose( true );
+			base.Dispose( disposing );
 		}
 		#endregion
 		#region init

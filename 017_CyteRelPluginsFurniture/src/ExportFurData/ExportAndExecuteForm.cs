@@ -88,7 +88,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
         /// </summary>
         protected override void Dispose( bool disposing )
         {
-            base.Dispose(true);
+            base.Dispose(disposing);
             if( disposing )
             {
                 if(components != null)

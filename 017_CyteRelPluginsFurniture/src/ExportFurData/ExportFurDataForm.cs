@@ -113,7 +113,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData {
         /// Clean up any resources being used.
         protected override void Dispose( bool disposing ) {
             // Call base class
-            base.Dispose(true);
+            base.Dispose(disposing);
 
             // Clean up 
             if( disposing )

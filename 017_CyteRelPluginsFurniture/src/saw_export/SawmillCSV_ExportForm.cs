@@ -89,7 +89,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
 					components.Dispose();
 				}
 			}
-			base.Dispose( true );
+			base.Dispose( disposing );
 		}
       
         public virtual string getErrorMessage()

@@ -85,7 +85,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
         }
         protected override void Dispose(Boolean disposing)
         {
-            base.Dispose(true);
+            base.Dispose(disposing);
             if (disposing)
             {
                 if (components != null)

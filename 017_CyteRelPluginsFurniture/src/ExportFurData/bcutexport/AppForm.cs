@@ -93,7 +93,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport{
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if (disposing)
 			{
 				if( components != null ){
