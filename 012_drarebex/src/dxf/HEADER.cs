@@ -36,7 +36,7 @@ namespace drarebex.dxf
 		private String getNewGUID()
 		{
 			Guid guid;
-			guid = new Guid();
+			guid = Guid.NewGuid();
 			return guid.ToString();
 		}
 
@@ -157,18 +157,19 @@ namespace drarebex.dxf
 		}
 		/// <summary>
 		/// Run on every write, so the stored update times always reflect the moment of saving.
-		/// $TDINDWG is read before it is overwritten. Swapping these steps would subtract the new
-		/// value from the current time instead of the old one.
+		/// $TDINDWG and $TDUPDATE are read before they are overwritten. Swapping these steps would
+		/// measure the elapsed time from the new update time instead of the old one.
 		/// </summary>
 		private void setUpdateTimes()
 		{
 			double lastJT = getDoubleFromTable("$TDINDWG");
 			double curJT = getCurrentJulianTime();
+			double elapsed = curJT - getDoubleFromTable("$TDUPDATE");
 
 			setDoubleToTable("$TDUPDATE", curJT);
 			setDoubleToTable("$TDUUPDATE", getUniversalCurrentJulianTime());
-			setDoubleToTable("$TDINDWG",curJT-lastJT);
-			setDoubleToTable("$TDUSRTIMER",curJT-lastJT);
+			setDoubleToTable("$TDINDWG",lastJT+elapsed);
+			setDoubleToTable("$TDUSRTIMER",lastJT+elapsed);
 		}
 		/// <summary>
 		/// Writes the coordinates into the existing vertex element. Nothing checks that the maximum
