@@ -299,21 +299,20 @@ namespace drarebex.dxf.Objects
 				layout.m_paperSize = new Value0_9Gr(4, "");
 				layout.m_plotViewName = new Value0_9Gr(6, "");
 				layout.m_marginLeft = new Value40_59Gr(40, 0);
-				// Left and bottom margins both use group 40, so the two values are written back to
-				// back under the same code.
-				layout.m_marginBottom = new Value40_59Gr(40, 0);
-				layout.m_marginRight = new Value40_59Gr(41, 0);
-				layout.m_marginTop = new Value40_59Gr(42, 0);
-				layout.m_paperW = new Value40_59Gr(43, 0);
-				layout.m_paperH = new Value40_59Gr(44, 0);
-				layout.m_offsetX = new Value40_59Gr(45, 0);
-				layout.m_offsetY = new Value40_59Gr(46, 0);
-				layout.m_lowerLeftX = new Value40_59Gr(47, 0);
-				layout.m_upperRightY = new Value40_59Gr(48, 0);
+				// Left and bottom margins use groups 40 and 41, written back to back.
+				layout.m_marginBottom = new Value40_59Gr(41, 0);
+				layout.m_marginRight = new Value40_59Gr(42, 0);
+				layout.m_marginTop = new Value40_59Gr(43, 0);
+				layout.m_paperW = new Value40_59Gr(44, 0);
+				layout.m_paperH = new Value40_59Gr(45, 0);
+				layout.m_offsetX = new Value40_59Gr(46, 0);
+				layout.m_offsetY = new Value40_59Gr(47, 0);
+				layout.m_lowerLeftX = new Value40_59Gr(48, 0);
+				layout.m_upperRightY = new Value40_59Gr(49, 0);
 				layout.m_lowerLeftX1 = new Value140_149Gr(140, 0);
-				// The two window corner values both use group 140, so they are written as two
-				// consecutive 140 groups.
-				layout.m_upperRightY1 = new Value140_149Gr(140, 0);
+				// The window upper-right corner uses groups 140 and 141, written as two
+				// consecutive groups.
+				layout.m_upperRightY1 = new Value140_149Gr(141, 0);
 				layout.m_numCustomPrintScale = new Value140_149Gr(142, 1);
 				layout.m_denumCustomPrintScale = new Value140_149Gr(143, 1);
 				// These flags add up to 512+128+32+16 = 688. Adding a flag at or above 32768 would
@@ -338,8 +337,8 @@ namespace drarebex.dxf.Objects
 			/// <summary> Writes current settings to DataStream class instance</summary>
 			public virtual void  write(DataStream stream)
 			{
-				// This sequence must stay as it is. Several groups repeat their code (40 and 140),
-				// so a reader can only tell them apart by their position.
+				// This sequence must stay as it is. Each group follows the one before it in code
+				// order, as readers expect.
 				m_pageName.write(stream);
 				m_printerName.write(stream);
 				m_paperSize.write(stream);
