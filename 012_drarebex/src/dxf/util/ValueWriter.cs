@@ -54,9 +54,9 @@ namespace drarebex.dxf.util {
             // The invariant culture always gives '.' as the decimal separator whatever the machine
             // locale; for example 10 becomes "10.0".
             string s = val.ToString("G", System.Globalization.CultureInfo.InvariantCulture);
-            // "G" formatting can also give "1E+20", which has no '.', so that value becomes
-            // "1E+20.0".
-            if (!s.Contains(".")) s += ".0";
+            // "G" formatting can also give "1E+20", which has no '.', so exponent forms are
+            // written as they are.
+            if (!s.Contains(".") && !s.Contains("E")) s += ".0";
             stream.writeStringCharsAnsi(s + LINE_END);
         }
 
