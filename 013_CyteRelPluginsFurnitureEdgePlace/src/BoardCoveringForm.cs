@@ -491,11 +491,13 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
 		void OnBackMaterial(object sender, EventArgs e)
 		{
 			selBackMat.Enabled = chkBackMaterial.Checked;
+			OkEnable();
 		}
 
 		void OnFaceMaterial(object sender, EventArgs e)
 		{
 			selFaceMat.Enabled = chkFaceMaterial.Checked;
+			OkEnable();
 		}
 
 		/// <summary>
