@@ -637,7 +637,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
       var boards = new List<fo.BoardObject>();
       for(int i = 0; i < edges.Count; i ++)
       {
-        var brd = edges[0]._board.m_board;      // Take first board
+        var brd = edges[i]._board.m_board;      // Board of this edge
         if (!boards.Contains(brd))
           boards.Add(brd);        // Only unique boards
       }
@@ -685,7 +685,8 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
         _firstActivate = false;
         // The initial selection is applied on the first activation only, and the library root is
         // expanded.
-        tVEdgeType.Nodes[1].Expand();
+        if (tVEdgeType.Nodes.Count > 1)
+          tVEdgeType.Nodes[1].Expand();
         tVEdgeType.SelectedNode = _firstTimeSelNode;
       }
     }
