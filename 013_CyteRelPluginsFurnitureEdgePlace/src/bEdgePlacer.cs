@@ -84,8 +84,8 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
             if (res == 0) 
             {
                 _boardStorage = _editor.boardStorage;
-                // 0 restarts selection, -1 stops the tool, 1 means a pick editor is running and
-                // resumes in edtSelecObject_OnRestore.
+                // 0 restarts selection, -1 stops the tool, 1 means an editor is already running
+                // (a pick resumes in edtSelecObject_OnRestore).
                 int res2 = OnEditEdge();
                 
 				if (res2 == 0)
@@ -133,6 +133,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
             // restarts selection.
             if (res == DialogResult.OK && _placerForm.InsertState == StateEdit)
             {
+                _editGrooveForm = null;
                 return OnEditEdgeForm();
             }
 
@@ -147,8 +148,8 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
 
         int OnEditEdgeForm()
         {
-            // The groove form is created once and reused, so its edges are set only on first
-            // creation.
+            // The groove form is created once per placer dialog and reused, so its edges are set
+            // only on creation.
             if (_editGrooveForm == null)
             {
                 _editGrooveForm = new EditGrooveForm(this);
@@ -195,7 +196,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
                 bCAD.objectUnMarkAll();
 
                 RunEditor();
-                return 0;
+                return 1;
             }
 
         }
@@ -231,7 +232,7 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer
             // refresh groove
             _editGrooveForm.returnFromEdit();
 
-            // Reopen the groove form after every pick; 1 means another pick is already running.
+            // Reopen the groove form after every pick; 1 means another editor is already running.
             int res2 = OnEditEdgeForm();
             
 			if (res2 == 0)
