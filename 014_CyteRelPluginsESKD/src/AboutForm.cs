@@ -23,7 +23,7 @@ namespace CyteRel.Plugins.ESKD
 
     protected override void Dispose(bool disposing)
     {
-      base.Dispose(true);
+      base.Dispose(disposing);
       if (disposing)
       {
         if (components != null)

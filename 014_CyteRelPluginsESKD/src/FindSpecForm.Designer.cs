@@ -51,7 +51,7 @@ namespace CyteRel.Plugins.ESKD
           components.Dispose();
         }
       }
-      base.Dispose(true);
+      base.Dispose(disposing);
     }
     /// <summary>
     /// Необходимо ли отображать форму.

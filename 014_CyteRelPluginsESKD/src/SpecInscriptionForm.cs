@@ -40,7 +40,7 @@ namespace CyteRel.Plugins.ESKD {
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing ) {
-			base.Dispose( true );
+			base.Dispose( disposing );
 			if( disposing ) {
 				if(components != null) {
                     components.Dispose();

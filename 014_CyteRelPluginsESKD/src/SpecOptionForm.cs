@@ -77,7 +77,7 @@ namespace CyteRel.Plugins.ESKD
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if (disposing && (components != null))
 			{
 				components.Dispose();

@@ -35,7 +35,7 @@ namespace CyteRel.Plugins.ESKD
 
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose( true );
+			base.Dispose( disposing );
 			if(disposing&&(components != null)){components.Dispose();}
 		}
 

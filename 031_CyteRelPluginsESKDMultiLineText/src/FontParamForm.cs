@@ -41,7 +41,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
         
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(true);
+            base.Dispose(disposing);
             if (disposing)
                 if (components != null)
                     components.Dispose();

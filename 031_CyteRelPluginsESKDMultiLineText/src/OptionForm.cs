@@ -43,7 +43,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
         /// <param name="disposing">true to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(true);
+            base.Dispose(disposing);
             // Release the designer
             if (disposing)
             {

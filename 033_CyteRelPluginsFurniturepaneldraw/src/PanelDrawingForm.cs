@@ -745,8 +745,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // The base form is disposed with true even when disposing is false.
-            base.Dispose(true);
+            base.Dispose(disposing);
 
             if (disposing && (components != null))
             {

@@ -21,7 +21,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting {
 		}
 
 		protected override void Dispose(bool disposing) {
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if(disposing && components != null) components.Dispose();
 		}
 

@@ -28,7 +28,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 		// Dispose method has been modified to remove the components from memory 
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if (disposing && components != null)
 			{
 				components.Dispose();

@@ -59,8 +59,7 @@ namespace CyteRel.Plugins.Furniture
         {
             if (disposing && this.components != null)
                 this.components.Dispose();
-            // Passes true even when disposing is false.
-            base.Dispose(true);
+            base.Dispose(disposing);
         }
 
         private void setLanguage()

@@ -153,7 +153,7 @@ namespace CyteRel.Plugins.Furniture
                     components.Dispose();
                 }
 			}
-			base.Dispose(true);
+			base.Dispose(disposing);
 		}
 		
 		#region Windows Form Designer generated code

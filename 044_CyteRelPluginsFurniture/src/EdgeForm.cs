@@ -210,7 +210,7 @@ namespace CyteRel.Plugins.Furniture
         {
             // Disposing the form also clears its child controls, and the outline bitmap in picBox
             // goes with it.
-            base.Dispose(true);
+            base.Dispose(disposing);
             if (disposing && components != null)
             {
                 components.Dispose();

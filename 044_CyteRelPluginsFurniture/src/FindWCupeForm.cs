@@ -56,7 +56,7 @@ namespace CyteRel.Plugins.Furniture
 		private IContainer components;
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if(disposing && components != null)
 				components.Dispose();
 		}

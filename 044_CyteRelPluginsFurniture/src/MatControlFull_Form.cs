@@ -57,8 +57,8 @@ namespace CyteRel.Plugins.Furniture
 
         protected override void Dispose( bool disposing )
         {
-            // Base disposal runs first, with true passed regardless of the disposing argument.
-            base.Dispose( true );
+            // Base disposal runs first, with the disposing argument.
+            base.Dispose( disposing );
             if( disposing && components != null )
                 components.Dispose();
         }

@@ -67,7 +67,7 @@ namespace CyteRel.Plugins.Furniture
 		{
 			if( disposing && components != null )
 				components.Dispose();
-			base.Dispose( true );
+			base.Dispose( disposing );
         }
 
 		private void init(int index)

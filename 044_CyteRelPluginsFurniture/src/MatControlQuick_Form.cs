@@ -66,7 +66,7 @@ namespace CyteRel.Plugins.Furniture
 		
 		protected override void Dispose( bool disposing )
 		{
-			base.Dispose( true );
+			base.Dispose( disposing );
 			if ( disposing && components != null ) {
 				components.Dispose( );
 			}

@@ -74,7 +74,7 @@ namespace CyteRel.Plugins.Furniture
 		}
 		protected override void Dispose( bool disposing )
 		{
-			base.Dispose( true );
+			base.Dispose( disposing );
 			//Clean up any resources being used.
 			if( disposing )
 			{

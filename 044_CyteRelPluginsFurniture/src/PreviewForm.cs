@@ -55,7 +55,7 @@ namespace CyteRel.Plugins.Furniture
 						components.Dispose();
 					}
 				}
-				base.Dispose( true );
+				base.Dispose( disposing );
 			}
 		}
 

@@ -142,8 +142,7 @@ namespace CyteRel.Plugins.Furniture
 				}// end if
 			}// end if
 			
-			// base.Dispose is always given true, even when called from the finalizer.
-			base.Dispose( true );
+			base.Dispose( disposing );
 		}// end Dispose
 
 		void setLanguage()

@@ -146,7 +146,7 @@ namespace CyteRel.Plugins.Furniture
 			// tell this from a user close. pForm is created in init, so it is never null here.
 			pForm.dispose_Renamed_Field = true;
 			pForm.Dispose();
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if (disposing)
 			{
 				if (components != null)

@@ -27,7 +27,7 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
 		/// Clean up any resources being used.
 		/// </summary>
         protected override void Dispose(bool disposing) {
-            base.Dispose(true);
+            base.Dispose(disposing);
             
             if (disposing && (components != null)) {
                 components.Dispose();

@@ -430,7 +430,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
         /// </summary>
         protected override void Dispose( bool disposing )
         {
-			base.Dispose( true );
+			base.Dispose( disposing );
 		    if( disposing )
             {
 			    if(components != null)

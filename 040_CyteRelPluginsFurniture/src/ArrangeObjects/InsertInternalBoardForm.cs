@@ -431,7 +431,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
         {
             // The base class is disposed before the container that owns the tooltip and error
             // provider.
-            base.Dispose(true);			//Always call base class method
+            base.Dispose(disposing);			//Always call base class method
             if (disposing && components != null)
             {
                 components.Dispose();

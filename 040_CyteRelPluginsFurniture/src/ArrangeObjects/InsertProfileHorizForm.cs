@@ -342,7 +342,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
        * @brief освобождает ресурсы формы
        */
 		protected override void Dispose(bool disposing) {
-			base.Dispose(true);
+			base.Dispose(disposing);
 
 			if (disposing) {
 				if (this.components != null)

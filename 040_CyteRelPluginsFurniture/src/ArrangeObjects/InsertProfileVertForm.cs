@@ -360,7 +360,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		protected override void Dispose(bool disposing)
 		{
 			// frm_prof is disposed on both the disposing and the finalizer path.
-			base.Dispose(true);
+			base.Dispose(disposing);
 			if(disposing)
 			{
 				if(components != null)

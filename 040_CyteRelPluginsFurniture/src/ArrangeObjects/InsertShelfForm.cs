@@ -692,7 +692,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 
 		protected override void Dispose( bool disposing )
 		{
-			base.Dispose( true ); //Always dispose
+			base.Dispose( disposing ); //Always dispose
 
 			if( disposing )
 			{

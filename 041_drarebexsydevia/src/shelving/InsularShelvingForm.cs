@@ -116,7 +116,7 @@ namespace drarebex.sydevia.shelving
 		//Перекрываем для корректной очистки ресурсов
 		protected override void Dispose(bool disposing)
 		{
-			base.Dispose( true );
+			base.Dispose( disposing );
 
 			if( disposing && components != null )
 			{

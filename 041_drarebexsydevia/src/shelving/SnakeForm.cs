@@ -56,7 +56,7 @@ namespace drarebex.sydevia.shelving
 					components.Dispose();
 				}
 			}
-			base.Dispose(true);
+			base.Dispose(disposing);
 		}
 
 		private void init()

@@ -12,7 +12,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(true);
+            base.Dispose(disposing);
         }
 
         protected override void OnActivated(System.EventArgs e)

@@ -44,7 +44,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 
         protected override void Dispose(bool disposing)
         {
-            base.Dispose(true);
+            base.Dispose(disposing);
 
             if (disposing && components != null)
             {

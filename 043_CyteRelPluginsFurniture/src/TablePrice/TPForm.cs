@@ -54,9 +54,8 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
-            // The base class is disposed before the components container, whatever the value of
-            // disposing.
-            base.Dispose(true);
+            // The base class is disposed before the components container.
+            base.Dispose(disposing);
 			if( disposing )
 			{
 				if (components != null) 
