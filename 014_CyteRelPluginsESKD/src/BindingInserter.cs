@@ -30,8 +30,10 @@ namespace CyteRel.Plugins.ESKD
 				ret=bCAD.getCoord(Strings.INSPOINT, ip, 0);
 				if (ret!=0){
 					bCAD.clearFantom();
-					// On cancel only the first object is deleted.
-					bCAD.deleteObject(obj[n]);
+					// On cancel every created object is deleted.
+					for(int i=0;i<obj.Length;i++){
+						bCAD.deleteObject(obj[i]);
+					}
 					return ret;
 				}
 				bCAD.translate(obj, false, sp, ip);
