@@ -642,7 +642,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 	public class HexagonBoltCLenght
 	{	
 		/// <summary>
-		/// The constructor below reads only data[0].
+		/// The constructor below reads data[0] to data[3].
 		/// </summary>
 		internal float d;
 		internal float lMin;
@@ -653,9 +653,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		
 		public HexagonBoltCLenght(float[] data){
 			d = data [0];
-			lMin = data[0];
-			lMax = data[0];
-			b = data[0];
+			lMin = data[1];
+			lMax = data[2];
+			b = data[3];
 		}
 	}
 }
