@@ -308,11 +308,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		private static float[] hSN_1 = new float[] { 10f, 1.5f, 1.25f, 14f, 12f, 8f, 15.5f, 2.8f, 8f, 5f };
 		private static float[] hSN_2 = new float[] { 12f, 1.75f, 1.25f, 17f, 15f, 10f, 18.9f, 3.5f, 10f, 6f };
 		private static float[] hSN_3 = new float[] { 14f, 2f, 1.5f, 19f, 16f, 11f, 21.1f, 3.5f, 11f, 7f };
-		private static float[] hSN_4 = new float[] { 16f, 2f, 1.5f, 22f, 19f, 12f, 15.5f, 4.5f, 13f, 7f };
+		private static float[] hSN_4 = new float[] { 16f, 2f, 1.5f, 22f, 19f, 12f, 24.5f, 4.5f, 13f, 7f };
 		private static float[] hSN_5 = new float[] { 18f, 2.5f, 1.5f, 24f, 21f, 13f, 26.8f, 4.5f, 15f, 8f };
 		private static float[] hSN_6 = new float[] { 20f, 2.5f, 1.5f, 27f, 22f, 13f, 30.2f, 4.5f, 16f, 8f };
 		private static float[] hSN_7 = new float[] { 22f, 2.5f, 1.5f, 30f, 26f, 15f, 33.6f, 5.5f, 18f, 9f };
-		private static float[] hSN_8 = new float[] { 24f, 3f, 2f, 32f, 27f, 15f, 25.8f, 5.5f, 19f, 9f };
+		private static float[] hSN_8 = new float[] { 24f, 3f, 2f, 32f, 27f, 15f, 35.8f, 5.5f, 19f, 9f };
 		private static float[] hSN_9 = new float[] { 27f, 3f, 2f, 36f, 30f, 17f, 40.3f, 5.5f, 22f, 11f };
 		private static float[] hSN_10 = new float[] { 30f, 3.5f, 2f, 41f, 33f, 18f, 45.9f, 7f, 24f, 11f };
 		private static float[] hSN_11 = new float[] { 36f, 4f, 3f, 50f, 38f, 20f, 56.1f, 7f, 29f, 13f };
