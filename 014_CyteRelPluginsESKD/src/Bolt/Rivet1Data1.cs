@@ -211,9 +211,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
         static float[] r14801_1 = { 2.6f, 4.9f, 1.3f, 4, 20, 0.5f };
         static float[] r14801_2 = { 3, 5.6f, 1.5f, 5, 24, 0.5f };
         /// <summary>
-        /// lmax 38 is larger than the next row's 32, so lengths 6 to 38 come out as written.
+        /// lmax 28 matches the other tables for this diameter, so lengths run 6 to 28.
         /// </summary>
-        static float[] r14801_3 = { 3.5f, 6.5f, 1.7f, 6, 38, 1 };
+        static float[] r14801_3 = { 3.5f, 6.5f, 1.7f, 6, 28, 1 };
         static float[] r14801_4 = { 4, 7.5f, 2, 6, 32, 1 };
         static float[] r14801_5 = { 5, 9.3f, 2.5f, 8, 40, 1 };
         static float[] r14801_6 = { 6, 10.8f, 3, 10, 40, 1.5f };
