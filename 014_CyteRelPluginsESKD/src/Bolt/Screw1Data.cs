@@ -523,7 +523,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		private static float[]  wS_4  = {3.5f, 2.4f, 1.93f, 5.6f, 2.8f, 6.8f, 7,   6.5f,   0.9f, 10, 40, 1.5f, 2.4f };
 		private static float[]  wS_5  = {4,  2.8f, 2.2f,   6.4f, 3.2f, 8, 8,     7.4f,   1,   13, 60, 1.75f, 2.8f };
 		private static float[]  wS_6  = {5, 3.5f,  2.5f,   8, 4, 9.4f,    10,    9.2f,   1.25f, 13, 70, 2, 3.5f };
-		private static float[]  wS_7  = {6, 4.2f,  3,  9.6f,   4.8f, 12, 12,    11,    1.5f, 18, 100, 2.5f, 4.2f };
+		private static float[]  wS_7  = {6, 4.2f,  3,  9.6f,   4.8f, 12, 12,    11,    1.5f, 16, 100, 2.5f, 4.2f };
 		private static float[]  wS_8  = {8, 5.6f,  4, 12.8f,   6.4f, 15, 16,    14.5f, 2,  50, 100, 3.5f, 5.6f };
 		private static float[]  wS_9  = {10, 7, 5,  16,    8, 19, 20,   18,    2.5f, 80, 100, 4.5f, 7 };	
 		
