@@ -307,9 +307,9 @@ namespace CyteRel.Plugins.ESKD
 					rButA_click(null, new EventArgs());
 					break;
 			}
-			// The saved diameter index is applied only when it does not exceed the number of items
+			// The saved diameter index is applied only when it is less than the number of items
 			// in the newly loaded list.
-			if (cboD.Items.Count >= C_HolesSettings.Default.DiameterNumber) {
+			if (cboD.Items.Count > C_HolesSettings.Default.DiameterNumber) {
 				cboD.SelectedIndex = C_HolesSettings.Default.DiameterNumber;
 			}
 			// Saved values are applied after the form handler, which would otherwise overwrite the
@@ -474,7 +474,10 @@ namespace CyteRel.Plugins.ESKD
 		{
 			// _cboEnter records which combo the user is driving. Only that combo's handler syncs
 			// the other one, which stops the two SelectedIndexChanged handlers from calling each
-			// other endlessly. Each form switch resets it to 1, and entering cboD1 sets it to 2.
+			// other endlessly. Each form switch resets it to 1, as does a change made in cboD
+			// while it has focus, and entering cboD1 sets it to 2.
+			if (cboD.Focused)
+				_cboEnter = 1;
 			if (_cboEnter == 1) {
 				cboD1.SelectedIndex = cboD.SelectedIndex;
 				loadEdtAlfa();

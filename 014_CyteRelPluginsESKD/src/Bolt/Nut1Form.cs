@@ -519,9 +519,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
       // With cboClick at 1, setting cboD below also moves cboE, cboH, cboS and reloads the pitch
       // list.
       this.cboClick = 1;
-      if (this.cboD.Items.Count >= BoltSettings.Default.Nut1DiameterNumber)
+      if (this.cboD.Items.Count > BoltSettings.Default.Nut1DiameterNumber)
         this.cboD.SelectedIndex = BoltSettings.Default.Nut1DiameterNumber;
-      if (this.cboP.Items.Count >= BoltSettings.Default.Nut1CStepNumber)
+      if (this.cboP.Items.Count > BoltSettings.Default.Nut1CStepNumber)
         this.cboP.SelectedIndex = BoltSettings.Default.Nut1CStepNumber;
       this.chBoxName.Checked = BoltSettings.Default.Nut1NameBlock;
       this.lblCurCh.Enabled = !BoltSettings.Default.Nut1NameBlock;

@@ -1545,10 +1545,10 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			// The saved diameter is restored before the pitch, because a diameter change rebuilds
 			// cboP and resets it to item 0.
 			cboEnter = 1;
-			if (cboD.Items.Count >= BoltSettings.Default.Nut2DiameterNumber) {
+			if (cboD.Items.Count > BoltSettings.Default.Nut2DiameterNumber) {
 				cboD.SelectedIndex = BoltSettings.Default.Nut2DiameterNumber;
 			}
-			if (cboP.Items.Count >= BoltSettings.Default.Nut2cStepNumber) {
+			if (cboP.Items.Count > BoltSettings.Default.Nut2cStepNumber) {
 				cboP.SelectedIndex = BoltSettings.Default.Nut2cStepNumber;
 			}
 			chBoxName.Checked = BoltSettings.Default.Nut2NameBlock;

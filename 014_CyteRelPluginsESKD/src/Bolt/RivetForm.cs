@@ -337,17 +337,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			}
 			
 			_cboE = 1;
-			// Saved indices are restored only if they are within range, but with >= an index equal
-			// to Count can still be assigned.
-			if(cboD.Items.Count >= BoltSettings.Default.RivetDiameterNumber)
+			// Saved indices are restored only if they are within range.
+			if(cboD.Items.Count > BoltSettings.Default.RivetDiameterNumber)
 			{
 				cboD.SelectedIndex = BoltSettings.Default.RivetDiameterNumber;
 			}
-			if(cboL.Items.Count >= BoltSettings.Default.RivetLengthNumber)
+			if(cboL.Items.Count > BoltSettings.Default.RivetLengthNumber)
 			{
 				cboL.SelectedIndex = BoltSettings.Default.RivetLengthNumber;
 			}
-			if(cboL1.Items.Count >= BoltSettings.Default.RivetcLengthNumber)
+			if(cboL1.Items.Count > BoltSettings.Default.RivetcLengthNumber)
 			{
 				cboL1.SelectedIndex = BoltSettings.Default.RivetcLengthNumber;
 			}

@@ -1755,15 +1755,15 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				picBox1_click(null, EventArgs.Empty);
 				break;
 			}
-			// A saved index is applied only when the list has at least that many items. Otherwise
+			// A saved index is applied only when the list has more items than that. Otherwise
 			// the index chosen during the type load stays.
-			if (cboD.Items.Count >= BoltSettings.Default.S5_diameterNumber) {
+			if (cboD.Items.Count > BoltSettings.Default.S5_diameterNumber) {
 				cboD.SelectedIndex = BoltSettings.Default.S5_diameterNumber;
 			}
-			if (cboL.Items.Count >= BoltSettings.Default.S5_lengthNumber) {
+			if (cboL.Items.Count > BoltSettings.Default.S5_lengthNumber) {
 				cboL.SelectedIndex = BoltSettings.Default.S5_lengthNumber;
 			}
-			if (cboB.Items.Count >= BoltSettings.Default.S5_cLengthNumber) {
+			if (cboB.Items.Count > BoltSettings.Default.S5_cLengthNumber) {
 				cboB.SelectedIndex = BoltSettings.Default.S5_cLengthNumber;
 			}
 			// This restores whether the group is inserted under the label name.
