@@ -35,8 +35,8 @@ namespace CyteRel.Plugins.ESKD
         {
             OnExitToDo = OnExitBehaviour.SHOW_RESULT;
             setDimParam(new DimensionParam());
-            onState();
             initColor = bCAD.getColor();
+            onState();
         }
 
         /// <summary>
@@ -127,7 +127,10 @@ namespace CyteRel.Plugins.ESKD
                 // A non-positive length means nothing was created; the editor stays in the Start
                 // state.
                 if (_len <= 0)
+                {
+                    bCAD.enableRedraw(true);
                     return;
+                }
                 frame_w = obj.frame_w;
                 frame_h = obj.frame_h;
 
