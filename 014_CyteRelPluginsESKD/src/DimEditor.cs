@@ -573,7 +573,7 @@ namespace CyteRel.Plugins.ESKD
             }
             else
             {
-                if (ol*(alpha1 - alpha0) > _dimParam.dimArr*3)
+                if (ol*(alpha1 - alpha0) > _dimParam.dimArr*3*_screenScale)
                 {
                     endarr(true, t0, _t0, _t1, _t2, _t3, alpha0, alpha1, ol);
                     if (_dimParam.arrow == 3)
