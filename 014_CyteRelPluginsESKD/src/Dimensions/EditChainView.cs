@@ -98,9 +98,8 @@ namespace CyteRel.Plugins.ESKD.Dimensions
             else if (_state == EditChainState.End)
             {
                 PointSnapped.CopyTo(_end);
-                // The state stays End, so each later click overwrites the second point; the Text
-                // state is only reached by stepping back.
-                setState(EditChainState.End);
+                // The next click gives the text position.
+                setState(EditChainState.Text);
             }
         }
         #endregion
