@@ -893,6 +893,7 @@ namespace CyteRel.Plugins.ESKD.Dimensions
         // Start for the next dimension.
         _dimentionDraw(false);
         bCAD.fixState(0);
+        _obj_size = -1;
         setState(EditChainState.Start);
       }
     }//onLButtonDw
