@@ -1192,7 +1192,8 @@ namespace CyteRel.Plugins.ESKD
 						if(dataLen > dataLenMax)
 						    dataLenMax = dataLen;
 						
-						product_data.Add(data);
+						if(data.Length > 0)
+							product_data.Add(data);
 						data = word + " ";
 					}
 				}
@@ -1203,9 +1204,9 @@ namespace CyteRel.Plugins.ESKD
 				if(dataLen > dataLenMax)
 					dataLenMax = dataLen;
 				
-				// Only the width of the last line is checked here. Earlier lines are limited by
-				// the wrap test above.
-				if(((product_data.Count * fH) > 24) || (dataLen > maxWidth))
+				// The widest of all lines is checked here, since a single word may exceed the
+				// wrap limit on its own.
+				if(((product_data.Count * fH) > 24) || (dataLenMax > maxWidth))
 				{
 					// At the smallest size the loop ends regardless of fit.
 					if(fontIndexTmp == 0)
