@@ -34,7 +34,7 @@ namespace CyteRel.Plugins.ESKD
       _ctxt = ctxt;
       _objID = newID;
       listBoxText.BeginUpdate();
-      for (int i = 0; i < _objID.Length; i++)
+      for (int i = 0; _objID != null && i < _objID.Length; i++)
         listBoxText.Items.Add(SpecificationResource.ID_SPEC_NUM + i);
       listBoxText.EndUpdate();
 		}
