@@ -165,9 +165,9 @@ namespace CyteRel.Plugins.ESKD
                     }
                     else
                     {
-                        TfView.tformVector(scr, _textHor);
+                        TfView.tformVector(scr, _textVert);
                         double diff = Math.Abs(wld[0] - scr[0]);
-                        if (diff < _searchArea) world[0] = _textHor[0];
+                        if (diff < _searchArea) world[0] = _textVert[0];
                     }
                 }
             }
@@ -445,8 +445,8 @@ namespace CyteRel.Plugins.ESKD
                         if (diff < _searchArea)
                         {
                             wld_txt[1] = _textHor[1];
-                            TfView.tformVector(wld_txt, wld_txt);
                         }
+                        TfView.tformVector(wld_txt, wld_txt);
                     }
                     else
                     {
@@ -455,8 +455,8 @@ namespace CyteRel.Plugins.ESKD
                         if (diff < _searchArea)
                         {
                             wld_txt[0] = _textVert[0];
-                            TfView.tformVector(wld_txt, wld_txt);
                         }
+                        TfView.tformVector(wld_txt, wld_txt);
                     }
                 }
                 else
@@ -466,8 +466,11 @@ namespace CyteRel.Plugins.ESKD
                 double[] scr_txt = new double[3];
                 TfScreen.tformVector(scr_txt, wld_txt);
                 new_dim(scr_beg, scr_end, scr_txt, _dir);
-                _fantom.update(PointSnapped.Triplet);
-                setEditTransf(_fantom);
+                if (null != _fantom)
+                {
+                    _fantom.update(PointSnapped.Triplet);
+                    setEditTransf(_fantom);
+                }
             }
         }
 
