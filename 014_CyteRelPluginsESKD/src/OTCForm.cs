@@ -343,11 +343,12 @@ namespace CyteRel.Plugins.ESKD
 			string s = edt.Text;
 
 			ArithmeticParser parser = new ArithmeticParser();
-			// The field receives the parsed value even when it is NaN. NaN marks text that could
-			// not be parsed.
-			val = parser.Parse(s);
-			if (!double.IsNaN(val))
+			// The field receives the parsed value only when it is not NaN. NaN marks text that
+			// could not be parsed.
+			double parsed = parser.Parse(s);
+			if (!double.IsNaN(parsed))
 			{
+				val = parsed;
 				edt.Text = val.ToString();
 			}
 			else
@@ -450,6 +451,8 @@ namespace CyteRel.Plugins.ESKD
 		/// </summary>
 		private void butFinish_click(System.Object sender, System.EventArgs e)
 		{
+			edtD_leave(sender, e);
+			edtLW_leave(sender, e);
 			CloseForm(System.Windows.Forms.DialogResult.OK);
 		}
 
