@@ -169,6 +169,9 @@ namespace CyteRel.Plugins.ESKD
         /// </summary>
         void OnOk(Object sender, EventArgs e)
         {
+            if (ActiveControl is TextBox) edt_leave(ActiveControl, EventArgs.Empty);
+            _signDim.textColor = this.btnTextColor.ColorNumber;
+            _signDim.lineColor = this.btnLineColor.ColorNumber;
             dim.DimSettings.Default.ArrowHeight = _signDim.arrowHeight;
             dim.DimSettings.Default.ExportationHeigth = _signDim.exportationHeigth;
             dim.DimSettings.Default.ShelfWidth = _signDim.shelfWidth;
