@@ -20,8 +20,8 @@ namespace CyteRel.Plugins.ESKD
 
         public static bool valid(int value_Renamed)
         {
-            // Accepts only 1 through 8 inclusive.
-            if ((value_Renamed < 1) || (value_Renamed > 8))
+            // Accepts only 0 through 7 inclusive.
+            if ((value_Renamed < DOCUMENTATION) || (value_Renamed > COMPLETE))
                 return false;
             return true;
         }

@@ -31,9 +31,8 @@ namespace drarebex.format
 		/// </returns>
 		public static bool valid(int value_Renamed)
 		{
-			// Accepts 1..8, while the constants run 0..7, so DOCUMENTATION (0) is rejected and a
-			// value of 8 is accepted.
-			if (value_Renamed < 1 || value_Renamed > 8)
+			// Accepts 0..7, the range of the constants.
+			if (value_Renamed < DOCUMENTATION || value_Renamed > COMPLETE)
 				return false;
 			return true;
 		}
