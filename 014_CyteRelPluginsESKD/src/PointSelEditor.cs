@@ -106,14 +106,13 @@ namespace CyteRel.Plugins.ESKD
             Tform viewTform = bCAD.getViewTform();
             viewTform.tformVector(sp, levelPoint); // sp - координаты уровня в плоскости экрана
             viewTform.tformVector(dp, world); // dp - координаты world в плоскости экрана
-            int add = 0;
+            double add = 0;
             if (dp[1] < sp[1])
             {
                 Tform screenTform = bCAD.getScreenTform();
                 double scale = screenTform.dir[0];
-                // Rounds half up for positive sizes. A fontH of 2.5 at scale 3 gives 7.5 + 0.5,
-                // truncated to 8.
-                add = (int)(_signDim.fontH * scale + 0.5); // Чтобы текст не закрывал выноску
+                // The offset is one font height in view units, independent of the screen scale.
+                add = _signDim.fontH; // Чтобы текст не закрывал выноску
             }
             dp[1] = sp[1] - add;
             dp[2] = sp[2];
