@@ -59,12 +59,18 @@ namespace CyteRel.Plugins.ESKD
 			return listBoxPartitions.SelectedIndex;
 		}	
 		//*****
+		bool selectionReset;
 		protected override void OnActivated(EventArgs e)
 		{ 
-			// Every activation resets the choice to the first section, so a previous selection is
-			// not kept between showings.
-			listBoxPartitions.SelectedIndex=0;
+			// The first activation of each showing resets the choice to the first section, so a
+			// previous selection is not kept between showings.
+			if(!selectionReset){listBoxPartitions.SelectedIndex=0;selectionReset=true;}
 			base.OnActivated(e);
+		}
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			if(!Visible){selectionReset=false;}
+			base.OnVisibleChanged(e);
 		}
 		//*****
 		void listBoxPartitions_doubleClick(object source, EventArgs e)
