@@ -87,8 +87,8 @@ namespace CyteRel.Plugins.ESKD
                 layers[i] = new Layer();
                 layers[i].name = layernames[i];
                 int flags = bCAD.getLayerState(layernames[i]);
-                // current is true when either of the two low bits is set.
-                layers[i].current = (flags & 3) > 0;
+                // current is true when the second low bit is set.
+                layers[i].current = (flags & 2) > 0;
                 layers[i].visible = (flags & 1) > 0;
             }
             return layers;
