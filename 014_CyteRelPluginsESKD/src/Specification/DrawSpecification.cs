@@ -130,6 +130,7 @@ namespace CyteRel.Plugins.ESKD.Specification
 					while ( token.HasMoreTokens() )
 					{
 						tmpStrPlus = token.NextToken();
+						nextLine = false;
 						if ( bCAD4.bCAD.textLength( tmpStr + tmpStrPlus, fontName, fontWidth ) > len )
 						{
 							list.Add( tmpStr.Trim() );
@@ -372,6 +373,7 @@ namespace CyteRel.Plugins.ESKD.Specification
 							pos[0] = bpItem[0] + colLen[5] + getCenterDelta( lenString, col[5] );
 							res = bCAD.createText2D( pos, item.column[5], fontWidth * sc5, fontHeight, angle, ital, fontName );
 							ids.Add( res );
+							break;
 						}
 						break;
 				}
