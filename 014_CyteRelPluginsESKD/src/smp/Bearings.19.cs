@@ -48,7 +48,7 @@ namespace CyteRel.Plugins.ESKD.smp
             id = CyteRel.bCAD4.bCAD.createLine(dd, dd1);
             idObject.Add(id);
 
-            dd[1] = bP[1] + d / 2; dd1[0] = dd[0];
+            dd[1] = lineL1[0] * bP[0] + lineL1[1]; dd1[0] = dd[0];
             dd1[1] = bP[1] + bD / 2 - r;
             id = CyteRel.bCAD4.bCAD.createLine(dd, dd1);
             idObject.Add(id);
