@@ -359,7 +359,7 @@ namespace CyteRel.Plugins.ESKD.smp
             double[] lP;
             double[] tP;
             lP = new double[3] { bP[0], bP[1] + d1 / 2, bP[2] };
-            tP = new double[3] { bP[0], bP[1] + d / 2, bP[2] };
+            tP = new double[3] { bP[0], bP[1] + d / 2 + r, bP[2] };
             id = bCAD.createLine(lP, tP);
             idObject.Add(id);
             lP[0] = tP[0] += b;
