@@ -361,8 +361,8 @@ namespace CyteRel.Plugins.ESKD.smp
                            bP1[0] + b / 2 + Math.Sqrt(D1 * D1 / 4 - 0.0498 * D * D), bP1[1] + S - 0.0233 * D, bP1[2],
                            bP1[0] + b / 2 + Math.Sqrt(D1 * D1 / 4 - 0.0608 * D * D), bP1[1] + S - 0.0466 * D,bP1[2],
                            bP1[0] + b / 2 , bP1[1] + S - 0.070 * D, bP1[2],
-                           bP1[0] + b / 2 - Math.Sqrt(D1 * D1 / 4 - 0.0498 * D * D), bP1[1] + S - 0.0466 * D, bP1[2],
-                           bP1[0] + b / 2 - Math.Sqrt(D1 * D1 / 4 - 0.0608 * D * D), bP1[1] + S - 0.0233 * D,bP1[2],
+                           bP1[0] + b / 2 - Math.Sqrt(D1 * D1 / 4 - 0.0608 * D * D), bP1[1] + S - 0.0466 * D, bP1[2],
+                           bP1[0] + b / 2 - Math.Sqrt(D1 * D1 / 4 - 0.0498 * D * D), bP1[1] + S - 0.0233 * D,bP1[2],
                            bP1[0] + b / 2 - y, bP1[1] + S, bP1[2],
                            bP1[0] + 0.12 * b, bP1[1] + S, bP1[2]
             };
