@@ -280,7 +280,7 @@ namespace CyteRel.Plugins.ESKD.smp
             id = bCAD.createLine(bs1, bs2);
             idObject.Add(id);
             bs1[0] = bs2[0] = bP[0];
-            bs1[1] = bP[1] + d / 2;
+            bs1[1] = bP[1] + d / 2 + r;
             bs2[1] = bP[1] + d / 2 + fh;
             id = bCAD.createLine(bs1, bs2);
             idObject.Add(id);
