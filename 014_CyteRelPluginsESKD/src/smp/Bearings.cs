@@ -449,6 +449,7 @@ namespace CyteRel.Plugins.ESKD.smp {
             vp2[1] -= d;
             id = bCAD.createLine (vp1, vp2);
             idObject.Add (id);
+            bCAD.setLineWidth (lineWidth);
         }
         // Подшипники условные 150000
         private void draw150000BearingsSymb (double[] bP, double d, double bD, double b, double w1,
