@@ -132,7 +132,7 @@ namespace CyteRel.Plugins.ESKD.smp {
             id=bCAD4.bCAD.createLine(p1,p2);idObject.Add(id);
             p1[1]+=r;
             id=bCAD4.bCAD.createArcA(p1,r,-Math.PI/2,0);idObject.Add(id);
-            p2[0]=p1[0]+=r;p1[1]-=r;p2[1]=bP[1]+d1/2-r;
+            p2[0]=p1[0]+=r;p1[1]=bP[1]+d/2+r;p2[1]=bP[1]+d1/2-r;
             id=bCAD4.bCAD.createLine(p1,p2);idObject.Add(id);
             p2[0]-=r;
             id=bCAD4.bCAD.createArcA(p2,r,0,Math.PI/2);idObject.Add(id);
