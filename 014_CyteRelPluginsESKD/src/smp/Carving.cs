@@ -607,7 +607,7 @@ namespace CyteRel.Plugins.ESKD.smp
     
         private void drawSlottedSetScrewCTop(double[] bP, double d, double l, double dz, double p, double n, double t)
         {
-    		this.drawSlottedSetScrewA(bP, d, l, dz, p, n, t);
+    		this.drawSlottedSetScrewATop(bP, d, l, dz, p, n, t);
         }
     
         /// <summary>
