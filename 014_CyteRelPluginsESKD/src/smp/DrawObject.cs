@@ -179,7 +179,7 @@ namespace CyteRel.Plugins.ESKD.smp
             double[] bA = { bP[0] - lX / 2, bP[1], bP[2] };
             double[] bB = { bP[0] + lX / 2, bP[1], bP[2] };
             idObject.Clear();
-            setSolidLine();
+            setDashedLine();
             
             if (lX * _scale > 12)
                 {
