@@ -1619,13 +1619,13 @@ namespace CyteRel.Plugins.ESKD.smp
             radius = p3[1]-center[1] ;
             startAngle = getArcAngle( p1,center,radius ) ;
             endAngle = getArcAngle( p2,center,radius ) ;
-            // The start and end angles are swapped compared with the middle face, so the arc runs
-            // the short way between the face edges.
-            id = bCAD.createArcA( center , radius , endAngle+Math.PI, startAngle+Math.PI ) ;
+            // The start and end angles are taken in the same order as the middle face, so the arc
+            // runs the short way between the face edges.
+            id = bCAD.createArcA( center , radius , startAngle, endAngle ) ;
             idObject.Add(id) ;
 
             center[1] += 2*radius-(h-cEta) ;
-            id = bCAD.createArcA( center , radius , endAngle, startAngle ) ;
+            id = bCAD.createArcA( center , radius , startAngle+Math.PI, endAngle+Math.PI ) ;
             idObject.Add(id) ;
 
             p1[0] = bP[0]+e/2 ;
@@ -1635,11 +1635,11 @@ namespace CyteRel.Plugins.ESKD.smp
             radius = p3[1]-center[1] ; 
             startAngle = getArcAngle( p1,center,radius ) ;
             endAngle = getArcAngle( p2,center,radius ) ;
-            id = bCAD.createArcA( center , radius , endAngle+Math.PI, startAngle+Math.PI ) ;
+            id = bCAD.createArcA( center , radius , startAngle, endAngle ) ;
             idObject.Add(id) ;
 
             center[1] += 2*radius-(h-cEta) ;
-            id = bCAD.createArcA( center , radius , endAngle, startAngle ) ;
+            id = bCAD.createArcA( center , radius , startAngle+Math.PI, endAngle+Math.PI ) ;
             idObject.Add(id) ;
 
             // The side faces are drawn as e/4-wide blocks. Each rises from where its arc meets the
