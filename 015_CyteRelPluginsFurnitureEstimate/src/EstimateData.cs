@@ -748,12 +748,14 @@ namespace CyteRel.Plugins.Furniture.Estimate
 			fo.util.ObjectCreator creator	= new fo.util.ObjectCreator(oc);
 			for (int j = 0; j < cb.Length; j++)
 			{
+				if (!(cb[j].creator is fo.bnd.UserBinding))
+					continue;
 				EstimateData data	= new EstimateData();
 				// Setting _useParent keeps the nested estimate from computing assemblies of its
 				// own.
 				data._useParent		= true;
-				// Each binding's creator is cast to UserBinding, so every item passed here must
-				// come from a UserBinding.
+				// Each binding's creator is cast to UserBinding; items from other creators are
+				// skipped above.
 				data.initParentData(creator, (fo.bnd.UserBinding)cb[j].creator);
 				// The nested total is added in base currency, or scaled by the binding's exchange
 				// rate when it has a currency.
