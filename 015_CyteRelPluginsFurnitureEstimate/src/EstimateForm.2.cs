@@ -82,10 +82,10 @@ namespace CyteRel.Plugins.Furniture.Estimate
             if (accPart != null)
             {
               // Example: delta 2, price 5 and norm 3 add 6 to the count. They add 30 to the sum,
-              // or 30 divided by the exchange when the row has a currency.
+              // or 30 divided by the exchange when the accessory has a currency.
               accPart.calcCount += delta * accProp.normValue;
               double price = delta * matProp.price * accProp.normValue;
-              if (accPart.currency == null)
+              if (matProp.currency == null)
               {
                 accPart.sumPrice += price;
               }
@@ -111,7 +111,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
               EstWork w = estWork[j];
               // An operation matches only when code, name and currency indication all agree, and
               // the first match wins.
-              if (w.code == oper.code && w.name == oper.Name && w.currency == oper.currency.indication)
+              if (w.code == oper.code && w.name == oper.Name && w.currency == (oper.currency != null ? oper.currency.indication : m_mainCurrency.indication))
               {
                 work = w;
                 break;
@@ -163,8 +163,8 @@ namespace CyteRel.Plugins.Furniture.Estimate
     }
     /// <summary>
     /// Converts one source list into rows and writes them to slots beginIndex to beginIndex + Count
-    /// - 1. Each list is sorted on its own, so row order inside a block need not follow the source
-    /// list order. An entry that is neither ItemsMaterial nor ProfileAssortment still takes a slot
+    /// - 1. Each list is sorted on its own, and the source list is put in the same order as its
+    /// rows. An entry that is neither ItemsMaterial nor ProfileAssortment still takes a slot
     /// with a blank row. This keeps the block length equal to the list count that fillData uses for
     /// offsets.
     /// </summary>
@@ -183,11 +183,17 @@ namespace CyteRel.Plugins.Furniture.Estimate
           fillMaterial(part, (fo.ProfileAssortment)content);
         sortList.Add(part);
       }
+      EstMatPart[] unsorted = sortList.ToArray();
       sortList.Sort(new EstimateMaterialComparer());
+      // The source list takes the row order, so a position inside the block is also the list index.
+      object[] source = data.ToArray();
       for (int i = 0; i < count; i++)
       {
         int index = beginIndex + i;
         to[index] = sortList[i];
+        for (int k = 0; k < count; k++)
+          if (ReferenceEquals(unsorted[k], sortList[i]))
+            data[i] = source[k];
       }
       sortList = null;
     }
