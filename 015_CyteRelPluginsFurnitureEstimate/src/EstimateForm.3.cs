@@ -920,8 +920,13 @@ namespace CyteRel.Plugins.Furniture.Estimate
 		}
 		private string[] getMatColumnName()
 		{
+			// The rows (getExportItems) hold every column, shown or hidden, so the names are taken
+			// with every column shown.
+			bool pricePerUnit = _showPricePerUnit, originalCurrency = _showOriginalCurrency, produser = _showProduser, comment = _showComment;
+			_showPricePerUnit = _showOriginalCurrency = _showProduser = _showComment = true;
 			string[] colName = new string[_showCode ? 14 : 13];
 			getMaterialExcelHeader( colName, false );
+			_showPricePerUnit = pricePerUnit; _showOriginalCurrency = originalCurrency; _showProduser = produser; _showComment = comment;
 			for ( int i = 0; i < colName.Length; i++ )
 				colName[i] = String.Empty + (i + 1) + ' ' + adjustStringToDB( colName[i] );
 
@@ -953,6 +958,9 @@ namespace CyteRel.Plugins.Furniture.Estimate
 		}
 		private string[] getWorkColumnName()
 		{
+			// As for the materials: the rows hold every column, so every column is named.
+			bool jobUnits = _showJobUnits, pricePerUnit = _showPricePerUnit, originalCurrency = _showOriginalCurrency, extra = _showExtra, comment = _showComment;
+			_showJobUnits = _showPricePerUnit = _showOriginalCurrency = _showExtra = _showComment = true;
 			int colCount = 12;
 			if ( _showCode )
 				++colCount;
@@ -960,6 +968,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
 				++colCount;
 			string[] colName = new string[colCount];
 			getWorkExcelHeader( colName, false );
+			_showJobUnits = jobUnits; _showPricePerUnit = pricePerUnit; _showOriginalCurrency = originalCurrency; _showExtra = extra; _showComment = comment;
 
 			for ( int i = 0; i < colName.Length; i++ )
 				colName[i] = String.Empty + (i + 1) + ' ' + adjustStringToDB( colName[i] );
