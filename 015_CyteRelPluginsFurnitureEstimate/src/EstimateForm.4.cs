@@ -437,7 +437,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
                         // first column.
                         if (selected[i].Text.Length > 0) 
                         {
-                            int result = Convert.ToInt32(selected[0].Text);
+                            int result = Convert.ToInt32(selected[i].Text);
                             b1 = true;
                         }
                         else 
@@ -449,6 +449,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
                     catch (Exception) 
                     {
                         b1 = false;
+                        break;
                     }
                 }
             }
