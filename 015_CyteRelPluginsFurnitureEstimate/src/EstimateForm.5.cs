@@ -516,7 +516,8 @@ namespace CyteRel.Plugins.Furniture.Estimate
                     }
                     else
                     {
-                        bool retVal = bindingSeparator(id, testList);
+                        bool retVal = CyteRel.bCAD4.bCAD.getObjectType(id) == CyteRel.bCAD4.bCAD.typeGroup
+                                      && bindingSeparator(id, testList);
                         if (!retVal)
                         {
                             testList.Add(id);
