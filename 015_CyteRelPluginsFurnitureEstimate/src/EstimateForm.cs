@@ -420,7 +420,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
 
             switch (msg_loadlib)
             {
-                case DialogResult.Yes:
+                case DialogResult.OK:
                     m_currForm = new MainCurrencyForm();
                     m_currForm.setCurrencyList(m_currencyList);
                     m_currForm.StartPosition = FormStartPosition.CenterScreen;
