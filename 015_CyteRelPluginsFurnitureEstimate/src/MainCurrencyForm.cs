@@ -363,7 +363,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
 					double d = DigitalParser.ParseDouble(str);
 					// Zero and negative rates are rejected, which also keeps the division below
 					// from producing an infinite factor.
-					if( d > 0.0 )
+					if( d > 0.0 && DigitalParser.ParseDouble(Round.round(d, m_exchangePrec, Round.delimeter(), truncZero)) > 0.0 )
 					{
 						double e1;
 						string res = Round.round(d, m_exchangePrec, Round.delimeter(), truncZero);
