@@ -27,7 +27,6 @@ namespace CyteRel.Plugins.Furniture.Estimate
             Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
             _usedTools = usedTools;
             yield return new ToolUIEnrty(bcadVers.Salon, foStrings.EngineeringCategory, foStrings.PanelEdit, foStrings.ID_ESTIMATE, foStrings.ID_ESTIMATE, null, foIMG.bEstimate_x32);
-            yield return new ToolUIEnrty(bcadVers.Salon, foStrings.EngineeringCategory, foStrings.PanelEdit, foStrings.ID_ESTIMATE, foStrings.ID_ESTIMATE, null, foIMG.bEstimate_x32);
         }
 
         protected override void OnEditorStarted()
