@@ -614,8 +614,8 @@ namespace CyteRel.Plugins.Furniture.ExpImp
 
             #region FasteningAngleA
             // A NullReferenceException, for example a missing imported binding or view child, is
-            // caught here. In that case the current array for this kind is set to null rather than
-            // left as it was.
+            // caught here. In that case the current array for this kind is left as it was and the
+            // merge reports failure.
             try
             {
                 items = addCommonBindingItems( m_simpleBnd.fAngleA, m_simpleBndImp.fAngleA,
@@ -630,7 +630,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.fAngleA);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.fAngleA = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region FasteningAngleB
@@ -644,7 +644,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.fAngleB);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.fAngleB = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region cSunkScrew
@@ -658,7 +658,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.cSunkScrew);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.cSunkScrew = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region cylScrew
@@ -672,7 +672,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.cylScrew);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.cylScrew = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region woodScrew
@@ -686,7 +686,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.woodScrew);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.woodScrew = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region cork
@@ -700,7 +700,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.cork);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.cork = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region sHoldA
@@ -714,7 +714,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.sHoldA);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.sHoldA = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region dowel
@@ -728,7 +728,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.dowel);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.dowel = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             #region hole
@@ -742,7 +742,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     items.CopyTo((fo.CommonBinding[])m_simpleBnd.hole);
                 }
             }
-            catch (NullReferenceException) { m_simpleBnd.hole = null; }
+            catch (NullReferenceException) { return false; }
             #endregion
 
             return true;
@@ -822,10 +822,10 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     }
                     else
                     {
-                        // The overwrite goes to cur[curIdx], the caller's array, which the
-                        // returned list also holds. If curIdx points to an item imported earlier
-                        // in this same loop, it lies beyond the bounds of cur.
-                        cur[curIdx].copyFrom(imp[impIdx]);
+                        // The overwrite goes to items[curIdx]. For an existing binding this is the
+                        // same object as in the caller's array; otherwise it is an item imported
+                        // earlier in this same loop.
+                        items[curIdx].copyFrom(imp[impIdx]);
                         TreeNode child = vis.Nodes[curIdx];
                         ExpImpUtils.setTreeNodeImage(child, imageIdx);
                     }
@@ -940,7 +940,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                     }
                     // An overwrite copies the data into the existing binding, then resets its icon
                     // to the binding image.
-                    if (m_yesAll || res == DialogResult.OK)
+                    if (m_yesAll || (!m_noAll && res == DialogResult.OK))
                     {
                         curNode.Data.copyFrom(impIter.Data);
                         ExpImpUtils.setTreeNodeImage(vis.Nodes[curNode.getIndex()], 31);
@@ -1061,7 +1061,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                             m_noAll = true;
                         }
                     }
-                    if (m_yesAll || res == DialogResult.OK)
+                    if (m_yesAll || (!m_noAll && res == DialogResult.OK))
                     {
                         // Only the data is copied. The node itself and its position in the tree
                         // stay the same.
