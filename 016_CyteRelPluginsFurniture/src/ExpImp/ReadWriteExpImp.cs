@@ -66,14 +66,15 @@ namespace CyteRel.Plugins.Furniture.ExpImp
         /// </summary>
         public static void unlockBD()
         {
-            // This does nothing unless the last lockBD fully succeeded. The flag is not cleared
-            // here, so canWrite keeps returning true after unlocking.
+            // This does nothing unless the last lockBD fully succeeded. The flag is cleared
+            // here, so canWrite returns false after unlocking.
             if (lockedBD == true)
             {
                 fo.material.ReadWriteMaterial.unlockBD();
                 fo.bnd.ReadWriteBinding.unlockBD();
                 SimpleBnd.ReadWriteSmpBinding.unlockBD();
                 ContBase.ContourTreeNode.unlockBD();
+                lockedBD = false;
             }
         }
         /// <summary>
@@ -874,8 +875,8 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                 pos[1] = pos[0] + val;
                 val = writeTextureList(textureDir, file);
 
-                // Only the texture result is checked here. The block, binding and contour writers
-                // can also return -1, which would be added into the following offsets unchecked.
+                // The texture, block, simple binding and contour writers can return -1; export
+                // stops then instead of adding it into the following offsets.
                 if (val < 0) return false;
                 pos[2] = pos[1] + val;
                 val = writeList(m_producerList, IMPEXP_HDR_PRODUCER, file);
@@ -885,6 +886,7 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                 val = writeList(m_visualPropList, IMPEXP_HDR_VISPROP, file);
                 pos[5] = pos[4] + val;
                 val = writeBlockList(file, blockDir);
+                if (val < 0) return false;
                 pos[6] = pos[5] + val;
                 val = writeMaterialTree(file);
 
@@ -892,8 +894,10 @@ namespace CyteRel.Plugins.Furniture.ExpImp
                 val = writeUserBindingTree(file);
                 pos[8] = pos[7] + val;
                 val = writeSimpleBinding(file);
+                if (val < 0) return false;
                 pos[9] = pos[8] + val;
                 val = writeContourTree(file);
+                if (val < 0) return false;
                 pos[10] = pos[9] + val;
 
                 file.Flush();
