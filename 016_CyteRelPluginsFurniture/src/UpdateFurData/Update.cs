@@ -167,7 +167,7 @@ namespace CyteRel.Plugins.Furniture.UpdateFurData {
             if (bnd != null && bnd.currency != null) {
                 bnd.currency.usedCount++;
             }
-            if (bnd.OperationCount > 0) {
+            if (bnd != null && bnd.OperationCount > 0) {
                 AccOperationProp op;
                 ListObject list;
                 for (int i = 0; i < bnd.OperationCount; ++i) {
