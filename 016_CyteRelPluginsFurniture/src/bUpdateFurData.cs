@@ -67,8 +67,8 @@ namespace CyteRel.Plugins.Furniture
 
 			try
 			{
-				// Every data bank is locked before the update and unlocked only after saving; if
-				// an exception is thrown, the unlock calls are skipped.
+				// Every data bank is locked before the update and unlocked after saving, also when
+				// an exception is thrown.
 				ReadWriteMaterial.lockBD();
 				ReadWriteBinding.lockBD();
 				ReadWriteSmpBinding.lockBD();
@@ -76,15 +76,17 @@ namespace CyteRel.Plugins.Furniture
 				this.m_update.updateData();
 				
 				saveAll();
-
-				ReadWriteMaterial.unlockBD();
-				ReadWriteBinding.unlockBD();
-				ReadWriteSmpBinding.unlockBD();
-				ContourTreeNode.unlockBD();
 			}
 			catch (Exception e)
 			{
 				baseDir.traceErrorMessage(e);
+			}
+			finally
+			{
+				ReadWriteMaterial.unlockBD();
+				ReadWriteBinding.unlockBD();
+				ReadWriteSmpBinding.unlockBD();
+				ContourTreeNode.unlockBD();
 			}
 
 			prg.Close();
