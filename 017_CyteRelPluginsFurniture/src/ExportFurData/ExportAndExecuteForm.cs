@@ -375,10 +375,10 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
 			openFileDialog.Filter = (filter1);
 			CommonDialogMTA dlg = new CommonDialogMTA();
 			dlg.Parent = this;
-			// The dialog is shown through CommonDialogMTA with the save dialog as its argument,
-			// while the chosen path is read from openFileDialog; only the directory of the chosen
+			// The dialog is shown through CommonDialogMTA with the open dialog as its argument,
+			// and the chosen path is read from openFileDialog; only the directory of the chosen
 			// executable is kept.
-			if (dlg.ShowDialog(saveFileDialog) == DialogResult.OK)
+			if (dlg.ShowDialog(openFileDialog) == DialogResult.OK)
 			{
 				m_exec_param.appDirectory = Path.GetDirectoryName(openFileDialog.FileName);
 				lbl_bCUT_dir.Text = m_exec_param.appDirectory + "\\";
@@ -395,7 +395,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
 			
 			CommonDialogMTA dlg = new CommonDialogMTA();
 			dlg.Parent				= this;
-			if (dlg.ShowDialog(saveFileDialog) == DialogResult.OK)
+			if (dlg.ShowDialog(openFileDialog) == DialogResult.OK)
 			{
 				m_exec_param.directory	= Path.GetDirectoryName(openFileDialog.FileName);
 				lblFilesDir.Text		= m_exec_param.directory + "\\";
