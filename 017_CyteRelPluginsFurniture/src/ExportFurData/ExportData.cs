@@ -391,9 +391,12 @@ namespace CyteRel.Plugins.Furniture.ExportFurData
                 return new CommentedObjectListXML();
             }
 
-            // u is null when every input entry is null, so the Sort and Length below would then
-            // throw.
+            // u is null when every input entry is null; that also gives an empty list.
             CommonBinding[] u = getUniqueCommonBinding(cb);
+            if (u == null)
+            {
+                return new CommentedObjectListXML();
+            }
 
             if (sortByType)
             {
