@@ -266,7 +266,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport{
 				}
 			}
 
-			xecutor.save(dlg.FileName);
+			// save catches its own errors and returns their text, empty when the file is written.
+			string txtErr=xecutor.save(dlg.FileName);
+			if(!string.IsNullOrEmpty(txtErr)){
+				this.Cursor=Cursors.Arrow;
+				MessageBox.Show(this, txtErr, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 
 			// A disabled check box can still be checked from saved settings, so both flags are
 			// tested before launching.

@@ -297,7 +297,13 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.bcutexport
                             }
                             fileName = file;
                         }
-                        ms.save(fileName);
+                        string txtErr = ms.save(fileName);
+                        if (!string.IsNullOrEmpty(txtErr))
+                        {
+                            Cursor = Cursors.Arrow;
+                            MessageBox.Show(this, txtErr, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                     }
 
                     // call bcut.exe
