@@ -30,8 +30,8 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 
         public AdditioningListXML(material.AccOperationProp[] mat)
         {
-            // Null input gives qty 0 and a null array, but writeBody reads additionings.Length, so
-            // only non-null lists should be written.
+            // Null input gives qty 0 and a null array; writeBody then writes only the QTY
+            // element.
             if (mat == null) {
                 qty = 0;
                 additionings = null;
@@ -67,8 +67,8 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
         {
             String inIndent = indent + INDENTSTR;
             writeElement(inIndent, stream, "QTY", qty);
-            // The loop relies on additionings being non-null, even when qty is 0.
-            for (int i = 0; i < additionings.Length; i++) {
+            // The loop is skipped when additionings is null, leaving QTY as the only element.
+            for (int i = 0; additionings != null && i < additionings.Length; i++) {
                 additionings[i].writeElement(inIndent, stream);
             }
         }
