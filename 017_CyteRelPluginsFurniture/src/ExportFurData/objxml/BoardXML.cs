@@ -244,9 +244,11 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
             writeElement(indBoard, stream, "THICKNESS", thickness);
             writeElement(indBoard, stream, "BLANKSIZEX", sizeBlankX);
             writeElement(indBoard, stream, "BLANKSIZEY", sizeBlankY);
-            // materialCore has no null check here, so a board without a core material throws at
-            // this point.
-            materialCore.writeElement(indBoard, stream);
+            // materialCore is null for a board without a core material, and is then skipped.
+            if (materialCore != null)
+            {
+                materialCore.writeElement(indBoard, stream);
+            }
             if (materialFace != null)
             {
                 materialFace.writeElement(indBoard, stream);
