@@ -125,7 +125,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 		}
 		
 		/// <summary>
-		/// Diameters and start part length match within 0.1; total length is not compared, and
+		/// Diameters, start part length and total length match within 0.1, and
 		/// holes must match one by one in order.
 		/// </summary>
 		public override bool Equals(object obj) {
@@ -144,7 +144,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing {
 				return false;
 			if(Math.Abs(startDiamPartLen - el.startDiamPartLen) > 0.1)
 				return false;
-			if(Math.Abs(startDiamPartLen - el.startDiamPartLen) > 0.1)
+			if(Math.Abs(length - el.length) > 0.1)
 				return false;
 			for(int i=0; i<holes.Length; i++) {
 				if(!holes[i].Equals(el.holes[i]))

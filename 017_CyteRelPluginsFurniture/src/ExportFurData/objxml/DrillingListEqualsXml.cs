@@ -164,8 +164,8 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
                 if (Math.Abs(startDiamPartLen - other.startDiamPartLen) > 0.1) {
                     return false;
                 }
-                // length is not part of the comparison.
-                if (Math.Abs(startDiamPartLen - other.startDiamPartLen) > 0.1) {
+                // length is part of the comparison.
+                if (Math.Abs(length - other.length) > 0.1) {
                     return false;
                 }
                 for (int i = 0; i < holes.Length; i++) {
