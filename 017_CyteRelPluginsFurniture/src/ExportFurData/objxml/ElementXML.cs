@@ -184,9 +184,9 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			}
 			
 			this.writeStartValue(indent, stream, name);
-			// Float values use the current culture's ToString, unlike doubles, so the decimal mark
-			// may follow the locale.
-			stream.writeStringCharsAnsi(value_Renamed.ToString());
+			// Float values use the invariant culture's ToString, like doubles, so the decimal mark
+			// is '.' whatever the locale.
+			stream.writeStringCharsAnsi(value_Renamed.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			this.writeEndValue(stream, name);
 		}
 		
