@@ -80,11 +80,20 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			        if (op != null)
                     {
                         // Setting thickness to -1 makes MaterialXML leave out THICKNESS, since it
-                        // only writes non-negative values; this changes the shared Material object
-                        // itself.
+                        // only writes non-negative values; the shared Material object gets its
+                        // original thickness back afterwards.
+                        var savedThickness = op.m_thickness;
                         op.m_thickness = -1;
 
-                        MaterialXML newMat = new MaterialXML(op);
+                        MaterialXML newMat;
+                        try
+                        {
+                            newMat = new MaterialXML(op);
+                        }
+                        finally
+                        {
+                            op.m_thickness = savedThickness;
+                        }
                         ls.Add(newMat);
 
                     }
