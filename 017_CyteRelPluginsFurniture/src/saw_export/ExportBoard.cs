@@ -146,7 +146,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
 
 		/// <summary>
 		/// The parameter is the source. Fields of this board are overwritten from dest, but _board
-		/// and the path arrays are not copied.
+		/// is not copied.
 		/// </summary>
 		public virtual void copy(ExportBoard dest)
 		{
@@ -155,35 +155,42 @@ namespace CyteRel.Plugins.Furniture.saw_export
 			m_count = dest.m_count;
 			m_coreMat = dest.m_coreMat;
 			m_coreName = dest.m_coreName;
+			m_corePath = dest.m_corePath;
 			m_coreCode = dest.m_coreCode;
 			m_coreTextureEnabled = dest.m_coreTextureEnabled;
 			m_coreHeight = dest.m_coreHeight;
 			m_coreWidth  = dest.m_coreWidth;
 			m_faceMat = dest.m_faceMat;
 			m_faceName = dest.m_faceName;
+			m_facePath = dest.m_facePath;
 			m_faceCode = dest.m_faceCode;
 			m_faceTextureEnabled = dest.m_faceTextureEnabled;
 			m_faceHeight = dest.m_faceHeight;
 			m_faceWidth  = dest.m_faceWidth;
 			m_backMat = dest.m_backMat;
 			m_backName = dest.m_backName;
+			m_backPath = dest.m_backPath;
 			m_backCode = dest.m_backCode;
 			m_backTextureEnabled = dest.m_backTextureEnabled;
 			m_backHeight = dest.m_backHeight;
 			m_backWidth = dest.m_backWidth;
 			m_nameL = dest.m_nameL;
+			m_pathL = dest.m_pathL;
 			m_codeL = dest.m_codeL;
 			m_EdgeL = dest.m_EdgeL;
 	
 			m_nameR = dest.m_nameR;
+			m_pathR = dest.m_pathR;
 			m_codeR = dest.m_codeR;
 			m_EdgeR = dest.m_EdgeR;
 	
 			m_nameT = dest.m_nameT;
+			m_pathT = dest.m_pathT;
 			m_codeT = dest.m_codeT;
 			m_EdgeT = dest.m_EdgeT;
 	
 			m_nameB = dest.m_nameB;
+			m_pathB = dest.m_pathB;
 			m_codeB = dest.m_codeB;
 			m_EdgeB = dest.m_EdgeB;
 
@@ -585,8 +592,8 @@ namespace CyteRel.Plugins.Furniture.saw_export
 		public virtual bool equalsPiesesCore(ExportBoard item)
 		{
             // Pieces count as equal when they share the core material and their sizes round to the
-            // same whole number. This uses m_coreMat without a null check.
-            bool eq = m_coreMat.Equals(item.m_coreMat) && Round.roundDouble(m_coreHeight, PRECISION) == Round.roundDouble(item.m_coreHeight, PRECISION) && Round.roundDouble(m_coreWidth, PRECISION) == Round.roundDouble(item.m_coreWidth, PRECISION);
+            // same whole number. A missing core material is compared like any other value.
+            bool eq = object.Equals(m_coreMat, item.m_coreMat) && Round.roundDouble(m_coreHeight, PRECISION) == Round.roundDouble(item.m_coreHeight, PRECISION) && Round.roundDouble(m_coreWidth, PRECISION) == Round.roundDouble(item.m_coreWidth, PRECISION);
 
 			return eq;
 		}

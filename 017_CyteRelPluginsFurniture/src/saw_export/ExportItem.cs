@@ -155,13 +155,14 @@ namespace CyteRel.Plugins.Furniture.saw_export
 		public virtual void copy(ExportItem dest)
 		{
 			// Copies references, so materials, edges and path arrays are shared with the source.
-			// m_board and the path arrays are not copied.
+			// m_board is not copied.
 			m_name = dest.m_name;
 			m_code = dest.m_code;
 			m_count = dest.m_count;
 			
 			m_coreMat = dest.m_coreMat;
 			m_coreName = dest.m_coreName;
+			m_corePath = dest.m_corePath;
 			m_coreCode = dest.m_coreCode;
 			m_coreTextureEnabled = dest.m_coreTextureEnabled;
 			m_coreHeight = dest.m_coreHeight;
@@ -169,6 +170,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
 			
 			m_faceMat = dest.m_faceMat;
 			m_faceName = dest.m_faceName;
+			m_facePath = dest.m_facePath;
 			m_faceCode = dest.m_faceCode;
 			m_faceTextureEnabled = dest.m_faceTextureEnabled;
 			m_faceHeight = dest.m_faceHeight;
@@ -176,6 +178,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
 			
 			m_backMat = dest.m_backMat;
 			m_backName = dest.m_backName;
+			m_backPath = dest.m_backPath;
 			m_backCode = dest.m_backCode;
 			m_backTextureEnabled = dest.m_backTextureEnabled;
 			m_backHeight = dest.m_backHeight;
@@ -183,18 +186,22 @@ namespace CyteRel.Plugins.Furniture.saw_export
 
 			//edges
 			m_nameL = dest.m_nameL;
+			m_pathL = dest.m_pathL;
 			m_codeL = dest.m_codeL;
 			m_EdgeL = dest.m_EdgeL;
 
 			m_nameR = dest.m_nameR;
+			m_pathR = dest.m_pathR;
 			m_codeR = dest.m_codeR;
 			m_EdgeR = dest.m_EdgeR;
 			
 			m_nameT = dest.m_nameT;
+			m_pathT = dest.m_pathT;
 			m_codeT = dest.m_codeT;
 			m_EdgeT = dest.m_EdgeT;
 			
 			m_nameB = dest.m_nameB;
+			m_pathB = dest.m_pathB;
 			m_codeB = dest.m_codeB;
 			m_EdgeB = dest.m_EdgeB;
 		}
@@ -638,9 +645,9 @@ namespace CyteRel.Plugins.Furniture.saw_export
 		public virtual bool equalsPiesesCore(ExportItem item)
 		{
 			// Items match when they have the same core material and their sizes are equal after
-			// rounding to whole units. Face, back and edges are not compared. m_coreMat must not
-			// be null here, or this throws.
-			bool ok = m_coreMat.Equals(item.m_coreMat) && 
+			// rounding to whole units. Face, back and edges are not compared. A missing core
+			// material is compared like any other value.
+			bool ok = object.Equals(m_coreMat, item.m_coreMat) && 
 					Round.roundDouble(m_coreHeight, 0) == Round.roundDouble(item.m_coreHeight, 0) && 
 					Round.roundDouble(m_coreWidth, 0) == Round.roundDouble(item.m_coreWidth, 0);
 
