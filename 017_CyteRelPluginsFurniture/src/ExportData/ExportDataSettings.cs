@@ -246,6 +246,14 @@ namespace CyteRel.Plugins.Furniture.ExportData
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool KorpTexture
+        {
+            get { return ((bool)(this["KorpTexture"])); }
+            set { this["KorpTexture"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int KorpNameIndex
         {

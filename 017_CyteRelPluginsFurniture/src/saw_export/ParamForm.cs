@@ -113,8 +113,8 @@ namespace CyteRel.Plugins.Furniture.saw_export {
 			_joint = ExportDataSettings.Default.CSV_joint;
 
 			_precision = bcad.getDialogPrec();
-			// Setting Text raises OnJoint, which validates the value, re-rounds it and sets the OK
-			// button's enabled state.
+			// Setting Text raises OnJoint, which validates the value and sets the OK button's
+			// enabled state.
 			edtJointing.Text = Round.round(_joint, _precision);
 
 			_incorrectMaterialColor.Color = ExportDataSettings.Default.CSV_IncorrectMaterialColor;
@@ -158,6 +158,7 @@ namespace CyteRel.Plugins.Furniture.saw_export {
 			ExportDataSettings.Default.KorpEdgeBottom = _data.korpEdgeBottom;			//		разрешить экспортировать ромка внизу
 			ExportDataSettings.Default.KorpComment = _data.korpComment;					//		разрешить экспортировать ѕримечани
 			ExportDataSettings.Default.KorpMaterial = _data.korpMaterial;				//		разрешить экспортировать ћатериал
+			ExportDataSettings.Default.KorpTexture = _data.korpTexture;
 			ExportDataSettings.Default.KorpNameIndex = _data.korpNameIndex;				// raskroy индекс в массиве Ќаименование детали
 			ExportDataSettings.Default.KorpCodeIndex = _data.korpCodeIndex;				//		индекс в массиве  —пециальный код де
 			ExportDataSettings.Default.KorpDimIndexA = _data.korpDimIndexA;				//		индекс в массиве  ƒлину детали,А
@@ -583,7 +584,7 @@ namespace CyteRel.Plugins.Furniture.saw_export {
 				}
 				strError = ExportData.Properties.Strings.ID_ENTER_HIGHOR_EQ + Round.round(0, _precision);
 			}
-			else {
+			else if(leave) {
 				edtJointing.Text = Round.round(val, _precision);
 			}
 			errorProvider.SetError(edtJointing, strError);

@@ -23,7 +23,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
         public bool korpEdgeBottom = ExportDataSettings.Default.KorpEdgeBottom;
         public bool korpComment = ExportDataSettings.Default.KorpComment;
         public bool korpMaterial = ExportDataSettings.Default.KorpMaterial;
-        public bool korpTexture = true;
+        public bool korpTexture = ExportDataSettings.Default.KorpTexture;
         public int korpNameIndex = ExportDataSettings.Default.KorpNameIndex;
         public int korpCodeIndex = ExportDataSettings.Default.KorpCodeIndex;
         public int korpDimIndexA = ExportDataSettings.Default.KorpDimIndexA;
