@@ -289,7 +289,7 @@ namespace CyteRel.Plugins.Furniture.saw_export
             if ( figItems != null ) temp.AddRange ( figItems );
             if ( bentItems != null ) temp.AddRange ( bentItems );
 
-            _expBoards = temp; 
+            _expBoards = ( temp.Count > 0 ) ? temp : null; 
         }
 
         //============================================================================================    
