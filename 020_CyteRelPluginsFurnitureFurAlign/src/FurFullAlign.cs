@@ -289,6 +289,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign {
 			int[] ints = new int[] { obj };
 
 			double offset = getDistance(obj, t);
+			if (Double.IsNaN(offset)) { return -1; }
 
 			from[0] = from[1] = to[0] = to[1] = to[2] = 0;
 			// The move is the negated distance, so the object is pulled toward the face rather
