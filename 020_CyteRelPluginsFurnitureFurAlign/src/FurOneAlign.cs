@@ -191,11 +191,11 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                 this.vtf = _selectZoneEditor.TfView;
                 _ctxt.OnEditorStopped(prev, 0);
                 _selectZoneEditor = null;
-                // On a failed zone check the zone pick is started again, but execution still goes
-                // on into run below.
+                // On a failed zone check the zone pick is started again and run is not reached.
                 if (!base.IsZoneBoardCorrect(this.levelBoard, this._objects))
                 {
                     this.StartSelectZoneEditor();
+                    return;
                 }
                 // The undo state is saved only when run reports that something was done.
                 bool flag2 = this.run();
