@@ -317,7 +317,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 						findIntersectingObjects(new double[3] { bFP[0], bFP[1], bFP[2] }, new double[3] { bTP[0], bTP[1], bTP[2] }, bound_fither, fitObjects);
 						// Other boards are moved whole along the stf z axis. The offset is
 						// converted back to world coordinates through stf before the move.
-						offset = getDistance(_objects[0], tmp);
+						offset = getDistance(smpBrd[j], tmp);
                         if (!double.IsNaN(offset))
                         {
                             toPoint[0] = toPoint[1] = vectorAxes[0] = vectorAxes[1] = vectorAxes[2] = 0;
@@ -325,7 +325,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                             stf.tformVector(toPoint, toPoint, true);
                             stf.tformVector(vectorAxes, vectorAxes, true);
                             bCAD.setTformIdentity();
-                            bCAD.translate(new int[] { _objects[0] }, false, vectorAxes, toPoint);
+                            bCAD.translate(new int[] { smpBrd[j] }, false, vectorAxes, toPoint);
                             if (fitObjects.Count > 0)
                             {
                                 bCAD.translate(fitObjects, false, vectorAxes, toPoint);
@@ -420,6 +420,10 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 			double[] ealdAxes = new double[3];
 			int[] objs = new int[1] { obj };
 			double offsetX = getDistance(obj, t);
+			if (double.IsNaN(offsetX))
+			{
+				return -1;
+			}
 
 			ealdOffset[0] = ealdOffset[1] = ealdAxes[0] = ealdAxes[1] = ealdAxes[2] = 0;
 			ealdOffset[2] = -offsetX;
