@@ -956,16 +956,25 @@ namespace CyteRel.Plugins.Furniture
             if (e.Count > 1)
             {
                 edge = selectEdge(e);
+                if (edge == -1)
+                {
+                    _edgeSelector.OnCancel();
+                    StartSelectEdge();
+                    return;
+                }
                 _edgeSelector.SetSelectItem(edge);
             }
             else
                 edge = e[0];
 
             bool corrected = _edgeSelector.AddBuRule(edge);
-            // When the rule is not accepted, this handler stops here and starts no other form or
-            // editor.
+            // When the rule is not accepted, another edge selection starts.
             if (!corrected)
+            {
+                _edgeSelector.OnCancel();
+                StartSelectEdge();
                 return;
+            }
             string lay = foStrings.ID_LAYERNAME_FASSTENERS;
             createLayer(lay);
             setLayer(lay, true, true);

@@ -293,6 +293,12 @@ namespace CyteRel.Plugins.Furniture.FurBinding
             if (edge.Count > 1)
             {
                 edgeId = selectEdge(edge);
+                if (edgeId == -1)
+                {
+                    _edgeSelector.OnCancel();
+                    StartSelectEdge(placerForm.AskEdges);
+                    return;
+                }
                 _edgeSelector.SetSelectItem(edgeId);
             }
             else
@@ -300,11 +306,12 @@ namespace CyteRel.Plugins.Furniture.FurBinding
                 edgeId = edge[0];
             }
 
-            // When the rule cannot be added, the handler just returns without starting another
-            // edge selection.
+            // When the rule cannot be added, another edge selection starts.
             bool res1 = _edgeSelector.AddBuRule(edgeId);
             if (!res1)
             {
+                _edgeSelector.OnCancel();
+                StartSelectEdge(placerForm.AskEdges);
                 return;
             }
 
