@@ -613,6 +613,8 @@ namespace CyteRel.Plugins.Furniture.FurBnd
           m_blockList.addItem(resBlock);
           BindingUtil.copyBlockFiles(m_tmpPath, blockName, m_bndpath, elem.file_name);
         }
+        else
+          deleteBlock(id);
 
         UserBinding res = null;
         // An existing binding is updated in place. Its usage counts are first decremented and then
