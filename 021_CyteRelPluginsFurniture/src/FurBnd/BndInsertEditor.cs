@@ -56,10 +56,10 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 					FasteningAngle[] pAngle = FasteningAngle.createObjectsFromArray(ctxt,components);
 					StepCilinder   [] pStep = StepCilinder  .createObjectsFromArray(ctxt,components);
 					// A group is accepted only if every component is a fastening angle or a step
-					// cylinder; the first angle's axes are then used, and a group holding only
-					// step cylinders fails here and the error is traced.
-					if (pAngle.Length + pStep.Length == components.Length) 
-						rotateAxes = pAngle[0].getAxes();
+					// cylinder; the first angle's axes are then used, or the first step cylinder's
+					// points when the group holds no angle.
+					if ((pAngle != null ? pAngle.Length : 0) + (pStep != null ? pStep.Length : 0) == components.Length) 
+						rotateAxes = pAngle != null ? pAngle[0].getAxes() : pStep[0].basePoints;
 				} catch (Exception e) {
 					baseDir.traceErrorMessage(e);
 				}
