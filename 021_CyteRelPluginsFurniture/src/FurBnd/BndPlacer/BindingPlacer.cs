@@ -416,6 +416,9 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer {
 				for(int b=0; b<done_boards.Count; b++) {
 					BoardBinding item = done_boards[b];
 					int boardID = item.boardID;
+					if(!linkToBoard && item.bindingList.Count == 0) {
+						continue;
+					}
 					//найперший об'єкт, принадлежність якого визначає групування на рівні дошки:
 					//   created, як група - об'єкти обв'язки (не копії), або найперший об'єкт одержаний 
 					//   при розміщені обв'язки,
