@@ -190,9 +190,9 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
                 SimpleData.writeSimpleData(ds, 10011, m_useShiftType);
                 SimpleData.writeSimpleData(ds, 10012, m_shiftOutValue);
                 SimpleData.writeSimpleData(ds, 10013, m_shiftInValue);
-                // _onOppositeEdge (id 10015) is read but never written here, so it does not
-                // survive the binary round trip.
+                // _onOppositeEdge is written as id 10015, after m_placeZStart.
                 SimpleData.writeSimpleData(ds, 10014, m_placeZStart);
+                SimpleData.writeSimpleData(ds, 10015, _onOppositeEdge);
                 
                 writeHeritorData(ds);
                 ds.WriteInt(-START_PARENT_IDX);  // <- необходим как признак конца записи потомка кончилось (и целостности данных)
