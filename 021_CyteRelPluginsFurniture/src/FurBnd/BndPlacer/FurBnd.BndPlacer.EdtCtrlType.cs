@@ -32,7 +32,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
 		public virtual int getInteger()
 		{
 			// Rounds half up. For example, 2.5 gives 3.
-			return (int)(getDouble() + 0.5);
+			return (int)Math.Floor(getDouble() + 0.5);
 		}
 
 		public virtual double getDouble()
@@ -59,7 +59,9 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
 				if ((m_type & TYPE_INTEGER) == TYPE_INTEGER)
 				{ //это целое число
 					int val_int = (int)(val + doRound);
-					if (val_int == 0 && (m_type & TYPE_HIGH_ZERO) == TYPE_HIGH_ZERO) 
+					if (val_int <= 0 && (m_type & TYPE_HIGH_ZERO) == TYPE_HIGH_ZERO) 
+						return false;
+					if (val_int < 0 && (m_type & TYPE_HIGH_EQ_ZERO) == TYPE_HIGH_EQ_ZERO)
 						return false;
 
 					setData(val_int);
@@ -70,8 +72,10 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
 					// With precision 2, the value 3.14159 becomes (int)(314.159 + 0.5) / 100 =
 					// 3.14.
 					double tval = (int)(val * num_pow + doRound) / num_pow;
-					// A value that rounds to zero is rejected when a positive value is required.
-					if (tval == 0 && (m_type & TYPE_HIGH_ZERO) == TYPE_HIGH_ZERO)
+					// A value that rounds to zero or below is rejected when a positive value is required.
+					if (tval <= 0 && (m_type & TYPE_HIGH_ZERO) == TYPE_HIGH_ZERO)
+						return false;
+					if (tval < 0 && (m_type & TYPE_HIGH_EQ_ZERO) == TYPE_HIGH_EQ_ZERO)
 						return false;
 
 					setData(tval);
