@@ -97,14 +97,14 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer
             return true;
         }
         /// <summary>
-        /// The error is passed back through e[0]. The stream is written to disk even when
-        /// serializing failed, so a partly written list can still replace the .dat file.
+        /// The error is passed back through e[0]. The stream is written to disk only when
+        /// serializing succeeded, so a partly written list never replaces the .dat file.
         /// </summary>
         private bool writeList(string path, string fName, ListMat list, UInt64[] guid, Exception[] e) {
             var ms = new MemoryStream();
             bool result = writeList(list, ms, guid);
             try {
-                writeToFile(path, fName, ms);
+                if (result) writeToFile(path, fName, ms);
             } catch(Exception ex){
                 e[0] = ex;
                 result = false;
