@@ -75,7 +75,9 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 					value = drarebex.DigitalParser.ParseDouble(text);
 					m_selBnd.getOperation(m_selIdxOp).normValue = value;
 					lVBndOp.Items[m_selIdxOp].SubItems[1].Text = text;
+					m_isEdited = true;
 				}
+				m_selIdxOp = -1;
 			}
 			// The editor is hidden and focus returned to the list whether or not the input was
 			// accepted.
@@ -161,6 +163,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 		private void setMaterialOp() {
 			lVBndOp.BeginUpdate();
 			lVBndOp.Items.Clear();
+			m_selIdxOp = -1;
 			if (m_selBnd == null || m_selBnd.OperationCount == 0) {
 				lVBndOp.EndUpdate();
 				return;
@@ -380,7 +383,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 
 		private material.ListMat m_bndList;
 		private material.ListMat m_operationList;
-		private int m_selIdxOp;
+		private int m_selIdxOp = -1;
 		private TextBox m_edtNorm;
 		private SplitContainer splitContainer1;
 		internal ListBox listBoxBnd;
