@@ -165,6 +165,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			}
 			else
 			{
+				listBoxData.Items.Clear();
 				this.butRename.Enabled = false;
 				this.butDelete.Enabled = false;
 			}
@@ -228,14 +229,14 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 					}
 					else if (tb == edtL)
 					{
-						if (v > 2 * m_dowel.l1)
+						if (v > 2 * m_dowel.l1 && v > m_dowel.l)
 						{
 							m_dowel.bL = v;
 							res = true;
 						}
 						else
 						{
-							newWidthData = 2.0 * m_dowel.l1;
+							newWidthData = Math.Max(2.0 * m_dowel.l1, m_dowel.l);
 						}
 					}
 					else if (tb == edtL1)
