@@ -352,12 +352,12 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 						}
 						else
 						{
-							// For a value that is too large, f1 is set to half of min(A, 2C, B).
-							// With A = 21, C = 16, B = 17 that is 17 / 2 = 8.5.
+							// For a value that is too large, f1 is set to min(A, 2C, B).
+							// With A = 21, C = 16, B = 17 that is 17.
 							f1 = m_faa.a;
 							f2 = m_faa.c * 2;
 							f3 = m_faa.b;
-							f1 = Math.Min(Math.Min(f1, f2), f3) / 2;
+							f1 = Math.Min(Math.Min(f1, f2), f3);
 						}
 					}
 					//--H--
