@@ -146,7 +146,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			if( e.Index < 0 )
 				return;
 			Graphics gra = e.Graphics;
-			HatchBrush hBrush = new HatchBrush( HatchStyle.Percent90, SystemColors.Window );
+			HatchBrush hBrush = new HatchBrush( HatchStyle.Percent90, e.ForeColor );
 			Brush foreB = new System.Drawing.SolidBrush( hBrush.ForegroundColor );
 			e.DrawBackground();
 			e.DrawFocusRectangle();
