@@ -753,6 +753,7 @@ public class UserBindingForm : Form
 		if (m_userBnd.Block != null)
         {
             string s = m_userBnd.Block.Name;
+            string origName = s;
             // With crypto, a block whose file is missing is retried under the other extension,
             // .mcr for .mcrc and back. A hit renames the block in the binding and marks the bank
             // edited. The combo entry and the m_blockList object are then renamed to match.
@@ -801,7 +802,7 @@ public class UserBindingForm : Form
                 }
                 else
                 {
-                    string oldName = m_userBnd.Block.Name;
+                    string oldName = origName;
                     num = cboBlock.FindString(oldName);
                     if (num >= 0)
                     {
