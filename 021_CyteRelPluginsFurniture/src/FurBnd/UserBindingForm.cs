@@ -1217,8 +1217,14 @@ public class UserBindingForm : Form
 			}			
 
 			BindingTreeNode parentNode = m_curTree.getNode(clippedPath);
+			BindingTreeNode newBindingNode = new BindingTreeNode(clipboard.Name);
+			// The data tree gets its own copy, so the clipboard stays usable for further pastes.
+			// The copy raises usage counts and starts with its own use count at zero.
+			copyMatTreeNode(clipboard, newBindingNode, true);
+			resetUsedCount(newBindingNode);
+
 			BndTreeNode newBndNode = new BndTreeNode(clipboard.Name);
-			newBndNode.NodeData = clipboard.Data;
+			newBndNode.NodeData = newBindingNode.Data;
 			if (clipboard.isFolder)
 			{
 				BindingUtil.setNodeImageIndex(newBndNode, (int)CLOSE_FOLDER_IDX);
@@ -1230,13 +1236,7 @@ public class UserBindingForm : Form
 				newBndNode.NodeType = mainType;
 			}
 				
-			createTree(newBndNode, clipboard, mainType);
-
-			BindingTreeNode newBindingNode = new BindingTreeNode(clipboard.Name);
-			// The data tree gets its own copy, so the clipboard stays usable for further pastes.
-			// The copy raises usage counts and starts with its own use count at zero.
-			copyMatTreeNode(clipboard, newBindingNode, true);
-			resetUsedCount(newBindingNode);
+			createTree(newBndNode, newBindingNode, mainType);
 
 			if (selectedTypeIsFolder)
 			{
@@ -1878,7 +1878,7 @@ public class UserBindingForm : Form
 			if (m_userBnd.Block != null)
 				m_userBnd.Block.usedCount++;
 			if (selectedTypeIsFolder)
-				treeViewBnd.SelectedNode = node.Nodes[selectedInd];
+				treeViewBnd.SelectedNode = BindingUtil.findNode(node, m_userBnd.Name);
 			else
 				treeViewBnd.SelectedNode = node.Parent.Nodes[selectedInd];
 		}
@@ -2147,7 +2147,7 @@ public class UserBindingForm : Form
 	void moveUp()
 	{
 		TreeNode node = treeViewBnd.SelectedNode;
-		if (node.PrevNode == null)	return;
+		if (node.PrevNode == null || node.Parent == null)	return;
 			
 		int ind = node.Index;
 		node = node.Parent;

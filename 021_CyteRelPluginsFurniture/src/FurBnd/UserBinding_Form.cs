@@ -1093,8 +1093,16 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 				}
 				toNode =  m_curTree.getNode(toPath);
 
+                BindingTreeNode bindTreeNode = new BindingTreeNode(clipboard.Name);
+				// A second copy is made so the clipboard stays reusable for further pastes. Each
+				// paste adds its own uses of producer, currency, block and operations.
+				copyMatTreeNode(clipboard, bindTreeNode, true);
+                // The pasted items are new library entries, so their own use counts start at zero
+                // whatever the source had.
+                resetUsedCount(bindTreeNode);
+
                 BndTreeNode toTreeNode = new BndTreeNode(clipboard.Name);
-                toTreeNode.NodeData = clipboard.Data;
+                toTreeNode.NodeData = bindTreeNode.Data;
                 if (clipboard.isFolder)
                 {
                     BindingUtil.setNodeImageIndex(toTreeNode, CLOSE_FOLDER_IDX);
@@ -1106,15 +1114,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
                     toTreeNode.NodeType = toMainType;
                 }
 
-				createTree(toTreeNode, clipboard, toMainType);
-
-                BindingTreeNode bindTreeNode = new BindingTreeNode(clipboard.Name);
-				// A second copy is made so the clipboard stays reusable for further pastes. Each
-				// paste adds its own uses of producer, currency, block and operations.
-				copyMatTreeNode(clipboard, bindTreeNode, true);
-                // The pasted items are new library entries, so their own use counts start at zero
-                // whatever the source had.
-                resetUsedCount(bindTreeNode);
+				createTree(toTreeNode, bindTreeNode, toMainType);
 				if (isFolderNode)
 				{
                     toNode.addNode(bindTreeNode);
@@ -1823,14 +1823,14 @@ namespace CyteRel.Plugins.Furniture.FurBnd
                 if (m_userBnd.Block != null) m_userBnd.Block.usedCount += 1;
                 if (isFolderNode)
                 {
-                    treeViewBnd.SelectedNode = tn.Nodes[idx];
+                    treeViewBnd.SelectedNode = BindingUtil.findNode(tn, m_userBnd.Name);
                 }
                 else
                 {
                     treeViewBnd.SelectedNode = tn.Parent.Nodes[idx];
+                    tn.NodeData = m_userBnd;
                 }
             }
-            tn.NodeData = m_userBnd;
             m_isEdited = true;
         }
 		#endregion
@@ -2048,7 +2048,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
         private void moveUp()
         {
             TreeNode trNode = treeViewBnd.SelectedNode;
-            if (trNode.PrevNode == null) return;
+            if (trNode.PrevNode == null || trNode.Parent == null) return;
             int mvToIdx = trNode.Index;
             trNode = trNode.Parent;
             TreeNode nUp = trNode.Nodes[mvToIdx - 1];
