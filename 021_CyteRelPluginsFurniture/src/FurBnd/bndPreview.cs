@@ -48,13 +48,15 @@ namespace CyteRel.Plugins.Furniture.FurBnd
             if (m_imgPath.Equals(prvImgPath))
                 return;
 
-            // The old image is disposed before it is replaced. This also runs when it is the
+            // The old image is disposed after it is replaced. This also runs when it is the
             // shared resource picture.
-            if (Image != null)
-                Image.Dispose();
+            system::Drawing.Image
+                oldImg = Image;
             if (m_imgPath == m_defImg)
             {
                 Image = CyteRel.Plugins.Furniture.FurBinding.Properties.Resources.Empty;
+                if (oldImg != null)
+                    oldImg.Dispose();
                 return;
             }
 
@@ -69,6 +71,8 @@ namespace CyteRel.Plugins.Furniture.FurBnd
             }
             else
                 Image = CyteRel.Plugins.Furniture.FurBinding.Properties.Resources.Empty;
+            if (oldImg != null)
+                oldImg.Dispose();
         }
     }
 }
