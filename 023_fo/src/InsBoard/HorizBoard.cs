@@ -247,7 +247,7 @@ namespace InsBoard
 			}
 			else
 			{
-				V[0] = System.Math.Min((System.Double) axesF_Rot[0], (System.Double) axesF_Rot[3]);
+				V[0] = - System.Math.Min((System.Double) axesF_Rot[0], (System.Double) axesF_Rot[3]);
 				V[2] = - System.Math.Min((System.Double) axesF_Rot[2], (System.Double) axesF_Rot[8]);
 				
 				if (m_botBorder)
