@@ -2127,15 +2127,15 @@ namespace SimpleBnd
 				// Without a backup the target is overwritten directly, and it is truncated even if
 				// the write later fails.
 				file = File.Create(_name1);
-				// The file is replaced even when writeBinding returned false, so a partial write
-				// can become the catalogue.
+				// The file is replaced only when writeBinding returned true, so a partial write
+				// does not become the catalogue.
 				ret = writeBinding(data,file);
 				file.Flush();
 				file.Close();
 				file = null;
 				if(m_createBak)
 				{
-					if(rep)
+					if(rep && ret)
 					{
 						string strBak = System.IO.Path.ChangeExtension(_name,".bak");
 						System.IO.File.Replace(_name1,_name,strBak);
