@@ -76,6 +76,7 @@ namespace fo
             m_edgeTypeL = board.m_edgeTypeL;
             m_edgeTypeR = board.m_edgeTypeR;
             m_bendByPlace = board.m_bendByPlace;
+            m_byIntRadius = board.m_byIntRadius;
             // Edges are deep-copied so the copy's edge materials can change without affecting the
             // source.
             if (board._edge != null)
@@ -1382,10 +1383,12 @@ namespace fo
             }
             else
             {
-                if (materialFace.m_matProp != null)
+                if ((materialFace.m_matProp != null) &&
+                    (materialCore != null) &&
+                    (materialCore.m_matProp != null))
                 {
-                    // A cover material is blended over the core's face properties. This reads
-                    // materialCore.m_matProp, so it expects a core with properties to be set.
+                    // A cover material is blended over the core's face properties. It is skipped
+                    // when there is no core with properties.
                     vProp = FurUtil.getCoverVisualProp(materialCore.m_matProp.face,
                                                   materialFace.m_matProp.face);
                     material = FurUtil.getVisualMaterial(FurnitureObject._ctxt,
@@ -1417,7 +1420,9 @@ namespace fo
             }
             else
             {
-                if (materialBack.m_matProp != null)
+                if ((materialBack.m_matProp != null) &&
+                    (materialCore != null) &&
+                    (materialCore.m_matProp != null))
                 {
                     vProp = FurUtil.getCoverVisualProp(materialCore.m_matProp.back,
                                                   materialBack.m_matProp.face);
@@ -2071,10 +2076,10 @@ namespace fo
 
         public override double[][] getEdgeVertices()
         {
-            // This overwrites the stored sizes with the real sizes, which include the unrolled
+            // Local sizes hold the real sizes, which include the unrolled
             // length and the cut-outs.
-            aSize = RealSizeA;
-            bSize = RealSizeB;
+            double aSize = RealSizeA;
+            double bSize = RealSizeB;
 
             int countEdge = 0, index = 0;
             for (int i = 0; i < 4; ++i)
