@@ -101,6 +101,7 @@ namespace fo {
             } else {
                 m_cont = null;
             }
+            m_treePath = FurUtil.getStrings(hole.m_treePath);
             m_name = FurUtil.getString(hole.m_name);
             m_brd = hole.m_brd;
         }
@@ -804,9 +805,9 @@ namespace fo {
                 }
                 sObjs[i] = path.getItem(i);
             }
-            // The z offset is removed only when the first points already agree in z within the
+            // The z offset is removed only when the first points differ in z by more than the
             // tolerance.
-            if (FurUtil.isEquals(sObjs[0].FirstPoint[2], fObjs[0].FirstPoint[2], FurnitureObject.tolerance)) {
+            if (!FurUtil.isEquals(sObjs[0].FirstPoint[2], fObjs[0].FirstPoint[2], FurnitureObject.tolerance)) {
                 double[] offset = new double[] { 0, 0, -fObjs[0].FirstPoint[2] };
                 for (int i = 0; i < fObjs.Length; i++) {
                     fObjs[i].shift(offset);
