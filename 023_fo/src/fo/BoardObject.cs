@@ -565,10 +565,10 @@ namespace fo
                 return;
             }
             int nums = 0;
+            int kept = 0;
             for (int i = 0; i < _holes.Length; ++i)
             {
-                // A hole with no banding is kept as it is but is not counted in nums. If no hole
-                // has banding, every hole is removed below, including these.
+                // A hole with no banding is kept as it is and counted in kept.
                 if (_holes[i]._edge != null)
                 {
                     IEdge objEdge = FurUtil.getIEdgeObject(root, _holes[i]._edge[0], _thickness);
@@ -589,18 +589,22 @@ namespace fo
                     }
                     ++nums;
                 }
+                else
+                {
+                    ++kept;
+                }
             }
-            if (nums == 0)
+            if (nums + kept == 0)
             {
                 _holes = null;
             }
             else
             {
-                // Packs out the null slots. Because holes without banding are not counted in nums,
-                // hs can be too small for the holes that remain when such holes are present.
-                if (_holes.Length != nums)
+                // Packs out the null slots. Holes without banding are counted in kept, so hs holds
+                // every hole that remains.
+                if (_holes.Length != nums + kept)
                 {
-                    BoardHole[] hs = new BoardHole[nums];
+                    BoardHole[] hs = new BoardHole[nums + kept];
                     int k = 0;
                     for (int i = 0; i < _holes.Length; ++i)
                     {
