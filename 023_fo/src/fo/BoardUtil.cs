@@ -217,12 +217,12 @@ namespace fo {
 					sRet += foStrings.CORE_MAT_SMALL;
 			}
 
-			if (fd.materialFace != null) {
+			if (fd != null && fd.materialFace != null) {
 				// Grain handling for face and back follows the core material's texture flag, not
 				// their own.
-				if (double.IsNaN(fd.textureAngle) ||
+				if (fd.materialFace.m_matProp != null && (double.IsNaN(fd.textureAngle) ||
 					(fd.materialCore != null && fd.materialCore.m_matProp != null && 
-					!fd.materialCore.m_matProp.texture_enabled)) {
+					!fd.materialCore.m_matProp.texture_enabled))) {
 					double ma = Math.Max(fd.materialFace.m_matProp._a,
 						fd.materialFace.m_matProp._b);
 					double pa = Math.Max(fd.a_face, fd.b_face);
@@ -249,10 +249,10 @@ namespace fo {
 				}
 			}
 
-			if (fd.materialBack != null) {
-				if (double.IsNaN(fd.textureAngle) ||
+			if (fd != null && fd.materialBack != null) {
+				if (fd.materialBack.m_matProp != null && (double.IsNaN(fd.textureAngle) ||
 					(fd.materialCore != null && fd.materialCore.m_matProp != null && 
-					!fd.materialCore.m_matProp.texture_enabled)) {
+					!fd.materialCore.m_matProp.texture_enabled))) {
 					double ma = Math.Max(fd.materialBack.m_matProp._a,
 						fd.materialBack.m_matProp._b);
 					double pma = Math.Max(fd.a_back, fd.b_back);
@@ -301,7 +301,7 @@ namespace fo {
 							Edge ed = bh._edge[j];
 							if (ed != null && ed._material != null) {
 								double len = ed.getPerimeter();
-								if (len > ed._material.m_matProp._b) {
+								if (ed._material.m_matProp != null && len > ed._material.m_matProp._b) {
 									sRet += (sRet.Length > 0 ? "\r\n" : "") +
 											foStrings.HOLE_MAT_SMALL;
 									err = true;
@@ -315,7 +315,7 @@ namespace fo {
 
 			for (FormMilling milling = board.formMilling; milling != null;
 				milling = milling.Next) {
-				if (milling.getMaterial() != null) {
+				if (milling.getMaterial() != null && milling.getMaterial().m_matProp != null) {
 					// A milling's length is the perimeter of its main contour, compared with the
 					// material strip length _b.
 					if (milling.Edge.getStartEndPointContour().MainContour.getPerimeter() > 
