@@ -168,9 +168,8 @@ namespace fo
 			}
 			set
 			{
-				// Values above stateLast are ignored, so the inner states 3 and 4 cannot be set
-				// through this property.
-				if (value >= stateSimple && value <= stateLast)
+				// Values outside stateSimple to stateInnerAngle are ignored.
+				if (value >= stateSimple && value <= stateInnerAngle)
 					_state = value;
 			}
 		}
