@@ -48,9 +48,13 @@ namespace fo
 		}
 
         public void UpdateEditorsErrors() {
-            OnLeave(edtRad, _corner.ObjState);
-            OnLeave(edtH, _corner.ObjState);
-            OnLeave(edtV, _corner.ObjState);
+            int state = _corner.ObjState;
+            if (state == 1 || state == 3)
+                OnLeave(edtRad, state);
+            if (state == 2 || state == 4) {
+                OnLeave(edtH, state);
+                OnLeave(edtV, state);
+            }
         }
 
 		public void setCorner(int state, bool vis)
