@@ -349,7 +349,7 @@ namespace fo
                     if (points != null)
                     {
                         int count = points.Length - 1;
-                        if (points[0].x != lastPoint.x && points[0].y != lastPoint.y)
+                        if (points[0].x != lastPoint.x || points[0].y != lastPoint.y)
                         {
                             visptr.Add(new Point2D(points[0].x, points[0].y));
                         }
