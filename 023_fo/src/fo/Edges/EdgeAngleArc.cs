@@ -357,7 +357,7 @@ namespace fo.Edges
                 // drawing units.
                 pnt1 = new double[3];
                 p.scale(pnt1, scale);
-                pnt1[0] = bp[0] + gab[0];
+                pnt1[0] = bp[0] + gab[0] * scale;
                 pnt1[1] = bp[1];
                 pnt1[2] = bp[2];
                 p.shift(pnt1);
@@ -394,7 +394,7 @@ namespace fo.Edges
             double[] c1 = new double[3];
             double[] c2 = new double[3];
             double[] line = new double[6];
-            getEdgePoints(r1, r2, ang, c1, c2, line);
+            getEdgePoints(m_r1, m_r2, ang, c1, c2, line);
             bool big = ang > Math.PI / 2;
             // The angle dimension is always measured on the acute side, starting at P0 where the
             // bevel meets a face, offset by the tangent length of the radius there.
