@@ -233,12 +233,9 @@ namespace fo.Edges {
             for( int i = 0; i < list.Count; i++ ) {
                 IEdge edge = list[i];
                 try {
-                    if( !edge.Name.Equals( test ) ) {
-                        continue;
-                    }
-                    bool same = true;
-                    double[] values = edge.getParameters();
-                    for( int j = 0; j < m_paramQty; j++ ) {
+                    bool same = edge.Name.Equals( test );
+                    double[] values = same ? edge.getParameters() : null;
+                    for( int j = 0; same && j < m_paramQty; j++ ) {
                         if( Math.Abs( values[j] - param[j] ) > 0.001 ) {
                             same = false;
                             break;
@@ -409,6 +406,7 @@ namespace fo.Edges {
                 for( int i = 0; i < m_childEdges.Count; i++ ) {
                     m_childEdges[i].write( stream );
                 }
+                stream.WriteInt( -1 );
             } else {
                 SupportClass.MemoryStream buffer = new SupportClass.MemoryStream();
                 buffer.WriteULongs( bCAD.guidUlongs( _typeID ) );
@@ -541,7 +539,7 @@ namespace fo.Edges {
             } else if( isGuidEquals( id, EdgeGrooveOffset.EdgeGrooveOffsetGuid ) ) {
                 res = new EdgeGrooveOffset();
             } else if( isGuidEquals( id, EdgeGrooveFacet.EdgeGrooveFacetGuid ) ) {
-                res = new EdgeGrooveOffset();
+                res = new EdgeGrooveFacet();
             } else if( isGuidEquals( id, EdgeGrooveFacet2.EdgeGrooveFacet2Guid ) ) {
                 res = new EdgeGrooveFacet2();
             } else if( isGuidEquals( id, EdgeTenon.EdgeTenonGuid ) ) {
@@ -556,7 +554,7 @@ namespace fo.Edges {
                 res = new EdgeCompleteRound();
             } else if( isGuidEquals( id, EdgeFreeBoard.EdgeFreeBoardGuid ) ) {
                 res = new EdgeFreeBoard();
-            } else if( isGuidEquals( id, EdgeSlot.EdgeSlotGuid ) ) {
+            } else if( isGuidEquals( id, EdgeFormMilling.EdgeFormMillingGuid ) ) {
                 res = new EdgeFormMilling();
             } else if( isGuidEquals( id, EdgeSlot.EdgeSlotGuid ) ) {
                 res = new EdgeSlot();

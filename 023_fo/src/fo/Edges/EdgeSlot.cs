@@ -401,11 +401,11 @@ namespace fo.Edges
     /// </summary>
     public class EdgeFormMilling: EdgeSlot
     {
-		static readonly Guid edgeGuid = new Guid("9E62C295-9B0B-4F80-9B95-F0863745103E");
+		public static readonly Guid EdgeFormMillingGuid = new Guid("9E62C295-9B0B-4F80-9B95-F0863745103E");
 
 		public EdgeFormMilling()
         {
-            EdgeID = edgeGuid;
+            EdgeID = EdgeFormMillingGuid;
         }
 
         public override string Name
