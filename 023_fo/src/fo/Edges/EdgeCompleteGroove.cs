@@ -118,9 +118,12 @@ namespace fo.Edges
         public override bool isSuitableForThickness(double val)
         {
             double[] c = new double[3], mid = new double[1], chordH = new double[1];
+            var savedT = m_boardT;
+            m_boardT = val;
             getAnglesCenterHalfChord(c, mid, chordH, Rotated);
+            m_boardT = savedT;
             // A small negative centre X down to -0.001 is still accepted as a rounding tolerance.
-            return !(c[0] < 0) || c[0] > -1E-3;
+            return c[0] > -1E-3;
         }
 
         public override IEdge Copy()
