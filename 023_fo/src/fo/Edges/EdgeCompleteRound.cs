@@ -250,8 +250,8 @@ namespace fo.Edges
 				if ((res != ContBase.ContResult.ADD_OK) && (res != ContBase.ContResult.ADD_OK_END))
 					return null;
 
-                // Scaling is applied about the origin, after the geometry is built at unit scale.
-                arcCenter = new double[3];
+                // Scaling is applied about the base point, after the geometry is built at unit scale.
+                arcCenter = new double[] {bp[0], bp[1], bp[2]};
 
 				cp.scale(arcCenter, scale);
 
