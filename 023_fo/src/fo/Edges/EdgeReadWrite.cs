@@ -561,6 +561,8 @@ namespace fo.Edges
             catch (System.IO.IOException ex)
             {
                 drarebex.sys.baseDir.traceErrorMessage("EdgeReadWrite.endWrite", ex);
+                if (!System.IO.File.Exists(this.f_name) && System.IO.File.Exists(this.back_name))
+                    System.IO.File.Move(this.back_name, this.f_name);
             }
             finally
             {
