@@ -337,9 +337,9 @@ namespace fo.Edges
             origin = new double[3];
             path.scale(origin, scale);
             m_cont.getContourBound(min, max);
-            // Moves the bound minimum onto bp. The bounds come from the unscaled contour while the
-            // path is already scaled, so only at scale 1 does the minimum land exactly on bp.
-            double[] shift = new double[3] { bp[0] - min[0], bp[1] - min[1], bp[2] };
+            // Moves the bound minimum onto bp. The bounds come from the unscaled contour, so they
+            // are scaled about the origin to match the already scaled path.
+            double[] shift = new double[3] { bp[0] - min[0] * scale, bp[1] - min[1] * scale, bp[2] };
             path.shift(shift);
             return path;
         }
