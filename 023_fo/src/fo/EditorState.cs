@@ -32,6 +32,7 @@ namespace fo {
             m_linePattern = obj.linepatt;
             m_currentLayer = obj.layer;
             bCAD.deleteObject(line);
+            bCAD.enableRedraw(true);
 
             is_hold = true;
         }
