@@ -121,8 +121,8 @@ namespace fo
             // origin, A along x, B along y, thickness along z.
             if (storeBoardTform)
             {
-                setSizeA(cE[0] - cB[0]);
-                setSizeB(cE[1] - cB[1]);
+                base.setSizeA(cE[0] - cB[0]);
+                base.setSizeB(cE[1] - cB[1]);
             }
             else
             {
@@ -1455,7 +1455,7 @@ namespace fo
                 return;
 
             int size = _boardCont.MainContour.Count;
-            if (size == 0)
+            if (size == 0 || arr.Length < size)
                 return;
             
             ContItem[] items = new ContItem[size];
