@@ -206,9 +206,9 @@ namespace fo
                 }
                 c[i] = cp.getItem(i);
             }
-            // When the first item's Z agrees with the stored path, all items are moved so the
+            // When the first item's Z differs from the stored path, all items are moved so the
             // first point sits at Z = 0, the plane the stored path uses.
-            if (FurUtil.isEquals(c[0].FirstPoint[2], ci[0].FirstPoint[2], FurnitureObject.tolerance))
+            if (!FurUtil.isEquals(c[0].FirstPoint[2], ci[0].FirstPoint[2], FurnitureObject.tolerance))
             {
                 double[] deltaZ = { 0, 0, -ci[0].FirstPoint[2] };
                 for (int i = 0; i < ci.Length; i++)
