@@ -265,7 +265,8 @@ namespace fo
         public virtual bool isCrossed(Line line)
         {
             // Collinear segments cross when any end of one lies on the other.
-            if (isIdenticaly(line))
+            Line reversed = new Line(line.x2, line.y2, line.x1, line.y1);
+            if (isIdenticaly(line) || isIdenticaly(reversed))
             {
                 if (isInside(s, e, line.s) || isInside(s, e, line.e) ||
                     isInside(line.s, line.e, s) || isInside(line.s, line.e, e))
@@ -277,7 +278,7 @@ namespace fo
                     return false;
                 }
             }
-            else if (isParallel(line))
+            else if (isParallel(line) || isParallel(reversed))
             {
                 return false;
             }
