@@ -108,7 +108,7 @@ namespace fo
         }
         /// <summary>
         /// The file is created, and so truncated, before anything is written; an exception leaves
-        /// it partly written and is swallowed.
+        /// it partly written and is passed on to the caller.
         /// </summary>
         public virtual void writeData(string fileName)
         {            
@@ -129,6 +129,7 @@ namespace fo
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {               
