@@ -35,12 +35,8 @@ namespace fo {
             return false;
         }
 
-        /// <summary>
-        /// Uses the reference hash, so labels that are equal by name and code can still hash
-        /// differently in dictionaries and sets.
-        /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return m_name == null ? 0 : m_name.GetHashCode();
         }
 
         public String Name {

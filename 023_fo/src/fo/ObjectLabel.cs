@@ -42,7 +42,7 @@ namespace fo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _name == null ? 0 : _name.GetHashCode();
         }
     }
 }
