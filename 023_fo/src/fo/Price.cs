@@ -532,7 +532,7 @@ namespace fo
                 var operProp = matProp.operation[k];
 
                 //если определенной операции не существует у материала
-                if (operProp.operation.measure != possibleMeasure) continue;
+                if (operProp == null || operProp.operation == null || operProp.operation.measure != possibleMeasure) continue;
 
                 operProp.operation.countSum += count * operProp.normValue;
                 operProp.operation.priceSum += count * operProp.normValue * operProp.operation.price;
@@ -573,9 +573,7 @@ namespace fo
                         getOpeartionPrice(13, accMatObj.material, koeff);
                         break;
                     case 39:
-                        // Code 39 adds to priceSum here without itemCount, and the common totals
-                        // below add it again.
-                        accMatObj.material.priceSum += koeff * accMatObj.material.price; //шт.
+                        // Code 39 (litres) is charged through the common totals below.
                         break;
 
                     case 14:
@@ -1200,7 +1198,7 @@ namespace fo
             }
             else
             {
-                material.Assortment ass = profile.profileAssortment.Assortment;
+                material.Assortment ass = profile.profileAssortment != null ? profile.profileAssortment.Assortment : null;
                 PM = profile.CoverMaterial;
                 if (ass == null)
                 {
