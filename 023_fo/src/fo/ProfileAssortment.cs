@@ -53,6 +53,7 @@ namespace fo
 			Assortment = assortment;
 			this.priceSum = 0.0;
 			this.countSum = 0.0;
+			_objID = new List<int>();
 		}
 		
 		/// <summary>
