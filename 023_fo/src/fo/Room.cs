@@ -227,7 +227,7 @@ namespace fo
         public double RoomWidth
         {
             get { return m_w; }
-            set { m_w = value; }
+            set { m_w = value; countGabaritPoints(); }
         }
         /// <summary>
         /// Установить/получить длину помещения
@@ -235,7 +235,7 @@ namespace fo
         public double RoomLength
         {
             get { return m_l; }
-            set { m_l = value; }
+            set { m_l = value; countGabaritPoints(); }
         }
         /// <summary>
         /// Установить/получить высоту потолка
@@ -243,7 +243,7 @@ namespace fo
         public double RoomHeight
         {
             get { return m_h; }
-            set { m_h = value; }
+            set { m_h = value; countGabaritPoints(); }
         }
         /// <summary>
         /// Установить/получить уровень пола в помещении
