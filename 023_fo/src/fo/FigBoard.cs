@@ -319,9 +319,8 @@ namespace fo
             else if (materialFace.m_matProp != null)
             {
 
-                // Cover material on a side is mixed with the core's face look. This dereferences
-                // materialCore, so a covering without a core would throw.
-                VisualProp visProp = FurUtil.getCoverVisualProp(materialCore.m_matProp.face, materialFace.m_matProp.face);
+                // Cover material on a side is mixed with the core's face look, when there is a core.
+                VisualProp visProp = FurUtil.getCoverVisualProp((materialCore != null && materialCore.m_matProp != null) ? materialCore.m_matProp.face : null, materialFace.m_matProp.face);
                 FurUtil.setVisualMaterial(_ctxt, visProp, texTform, a_angle, mshID,PATH);
             }
 
@@ -338,7 +337,7 @@ namespace fo
             else if (materialBack.m_matProp != null)
             {
 
-                VisualProp visProp = FurUtil.getCoverVisualProp(materialCore.m_matProp.back, materialBack.m_matProp.face);
+                VisualProp visProp = FurUtil.getCoverVisualProp((materialCore != null && materialCore.m_matProp != null) ? materialCore.m_matProp.back : null, materialBack.m_matProp.face);
                 FurUtil.setVisualMaterial(_ctxt, visProp, texTform, a_angle, mshID,PATH);
             }
 
@@ -359,7 +358,7 @@ namespace fo
                         if (materialBack != null && materialBack.m_matProp != null)
                         {
 
-                            VisualProp visProp = FurUtil.getCoverVisualProp(materialCore.m_matProp.edge, materialBack.m_matProp.face);
+                            VisualProp visProp = FurUtil.getCoverVisualProp((materialCore != null && materialCore.m_matProp != null) ? materialCore.m_matProp.edge : null, materialBack.m_matProp.face);
                             FurUtil.setVisualMaterial(_ctxt, visProp, texTform, a_angle, mshID,PATH);
                         }
                         else
@@ -375,7 +374,7 @@ namespace fo
                         if (materialFace != null && materialFace.m_matProp != null)
                         {
 
-                            VisualProp visProp = FurUtil.getCoverVisualProp(materialCore.m_matProp.edge, materialFace.m_matProp.face);
+                            VisualProp visProp = FurUtil.getCoverVisualProp((materialCore != null && materialCore.m_matProp != null) ? materialCore.m_matProp.edge : null, materialFace.m_matProp.face);
                             FurUtil.setVisualMaterial(_ctxt, visProp, texTform, a_angle, mshID,PATH);
                         }
                         else

@@ -1687,7 +1687,7 @@ namespace fo
 					{
 						if(materialBack!= null && materialBack.m_matProp!=null)
 						{
-							vp = FurUtil.getCoverVisualProp(materialCore.m_matProp.edge, materialBack.m_matProp.face);
+							vp = FurUtil.getCoverVisualProp((materialCore!=null && materialCore.m_matProp!=null) ? materialCore.m_matProp.edge : null, materialBack.m_matProp.face);
 							FurUtil.setVisualMaterial(_ctxt, vp, 
 								tf3, 0, v, PATH);
 						}else if( materialCore != null && materialCore.m_matProp!=null )
@@ -1699,7 +1699,7 @@ namespace fo
 					{
 						if(materialFace!=null && materialFace.m_matProp!=null)
 						{
-							vp = FurUtil.getCoverVisualProp(materialCore.m_matProp.edge, materialFace.m_matProp.face);
+							vp = FurUtil.getCoverVisualProp((materialCore!=null && materialCore.m_matProp!=null) ? materialCore.m_matProp.edge : null, materialFace.m_matProp.face);
 							FurUtil.setVisualMaterial(_ctxt, vp, 
 								tf3, 0, v, PATH);
 						}else if( materialCore != null && materialCore.m_matProp!=null )
