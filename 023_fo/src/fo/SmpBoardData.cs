@@ -350,9 +350,9 @@ namespace fo {
 				name.Equals (obj.name) && code.Equals (obj.code) && comment.Equals (obj.comment) &&
 				aSize == obj.aSize && bSize == obj.bSize && thickness == obj.thickness && 
 				retVal &&
-				materialFace.Equals (obj.materialFace) &&
-				materialBack.Equals (obj.materialBack) &&
-				materialCore.Equals (obj.materialCore);
+				object.Equals (materialFace, obj.materialFace) &&
+				object.Equals (materialBack, obj.materialBack) &&
+				object.Equals (materialCore, obj.materialCore);
 		}
 
 		/*****************************************************************************/
