@@ -54,6 +54,7 @@ namespace fo
 		public StepCilinder(bCADEditor ctxt, int stepNo)
 			: base(ctxt)
 		{
+			_api = ctxt;
 			_type = (int)StepCilinderTypeEnum.ST_SCREW;
 			Name = "StepCilinder";
 			basePoints[0] = 0;
