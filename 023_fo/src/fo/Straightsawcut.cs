@@ -124,9 +124,9 @@ namespace fo
 			if (!getLinesInBoardCoordSystem(vert, ref cLines, ref extLines, ref intLines))
 				return false;
 			
-			// n is the last index of the outer lines; it pairs with intLines[n], so both lists are
-			// expected to have the same number of segments.
-			int n = extLines.Length - 1;
+			// n is the last index of the outer lines; the inner lines may have a different number
+			// of segments, so their last index is taken separately.
+			int n = extLines == null ? -1 : extLines.Length - 1;
 			
 			Tform tfx = bCAD.getTform();
 			bCAD.setTformIdentity();
@@ -142,7 +142,8 @@ namespace fo
 			// object data; the index written into each is its position in this first group.
 			wid.AddRange(createLines(bp, cLines, t, tf, botNorm, false));
 			setObjectData(wid, idx, guid);
-			wid.AddRange(createGeomFormLines(bp, cLines[0], t, tf, botNorm));
+			if (m_geomForm != null)
+				wid.AddRange(createGeomFormLines(bp, cLines[0], t, tf, botNorm));
 			
 			if (extLines != null)
 				wid.AddRange(createLines(bp, extLines, t, tf, botNorm, true));
@@ -159,7 +160,7 @@ namespace fo
 				Vectmatr.vectCopy(f[0], extLines[0], 0, 0, 3);
 				Vectmatr.vectCopy(f[0], intLines[0], 3, 0, 3);
 				Vectmatr.vectCopy(f[1], extLines[n], 0, 3, 3);
-				Vectmatr.vectCopy(f[1], intLines[n], 3, 3, 3);
+				Vectmatr.vectCopy(f[1], intLines[intLines.Length - 1], 3, 3, 3);
 				
 				wid.AddRange(createLines(bp, f, t, tf, botNorm, true));
 			}
@@ -221,6 +222,12 @@ namespace fo
 			
 			// The profile shape is read as a flat x,y,z list; its values at index 0 and 3 give the
 			// offsets of the outer and inner lines from the base point.
+			if (m_geomForm == null)
+			{
+				extLines = null;
+				intLines = null;
+				return true;
+			}
 			double[] form = m_geomForm.getStartEndPointContour().MainContour.getShape();
 			
 			getStartEnd(vert[0], getBase(form, 0), s, e);
