@@ -434,6 +434,10 @@ namespace fo.bnd
 			node.m_parent = this;
 			node.m_prev = n.m_prev;
 			node.m_next = n.m_next;
+			if(node.m_next != null)
+			{
+				node.m_next.m_prev = node;
+			}
 			if(n.m_prev == null)
 			{
 				_child = node;
@@ -559,7 +563,10 @@ namespace fo.bnd
 					iPTNode = nodes[j];
 				}
 			}
-			nodes[j - 1].m_next = null;
+			if(iPTNode != null)
+			{
+				iPTNode.m_next = null;
+			}
 		}
 		
 		/// <summary>
