@@ -645,6 +645,10 @@ namespace fo.bnd
 				System.IO.File.Delete(filePathDat);
 				System.IO.File.Move(filePathTemp, filePathDat);
 			}
+			else
+			{
+				throw new System.InvalidOperationException("Запись крепежа и комплектующих запрещена блокировкой банка: " + fileName);
+			}
 		}
 		
 		/// <summary>

@@ -1270,7 +1270,8 @@ namespace fo.material {
 
 		private static void writeToFile(string path, string fileName, MemoryStream stream) {
 			// Favourites are written without the lock. Every other file is written only when a
-			// lock object exists and allows writing; otherwise the call silently does nothing.
+			// lock object exists and allows writing; without a lock object the call does nothing, and
+			// a lock that forbids writing throws.
 			if(fileName==FAVOURITENAME || lock_Renamed!=null && lock_Renamed.canWrite()) {
 
 				// The data goes to a .tmp file first, so the .dat file is replaced only after the
@@ -1300,6 +1301,8 @@ namespace fo.material {
 				// does nothing if the file is missing.
 				System.IO.File.Delete( realFileName );
 				System.IO.File.Move(tmpFileName, realFileName);
+			} else if(lock_Renamed!=null) {
+				throw new System.InvalidOperationException("Запись материалов запрещена блокировкой банка: " + fileName);
 			}
 		}
 
