@@ -157,12 +157,18 @@ namespace fo.material
         {
             if (base.xml == null)
             {
-                // Reads m_vp, m_section, m_producer and m_currency directly, so all must be
-                // non-null here even though the default constructor leaves them null.
-                global::xml.materials.ShapedMaterialType type = new global::xml.materials.ShapedMaterialType(this.m_len, this.m_density, this.m_flexible, this.m_vp.getLinkXML(), this.m_densityMeasure, new global::xml.base_Renamed.DataLinkType("SectionID", this.m_section.Name), new global::xml.base_Renamed.DataLinkType("CoreMaterial", this.m_materialName));
+                // m_section, m_producer and m_currency may be null, as the default constructor
+                // leaves them; the visual prop is read through its defaulting getter.
+                global::xml.materials.ShapedMaterialType type = new global::xml.materials.ShapedMaterialType(this.m_len, this.m_density, this.m_flexible, this.visualProp.getLinkXML(), this.m_densityMeasure, new global::xml.base_Renamed.DataLinkType("SectionID", (this.m_section != null) ? this.m_section.Name : null), new global::xml.base_Renamed.DataLinkType("CoreMaterial", this.m_materialName));
                 global::xml.materials.AccountingLabelType type2 = new global::xml.materials.AccountingLabelType(this.m_measure);
-                type2.setSupplierID(this.m_producer.getLinkXML("SupplierID"));
-                type2.setCurrencyID(this.m_currency.getLinkXML());
+                if (this.m_producer != null)
+                {
+                    type2.setSupplierID(this.m_producer.getLinkXML("SupplierID"));
+                }
+                if (this.m_currency != null)
+                {
+                    type2.setCurrencyID(this.m_currency.getLinkXML());
+                }
                 type2.setPrice(this.m_price);
                 type2.setOverrun(this.m_overdraft_koef);
                 global::xml.materials.BankRecordType type3 = new global::xml.materials.BankRecordType(tag, base.getPath(), this.Name, this.m_code);
