@@ -190,7 +190,7 @@ namespace fo.material
                         new global::xml.materials.SheetPropertyType(_a, _b, _t, density, texture_enabled),
                         face.getLinkXML(), null, null);
                 }
-                else if (_type == 5 || accessoryMat != null)//ACCESSORYMAT
+                else if (_type == 5 || _type == 6)//ACCESSORYMAT, SALON
                 {
                     material = new global::xml.materials.ProfileMaterialType(_a, density, texture_enabled,
                         face.getLinkXML());
