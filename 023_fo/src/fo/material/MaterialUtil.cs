@@ -248,6 +248,7 @@ namespace fo.material
             if (material.m_path != null) totalSize += material.m_path.Length;
             int[] m_path = new int[totalSize];
             MatTreeNode m_pNode = getMatTreeNode(material, tree);
+            if (m_pNode == null) return null;
             // There is one step for the material node plus one for each path folder, so the loop
             // stops at the category node. m_path[0] is the material's index and the last entry is
             // the category's index under the tree view root.
