@@ -104,6 +104,16 @@ namespace CyteRel.bCAD4.Tests
             Assert.Equal(new double[] { 3, 4, 0 }, lo);
             Assert.Equal(-1, CadModuleBase.setObjectData(copy, Guid.NewGuid(), null));
         }
+
+        [Fact]
+        public void AFrameFindsEveryObjectInIt_UnlessASingleOneIsAskedFor()
+        {
+            int a = CadModuleBase.createLine(new double[] { 100, 100, 0 }, new double[] { 110, 100, 0 });
+            int b = CadModuleBase.createLine(new double[] { 100, 105, 0 }, new double[] { 110, 105, 0 });
+            double[] c1 = { 95, 95, 0 }, c2 = { 115, 110, 0 };
+            Assert.Equal(new[] { a, b }, CadModuleBase.getObjectsInArea(c1, c2, false, CadModuleBase.pickAll));
+            Assert.Single(CadModuleBase.getObjectsInArea(c1, c2, false, CadModuleBase.pickAll, true, true, (ulong[])null));
+        }
     }
 
     public class EditorOrderTests
