@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Linq;
 using bCutter;
 using bCutter.DongleSupport;
 using bCutter.View;
@@ -100,6 +102,52 @@ namespace bCutter.Tests
                             hits++;
                 Assert.True(hits > 50, "part colour found " + hits + " times");
             }
+        }
+
+        /// <summary>The shipped task, changed, in a file of its own.</summary>
+        static string TaskFile(Action<XElement> change)
+        {
+            XDocument doc = XDocument.Load(Path.Combine(Dir, "task.xml"));
+            change(doc.Root);
+            string file = Path.Combine(Path.GetTempPath(), "task004-" + Guid.NewGuid() + ".xml");
+            doc.Save(file);
+            return file;
+        }
+
+        /// <summary>Shows the task in the view, as ViewControl.OnLoadXml does once the file is read.</summary>
+        static List<DisplayDocument> Show(ViewControl view, string file)
+        {
+            typeof(ViewControl).GetField("_task", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view, OpenTask(view, file));
+            view.FillDisplayDocuments();
+            return (List<DisplayDocument>)Field(view, "_displayDocuments");
+        }
+
+        [Fact]
+        public void Maps_ShowEveryLayoutOfAGroup_AndASecondJobOfSeveralMapsOffersNext()
+        {
+            Settings.Default.MapsViewSplit = false;
+            Settings.Default.SortMapsByQuantity = false;
+            ViewControl view = new ViewControl();
+            Show(view, TaskFile(r => r.Elements("ticket").Last().Remove()));
+            Assert.False(((Button)Field(view, "btnNextMap")).Enabled);
+            Show(view, Path.Combine(Dir, "task.xml"));
+            Assert.True(((Button)Field(view, "btnNextMap")).Enabled);
+
+            // One group of four boards: the first differs from the others and is split off; the other three are
+            // two layouts, the second board's lying between two of the third's.
+            string mixed = TaskFile(r =>
+            {
+                XElement[] t = r.Elements("ticket").ToArray();
+                XElement b = new XElement(t[2]);
+                b.SetAttributeValue("group", "0");
+                XElement c = new XElement(b);
+                c.Elements("detail").Last().Remove();
+                c.Elements("cut").Last().Remove();
+                t[1].ReplaceWith(b);
+                t[2].ReplaceWith(c, new XElement(b));
+            });
+            List<DisplayDocument> maps = Show(view, mixed);
+            Assert.Equal(new[] { 2, 1, 5 }, maps.ConvertAll(m => ((CuttingTicket)Field(m, "_ticket")).Blocks.Sum(bl => bl.Details.Count())));
         }
 
         [Fact]
@@ -201,9 +249,12 @@ namespace bCutter.Tests
             SettingsBCutter dialog = new SettingsBCutter();
             ((CheckBox)Field(dialog, "chkViewSplitMaps")).Checked = true;
             ((TextBox)Field(dialog, "edtMaxRipFence")).Text = "1000+250";
+            ((ComboBox)Field(dialog, "cmbLanguage")).SelectedIndex = 0;
             Call(dialog, "OnOk", null, EventArgs.Empty);
             Assert.True(Settings.Default.MapsViewSplit);
             Assert.Equal(1250.0, Settings.Default.AltendorfRipFence);
+            Assert.Equal("en-US", Settings.Default.ProgramLanguage);
+            Settings.Default.ProgramLanguage = "ru-RU";
             Settings.Default.MapsViewSplit = false;
             Settings.Default.AltendorfRipFence = 1300;
         }
