@@ -71,6 +71,28 @@ namespace drarebex.Tests
         }
 
         [Fact]
+        public void FreshDrawing_HasNewGuids_ATimeInDrawingOfDays_PlotSettingsEachUnderItsOwnCode_AndExponentsAsTheyAre()
+        {
+            var doc = new DocDXF();
+            doc.tieObject(new LINE(0, 0, 0, 1E+20, 0, 0));
+            var p = Write(doc);
+
+            Func<string, string> header = name => p[p.FindIndex(x => x.Value == name) + 1].Value;
+            Assert.NotEqual(Guid.Empty, Guid.Parse(header("$FINGERPRINTGUID")));
+            Assert.NotEqual(Guid.Empty, Guid.Parse(header("$VERSIONGUID")));
+            Assert.True(double.Parse(header("$TDINDWG"), System.Globalization.CultureInfo.InvariantCulture) < 1);
+
+            var layout = Record(p, "LAYOUT");
+            int from = layout.FindIndex(x => x.Key == 100 && x.Value == "AcDbPlotSettings");
+            int to = layout.FindIndex(x => x.Key == 100 && x.Value == "AcDbLayout");
+            var codes = layout.GetRange(from + 1, to - from - 1).Select(x => x.Key).ToList();
+            Assert.Equal(codes.Count, codes.Distinct().Count());
+            Assert.Equal(Enumerable.Range(40, 10).Concat(Enumerable.Range(140, 4)), codes.Where(c => c >= 40 && c < 50 || c >= 140 && c < 144));
+
+            Assert.Equal("1E+20", Get(Record(p, "LINE", p.FindIndex(x => x.Value == "ENTITIES")), 11));
+        }
+
+        [Fact]
         public void Handles_AreUnique_AndTheDimensionStyleNamesTheTextStyleByHandle()
         {
             var p = Write(new DocDXF());
