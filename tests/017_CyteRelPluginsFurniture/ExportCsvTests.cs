@@ -81,6 +81,33 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void ExportCsv_ColumnDialog_KeepsTheTextureColumnLeftOut_AndAJointingBeingTypedAsItIs()
+        {
+            var settings = ExportData.ExportDataSettings.Default;
+            var old = new System.Collections.Generic.Dictionary<string, object>();
+            foreach (System.Configuration.SettingsProperty p in settings.Properties) old[p.Name] = settings[p.Name];
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            try
+            {
+                using (var form = new saw_export.ParamForm())
+                {
+                    var jointing = (System.Windows.Forms.TextBox)typeof(saw_export.ParamForm).GetField("edtJointing", flags).GetValue(form);
+                    jointing.Text = "2.";
+                    Assert.Equal("2.", jointing.Text);
+                    var tree = (System.Windows.Forms.TreeView)typeof(saw_export.ParamForm).GetField("treeView", flags).GetValue(form);
+                    tree.Nodes[0].Nodes[new saw_export.ParamFormData().korpTextureIndex].Checked = false;
+                    typeof(saw_export.ParamForm).GetMethod("butOK_click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
+                Assert.False(new saw_export.ParamFormData().korpTexture);
+            }
+            finally
+            {
+                foreach (var kv in old) settings[kv.Key] = kv.Value;
+                settings.Save();
+            }
+        }
+
+        [Fact]
         public void ExportCsv_CancelledScopeDialog_EndsTheToolWithoutTheExportForm()
         {
             string o = RunOnBank("tool Test.Panels\ntool Furniture.ExportCSV\ncancel\nend");

@@ -17,6 +17,7 @@ namespace CyteRel.Plugins.Furniture.Tests
             {
                 writeElement(indent, stream, "NAME", "Oak & <Pine>");
                 writeElement(indent, stream, "LEN", 1234.5, 1);
+                writeElement(indent, stream, "DEPTH", 2.5f);
                 writeElement(indent, stream, "WIDTH", double.NaN, 1);
                 writeElement(indent, stream, "COMMENT", (string)null);
                 writeElement(indent, stream, "GRAIN", true);
@@ -44,6 +45,7 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Equal("7", (string)e.Attribute("id"));
             Assert.Equal("Oak & <Pine>", (string)e.Element("NAME"));
             Assert.Equal("1234.5", (string)e.Element("LEN"));
+            Assert.Equal("2.5", (string)e.Element("DEPTH"));
             Assert.Equal("true", (string)e.Element("GRAIN"));
             Assert.Null(e.Element("WIDTH"));
             Assert.Null(e.Element("COMMENT"));
