@@ -38,6 +38,13 @@ namespace CyteRel.Plugins.Furniture.Tests
             o = Run("tool Test.Panels\ntool Furniture.Export_bCUT\nset rbtSimple true\nset rButSel true\npress butExport\nok\nend");
             Assert.Contains("(bCUT_ExportForm) <- press butExport\n  dialog \"bCUT\" (MessageBoxForm)", o);
             Assert.DoesNotContain("ask file", o);
+
+            // A file that cannot be written: its message, and the dialog stays.
+            string bad = Path.Combine(Path.GetTempPath(), "none017-" + Guid.NewGuid(), "x.xml");
+            o = Run("tool Test.Panels\ntool Furniture.Export_bCUT\nset rbtSimple true\nset chkAsk true\npress butExport\nfile " + bad +
+                "\nok\npress butExit\nend");
+            Assert.Contains("-> " + bad + "\n  dialog \"bCUT\" (MessageBoxForm)", o);
+            Assert.Contains("(bCUT_ExportForm) <- press butExit", o);
         }
     }
 }
