@@ -68,6 +68,27 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Equal("P02", Code(14));
         }
 
+        class Row : ccn.BaseChange
+        {
+            public Row(string name, string code) : base(name, code) { }
+            public override void applyChanges() { }
+            public override void addObject(ccn.BaseChange obj) { }
+            public override int setNewCode(AutoCode.AutoNumParam param, int curCode) { return curCode; }
+        }
+
+        [Fact]
+        public void Preview_AClickOnTheNameColumnSortsTheOtherWayRound()
+        {
+            ccn.BaseChange[] rows = { new Row("Shelf", "S1"), new Row("Side", "S2") };
+            using (var form = new ccn.CodeNameForm())
+            {
+                form.setObjectsData(rows, null, true, true, true, true);
+                typeof(ccn.CodeNameForm).GetMethod("lVBoards_columnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new System.Windows.Forms.ColumnClickEventArgs(1) });
+            }
+            Assert.Equal(new[] { "Side", "Shelf" }, rows.Select(r => r.NameOld));
+        }
+
         [Fact]
         public void SelectedScopeWithNothingSelected_SaysSoAndChangesNothing()
         {
