@@ -147,6 +147,35 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void EditPanel_RectangleBeyondTheCoreSheetAsksFirst_AndNoKeepsThePanel()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\npress btnInsert\npoint 100 100 0\nesc\n" +
+                "tool Furniture.bEditBoard\npoint 300 300\npress butSetGabarit\npoint 0 0 0\npoint 5000 5000 0\npress No\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(100 100 0)-(700 500 18) data{", o.Substring(o.LastIndexOf("< Furniture.bEditBoard")));
+        }
+
+        [Fact]
+        public void EditPanel_TemplatePanelPickedThenSizedByARectangle()
+        {
+            string o = RunOnBank("tool Furniture.bSmpBoard\npress btnInsert\npoint 0 0 0\nesc\n" +
+                "tool Furniture.bSmpBoard\nset sizeA 300\npress btnInsert\npoint 1000 0 0\nesc\n" +
+                "tool Furniture.bEditBoard\npoint 300 200\npress btnFromBoard\npoint 1100 200\npress butSetGabarit\n" +
+                "point 0 0 0\npoint 500 300 0\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(1000 0 0)-(1500 300 18) data{", o.Substring(o.LastIndexOf("< Furniture.bEditBoard")));
+        }
+
+        [Fact]
+        public void SimplePanel_SaveIntoAFolderThatIsNotThereShowsTheError()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "panel.sbr");
+            string o = RunOnBank("tool Furniture.bSmpBoard\npress butSave\nfile " + file + "\nok\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(MessageBoxForm) \"Could not find a part of the path", o);
+        }
+
+        [Fact]
         public void EditPanel_PickOfALineOpensNoDialog()
         {
             string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bEditBoard\npoint 300 0\nesc\nend");
