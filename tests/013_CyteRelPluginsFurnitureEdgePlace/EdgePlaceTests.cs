@@ -93,6 +93,16 @@ namespace CyteRel.Plugins.Furniture.EdgePlacer.Tests
         }
 
         [Fact]
+        public void MaterialCovering_WithNeitherSideCheckedOKDoesNothing()
+        {
+            // Both sides unchecked after the dialog opened: OK is off, the dialog stays until Cancel.
+            string o = Run("tool Test.CoveredPanel\ntool Furniture.bMaterialCovering\nset rButAll true\nok\nset chkRemoveCovering true\n" +
+                "set chkFaceMaterial false\nset chkBackMaterial false\nok\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Equal("Laminate", Panel().FaceMaterial.m_name);
+        }
+
+        [Fact]
         public void MaterialCovering_WithNoPanelsSaysSoAndStops()
         {
             string o = Run("tool Furniture.bMaterialCovering\nset rButAll true\nok\nok\nend");
