@@ -98,6 +98,17 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Estimate_WritesTheMaterialsToAccessWithTheProducerColumnHidden()
+        {
+            // The producer column is hidden by default; the Access tables still take every column of the rows.
+            string mdb = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".mdb");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butAccess\nfile " + mdb + "\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("MessageBoxForm", o);
+            Assert.Contains("Chipboard 16", File.ReadAllText(mdb, System.Text.Encoding.UTF8));
+        }
+
+        [Fact]
         public void Estimate_AddMaterialAddsTheChosenMaterial()
         {
             string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
