@@ -71,6 +71,19 @@ namespace CyteRel.Plugins.Furniture.FurAlign.Tests
         }
 
         [Fact]
+        public void LineAlign_MovesASideParallelToTheLineWhole_LeavingTheShelfOutsideTheZone()
+        {
+            // The side stands upright at x 700 to 718, wholly in the zone; the shelf is picked first but lies outside it.
+            string o = CadHost.Script.Run(Panels.Replace("1018 0 -100", "718 0 -100") +
+                "tool Furniture.bFurAlignLine\npoint 1000 -100\npoint 1000 500\n" +
+                "point 300 200\npoint 709 200\nkey enter\npoint 650 -50\npoint 800 450\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = After(o, "Furniture.bFurAlignLine");
+            Assert.Contains("box=(982 0 -100)-(1000 400 500)", after);
+            Assert.Contains("#7 group name=\"Shelf\" kind=\"Shelf\" layer=0 color=0 members=[#1 #2 #3 #4 #5 #6] box=(0 0 0)-(600 400 18)", after);
+        }
+
+        [Fact]
         public void LineAlign_EscAtObjects_GoesBackToTheLine_ThenEscEnds()
         {
             string o = CadHost.Script.Run(
