@@ -122,6 +122,23 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Estimate_DeletingAMaterialRowOfASortedBlockDeletesThatMaterial()
+        {
+            // The panels made "Chipboard 18" (010's tool), then "Chipboard 16" added: sorted, the added one is row 1.
+            // It is deleted, and the list filled again (the currency dialog): the panels' material stays.
+            string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.bChangePartsMaterial\nset rButAll true\nok\n" +
+                                 "set selMatGrid.IOB_Grid 1 1\nset tVMat Chipboard 18\nok\npress butApply\n" +
+                                 "tool Furniture.Estimate\nset rButAll true\nok\npress btnAddMaterial\nset tVMat Chipboard 16\nset edtCount 2\nok\n" +
+                                 "set lVMat 1\npress mnuDelItem\npress btnMoney\nok\npress butSaveTXT\nfile " + txt + "\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            string text = File.ReadAllText(txt);
+            Assert.DoesNotContain("Chipboard 16", text);
+            Assert.Contains("Chipboard 18", text);
+            Assert.Contains("8.80", text);
+        }
+
+        [Fact]
         public void Estimate_CancelAtTheScopeEndsTheTool()
         {
             string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\ncancel\nend");
