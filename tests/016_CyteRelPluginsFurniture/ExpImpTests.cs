@@ -106,6 +106,32 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void Import_OfTwoFastenersOfOneName_KeepsThemInTheBank()
+        {
+            // The sample bank with its dowel twice; both go into one package, imported into an empty bank.
+            string from = NewBank(true), file = Path.GetTempFileName() + ".bmf";
+            ListMat v = new ListMat(), t = new ListMat(), p = new ListMat(), c = new ListMat(), op = new ListMat();
+            Assert.True(ReadWriteMaterial.readMaterialData(from + "material" + S, v, t, p, c, op, MaterialUtil.initMaterialTreeNode()));
+            SimpleBnd.ReadWriteSmpBinding.Currency = c;
+            SimpleBnd.ReadWriteSmpBinding.OperationList = op;
+            SimpleBnd.ReadWriteSmpBinding rw = new SimpleBnd.ReadWriteSmpBinding(from + "Binding.dat");
+            SimpleBnd.Binding bnd = rw.readBinding();
+            SimpleBnd.Dowel twin = new SimpleBnd.Dowel();
+            twin.copyFrom(bnd.dowel[0]);
+            bnd.dowel = new[] { bnd.dowel[0], twin };
+            Assert.True(SimpleBnd.ReadWriteSmpBinding.lockBD());
+            try { Assert.True(rw.writeBinding(bnd)); }
+            finally { SimpleBnd.ReadWriteSmpBinding.unlockBD(); }
+            Export(from, file, foStrings.ID_ROOTNODE);
+
+            string bank = NewBank(false);
+            string o = Run(bank, "tool Furniture.bImport\nfile " + file + "\nok\nok\npress butSave\nok\npress butExit\nend");
+            Assert.True(!o.Contains("! "), o);
+            bnd = new SimpleBnd.ReadWriteSmpBinding(bank + "Binding.dat").readBinding();
+            Assert.Contains(bnd.dowel, d => d.Name == "Dowel 8x30");
+        }
+
+        [Fact]
         public void Import_OfAFileThatIsNoPackage_LeavesTheBankAsItWas()
         {
             string bank = NewBank(false), file = Path.GetTempFileName() + ".bmf";
