@@ -11,7 +11,7 @@ namespace CyteRel.Plugins.Furniture.Tests
     public class EstimateTests
     {
         /// <summary>Runs the script with the data bank pointed at a fresh copy of 023's sample bank.</summary>
-        static string RunOnBank(string script)
+        static string RunOnBank(string script, Action<string> prepare = null)
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank015-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             string from = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bank");
@@ -21,6 +21,7 @@ namespace CyteRel.Plugins.Furniture.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(to));
                 File.Copy(file, to);
             }
+            if (prepare != null) prepare(bank);
             string old = drarebex.sys.reg.readDataPath();
             drarebex.sys.reg.writeDataPath(bank);
             try { return CadHost.Script.Run(script); }
@@ -136,6 +137,28 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotContain("Chipboard 16", text);
             Assert.Contains("Chipboard 18", text);
             Assert.Contains("8.80", text);
+        }
+
+        [Fact]
+        public void Estimate_WithNoMainCurrencyInTheBank_OpensOnceOneIsChosen()
+        {
+            // The bank's currencies, none of them marked main: OK in the prompt, OK in the currency
+            // dialog (its first currency made main), then the estimate.
+            string txt = Path.Combine(Path.GetTempPath(), "estimate015-" + Guid.NewGuid() + ".txt");
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\nok\nok\n" +
+                                 "press butSaveTXT\nfile " + txt + "\ncancel\nend", bank =>
+            {
+                string dir = bank + "material" + Path.DirectorySeparatorChar;
+                fo.material.ListMat currencies = new fo.material.ListMat();
+                Assert.True(fo.material.ReadWriteMaterial.readCurrency(dir, currencies));
+                for (int i = 0; i < currencies.ItemsCount; i++)
+                    ((fo.material.CurrencyProp)currencies.getItem(i)).main = false;
+                Assert.True(fo.material.ReadWriteMaterial.lockBD());
+                try { Assert.True(fo.material.ReadWriteMaterial.writeCurrency(dir, currencies)); }
+                finally { fo.material.ReadWriteMaterial.unlockBD(); }
+            });
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("Chipboard 16", File.ReadAllText(txt));
         }
 
         [Fact]
