@@ -121,6 +121,15 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assert.Contains(Drawing(o), l => l.Contains(" arc ") && l.Contains("box=(16 16 0)-(24 24 0)"));
         }
 
+        /// <summary>A diameter that does not read keeps the one given before.</summary>
+        [Fact]
+        public void OTC_UnreadableDiameter_KeepsTheLastOne()
+        {
+            string o = Run("tool ESKD.OTC\nset edtD 8\npress butFinish\npoint 20 20\ncancel\ntool ESKD.OTC\nset edtD abc\npress butFinish\npoint 20 20\ncancel\nend\n",
+                "CyteRel.Plugins.ESKD.OneTypeCir.OTCSettings");
+            Assert.Equal(2, Drawing(o).Count(l => l.Contains(" arc ") && l.Contains("box=(16 16 0)-(24 24 0)")));
+        }
+
         [Fact]
         public void OTC_InsertCancelled_LeavesNothing()
         {

@@ -146,6 +146,35 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>A GOST 15589 bolt is offered the lengths of its table row (M10: from 110), not its diameter.</summary>
+        [Fact]
+        public void Bolt15589_IsOfferedTheLengthsOfItsRow()
+        {
+            try
+            {
+                Assert.Contains("Болт10 - 6g X 110 ГОСТ 15589", Assert.Single(Groups(Insert("ESKD.bBolt2", "set rButH1 true\nset rButC1 true\nset cboStName 4\n"))));
+            }
+            finally
+            {
+                Insert("ESKD.bBolt2", "set cboStName 0\nset cboD 0\n");
+            }
+        }
+
+        /// <summary>A diameter chosen in the first list after one in the second names the hole, as it does alone.</summary>
+        [Fact]
+        public void CentreHole_IsNamedByTheDiameterChosenLast()
+        {
+            string Kind(string s) => Regex.Match(Assert.Single(Groups(CadHost.Script.Run("tool ESKD.bC_Holes\n" + s + "ok\npoint 80 80\nesc\nend\n"))), "kind=\"[^\"]*\"").Value;
+            try
+            {
+                Assert.Equal(Kind("set cboD 4\n"), Kind("set cboD1 2\nset cboD 4\n"));
+            }
+            finally
+            {
+                Kind("set cboD 0\n");
+            }
+        }
+
         /// <summary>"Own line width" is kept as the inverse of the automatic-width setting, as the dialog reads it back.</summary>
         [Fact]
         public void OwnLineWidthChoice_StaysOnReopening()

@@ -95,6 +95,8 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assert.True(Y(bottom) > Y(shelf), bottom + "\n" + shelf);
             Assert.Equal(Y(bottom), Y(Text(d, "1")));
             Assert.Equal(Y(shelf), Y(Text(d, "2")));
+            // The row with a quantity is drawn once.
+            Assert.Single(d.Where(l => l.Contains(" text=\"Полка\"")));
 
             d = Last(Run(script, ini.Replace("Check=", "Checked=")));
             Assert.NotNull(Text(d, "Формат А4"));
