@@ -43,8 +43,14 @@ namespace CyteRel.Plugins.Furniture.Tests
 
         static string Run(string script)
         {
+            string bank;
+            return Run(script, out bank);
+        }
+
+        static string Run(string script, out string bank)
+        {
             string old = drarebex.sys.reg.readDataPath();
-            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
             drarebex.sys.reg.writeDataPath(bank);
             try { MakeBank(bank); return CadHost.Script.Run(script); }
             finally { ReadWriteBinding.unlockBD(); drarebex.sys.reg.writeDataPath(old ?? ""); }
@@ -109,6 +115,18 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void FurBinding_ByRule_CancelledEdgeChoice_AsksForTheEdgeAgain()
+        {
+            // With Ask edges the pick finds the front edges of both panels, which lie on each other: the choice
+            // among them is cancelled, then made.
+            string o = Run("tool Test.Panels\ntool Furniture.bFurBinding\nset tvBinding Dowel 8x30\npress butInsertBy\nset chBoxAskEdges true\n" +
+                           "set byEdgeCtrl.rButByCenter true\nset byEdgeCtrl.edtDeltaStart 50\nset byEdgeCtrl.edtDeltaEnd 50\nok\n" +
+                           "point 300 0\nkey enter\ncancel\npoint 300 0\nkey enter\nok\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Equal(2, Groups(o, "Dowel 8x30").Length);
+        }
+
+        [Fact]
         public void SalonBinding_InsertsTheAccessoryBlock()
         {
             string o = Run("tool Furniture.bSalonBinding\nset tvBinding Box\npress butInsert\npoint 200 300 0\nesc\nend");
@@ -144,6 +162,30 @@ namespace CyteRel.Plugins.Furniture.Tests
                            "set tvBinding " + BndConst.STR_DOWEL + "\npress butEdit\ncancel\npress butInsert\npoint 100 100 18\nesc\nend");
             Assert.DoesNotContain("! ", o);
             Assert.Single(Groups(o, "Dowel 8x30"));
+        }
+
+        /// <summary>The componentry tree of the binding bank as written.</summary>
+        static BindingTreeNode ReadComponentry(string bank)
+        {
+            ListMat producers = new ListMat(), currencies = new ListMat(), blocks = new ListMat(), operations = new ListMat();
+            BindingTreeNode a = new BindingTreeNode("a"), c = new BindingTreeNode("c");
+            ReadWriteMaterial.readOperation(bank + "material" + Path.DirectorySeparatorChar, currencies, operations);
+            Assert.True(ReadWriteBinding.readBindingData(bank + "block" + Path.DirectorySeparatorChar, producers, currencies, blocks, operations, a, c));
+            return c;
+        }
+
+        [Fact]
+        public void UserBindingEditor_PasteIntoAFolder_SaveThereAndAnOperationOfThePastedItemAreKept()
+        {
+            // F1 after Box; Box pasted into F1, saved again with F1 selected, then given an operation.
+            string root = BndConst.STR_COMPONENTRY, bank;
+            string o = Run("tool Furniture.bSalonBinding\nset tvBinding Box\npress butEdit\nset treeViewBnd " + root + "\n" +
+                           "press butFolder\nset edtName F1\nok\nset treeViewBnd Box\npress butCopy\nset treeViewBnd F1\npress butPast\n" +
+                           "set treeViewBnd F1\npress butSet\nset tabCtrlParam 1\nset tVOpBnd " + root + "\\F1\\Box\n" +
+                           "set listBoxOp 0\npress butSetOp\nok\ncancel\nend", out bank);
+            Assert.DoesNotContain("! ", o);
+            BindingTreeNode pasted = ReadComponentry(bank).find("Box", new[] { "c", "F1" });
+            Assert.Equal(1, pasted.Data.OperationCount);
         }
     }
 }
