@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
 using CyteRel.bCAD4;
 using InsBoard;
+using fo.Edges;
 using Xunit;
 
 namespace fo.Tests
@@ -124,6 +126,96 @@ namespace fo.Tests
             Assert.Contains("trace: " + CyteRel.Plugins.Furniture.foStrings.NO_SEL_BOARD, none);
             foreach (string o in new[] { notParallel, apart, none })
                 Assert.Contains("drawing: 14 objects", o);
+        }
+    }
+    public class BoardModelTests
+    {
+        static Edge[] Banding(double t)
+        {
+            IEdge plain = new EdgeSimple();
+            plain.setBoardThickness(t);
+            return new[] { plain.getEdge(), plain.getEdge(), plain.getEdge(), plain.getEdge() };
+        }
+
+        [Fact]
+        public void RenewingHoleBanding_KeepsTheHolesWithoutBanding()
+        {
+            SmpBoard board = new SmpBoard((CyteRel.bCAD4.bCADEditor)null);
+            BoardHole banded = new BoardHole();
+            banded._edge = Banding(16);
+            board._holes = new[] { banded, new BoardHole() };
+            board.updateHolesEdge(new RootEdge());
+            Assert.Equal(2, board._holes.Length);
+
+            board._holes = new[] { new BoardHole() };
+            board.updateHolesEdge(new RootEdge());
+            Assert.Single(board._holes);
+        }
+
+        [Fact]
+        public void BentBoardEdgeVertices_LeaveItsSizesAsTheyAre()
+        {
+            BentBoard board = new BentBoard((CyteRel.bCAD4.bCADEditor)null);
+            board.DeltaB = 10;
+            Edge[] edges = Banding(16);
+            edges[1]._material = new Material("Band");
+            board.setEdge(edges);
+            double a = board.getData().a, b = board.getData().b;
+            board.getEdgeVertices();
+            board.getEdgeVertices();
+            Assert.Equal(a, board.getData().a);
+            Assert.Equal(b, board.getData().b);
+        }
+
+        [Fact]
+        public void EdgeBank_FindsAProfileByName_AndStoredEdgesComeBackAsTheirOwnType()
+        {
+            RootEdge root = new RootEdge();
+            root.init();
+            IEdge group = root.AllEdges.Find(g => g.AllEdges.Count > 0);
+            IEdge profile = group.AllEdges[group.AllEdges.Count - 1];
+            Assert.Same(profile, root.find(profile.Name, profile.getParameters()));
+
+            foreach (EdgeBase e in new EdgeBase[] { new EdgeSlot(), new EdgeFormMilling(), new EdgeGrooveFacet() })
+            {
+                Edge stored = new Edge();
+                stored.EdgeTypeID = e.EdgeID;
+                Assert.IsType(e.GetType(), EdgeBase.CreateByEdge(stored));
+            }
+        }
+
+        [Fact]
+        public void AGrooveTooNarrowForAThickerBoard_IsNotSuitable()
+        {
+            IEdge groove = new EdgeCompleteGroove().getEdgeForParameters();
+            groove.setParameters(new[] { 13.0, 6.0 });
+            groove.setBoardThickness(8);
+            Assert.True(groove.isSuitableForThickness(8));
+            // a chord of sqrt(6 * 6 + 40 * 40) does not fit a radius of 13
+            Assert.False(groove.isSuitableForThickness(40));
+        }
+
+        [Fact]
+        public void AFailedFastenerCatalogueWrite_LeavesTheCatalogueAsItWas()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fo023_bnd_" + System.Guid.NewGuid().ToString("N") + ".dat");
+            SimpleBnd.ReadWriteSmpBinding rw = new SimpleBnd.ReadWriteSmpBinding(file);
+            SimpleBnd.ReadWriteSmpBinding.CreateBakFile = true;
+            try
+            {
+                SimpleBnd.Binding good = new SimpleBnd.Binding();
+                good.cork = new[] { new SimpleBnd.CorkA() };
+                Assert.True(rw.writeBinding(good));
+                byte[] before = File.ReadAllBytes(file);
+                SimpleBnd.Binding broken = new SimpleBnd.Binding();
+                broken.cork = new SimpleBnd.CorkA[] { null };
+                Assert.False(rw.writeBinding(broken));
+                Assert.Equal(before, File.ReadAllBytes(file));
+            }
+            finally
+            {
+                SimpleBnd.ReadWriteSmpBinding.CreateBakFile = false;
+            }
         }
     }
 }
