@@ -152,5 +152,78 @@ namespace fo.Tests
             Assert.Equal(400, read.SizeB, 3);
             Assert.Equal(18, read.Thickness, 3);
         }
+
+        [Fact]
+        public void BoardWithACoverAndNoCoreIsDrawn_ItsEdgesTakingTheCover()
+        {
+            // A laminate on the face, no core material (as boards of the old format are read).
+            MaterialProp laminate = new MaterialProp();
+            laminate.Name = "Laminate";
+            laminate.face = new VisualProp();
+            laminate.face.Name = "White";
+            SmpBoardData data = new SmpBoardData();
+            data.aSize = 600;
+            data.bSize = 400;
+            data.thickness = 18;
+            data.materialFace = new Material(laminate, null);
+            SmpBoard board = PlainEdgedBoard(data, 1);
+            Assert.True(board.createBoard() > 0);
+        }
+
+        /// <summary>A simple board of the data with four plain edges of the given material type.</summary>
+        static SmpBoard PlainEdgedBoard(SmpBoardData data, int materialType)
+        {
+            SmpBoard board = new SmpBoard(new Context());
+            board.setSmpBoardData(data);
+            Edge[] edges = new Edge[4];
+            for (int i = 0; i < 4; i++)
+            {
+                fo.Edges.IEdge plain = new fo.Edges.EdgeSimple();
+                plain.setBoardThickness(data.thickness);
+                edges[i] = plain.getEdge();
+                edges[i].material_type = materialType;
+            }
+            board.setEdges(edges);
+            return board;
+        }
+
+        [Fact]
+        public void AccessoryInLitresIsChargedOncePerPart()
+        {
+            // 2 litres of lacquer at 10 a litre on each board, the board's core charged by the piece.
+            MaterialProp lacquer = new MaterialProp();
+            lacquer.Name = "Lacquer";
+            lacquer.measure = 39;
+            lacquer.price = 10;
+            MaterialProp core = new MaterialProp();
+            core.Name = "Chipboard 16";
+            core.measure = 4;
+            AccMaterialProp acc = new AccMaterialProp(lacquer);
+            acc.normValue = 2;
+            core.accessoryMat.Add(acc);
+            SmpBoardData data = new SmpBoardData();
+            data.aSize = 600;
+            data.bSize = 400;
+            data.thickness = 16;
+            data.materialCore = new Material(core, null);
+            SmpBoard board = PlainEdgedBoard(data, 0);
+
+            Price price = new Price();
+            price.getPrice(board, 3);
+            Assert.Equal(6, lacquer.countSum, 6);
+            Assert.Equal(60, lacquer.priceSum, 6);
+        }
+
+        [Fact]
+        public void SawCutWithoutProfileFormGivesItsCutLineOnly()
+        {
+            StraightSawcut cut = new StraightSawcut();
+            cut.setPlaceParam(new double[] { 0, 150, 0 }, new double[] { 1, 0, 0 });
+            double[][] board = { new double[] { 0, 0, 0, 600, 0, 0, 600, 400, 0, 0, 400, 0, 0, 0, 0 } };
+            double[][] cLines = null, extLines = null, intLines = null;
+            Assert.True(cut.getLinesInBoardCoordSystem(board, ref cLines, ref extLines, ref intLines));
+            Assert.Equal(600, Math.Abs(cLines[0][3] - cLines[0][0]), 3);
+            Assert.Null(extLines);
+        }
     }
 }
