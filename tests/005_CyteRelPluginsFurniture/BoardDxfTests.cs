@@ -123,6 +123,18 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void BoardDxf_ASawCutThatMissesThePanel_IsLeftOutAndThePanelIsWritten()
+        {
+            string dxf = Path.Combine(Path.GetTempPath(), "export005-" + Guid.NewGuid() + ".dxf");
+            string o = RunOnBank("tool Test.CutPanel\nend\ntool Furniture.bBoardDXF\nset edtFileName " + dxf +
+                "\npress butExport\nend");
+            Assert.DoesNotContain("! ", o);
+            List<string> p = Polylines(dxf);
+            Assert.Contains("001-CUT 18.0" + Outline, p);
+            Assert.Contains("001-CUT -10.0 6" + Outline, p);
+        }
+
+        [Fact]
         public void BoardDxf_NoPanelInTheDrawing_WarnsAndWritesNoFile()
         {
             string dxf = Path.Combine(Path.GetTempPath(), "export005-" + Guid.NewGuid() + ".dxf");
@@ -131,6 +143,21 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotContain("! ", o);
             Assert.Contains("\"No panels to export.\"", o);
             Assert.False(File.Exists(dxf));
+        }
+
+        [Fact]
+        public void LatheDxf_BiesseOptions_AnEmptyLayerStartOrABadCupDiameterIsReported()
+        {
+            DxfWoodworker.Nc1000Export exp = new DxfWoodworker.Nc1000Export();
+            DxfUI.Rover1000Ctrl ctrl = (DxfUI.Rover1000Ctrl)exp.getUserControl();
+            exp.setExportParamsToGUI();
+            Assert.Null(exp.getGUIErrorMsg());
+            ctrl.edtBlankBeg.Text = "";
+            Assert.NotNull(exp.getGUIErrorMsg());
+            ctrl.edtBlankBeg.Text = "W0B8D";
+            ctrl.chBoxWritePlaneBack.Checked = true;
+            ctrl.edtCupMin.Text = "x";
+            Assert.NotNull(exp.getGUIErrorMsg());
         }
 
         [Fact]
