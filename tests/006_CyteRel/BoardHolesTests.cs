@@ -115,6 +115,30 @@ namespace CyteRel.Plugins.Furniture.BoardHoles.Tests
         }
 
         [Fact]
+        public void ASawCutKeepsTheMarginsItsPageShows_AndANegativeMarginIsRefused()
+        {
+            BoardHolesSettings.Default.SawCut1DeltaLeft = 0;
+            BoardHolesSettings.Default.SawCut1DeltaRight = 0;
+            StraightSawcut ss = new StraightSawcut();
+            ss.BoardSide = BoardSideEnum.FACE;
+            ss.SnapPoint = 3;
+            ss.setPlaceParam(new double[] { 0, 100, 0 }, new double[] { 1, 0, 0 });
+            ss.DeltaL = 10;
+            ss.DeltaR = 20;
+            GeomStraightSawcutCtrl_1 page = new GeomStraightSawcutCtrl_1();
+            page.setBoardParam(600, 400);
+            page.setStraightSawcut(ss);
+            page.getStraightSawcut();
+            Assert.Equal(10, ss.DeltaL);
+            Assert.Equal(20, ss.DeltaR);
+
+            System.Windows.Forms.Control box = page.Controls.Find("edtDeltaLeft", true)[0];
+            box.Text = "-1";
+            page.ActiveControl = box;
+            Assert.False(page.leave());
+        }
+
+        [Fact]
         public void AFreeFormHoleKeptAtAGapFromTheRightEdgeIsPlacedFromTheBoardWidth()
         {
             BoardHole hole = new BoardHole();
