@@ -43,6 +43,23 @@ namespace CyteRel.Plugins.Furniture.BoardHoles.Tests
             return output.Substring(output.LastIndexOf("< " + tool));
         }
 
+        /// <summary>Runs the script with the data bank pointed at a fresh copy of the shipped bank.</summary>
+        static string RunOnBank(string script)
+        {
+            string from = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "bank");
+            string bank = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bank006-" + Guid.NewGuid());
+            foreach (string file in System.IO.Directory.GetFiles(from, "*", System.IO.SearchOption.AllDirectories))
+            {
+                string to = bank + file.Substring(from.Length);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(to));
+                System.IO.File.Copy(file, to);
+            }
+            string old = drarebex.sys.reg.readDataPath();
+            drarebex.sys.reg.writeDataPath(bank + System.IO.Path.DirectorySeparatorChar);
+            try { return CadHost.Script.Run(script); }
+            finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
+        }
+
         [Fact]
         public void AHoleSetInTheDialogIsCutIntoThePickedBoard()
         {
@@ -112,6 +129,19 @@ namespace CyteRel.Plugins.Furniture.BoardHoles.Tests
             ContBase.ContPath p = ((fo.Edges.EdgeSlot)group.AllEdges[0]).getContour().MainContour;
             Assert.Equal(new double[] { 0, 0, 0 }, p.BeginPoint);
             Assert.Equal(new double[] { 20, 0, 0 }, p.EndPoint);
+        }
+
+        [Fact]
+        public void RenamingASlotOfTheBankWhileANewSawCutHasNoneYetKeepsTheDialog()
+        {
+            // The first edit adds slot "ID_SLOT 1" from the drawn path; the second renames it.
+            string o = RunOnBank("add line 102 100 0 102 95 0 98 95 0 98 100 0\ntool Test.SimpleBoard\n" +
+                "tool BoardHoles.bBoardHole\npoint 0 200\nset tVItems ID_SLOT_1_NAME\nset tSMode 1\n" +
+                "press EdgeStraightSawcutCtrl.butEdit\npress butAdd\npoint 102 97\nok\npoint 100 100\nok\n" +
+                "press EdgeStraightSawcutCtrl.butEdit\nset tVItems ID_SLOT 1\nset edtName Narrow\nok\n" +
+                "cancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(BoardHolesForm) <- cancel", o);
         }
 
         [Fact]
