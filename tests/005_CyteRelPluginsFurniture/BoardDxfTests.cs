@@ -123,15 +123,18 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
-        public void BoardDxf_ASawCutThatMissesThePanel_IsLeftOutAndThePanelIsWritten()
+        public void BoardDxf_SawCutsThatMissThePanel_AreLeftOutAndTheRestIsWritten()
         {
             string dxf = Path.Combine(Path.GetTempPath(), "export005-" + Guid.NewGuid() + ".dxf");
             string o = RunOnBank("tool Test.CutPanel\nend\ntool Furniture.bBoardDXF\nset edtFileName " + dxf +
                 "\npress butExport\nend");
             Assert.DoesNotContain("! ", o);
             List<string> p = Polylines(dxf);
-            Assert.Contains("001-CUT 18.0" + Outline, p);
-            Assert.Contains("001-CUT -10.0 6" + Outline, p);
+            // Each panel's seven polylines; "Cut" has its cut at y 100 once: its line, its two sides and its profile.
+            Assert.Equal(7, p.Count(s => s.StartsWith("001-MISS ")));
+            Assert.Contains("001-MISS 18.0" + Outline, p);
+            Assert.Equal(11, p.Count(s => s.StartsWith("002-CUT ")));
+            Assert.Single(p, s => s == "002-CUT -10.0 6: 0,100 600,100");
         }
 
         [Fact]
