@@ -389,6 +389,11 @@ namespace fo.material
             // For codes 40..44, code 40 maps to index 0, and code 44 maps to index 4, shifted to 5
             // (kilogram).
             int i = unit - LITRE_PER_RUNNING_METER;
+            // Codes 46..49 map to indexes 0..3, code 50 to LITRE, and code 51 to kilogram.
+            if (unit == PERIMETER_METER_PER_LITRE)
+                return m_measureUnitsText[LITRE - 1];
+            if (unit > PERIMETER_METER_PER_MINUTE)
+                i = unit == PERIMETER_METER_PER_KILOGRAM ? 4 : unit - PERIMETER_METER_PER_RUNNING_METER;
             if (i >= 4)
                 i++;
             return m_measureUnitsText[i];
