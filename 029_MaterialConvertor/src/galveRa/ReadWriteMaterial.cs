@@ -897,8 +897,8 @@ namespace galveRa
 		}
 		
 		/// <summary>
-		/// Resolves the accessory material through accMaterialTree. That tree must already be
-		/// loaded, which is why readMaterialData reads section 4 first.
+		/// Resolves the accessory material through accMaterialTree, which readMaterialData sets
+		/// once section 4 is read; before that the material stays null.
 		/// </summary>
 		public static AccMaterialProp readAccMaterialProp(IDataStream ms)
 		{
@@ -938,6 +938,10 @@ namespace galveRa
 					
 					case 7002: 
 						System.String st = ms.ReadString();
+						if (accMaterialTree == null)
+						{
+							break;
+						}
 						// With no path, the material is looked up by name alone.
 						if (amp.path == null || (amp.path.Length == 0))
 						{

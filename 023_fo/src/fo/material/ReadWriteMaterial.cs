@@ -516,6 +516,7 @@ namespace fo.material {
 			writeDataStreamWhithLen(ms, tmpS );
 		}
 		public static void writeData(Assortment a, File file) {
+			long start = file.GetPosition();
 			file.WriteInt(11000);
 			file.WriteLong(0);
 			
@@ -566,6 +567,10 @@ namespace fo.material {
 				SimpleData.writeSimpleData(file, 11020, 0);
 
 			file.WriteInt(-11000);
+			long end = file.GetPosition();
+			file.SetPosition(start + 4);
+			file.WriteLong(end - start);
+			file.SetPosition(end);
 		}
 
 
@@ -1016,20 +1021,20 @@ namespace fo.material {
 											// find.
 											if(ap.path == null || ap.path.Length==0) {
 												ap.material = null;
-												// This needs _accMaterialTree to be set.
+												// Nothing is found until _accMaterialTree is set.
 												// readMaterialData sets it after reading the
 												// accessory subtree.
-												MatTreeNode readyMatTreeNode = _accMaterialTree.find(name);
+												MatTreeNode readyMatTreeNode = _accMaterialTree == null ? null : _accMaterialTree.find(name);
 												if(readyMatTreeNode != null) ap.material = (MaterialProp)readyMatTreeNode.Data;
 											}else {
 												string[] prtpath = new string[ap.path.Length + 1];
 												for(int j = 1; j < ap.path.Length + 1; j++)
 													prtpath[j] = ap.path[j - 1];
 												// в member _accMaterialTree, может не быть данных
-                        if(_accMaterialTree.Data != null)
+                        if(_accMaterialTree != null && _accMaterialTree.Data != null)
 												  prtpath[0] =  _accMaterialTree.Data.Name;
 												ap.material = null;
-												MatTreeNode readyMatTreeNode = _accMaterialTree.find(name, prtpath);
+												MatTreeNode readyMatTreeNode = _accMaterialTree == null ? null : _accMaterialTree.find(name, prtpath);
 												if(readyMatTreeNode != null) ap.material = (MaterialProp)readyMatTreeNode.Data;
 											}
 											break;
