@@ -360,12 +360,16 @@ namespace fo.offset
 			// An offset landing exactly at the end of its stage (within 0.001) is moved to the
 			// following stage for whichever end is nearer the start.
 			if ( pos[0]<pos[1] ) {
-				if ( Math.Abs(contOffset[pos[0]] - realOffset[0])<0.001 )
+				if ( Math.Abs(contOffset[pos[0]] - realOffset[0])<0.001 ) {
 					pos[0] ++;
+					realOffset[0] = 0;
+				}
 			}
 			else if ( pos[0]>pos[1] ) {
-				if ( Math.Abs(contOffset[pos[1]] - realOffset[1])<0.001 )
+				if ( Math.Abs(contOffset[pos[1]] - realOffset[1])<0.001 ) {
 					pos[1] ++;
+					realOffset[1] = 0;
+				}
 			}
 			return true;
 		}
