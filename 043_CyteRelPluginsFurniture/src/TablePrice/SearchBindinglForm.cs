@@ -29,6 +29,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
         private bCAD_Controls.BreakLine breakLine1;
         public System.Windows.Forms.CheckBox chkInFolders;
         public string _copyedName = string.Empty, _copyedCode = string.Empty;
+        private bool _restoredOnShow;
 
 		/// <summary>
 		/// A null list means producers are read from the material folder of the data bank. If that
@@ -62,11 +63,14 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 
 
         /// <summary>
-        /// Runs on every activation, not only the first show, so the check states are reloaded from
-        /// settings each time the form regains focus.
+        /// Activated fires each time the form regains focus; the restore runs only on the first
+        /// activation after the form is shown.
         /// </summary>
         private void OnActivated(object sender, EventArgs e)
         {
+            if (_restoredOnShow)
+                return;
+            _restoredOnShow = true;
             chkNameRegister.Checked = TablePriceSettings.Default.SearchNameRegister;
             chkCodeRegister.Checked = TablePriceSettings.Default.SearchCodeRegister;
             chkInFolders.Checked = TablePriceSettings.Default.SearchInFolders;

@@ -34,6 +34,7 @@ namespace fo.ui
 
 		public string _copyedName=string.Empty;
 		public string _copyedCode=string.Empty;
+		private bool _restoredOnShow;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -216,11 +217,14 @@ namespace fo.ui
         #endregion
         #region "初始化窗口"
         /// <summary>
-        /// Activated fires each time the form regains focus, so this whole restore runs again on
-        /// each activation.
+        /// Activated fires each time the form regains focus; the restore runs only on the first
+        /// activation after the form is shown.
         /// </summary>
         private void OnActivated(object sender, EventArgs e)
         {
+            if (_restoredOnShow)
+                return;
+            _restoredOnShow = true;
             chkNameRegister.Checked = SearchBindingFormSettings.Default.SearchNameRegister;
             chkCodeRegister.Checked = SearchBindingFormSettings.Default.SearchCodeRegister;
             chkCommentRegister.Checked = SearchBindingFormSettings.Default.SearchCommentRegister;
@@ -260,6 +264,7 @@ namespace fo.ui
 		/// </summary>
 		private void OnClosing(object sender, FormClosingEventArgs e)
 		{
+			_restoredOnShow = false;
 			SearchBindingFormSettings.Default.WindowHight = this.Height;
 			SearchBindingFormSettings.Default.WindowWidth = this.Width;
             SearchBindingFormSettings.Default.SearchNameRegister = chkNameRegister.Checked;
