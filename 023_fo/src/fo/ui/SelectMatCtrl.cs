@@ -355,6 +355,7 @@ namespace fo.ui {
 			m_backMaterial = back;
 			m_keepCurrent = cur;
 			m_multiMaterial = false;
+			m_curSelNode = null;
 			setButMatText();
 			setMatThicknessText();
 		}
@@ -567,10 +568,12 @@ namespace fo.ui {
 				
 				m_curSelNode = f.getSelectedNode();
 				if (m_curSelNode != null){ 
+					TreeNode selNode = m_curSelNode;
 					setMaterial(
-						getMaterialObject(m_curSelNode), 
+						getMaterialObject(selNode), 
 						f.isFaceSelected(), f.isBackSelected(),
 						f.isKeepCurrentSelected());
+					m_curSelNode = selNode;
 	
 					OnMatChangeEvent(new EventArgs());
 				}

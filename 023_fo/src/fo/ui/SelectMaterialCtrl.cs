@@ -473,6 +473,7 @@ namespace fo.ui
 			m_keepCurrent = cur;
 			// Any explicit choice ends the multi-material "..." state.
 			m_multiMaterial = false;
+			m_curSelNode = null;
 
 			setButMatText();
 			setMatThicknessText();
@@ -648,8 +649,9 @@ namespace fo.ui
 
 		private void butMat_click(object source, EventArgs e)
 		{
-			// The start node is built once from the current material and then reused. Deleting or
-			// picking a favourite sets it to null, so the next opening rebuilds it.
+			// The start node is built once from the current material and then reused. Setting a
+			// material, deleting or picking a favourite sets it to null, so the next opening
+			// rebuilds it.
 			if (m_curSelNode == null)
 			{
 				createStartSelNode();
@@ -677,7 +679,9 @@ namespace fo.ui
 				// event, but the texture angle has already been taken.
 				if (m_curSelNode != null)
 				{
-					setMaterial(getMaterialObject(m_curSelNode), dlg.isFaceSelected(), dlg.isBackSelected(), dlg.isKeepCurrentSelected());
+					TreeNode selNode = m_curSelNode;
+					setMaterial(getMaterialObject(selNode), dlg.isFaceSelected(), dlg.isBackSelected(), dlg.isKeepCurrentSelected());
+					m_curSelNode = selNode;
 					OnMatChangeEvent(new System.EventArgs());
 				}
 			}
