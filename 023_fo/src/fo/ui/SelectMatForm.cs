@@ -1245,7 +1245,7 @@ namespace fo.ui
 			MatTreeNode tn = this.tVMat.SelectedNode.Tag as MatTreeNode;
 			// Adds only when the checkbox is both checked and visible. A folder node also has a
 			// MatTreeNode tag and passes this check.
-			if (!chBoxAddFav.Checked || !chBoxAddFav.Visible || tn == null)
+			if (!chBoxAddFav.Checked || !chBoxAddFav.Visible || tn == null || m_curFav == null)
 			{
 				return;
 			}
@@ -1301,8 +1301,10 @@ namespace fo.ui
 			{
 				return;
 			}
+			bool showQty = _showQty;
 			try
 			{
+				_showQty = false;
 				FurObjectMat m = getSelectedMaterial();
 				Contour profContour = null;
 				if (m != null)
@@ -1317,6 +1319,10 @@ namespace fo.ui
 			{
 				baseDir.traceErrorMessage(exc);
 				m_previewProf.setContour(null);
+			}
+			finally
+			{
+				_showQty = showQty;
 			}
 		}
 
@@ -1534,7 +1540,8 @@ namespace fo.ui
 		{
 			if (m_previewProf == null)
 			{
-				// Created once and reused. Closing it only unchecks the toggle button.
+				// Created on demand and reused while open. Closing it unchecks the toggle button
+				// and drops the closed form.
 				m_previewProf = new PreviewProfForm();
 				m_previewProf.setConstCaptionPart("");
 				m_previewProf.Owner = this;
@@ -1566,6 +1573,7 @@ namespace fo.ui
 		private void previewPath_closing(object source, CancelEventArgs e)
 		{
 			butPreview.Checked = false;
+			m_previewProf = null;
 		}
 
 		protected override void OnActivated(EventArgs e)
