@@ -837,6 +837,7 @@ namespace fo.ui
 			this.cboMatList.TabStop = false;
 			this.cboMatList.Visible = false;
 			this.cboMatList.MeasureItem += new MeasureItemEventHandler(this.cboMatList_measureItem);
+			this.cboMatList.DropDown += new EventHandler(this.cboMatList_dropDown);
 			this.cboMatList.SelectedIndexChanged += new EventHandler(this.cboMatList_selectedIndexChanged);
 			// 
 			// butMatDel
