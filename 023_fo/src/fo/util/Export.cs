@@ -270,10 +270,13 @@ namespace fo.util
                 String[] strs = new String[item.SubItems.Count];
                 for (i = 0; i < item.SubItems.Count; ++i) strs[i] = item.SubItems[i].Text;
                 String[] strings = strs;
-                // If a row has fewer than Columns.Count-1 sub-items, it is replaced with a blank
-                // row of that length, and every cell shows "&nbsp".
-                if (strings == null || strings.Length < columnCount - 1)
-                    strings = new String[columnCount - 1];
+                // If a row has fewer than Columns.Count sub-items, it is padded to Columns.Count
+                // cells, and every missing cell shows "&nbsp".
+                if (strings == null || strings.Length < columnCount)
+                {
+                    strings = new String[columnCount];
+                    Array.Copy(strs, strings, strs.Length);
+                }
                 for (i = 0; i < strings.Length; ++i)
                 {
                     // Demo text goes only on odd row indexes, which are the 2nd, 4th… items.
