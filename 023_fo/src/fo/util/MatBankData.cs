@@ -62,6 +62,7 @@ namespace fo.util
 					bnd.ReadWriteBinding.unlockBD();
 					SimpleBnd.ReadWriteSmpBinding.unlockBD();
 					ContBase.ContourTreeNode.unlockBD();
+					lockedBD = false;
 				}
 		}
 		public static bool canWrite()
