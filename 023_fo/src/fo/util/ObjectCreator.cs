@@ -1378,13 +1378,17 @@ public class ObjectCreator
               correctBinding(bnd1, (StepCilinder)bnd1.creator);
               System.Collections.Generic.List<fo.material.AccOperationProp> vec = bnd1.getOperations();
               
-              // Here the counts go up before addOperationToList. That method sets countSum back to
-              // 0 on every operation it adds, so these increments do not survive for operations
-              // added there.
+              // addOperationToList sets countSum back to 0 on every operation it adds, so the counts
+              // are taken first and written back, one higher, afterwards.
+              double[] counts = new double[vec.Count];
               for (int k = 0; k < vec.Count; k++){
-                vec[k].operation.countSum +=1.0;
+                fo.material.OperationProp op = vec[k].operation;
+                counts[k] = (m_opList.findObject(op.Name) != null ? op.countSum : 0.00) + 1.0;
               }
               addOperationToList(vec);
+              for (int k = 0; k < vec.Count; k++){
+                vec[k].operation.countSum = counts[k];
+              }
             }
           }
         }
@@ -1402,10 +1406,15 @@ public class ObjectCreator
               correctBinding(bnd1, (FasteningAngle)bnd1.creator);
               System.Collections.Generic.List<fo.material.AccOperationProp> vec = bnd1.getOperations();
               
+              double[] counts = new double[vec.Count];
               for (int k = 0; k < vec.Count; k++){
-                vec[k].operation.countSum +=1.0;
+                fo.material.OperationProp op = vec[k].operation;
+                counts[k] = (m_opList.findObject(op.Name) != null ? op.countSum : 0.00) + 1.0;
               }
               addOperationToList(vec);
+              for (int k = 0; k < vec.Count; k++){
+                vec[k].operation.countSum = counts[k];
+              }
             }
           }
         }
