@@ -169,10 +169,10 @@ public class Utils {
 				// instead of y (index 1).
 				int angIO = ((contour.ObjType & 2) > 1) ? 2 : 1;
 				double dX = max[0] - min[0];
-				double dY = max[1] - min[1];
+				double dY = max[angIO] - min[angIO];
 				double K = Math.Min(w / dX, h / dY);
 				double dx = w / 2.0 - (min[0] + dX / 2) * K + 2;
-				double dy = h / 2.0 - (min[1] + dY / 2) * K - 2;
+				double dy = h / 2.0 - (min[angIO] + dY / 2) * K - 2;
 
 				Brush brushW = new SolidBrush(Color.White);
 				for (int i = 0; i < shps.Length; i++) {
