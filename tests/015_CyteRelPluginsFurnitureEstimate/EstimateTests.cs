@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
@@ -62,7 +63,9 @@ namespace CyteRel.Plugins.Furniture.Tests
             string old = FurnitureSettings.Default.VendorAccountTemplate;
             FurnitureSettings.Default.VendorAccountTemplate = template;
             string o;
-            try { o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butToWord\nset chBoxAccount true\nok\ncancel\nend"); }
+            // An advance typed as an amount, 1 of the total 6.80 (14.7 percent), is kept as typed.
+            try { o = RunOnBank("tool Test.Panels\ntool Furniture.Estimate\nset rButAll true\nok\npress butToWord\n" +
+                                "set rbtAdvanceSumm true\nset edtAdvanceSumm 1\nset chBoxAccount true\nok\ncancel\nend"); }
             finally { FurnitureSettings.Default.VendorAccountTemplate = old; }
             Assert.DoesNotContain("! ", o);
             Assert.True(File.Exists(doc), o);
@@ -71,6 +74,9 @@ namespace CyteRel.Plugins.Furniture.Tests
                 string text = d.MainDocumentPart.Document.Body.InnerText;
                 Assert.StartsWith("Account", text);
                 Assert.Contains("Chipboard 16", text);
+                // The amount in words: 1 EUR 00 ct, not the 1.02 of the rounded 15 percent.
+                Assert.EndsWith(" EUR 00 ct", d.MainDocumentPart.DocumentSettingsPart.Settings
+                    .Descendants<W.DocumentVariable>().First(v => v.Name == "AdvanceSum").Val.Value);
             }
         }
 

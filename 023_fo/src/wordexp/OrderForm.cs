@@ -135,8 +135,9 @@ namespace wordexp
             }
 
             this._inner = true;
-            this.udAdvance.Value = (int)(val + 0.5);
+            this.udAdvance.Value = (int)Math.Min(val + 0.5, (double)this.udAdvance.Maximum);
             this._inner = false;
+            this.m_advanceSum = num;
             this.setValueEdit(num, this.edtAdvanceSum, true);
         }
 
@@ -930,10 +931,10 @@ namespace wordexp
             // The currency suffix must be set before any setValueEdit call that appends it.
             this.m_valueInd = order.CurrencyIndication;
             this.setValueEdit(this.m_sum, this.edtSum, true);
-            this.udDiscount.Value = this.m_discount;
             // The advance percent is set before the discount recalculation below, so the advance
             // is computed from the loaded percent.
             this.udAdvance.Value = Convert.ToDecimal(this.m_advance);
+            this.udDiscount.Value = this.m_discount;
             // Called directly because ValueChanged fires only when the value changes. This ensures
             // the total and advance are computed on every load.
             this.udDiscount_valueChanged(this.udDiscount, EventArgs.Empty);
