@@ -36,6 +36,7 @@ public class TexturedType :ComplexType
 	{
 	   	texturedType = TextureDirectionType.getXML(td);
 		if(td == 3)setTypeAngle(angle);
+		else addElement(texturedType);
 	}
 	public virtual void setTypeAngle(double ang)
 	{
