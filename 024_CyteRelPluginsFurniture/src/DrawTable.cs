@@ -72,7 +72,7 @@ namespace CyteRel.Plugins.Furniture
 					if (s[j] == null)
 					{
 						if (j < cells.Length)
-							cells[j] = 0;
+							cells[j] = Math.Max(cells[j], 0);
 					}
 					else
                     {
