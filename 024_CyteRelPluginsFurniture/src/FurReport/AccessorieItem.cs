@@ -142,7 +142,7 @@ namespace CyteRel.Plugins.Furniture.FurReport
         protected internal override void createSortItem(ParamFormData data)
         {
             this.createReportRow(data);
-            this._sortItem = new fo.util.SortItem[ItemsUtils.ACC_VISIBLE_COLUMNS_COUNT];
+            this._sortItem = new fo.util.SortItem[this._reportRow.Length];
             this._sortItem[data.furnitureNameIndex] = new fo.util.StringItem(this._reportRow[data.furnitureNameIndex]);
             this._sortItem[data.furnitureCodeIndex] = new fo.util.StringItem(this._reportRow[data.furnitureCodeIndex]);
             this._sortItem[data.furnitureCountIndex] = new fo.util.IntItem(this.m_count);

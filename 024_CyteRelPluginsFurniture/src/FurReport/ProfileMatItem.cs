@@ -225,9 +225,7 @@ namespace CyteRel.Plugins.Furniture.FurReport {
         protected internal override void createSortItem(ParamFormData data)
         {
             this.createReportRow(data);
-            // The array is sized by the visible column count but indexed by full column indexes,
-            // so every column index must be below that count.
-            this._sortItem = new fo.util.SortItem[ItemsUtils.PROF_MAT_VISIBLE_COLUMNS_COUNT];
+            this._sortItem = new fo.util.SortItem[this._reportRow.Length];
             this._sortItem[data.profileMatNameIndex] = new fo.util.StringItem(this._reportRow[data.profileMatNameIndex]);
             this._sortItem[data.profileMatCodeIndex] = new fo.util.StringItem(this._reportRow[data.profileMatCodeIndex]);
             this._sortItem[data.profileMatLenIndex] = new fo.util.DoubleItem(this.m_len, 5);
