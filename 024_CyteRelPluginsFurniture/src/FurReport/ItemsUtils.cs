@@ -100,7 +100,7 @@ namespace CyteRel.Plugins.Furniture.FurReport
                 true//comment
         };
 
-        protected internal static int CORE_MAT_VISIBLE_COLUMNS_COUNT = 8;
+        protected internal static int CORE_MAT_VISIBLE_COLUMNS_COUNT = 7;
         protected internal static bool[] CORE_MAT_VISIBLE_COLUMNS = new bool[] { 
                 true,//name
                 true,//business
@@ -171,7 +171,7 @@ namespace CyteRel.Plugins.Furniture.FurReport
                 true//comment
         };
 
-        protected internal static int ACC_VISIBLE_COLUMNS_COUNT = 5;
+        protected internal static int ACC_VISIBLE_COLUMNS_COUNT = 4;
         protected internal static bool[] ACC_VISIBLE_COLUMNS = new bool[] { 
                 true,//name
                 true,//code
