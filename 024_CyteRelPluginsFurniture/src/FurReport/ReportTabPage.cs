@@ -28,12 +28,12 @@ namespace CyteRel.Plugins.Furniture.FurReport
 
         private ReportItem _columnHeaderItem;
 
-        public ReportTabPage():base() { }
+        public ReportTabPage():base() { init(); }
 
-        public ReportTabPage(string cap):base(cap) { }
+        public ReportTabPage(string cap):base(cap) { init(); }
 
         /// <summary>
-        /// Not called by either constructor, so listView stays null until it is called.
+        /// Called by both constructors, so listView exists once the page is constructed.
         /// </summary>
         private void init() {
             this.Location=new System.Drawing.Point(4,25);
