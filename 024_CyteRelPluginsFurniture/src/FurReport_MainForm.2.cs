@@ -339,7 +339,7 @@ namespace CyteRel.Plugins.Furniture
             // of PI/2, so the sides are swapped before they are checked against the sheet. For
             // example, a 600 x 400 panel at angle 1.5708 is checked as 400 x 600.
             double a;
-            if (!Double.IsNaN(boardItem.TextureAngle) && boardItem.CoreMaterial.m_matProp != null
+            if (!Double.IsNaN(boardItem.TextureAngle) && boardItem.CoreMaterial != null && boardItem.CoreMaterial.m_matProp != null
              && boardItem.CoreMaterial.m_matProp.texture_enabled)
             {
                 if (Math.Abs(boardItem.TextureAngle - Math.PI / 2) < 0.1)
