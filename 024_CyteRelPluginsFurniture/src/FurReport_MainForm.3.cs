@@ -106,8 +106,8 @@ namespace CyteRel.Plugins.Furniture
 				DBaseExport export = DBaseExport.init (1);
 				if (export == null) {
 					// When init returns null, the method exits without a message. The progress
-					// window shown above is still closed in the finally-style path only for this
-					// return, because the return runs before any error handling.
+					// window shown above is closed before this return.
+					frm.Close ();
 					return;
 				}
 
