@@ -273,14 +273,15 @@ namespace CyteRel.Plugins.Furniture
 		}
 
 		/// <summary>
-		/// Entry 0 writes _data into FurReportSettings. A named set instead takes the current
-		/// controls, and the whole preset file is rewritten.
+		/// Entry 0 takes the current controls into _data and writes it into FurReportSettings. A
+		/// named set instead takes the current controls, and the whole preset file is rewritten.
 		/// </summary>
 		void OnSetCurrentValues(object sender, System.EventArgs e)
 		{
 			int selind = cmbSaved.SelectedIndex;
 			if (selind == 0)
 			{
+				fromControls(_data);
 				writeINI();
 				return;
 			}
@@ -1445,6 +1446,8 @@ namespace CyteRel.Plugins.Furniture
 			nodes[_data.bindingNameIndex].Checked = _data.bindingName;
 			nodes[_data.bindingCodeIndex].Checked = _data.bindingCode;
 			nodes[_data.bindingCountIndex].Checked = _data.bindingCount;
+			nodes[_data.bindingProduserIndex].Checked = _data.bindingProduser;
+			nodes[_data.bindingCommentIndex].Checked = _data.bindingComment;
 
 			// Общие для салона
 			chBoxShowBndPath.Checked = _data.showBindingPath;
