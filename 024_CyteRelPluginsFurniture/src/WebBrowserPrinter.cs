@@ -19,12 +19,12 @@ namespace CyteRel.Plugins.Furniture
             webBrowser.WebBrowserShortcutsEnabled = false;
             // Page script errors would otherwise pop up dialogs over the print preview.
             webBrowser.ScriptErrorsSuppressed = true;
+            webBrowser.DocumentCompleted += (sender, e) => webBrowser.ShowPrintPreviewDialog();
         }
 
         public void OnPrint()
         {
             webBrowser.Navigate(_fileName);
-            webBrowser.ShowPrintPreviewDialog();
         }       
     }
 }
