@@ -234,8 +234,8 @@ namespace CyteRel.Plugins.Furniture
             // Stored so that the groove selection callback, which receives no flag, can come back
             // to the same board form.
             _isSmpBoard = smpBoard;
-            // The groove form is created once from whichever board form is active at the first
-            // call. Later calls reuse it, even when the flag differs.
+            // The groove form is taken from whichever board form is active at the first call
+            // after that board form was built. Later calls reuse it, even when the flag differs.
             if (_editGrooveForm == null)
             {
                 if (smpBoard)
@@ -247,18 +247,14 @@ namespace CyteRel.Plugins.Furniture
             DialogResult res = ShowModalForm(_editGrooveForm);
 
             // On cancel the edge edit is abandoned and the parent board form is reopened. A figure
-            // board must drop its pending base edit first. The return value -1 means nothing was
-            // applied.
+            // board must drop its pending base edit first. The reopened form's result is passed
+            // on, 0 while an editor it started runs.
             if (res != System.Windows.Forms.DialogResult.OK)
             {
                 if (smpBoard)
-                    ShowSmpBoardForm();
-                else
-                {
-                    _figBrdForm.CancelEditBase();
-                    OnShowFigForm(null);
-                }
-                return -1;
+                    return ShowSmpBoardForm();
+                _figBrdForm.CancelEditBase();
+                return OnShowFigForm(null);
             }
 
             // The user asked to pick new contour objects. The state is cleared so that reopening
@@ -362,10 +358,13 @@ namespace CyteRel.Plugins.Furniture
             OnEditorStopped(prev, res);
             _contourEditor = null;
 
-            // When the list is null, ToArray throws here. The exception is caught by the
-            // ShowReportForm handler above and ends the tool.
+            // An empty or missing list reopens the figure form without new contour objects. A
+            // result of 0 means an editor is running, and its handler carries on the chain.
             if (IdsContour == null || IdsContour.Count == 0)
-                OnShowFigForm(IdsContour.ToArray());
+            {
+                if (OnShowFigForm(IdsContour == null ? null : IdsContour.ToArray()) == 0)
+                    return;
+            }
             else
             {
                 objectUnMark(IdsContour);
@@ -413,7 +412,8 @@ namespace CyteRel.Plugins.Furniture
                         _figBrdForm.ContourObjects = contourID;
 
                     }
-                    OnShowFigForm(contourID);
+                    if (OnShowFigForm(contourID) == 0)
+                        return;
                 }
             }
             // This runs after the figure form chain above has returned, so the report comes back
@@ -489,6 +489,7 @@ namespace CyteRel.Plugins.Furniture
                 // Each edit builds a new form for the board's ID. OnShowFigForm reuses it, because
                 // the field is no longer null.
                 _figBrdForm = new FigBoardForm(this, true);
+                _editGrooveForm = null;
                 _figBrdForm.setMaterialData(m_tree, m_favList);
                 _figBrdForm.setEditBoard(_figBoard, this);
                 // The board stays highlighted only while its dialog chain runs, and it is unmarked
@@ -515,6 +516,7 @@ namespace CyteRel.Plugins.Furniture
             SimpleBoardForm.INIFILENAME = "SmpBoard.ini";
             SimpleBoardForm.INIFILENAME_PANEL_MATERIALS = "SmpBoardPanelMaterials.ini";
             _smpBrdForm = new SimpleBoardForm(this, true);
+            _editGrooveForm = null;
             _smpBrdForm.setMaterialData(m_tree, m_favList);
             _smpBrdForm.BoardsID = _selectedBoards;
             _smpBrdForm.setEditBoard(smpBoard, false);
