@@ -752,10 +752,13 @@ namespace HoleSupport
                     }
 
                     if (extEnd < extBegin)
+                    {
                         changePlaneHoleDir(cs, ce);
+                        cs = ce;
+                    }
 
-                    // The extension length is still computed from the pre-flip start cs. After a
-                    // flip, m_base and the axes have already moved to the other end.
+                    // The extension length is computed from the current start cs. After a flip,
+                    // m_base and the axes have already moved to the other end.
                     double len = ((m_dir & DIR_UP) > 0) ? cs - bs : be - cs;
                     extendHolesBeg(len, 0, null);
                 }

@@ -1358,6 +1358,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 					{
 						// change direction
 						changePlaneHoleDir(st, end);
+						st = end;
 					}
 					// extend hole
 					double len;
