@@ -449,7 +449,7 @@ namespace HoleSupport
 			}
 
 			HoleElemRow row = m_first;
-			for (int i = 0; i < m_valueY.Length; i++)
+			for (int i = 0; i < m_rowCount; i++)
 			{
 				copyIHoleElem(row, m_arrayItems[i]);
 				row = row.DownRow;
