@@ -85,13 +85,30 @@ namespace HoleSupport {
 				if (x is IHoleElem && y is IHoleElem) {
 					IHoleElem holeX = (IHoleElem)x;
 					IHoleElem holeY = (IHoleElem)y;
-					retVal = this.compareByPosition(holeX, holeY);
+					bool hasX = this.hasPosition(holeX);
+					bool hasY = this.hasPosition(holeY);
+					if (hasX && hasY) {
+						retVal = this.compareByPosition(holeX, holeY);
+					} else if (hasX) {
+						retVal = -1;
+					} else if (hasY) {
+						retVal = 1;
+					}
 				}
 			} catch (Exception) {
 				retVal = 0;
 			}
 			return retVal;
 		} // Compare
+
+		private bool hasPosition(IHoleElem hole) {
+			try {
+				double[] p = hole.BasePoint;
+				return p != null && p.Length >= 2;
+			} catch (Exception) {
+				return false;
+			}
+		}
 
 		/// <summary>
 		/// сравнивает два отверстия по их положению относительно выбранного угла
