@@ -197,8 +197,8 @@ namespace HoleSupport {
 					// The end of the first line becomes the start of the second, so the two lines
 					// join.
 					fo.FurUtil.copy_vect(ln, ln1, 0, 0);
-					// This uses this.m_len (head length), not the union length.
-					ln1[0] = (unionSegment.m_start + this.m_len);
+					// This uses the union length, so the slope ends at the merged segment end.
+					ln1[0] = (unionSegment.m_start + unionSegment.m_len);
 					ln1[1] = (unionSegment.m_eDiam / 2);
 					ln1[2] = 0;
 					src[1] = new HoleLine(ln, ln1);
@@ -498,7 +498,7 @@ namespace HoleSupport {
 			if (valid != 0) {
 				// The start is pulled to that interval's min, and the extension is cut by the same
 				// amount.
-				newStart -= minMax[valid][0] - nowStart;
+				newStart += minMax[valid][0] - nowStart;
 				startWithShift -= minMax[valid][0] - nowStart;
 				nowStart = minMax[valid][0];
 			}

@@ -617,10 +617,10 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
             }
 
             // When the growth would start inside a gap, the front end is pulled back to the
-            // minimum of that interval; newStart and the growth amount are reduced by the same
-            // difference.
+            // minimum of that interval; newStart is moved by the same difference that the growth
+            // amount loses, so the far end stays in place.
             if (firstGood != 0) {
-                newStart -= minMax[firstGood][0] - r;
+                newStart += minMax[firstGood][0] - r;
                 v -= minMax[firstGood][0] - r;
                 r = minMax[firstGood][0];
             }
