@@ -62,8 +62,8 @@ namespace CyteRel.Plugins.Furniture.ImportPrice {
                 if (tl > len[0]) {
                     len[0] = tl;
                 }
-                for (j = 1; j < count; j++) {
-                    tl = SupportClass.GraphicsManager.GetTextSize(g, listViewData.Font, lt.SubItems[j - 1].Text).X + 12;
+                for (j = 1; j < count && j < lt.SubItems.Count; j++) {
+                    tl = SupportClass.GraphicsManager.GetTextSize(g, listViewData.Font, lt.SubItems[j].Text).X + 12;
                     if (tl > len[j]) {
                         len[j] = tl;
                     }
