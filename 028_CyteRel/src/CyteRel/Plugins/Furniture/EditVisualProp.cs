@@ -286,6 +286,7 @@ namespace CyteRel.Plugins.Furniture
 			int oldIndex = cbo.SelectedIndex;
 			if(oldIndex == -1)
 				oldIndex = 0;
+			cbo.Items.Clear();
 			cbo.Items.AddRange(m_textureList.getArray());
 			cbo.Items.Insert(0, NO_TEXTURE);
 			int itemCnt = m_textureList.ItemsNumber;
@@ -392,22 +393,36 @@ namespace CyteRel.Plugins.Furniture
 			m_data.randomness   = material.Krand * 100;
 			m_data.refraction   = material.IOR;
 
-			// Only negative values are clamped, to 0, before setSurfaceProp pushes them into the
-			// track bars.
+			// Values are clamped to the slider ranges (0..100, refraction 1..4) before
+			// setSurfaceProp pushes them into the track bars.
 			if(m_data.shininess < 0)
 				m_data.shininess = 0;
+			else if(m_data.shininess > 100)
+				m_data.shininess = 100;
 			if(m_data.roughness < 0)
 				m_data.roughness = 0;
+			else if(m_data.roughness > 100)
+				m_data.roughness = 100;
 			if(m_data.transparensy < 0)
 				m_data.transparensy = 0;
+			else if(m_data.transparensy > 100)
+				m_data.transparensy = 100;
 			if(m_data.selfillum < 0)
 				m_data.selfillum = 0;
+			else if(m_data.selfillum > 100)
+				m_data.selfillum = 100;
 			if(m_data.reflection < 0)
 				m_data.reflection = 0;
+			else if(m_data.reflection > 100)
+				m_data.reflection = 100;
 			if(m_data.randomness < 0)
 				m_data.randomness = 0;
-			if(m_data.refraction < 0)
-				m_data.refraction = 0;
+			else if(m_data.randomness > 100)
+				m_data.randomness = 100;
+			if(m_data.refraction < 1)
+				m_data.refraction = 1;
+			else if(m_data.refraction > 4)
+				m_data.refraction = 4;
 			setSurfaceProp();
 		}
 		/// <summary>
@@ -655,12 +670,12 @@ namespace CyteRel.Plugins.Furniture
 				vp.size_x = m_data.size_x;
 				vp.size_y = m_data.size_y;
 
-				// Releases the counts held by m_data's references before counting the newly chosen
+				// Releases the counts held by vp's references before counting the newly chosen
 				// images, keeping usedCount in step with the styles using each image.
-				if(m_data.texture != null)
-					m_data.texture.usedCount--;
-				if(m_data.refl_map != null)
-					m_data.refl_map.usedCount--;
+				if(vp.texture != null)
+					vp.texture.usedCount--;
+				if(vp.refl_map != null)
+					vp.refl_map.usedCount--;
 				
 				vp.texture = m_textureList.getItem(cboTexName.SelectedIndex - 1);
 				vp.refl_map = m_textureList.getItem(cboReflName.SelectedIndex - 1);
@@ -948,6 +963,8 @@ namespace CyteRel.Plugins.Furniture
 			butOK.Focus();
 			if(butOK.Focused)		// フォーカスが置かれて、チェックが正常に行われた場合、
 				DialogResult = DialogResult.OK;	// ＯＫを行う。
+			else
+				DialogResult = DialogResult.None;
 		}
 		protected override void OnClosing(CancelEventArgs e)
 		{

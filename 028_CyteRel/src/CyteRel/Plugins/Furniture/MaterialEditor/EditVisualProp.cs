@@ -865,15 +865,15 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
 				prop.texture_amount = m_data.texture_amount;
                 prop.size_x = m_data.size_x;
                 prop.size_y = m_data.size_y;
-                // m_data still holds the references loaded when the item was selected. Their
-                // counts are released before the combo choices are counted in.
-                if (m_data.texture != null)
+                // The counts held by prop's references are released before the combo choices
+                // are counted in.
+                if (prop.texture != null)
                 {
-                    m_data.texture.usedCount--;
+                    prop.texture.usedCount--;
                 }
-                if (m_data.refl_map != null)
+                if (prop.refl_map != null)
                 {
-                    m_data.refl_map.usedCount--;
+                    prop.refl_map.usedCount--;
                 }
                 // bump_map is not edited in this dialog, so its decrement and the matching
                 // increment below leave its count unchanged.
@@ -1175,6 +1175,10 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             if (butOK.Focused)
             {
                 this.DialogResult = DialogResult.OK;
+            }
+            else
+            {
+                this.DialogResult = DialogResult.None;
             }
 		}
 
