@@ -432,12 +432,12 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             for (TreeNode node = root.FirstNode; node != null; node = node.NextNode)
             {
                 int s = -1;
-                string viewName = node.Name;
+                string viewName = node.Text;
                 if (chkShortName.Checked)
                 {
                     if (node.ImageIndex == (int)MAT_BOARD.INDEX_MAIN)
                     {
-                        viewName = ShortName.ShortNameString(node.Name);
+                        viewName = ShortName.ShortNameString(node.Text);
                     }
                 }
 
