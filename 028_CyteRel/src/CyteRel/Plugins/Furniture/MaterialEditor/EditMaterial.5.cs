@@ -818,9 +818,11 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
                     for (int i = 0; i < acList.Count; ++i)
                     {
                         AccMaterialProp acc = acList[i];
+                        if (acc == null || acc.material == null)
+                            continue;
                         MaterialProp mpFind = acc.material;
-                        // Unlike the MaterialProp branch, entries and their material are not
-                        // null-checked here.
+                        // As in the MaterialProp branch, null entries and entries without a
+                        // material are skipped.
                         if (mpFind.Equals(find))
                             list.Add(root);
                     }
