@@ -249,7 +249,8 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
           m_aCtrl.edtMaterialName.Text = selMtrPrp.Name;
           m_aCtrl.edtDensity.Text = Convert.ToString(selMtrPrp.density);
           assort.MaterialName = selMtrPrp.Name;
-          m_aCtrl.btFace.Text = selMtrPrp.face.Name;
+          if (selMtrPrp.face != null)
+            m_aCtrl.btFace.Text = selMtrPrp.face.Name;
         }
       }
       frm.Dispose();
