@@ -137,7 +137,7 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
             }
 
             // reset to initial state
-            treeViewMat.SelectedNode = root; 
+            myTreeView.SelectedNode = root; 
             btnCancelSearch.Enabled = _findMaterialList.Count > 0;
         }
 
@@ -652,6 +652,8 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
                     if (!acc_opr.operation.isEqual(exist_op._oldOp)) continue;
                     if (exist_op._newOp == null) { // remove
                         operationList.Remove(acc_opr);
+                        opr--;
+                        break;
                     } else {
                         // test for presence
                         bool presence = false;
@@ -664,6 +666,8 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
 
                         if (presence) { // remove
                             operationList.Remove(acc_opr);
+                            opr--;
+                            break;
                         } else { // replace
                             // The entry is copied, not changed in place, because the same
                             // AccOperationProp object may be shared by other materials.
@@ -671,6 +675,7 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
                             new_op.operation = exist_op._newOp;
                             operationList.Remove(acc_opr);
                             operationList.Insert(opr, new_op);
+                            break;
                         }
                     }
                 }
@@ -821,6 +826,8 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
                     if (!acc_opr.Equals(exist_op._oldMat)) continue;
                     if (exist_op._newMat == null) { // remove
                         operationList.Remove(acc_opr);
+                        opr--;
+                        break;
                     } else {
                         // test for presence
                         bool presence = false;
@@ -833,6 +840,8 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor {
 
                         if (presence) { // remove
                             operationList.Remove(acc_opr);
+                            opr--;
+                            break;
                         } else { // replace
                             AccMaterialProp new_op = new AccMaterialProp(exist_op._newMat);
                             operationList.Remove(acc_opr);
