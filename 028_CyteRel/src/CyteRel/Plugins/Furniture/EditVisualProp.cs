@@ -289,7 +289,7 @@ namespace CyteRel.Plugins.Furniture
 			cbo.Items.Clear();
 			cbo.Items.AddRange(m_textureList.getArray());
 			cbo.Items.Insert(0, NO_TEXTURE);
-			int itemCnt = m_textureList.ItemsNumber;
+			int itemCnt = cbo.Items.Count;
 			if((itemCnt - 1) < oldIndex)
 				cbo.SelectedIndex = itemCnt - 1;
 			else

@@ -224,8 +224,9 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
                 cbo.Items.Insert(0, NO_TEXTURE);
             }
 
-            // The saved index is clamped to len - 1, e.g. with 5 textures a saved 7 becomes 4.
-            int len = m_textureList.ItemsCount;
+            // The saved index is clamped to len - 1, e.g. with 5 textures and the no-texture slot a
+            // saved 7 becomes 5.
+            int len = cbo.Items.Count;
             if (len - 1 < selectedIndex)
             {
                 cbo.SelectedIndex = len - 1;
@@ -357,35 +358,63 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
             m_data.randomness = mat.Krand * 100.0;
             m_data.refraction = mat.IOR;
 
-            // Only negative values are clamped here; setSurfaceProp then writes these values to
-            // the track bars.
+            // Values are clamped here to the track bar ranges, 0..100 and refraction 1.0..4.0;
+            // setSurfaceProp then writes these values to the track bars.
             if (m_data.shininess < 0.0)
             {
                 m_data.shininess = 0.0;
+            }
+            else if (m_data.shininess > 100.0)
+            {
+                m_data.shininess = 100.0;
             }
             if (m_data.roughness < 0.0)
             {
                 m_data.roughness = 0.0;
             }
+            else if (m_data.roughness > 100.0)
+            {
+                m_data.roughness = 100.0;
+            }
             if (m_data.transparensy < 0.0)
             {
                 m_data.transparensy = 0.0;
+            }
+            else if (m_data.transparensy > 100.0)
+            {
+                m_data.transparensy = 100.0;
             }
             if (m_data.selfillum < 0.0)
             {
                 m_data.selfillum = 0.0;
             }
+            else if (m_data.selfillum > 100.0)
+            {
+                m_data.selfillum = 100.0;
+            }
             if (m_data.reflection < 0.0)
             {
                 m_data.reflection = 0.0;
+            }
+            else if (m_data.reflection > 100.0)
+            {
+                m_data.reflection = 100.0;
             }
             if (m_data.randomness < 0.0)
             {
                 m_data.randomness = 0.0;
             }
-            if (m_data.refraction < 0.0)
+            else if (m_data.randomness > 100.0)
             {
-                m_data.refraction = 0.0;
+                m_data.randomness = 100.0;
+            }
+            if (m_data.refraction < 1.0)
+            {
+                m_data.refraction = 1.0;
+            }
+            else if (m_data.refraction > 4.0)
+            {
+                m_data.refraction = 4.0;
             }
             setSurfaceProp();
         }
@@ -723,7 +752,7 @@ namespace CyteRel.Plugins.Furniture.MaterialEditor
 
                 if (findt.Count == 0)
                 {
-                    int removedTexture = cboReflName.SelectedIndex - 1;
+                    int removedTexture = m_textureList.getIndex(prop.refl_map);
                     if (removedTexture >= 0)
                     {// cboReflName.Index == 0 is "no texture"
                         m_textureList.removeItem(removedTexture);
