@@ -178,6 +178,8 @@ public class EditCurrency : Form {
     }
     private void listBoxItems_selectedIndexChanged(object source, EventArgs e) {
         int rIndex = listBoxItems.SelectedIndex;
+        if (rIndex < 0)
+            return;
         // m_data is a separate object built from the selected item. Field edits land in it and
         // reach the list only through Set, so leaving a field never changes a stored currency.
         m_data = new CurrencyProp((CurrencyProp)m_itemList.getItem(rIndex));
