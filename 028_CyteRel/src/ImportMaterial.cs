@@ -51,6 +51,7 @@ public class ImportMaterial
 		}
 		catch(Exception)
 		{			
+			throw;
 		}
 	}
 }
