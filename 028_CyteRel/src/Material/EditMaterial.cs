@@ -152,8 +152,10 @@ namespace Material
 
             // Reinserting the renamed container at its current index makes the combo box show the
             // new name.
-            cboSchemaFav.Items.Insert(cboSchemaFav.SelectedIndex, m_favTree);
+            int index = cboSchemaFav.SelectedIndex;
+            cboSchemaFav.Items.Insert(index, m_favTree);
             cboSchemaFav.SelectedItem = m_favTree;
+            cboSchemaFav.Items.RemoveAt(index + 1);
         }
 
         //--
