@@ -57,7 +57,7 @@ namespace MaterialConvertor
 							shapeBuilder.Flexible = false;
 							shapeBuilder.Manufacturer = (IManufacturer)test._producerImpl._impl;
 							shapeBuilder.ScrapLength = new LinearDimension(0, MeasureSystem.Millimeter);
-							shapeBuilder.SurfaceAppearance = test._faceApp._appearance;
+							shapeBuilder.SurfaceAppearance = test._faceApp == null ? null : test._faceApp._appearance;
 							shapeBuilder.Thickness = new MeasuredValue(test._thickness, MeasureSystem.Millimeter);
 							shapeBuilder.Width = new MeasuredValue(test._width, MeasureSystem.Millimeter);
 							shapeBuilder._bcadPath = test._path;

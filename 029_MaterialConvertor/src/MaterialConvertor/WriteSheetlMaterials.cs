@@ -58,17 +58,16 @@ namespace MaterialConvertor
                         
                         IAppearance app = test._faceApp == null ? null : test._faceApp._appearance;
 
-                        // If the face reference is null this lookup dereferences it and throws,
-                        // stopping the loop for all remaining materials; the same holds for back
-                        // and edge below.
-                        if (app == null)
+                        // The name lookup runs only when a face reference exists; the same holds
+                        // for back and edge below.
+                        if (app == null && test._faceApp != null)
                             app = FindAppearanceByName(test._faceApp.Name, collector);
 
                         newItem.SurfaceAppearance = app;
 
                         app = test._backApp == null ? null : test._backApp._appearance;
 
-                        if (app == null)
+                        if (app == null && test._backApp != null)
                             app = FindAppearanceByName(test._backApp.Name, collector);
 
 
@@ -76,7 +75,7 @@ namespace MaterialConvertor
 
                         app = test._edgeApp == null ? null : test._edgeApp._appearance;
 
-                        if (app == null)
+                        if (app == null && test._edgeApp != null)
                             app = FindAppearanceByName(test._edgeApp.Name, collector);
 
                         newItem.EdgeAppearance = app;
