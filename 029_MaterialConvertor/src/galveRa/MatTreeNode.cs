@@ -335,6 +335,7 @@ namespace galveRa {
       if (node.m_prev == null) {              //node is the first node
         if (node.m_next != null) {
           m_child = node.m_next;
+          m_child.m_prev = null;
         }
         else {
           m_child = null;
@@ -411,13 +412,16 @@ namespace galveRa {
     /// <param name="index">The index.</param>
     /// <param name="node">The node.</param>
     public virtual void replaceNode(int index, MatTreeNode node) {
-      // The new node takes over the old node's position. The old node's next neighbour still keeps
-      // its m_prev pointing at the old node.
+      // The new node takes over the old node's position. The old node's next neighbour now keeps
+      // its m_prev pointing at the new node.
       MatTreeNode indexNode = getNode(index);
 
       node.m_parent = this;
       node.m_prev = indexNode.m_prev;
       node.m_next = indexNode.m_next;
+      if (node.m_next != null) {
+        node.m_next.m_prev = node;
+      }
 
       if (indexNode.m_prev == null) {
         m_child = node;
