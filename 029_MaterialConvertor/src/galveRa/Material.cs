@@ -240,9 +240,21 @@ namespace galveRa
 
         public override int GetHashCode()
         {
-            // The hash is the object identity while Equals compares contents, so equal materials
-            // can hash differently in hashed collections.
-            return base.GetHashCode();
+            // The hash is built from the same fields that Equals compares.
+            unchecked
+            {
+                int h = type;
+                h = h * 31 + (m_thickness == 0.0 ? 0 : m_thickness.GetHashCode());
+                h = h * 31 + (m_name != null ? m_name.GetHashCode() : 0);
+                if (m_path != null)
+                {
+                    for (int i = 0; i < m_path.Length; i++)
+                    {
+                        h = h * 31 + (m_path[i] != null ? m_path[i].GetHashCode() : 0);
+                    }
+                }
+                return h;
+            }
         }
 
         public double MaterialThickness
