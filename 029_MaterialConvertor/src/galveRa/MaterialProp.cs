@@ -80,7 +80,7 @@ base (доска) crossbar (планка?) plane (плита) edge		(кромк�
     /// <param name="mp"></param>
     public MaterialProp(MaterialProp mp) {
       // Copying goes through copyFrom, starting from the field initialisers. The accessory and
-      // operation lists therefore start empty before the AddRange calls.
+      // operation lists therefore start empty before they are filled.
       copyFrom(mp);
     }
 
@@ -115,9 +115,9 @@ base (доска) crossbar (планка?) plane (плита) edge		(кромк�
 
         /* Добавление вспомогательных материалов */
         if (mp.accessoryMat != null && mp.accessoryMat.Count > 0) {
-          // AddRange appends to the list already present. Calling copyFrom on a material that
-          // already has entries adds to them instead of replacing them.
-          accessoryMat.AddRange(mp.accessoryMat);
+          // The list is replaced with a new list holding the source entries, so any entries
+          // already present are not kept.
+          accessoryMat = new List<AccMaterialProp>(mp.accessoryMat);
         }
         else {
           accessoryMat = new List<AccMaterialProp>();
@@ -125,7 +125,7 @@ base (доска) crossbar (планка?) plane (плита) edge		(кромк�
 
         /* Добавление операций */
         if (mp.operation != null && mp.operation.Count > 0) {
-          operation.AddRange(mp.operation);
+          operation = new List<AccOperationProp>(mp.operation);
         }
         else {
           operation = new List<AccOperationProp>();
