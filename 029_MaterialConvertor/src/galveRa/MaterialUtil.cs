@@ -301,6 +301,9 @@ namespace galveRa {
 
       var nodesOnLevel = new int[pLength];
       MatTreeNode curNode = getMatTreeNode(material, tree);
+      if (curNode == null) {
+        return null;
+      }
 
       for (int i = 0; i < pLength; i++) {
           nodesOnLevel[i] = curNode.getIndex();
