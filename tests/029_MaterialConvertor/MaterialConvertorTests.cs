@@ -118,5 +118,21 @@ namespace MaterialConvertor.Tests
 
             Assert.False(ReadWriteMaterial.readMaterialData(bank, new ListMat(), new ListMat(), new ListMat(), new ListMat(), new ListMat(), MaterialUtil.initMaterialTreeNode()));
         }
+
+        [Fact]
+        public void ABankWithABrokenMaterialRecordIsNotRead()
+        {
+            string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(bank);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", "material")))
+                File.Copy(file, bank + Path.GetFileName(file));
+            // The second board's name field (tag 5001) gets a tag the reader does not know.
+            byte[] tree = File.ReadAllBytes(bank + "MatData.dat");
+            int at = Enumerable.Range(0, tree.Length - 3).Where(i => BitConverter.ToInt32(tree, i) == 5001).ElementAt(1);
+            BitConverter.GetBytes(5999).CopyTo(tree, at);
+            File.WriteAllBytes(bank + "MatData.dat", tree);
+
+            Assert.False(ReadWriteMaterial.readMaterialData(bank, new ListMat(), new ListMat(), new ListMat(), new ListMat(), new ListMat(), MaterialUtil.initMaterialTreeNode()));
+        }
     }
 }

@@ -1510,30 +1510,37 @@ namespace galveRa
                 // Accessory materials are read first, and accMaterialTree is published only if the
                 // section read completely. The sections after it resolve 7002 references against
                 // it.
-                if (accMaterialNode != null && readTree(accMaterialNode, 4))
+                if (accMaterialNode != null)
                 {
+                    if (!readTree(accMaterialNode, 4))
+                    {
+                        return false;
+                    }
                     accMaterialTree = materialTree.getNode(4);
                 }
 
                 MatTreeNode materialNode = materialTree.getNode(0);
 
-                if (materialNode != null)
+                if (materialNode != null && !readTree(materialNode, 0))
                 {
-                    readTree(materialNode, 0);
+                    accMaterialTree = null;
+                    return false;
                 }
 
                 MatTreeNode boardNode = materialTree.getNode(1);
 
-                if (boardNode != null)
+                if (boardNode != null && !readTree(boardNode, 1))
                 {
-                    readTree(boardNode, 1);
+                    accMaterialTree = null;
+                    return false;
                 }
 
                 MatTreeNode assortmentNode = materialTree.getNode(2);
 
-                if (assortmentNode != null)
+                if (assortmentNode != null && !readTree(assortmentNode, 2))
                 {
-                    readTree(assortmentNode, 2);
+                    accMaterialTree = null;
+                    return false;
                 }
 
                 if (!onlyBoardData)
@@ -1544,9 +1551,10 @@ namespace galveRa
                     {
                         MatTreeNode glassNode = materialTree.getNode(5);
 
-                        if (glassNode != null)
+                        if (glassNode != null && !readTree(glassNode, 5))
                         {
-                            readTree(glassNode, 5);
+                            accMaterialTree = null;
+                            return false;
                         }
                     }
 
@@ -1556,16 +1564,18 @@ namespace galveRa
                     {
                         MatTreeNode slesserNode = materialTree.getNode(6);
 
-                        if (slesserNode != null)
+                        if (slesserNode != null && !readTree(slesserNode, 6))
                         {
-                            readTree(slesserNode, 6);
+                            accMaterialTree = null;
+                            return false;
                         }
 
                         MatTreeNode favouriteNode = materialTree.getNode(3);
 
-                        if (favouriteNode != null)
+                        if (favouriteNode != null && !readTree(favouriteNode, 3))
                         {
-                            readTree(favouriteNode, 3);
+                            accMaterialTree = null;
+                            return false;
                         }
                     }
                 }
