@@ -210,7 +210,8 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
             // The font is named after its file without the extension, so "Fonts\MyFont.xyz"
             // becomes "MyFont". That name must match an entry from collectFonts for the selection
             // below to take effect.
-            fontParam.fontName = Path.GetFileNameWithoutExtension ( filename);
+            string loadedName = Path.GetFileNameWithoutExtension ( filename);
+            fontParam.fontName = loadedName;
 
             // The list is rebuilt so the newly loaded font is present before it is selected.
             string[] list = CyteRel.bCAD4.bCAD.collectFonts ();
@@ -221,7 +222,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
             }
 
             // Selecting raises OnFontSelect, which writes the same name back into fontParam.
-            cbFont.SelectedItem = fontParam.fontName;
+            cbFont.SelectedItem = loadedName;
         }
         
         // When user selects a font style from the drop down list.
