@@ -371,6 +371,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
 				this.Text = header + name;
 				file.Close();
 				m_saved = true;
+				result = DialogResult.OK;
 			}
 			catch (Exception)
 			{
