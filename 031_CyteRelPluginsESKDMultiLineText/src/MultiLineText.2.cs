@@ -406,8 +406,8 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
                                 // The trailing space added after the last token is cut off.
                                 memStringText.WriteString(newLine.Substring(0, newLine.Length - 1));
                                 ++lineCount;
-                                newLine = s + " ";
                             }
+                            newLine = s + " ";
                         }
                         else
                         {
@@ -415,8 +415,8 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
                         }
                     }
 
-                    // Every source line adds a line and an offset, even when no text was written
-                    // for it.
+                    // Every source line adds a line, an offset and a string, which is empty when
+                    // no text was written for it.
                     ++lineCount;
                    
                     textLength = bCAD4.bCAD.textLength(newLine, fp.fontName, fp.fontWidth);
@@ -426,6 +426,10 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
                     if (newLine.Length > 0)
                     {
                         memStringText.WriteString(newLine.Substring(0, newLine.Length - 1));
+                    }
+                    else
+                    {
+                        memStringText.WriteString(string.Empty);
                     }
                     newLine = string.Empty;
                 }

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace CyteRel.Plugins.ESKD.MultiLineText.Tests
@@ -30,6 +33,28 @@ namespace CyteRel.Plugins.ESKD.MultiLineText.Tests
             Assert.Equal(2, d.Length);
             Assert.Contains(d, l => l.Contains("text=\"Changed\"") && l.Contains("box=(100 200 0)"));
             Assert.DoesNotContain(d, l => l.Contains("Line one"));
+        }
+
+        /// <summary>A text block of a fixed width, read from a file: a first word wider than the block gets a line of
+        /// its own and a blank line stays a line, so the lines below keep their places. The width goes back to 0
+        /// (fitted to the text) before the dialog closes, as it is saved.</summary>
+        [Fact]
+        public void AFixedWidth_KeepsAWordWiderThanTheBlock_AndABlankLine()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "mltext-" + Guid.NewGuid() + ".txt");
+            File.WriteAllText(file, "Extraordinarily long\n\nend\n");
+            try
+            {
+                string[] d = Drawing(CadHost.Script.Run("tool ESKD.MultiLineText\npress mnuP_Options\nset edtTextWidth 60\nok\n" +
+                    "press mnuF_Open\nfile " + file + "\nok\npoint 100 200\ncancel\npress mnuP_Options\nset edtTextWidth 0\nok\ncancel\nend"));
+                Assert.Equal(new[] { "Extraordinarily", "long", "", "end" },
+                    d.Select(l => Regex.Match(l, "text=\"([^\"]*)\"")).Where(m => m.Success).Select(m => m.Groups[1].Value));
+                Assert.Contains(d, l => l.Contains("text=\"end\"") && l.Contains("box=(100 200 0)"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
