@@ -76,7 +76,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
       catch (Exception e)
       {
         baseDir.traceErrorMessage(e);
-        StopTool();
+        toolStopped = true; StopTool();
       }
     }
     /// <summary>
@@ -111,7 +111,7 @@ namespace CyteRel.Plugins.ESKD.MultiLineText
         if (textIds[0] < 0)
         {
           baseDir.traceErrorMessage(MultiLineTextStrings.ID_MT_CAP + "::" + drarebexStrings.ErrCreateObjectsFailed);
-          StopTool();
+          toolStopped = true; StopTool();
           return;
         }
         //Запуск вставки текста при указании точек привязки текста
