@@ -135,7 +135,7 @@ namespace CyteRel.Plugins.Furniture.Operation
         /// </summary>
         public List<ChangeMaterial> List()
         {
-            return _chMaterial._list;
+            return _chMaterial == null ? new List<ChangeMaterial>() : _chMaterial._list;
         }
 
 

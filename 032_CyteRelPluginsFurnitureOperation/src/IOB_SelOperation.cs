@@ -103,7 +103,7 @@ namespace CyteRel.Plugins.Furniture.Operation
 
 		public List<ChangeOperation> List()
 		{
-			return this._chOperation._list;
+			return this._chOperation == null ? new List<ChangeOperation>() : this._chOperation._list;
 		}
 
 		private void setModalFormLocation(Form form)
