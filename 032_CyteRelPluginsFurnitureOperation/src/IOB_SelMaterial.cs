@@ -83,8 +83,8 @@ namespace CyteRel.Plugins.Furniture.Operation
             _allMaterials = allMaterials;
         }
         /// <summary>
-        /// On null or empty input, both the grid and _chMaterial are left unchanged. The grid must
-        /// be empty on entry so that row equals the index returned by Rows.Add.
+        /// On null or empty input, both the grid and _chMaterial are left unchanged. Otherwise the
+        /// grid is emptied first, so row equals the index returned by Rows.Add.
         /// </summary>
         internal virtual void setList(ChangeMaterialList changeList)
         {
@@ -93,6 +93,7 @@ namespace CyteRel.Plugins.Furniture.Operation
                 return;
             }
             _chMaterial = changeList;
+            IOB_Grid.Rows.Clear();
             int row = 0;
             List<ChangeMaterial> ml = changeList.List;
             for (int i = 0; i < ml.Count; i++)

@@ -73,6 +73,7 @@ namespace CyteRel.Plugins.Furniture.Operation
 				return;
 			}
 			this._chOperation = changeList;
+			this.IOB_Grid.Rows.Clear();
 			int num = 0;
 			List<ChangeOperation> list = changeList.List;
 			for (int i = 0; i < list.Count; i++)
@@ -89,7 +90,7 @@ namespace CyteRel.Plugins.Furniture.Operation
 				// its column is a text box column.
 				this.IOB_Grid.Rows[num].Cells[0] = dataGridViewTextBoxCell;
 				DataGridViewButtonCell dataGridViewButtonCell = new DataGridViewButtonCell();
-				dataGridViewButtonCell.Value = changeOperation._newOp.Name;
+				dataGridViewButtonCell.Value = changeOperation._newOp != null ? changeOperation._newOp.Name : Strings.Deleted;
 				dataGridViewButtonCell.FlatStyle = FlatStyle.Popup;
 				// Back and selection colours match, so a selected row keeps its change colouring
 				// instead of the highlight.
