@@ -267,6 +267,10 @@ namespace CyteRel.Plugins.Furniture.Operation
 				// The path is walked from the root, and the material is then looked up among the
 				// children of the last folder reached. If any step is not found, nothing is
 				// selected.
+				if( this.treeViewMatAcc.Nodes.Count == 0)
+				{
+					return;
+				}
 				TreeNode node = this.treeViewMatAcc.Nodes[0];
 
 				if( path != null)
