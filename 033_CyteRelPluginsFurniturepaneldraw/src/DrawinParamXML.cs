@@ -347,8 +347,8 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 
             try
             {
-                // Opened with the default access and sharing for FileMode.Open.
-                input = System.IO.File.Open(fileName, FileMode.Open);
+                // Opened for reading only, sharing read and write access with other processes.
+                input = System.IO.File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 if (input == null) 
                     return ret;
 
