@@ -638,6 +638,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 			}			
 			List<int> cMs = null;
 			for (int i = 0; i < m_drEdge.Count; i++){
+				cMs = null;
 				if (oneView){
 					// With one view every edge is drawn; otherwise a plane position of -1 or 1
 					// draws only on the main view and 2 only on the other view.
@@ -652,8 +653,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 						cMs = m_drEdge[i].draw(ctxt, bp, m_sizeA * scale, mainView, createSign, dD);
 					}
 				}
-				// cMs keeps the previous edge's result when no branch draws, so ids may be added
-				// again for a skipped edge.
+				// cMs is cleared for each edge, so a skipped edge adds no ids.
 				if (cMs != null && cMs.Count > 0){
 					ms.AddRange(cMs);
 				}
