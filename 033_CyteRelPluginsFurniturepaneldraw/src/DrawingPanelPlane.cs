@@ -358,7 +358,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                             ang = _board.TextureAngle + ((space[1] > space[0]) ? 0 : Math.PI / 2);
                         }
                     }
-                    _board.TextureAngle += ang;
+                    _board.TextureAngle -= ang;
                     break;
             }
             Tform global2boarLocal = new Tform();
@@ -1898,7 +1898,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
         {
             for (int i = startIdx; i < contSize.Length; ++i)
             {
-                width -= contSize[i].Width - dimOut[i].Left - dimOut[i].Right;
+                width -= contSize[i].Width + dimOut[i].Left + dimOut[i].Right;
                 if (i != startIdx)
                     width -= delta;
                 if (width < 0)
@@ -3567,9 +3567,9 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
         protected internal override int getTTCount()
         {
             int cnt = 0;
-            if (string.IsNullOrEmpty(getDimensionTT()))
+            if (!string.IsNullOrEmpty(getDimensionTT()))
                 ++cnt;
-            if (string.IsNullOrEmpty(getGridTT()))
+            if (!string.IsNullOrEmpty(getGridTT()))
                 ++cnt;
             return cnt;
         }

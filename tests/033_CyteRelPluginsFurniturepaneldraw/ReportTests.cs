@@ -89,8 +89,9 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotContain("! ", o);
             string drawing = o.Substring(o.IndexOf("< Furniture.bReport"));
             Assert.DoesNotContain("layer=Shelf", drawing);
-            Assert.Contains("layer=Side color=0 width=0.5 box=(0 14 0)-(600 14 0) length=600", drawing);
-            Assert.Contains("layer=Side color=0 width=0.5 box=(0 14 0)-(0 414 0) length=400", drawing);
+            // No step or grid note is written, so no room is kept for one under the outline.
+            Assert.Contains("layer=Side color=0 width=0.5 box=(0 3.5 0)-(600 3.5 0) length=600", drawing);
+            Assert.Contains("layer=Side color=0 width=0.5 box=(0 3.5 0)-(0 403.5 0) length=400", drawing);
             Assert.DoesNotContain("length=2028", drawing);
         }
 
