@@ -629,15 +629,20 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 				SimpleData.writeSimpleData(ms, 1033, use_step);
 				SimpleData.writeSimpleData(ms, 1034, step_value);
 
-				// Tags 1038 to 1044 are read by readParam but are not written here. After a save
-				// and reload, addTextureDirection, addKeySign, addSawcutSize, draw_edgeContour,
-				// inNewModel, draw_base_dot and inNewView keep their constructor defaults. A new
-				// field needs both a write and a read case under an unused tag.
+				// A new field needs both a write and a read case under an unused tag.
 				SimpleData.writeSimpleData(ms, 1035, draw_blank_size);
 
 				SimpleData.writeSimpleData(ms, 1036, layer);
 
 				SimpleData.writeSimpleData(ms, 1037, panel_place_type);
+
+				SimpleData.writeSimpleData(ms, 1038, addTextureDirection);
+				SimpleData.writeSimpleData(ms, 1039, addKeySign);
+				SimpleData.writeSimpleData(ms, 1040, addSawcutSize);
+				SimpleData.writeSimpleData(ms, 1041, draw_edgeContour);
+				SimpleData.writeSimpleData(ms, 1042, inNewModel);
+				SimpleData.writeSimpleData(ms, 1043, draw_base_dot);
+				SimpleData.writeSimpleData(ms, 1044, inNewView);
 
 				ms.WriteInt(-1000);
 				long endPos = ms.Position;
@@ -863,10 +868,10 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 						}
 						else
 						{
-							// A null is still added when a block was skipped because of an unknown
-							// tag, since the position moved. Readers of dataList must allow for
-							// null entries.
-							dataList.Add(param);
+							// A block skipped because of an unknown tag is not added, but the
+							// position moved, so reading goes on with the next block.
+							if(param != null)
+								dataList.Add(param);
 							cur_pos = fs.Position;
 						}
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using Microsoft.Win32;
@@ -128,6 +129,44 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Contains("DraftOpt.drp", o.Substring(0, second));
             Assert.Contains("(DrawingParametersForm) <- ok", o);
             Assert.DoesNotContain("DraftOpt", o.Substring(second));
+        }
+
+        /// <summary>A set written by a newer version: a block holding a tag this one does not know.</summary>
+        class NewerParam : paneldrawing.DrawingParam
+        {
+            public override bool writeParam(SupportClass.DataStream ms)
+            {
+                ms.WriteInt(1000);
+                ms.WriteInt(16);
+                ms.WriteInt(1999);
+                ms.WriteInt(-1000);
+                return true;
+            }
+        }
+
+        [Fact]
+        public void ParameterFile_KeepsEverySettingOfASet_AndSkipsABlockItCannotRead()
+        {
+            var set = new paneldrawing.DrawingParam();
+            set.name = "A";
+            set.addTextureDirection = set.addKeySign = set.addSawcutSize = set.draw_edgeContour = set.draw_base_dot = false;
+            set.inNewModel = set.inNewView = true;
+            string file = Path.GetTempFileName();
+            try
+            {
+                // As the drawing dialog writes and reads DraftOpt.drp.
+                var sets = new List<paneldrawing.DrawingParam> { new NewerParam(), set };
+                Assert.True(paneldrawing.DrawingParam.writeParamsToFile(new SupportClass.File(file, 2, 2, 0), sets));
+                var read = new List<paneldrawing.DrawingParam>();
+                Assert.True(paneldrawing.DrawingParam.readParamsFromFile(new SupportClass.File(file, 3, 1, 1), read));
+                paneldrawing.DrawingParam back = paneldrawing.DrawingParam.GetFromList(read, "A");
+                Assert.False(back.addTextureDirection || back.addKeySign || back.addSawcutSize || back.draw_edgeContour || back.draw_base_dot);
+                Assert.True(back.inNewModel && back.inNewView);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
