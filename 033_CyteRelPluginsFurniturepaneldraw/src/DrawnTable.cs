@@ -685,7 +685,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 					// with the last column count that kept two or more rows.
 					if (!isFound)
 					{
-						int rows = getRowCount (holeCount, rowCntPtr + 1);
+						int rows = getRowCount (holeCount, Math.Max (rowCntPtr, 1));
 						totalW = minSz[0];
 
 						ret.RowCount = rows;
