@@ -255,7 +255,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 				m_arrayItems[i] = new RowItem[m_colCount];
 			}
 			HoleElemRow curRow = m_first;
-			for(int i = 0; i < m_valueY.Length; i++)
+			for(int i = 0; i < m_rowCount; i++)
 			{
 				copyIHoleElem(curRow, m_arrayItems[i]);
 				curRow = curRow.DownRow;
