@@ -17,7 +17,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 	{
 		private HoleGroup m_next = null;
 		private int m_index;
-		private string m_designation = String.Empty;
+		private string m_designation = null;
 		private string[] m_path;
 		private string m_name = String.Empty;
 		private string m_code = String.Empty;
@@ -187,14 +187,13 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 		}
 
 		/// <summary>
-		/// The designation field is initialised empty and no code shown clears it, so the fallback
-		/// runs only if it is set to null.
+		/// The designation is built on the first request and kept for later calls.
 		/// </summary>
 		public virtual string getHoleDesignation()
 		{
-			if (m_designation != null)
-				return m_designation;
-			return createDesignationString("\\0");
+			if (m_designation == null)
+				m_designation = createDesignationString("\\0");
+			return m_designation;
 		}
 
 		public virtual string getHoleDesignation(String diamSign)
