@@ -261,9 +261,8 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
                     // The cone line starts where the cylinder line ends, so the two outline lines
                     // stay joined.
                     FurUtil.copy_vect(beg, end, 0, 0); // copy end to beg
-                    // The cone end uses this segment's length, not the trimmed one, added to the
-                    // trimmed start.
-                    end[0] = seg.m_start + m_len;
+                    // The cone end uses the trimmed length, added to the trimmed start.
+                    end[0] = seg.m_start + seg.m_len;
                     end[1] = seg.m_eDiam / 2.0d;
                     end[2] = 0.0d;
                     res[1] = new HoleLine(beg, end);
