@@ -165,7 +165,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing.HoleTable
 		{
 			string holeDir = getHoleDirString(hole);
 			Hole[] holes = (Hole[])hole.getAllHoles();
-			int holeCount = holes.Length;
+			int holeCount = (holes == null) ? 0 : holes.Length;
 			List<string> holesStr = new List<string>();
 			for(int i = 0; i < holeCount; i++)
 			{
@@ -188,7 +188,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing.HoleTable
 			string holeDir = getHoleDirString(hole);
 			Hole[] holes = (Hole[])hole.getAllHoles();
 			// getAllHoles may return null here, which yields an empty list; the plane variant
-			// above has no such guard.
+			// above does the same.
 			int holeCount = (holes == null) ? 0 : holes.Length;
 			List<string> holesStr = new List<string>();
 			for(int i = 0; i < holeCount; i++)
