@@ -269,6 +269,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 
              setParentObjects(bs, m_smpBoards);
              setParentObjects(bs, m_figBoards);
+             setParentObjects(bs, m_bentBoards);
              setParentObjects(bs, m_stepCyl);
              setParentObjects(bs, m_fastAng);
              setParentObjects(bs, _userBndID);
