@@ -12,6 +12,8 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 		/// </summary>
 		private bool m_lastNameNew;
 		
+		private bool m_layerCreated;
+		
 		private System.Collections.Generic.List<string> m_curLayer = new System.Collections.Generic.List<string>();
 		
 		private System.Collections.Generic.List<string> m_newLayer = new System.Collections.Generic.List<string>();
@@ -119,9 +121,10 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 		{
 			string layerName = name.Trim();
 			
-			// This must be taken before the add below; it marks the first layer created in this
-			// session.
-			bool first = (m_newLayer.Count == 0);
+			// Marks the first layer created in this session; generateLayerName may already have
+			// put the name into the new-layer list.
+			bool first = !m_layerCreated;
+			m_layerCreated = true;
 			
 			if (!m_newLayer.Contains(layerName))
 			{
