@@ -386,7 +386,7 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
 						dp = DrawingPanelPlane.create(id[i].ParentID, furobj);
 						// в этом месте при _drilling = true надо сформировать список 
 						// отверстий для доски связанных глобально
-						dp._drilling = UseDrilling?BoardDrilling(dp, bindgr) : null;
+						if (dp != null) dp._drilling = UseDrilling?BoardDrilling(dp, bindgr) : null;
 					}
 					if (dp != null) arr.Add(dp);
 
