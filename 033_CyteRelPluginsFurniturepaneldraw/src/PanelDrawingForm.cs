@@ -1687,8 +1687,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
 
         private int getCurItemIndex(int x, int y)
         {
-            Point g = lVData.Location;
-            ListViewItem item = lVData.GetItemAt(x - g.X, y - g.Y);
+            ListViewItem item = lVData.GetItemAt(x, y);
 
             if (item == null)
             {
@@ -1700,8 +1699,7 @@ public class PanelDrawingForm : System.Windows.Forms.Form
 
         private DrawingPanelItem getCurItem(int x, int y)
         {
-            Point g = lVData.Location;
-            ListViewItem item = lVData.GetItemAt(x - g.X, y - g.Y);
+            ListViewItem item = lVData.GetItemAt(x, y);
 
             if (item == null)
             {
@@ -1722,13 +1720,12 @@ public class PanelDrawingForm : System.Windows.Forms.Form
         private int getColumnMouseDown(int x, int itemIdx)
         {
             int num = lVData.Columns.Count;
-            Point p = lVData.Location;
             Rectangle r = lVData.GetItemRect(itemIdx, ItemBoundsPortion.Label);
             // Shifts x so that zero falls at the left edge of the first column. The label
             // rectangle starts after the checkbox, so 1.25 row heights are subtracted to step back
             // over it. With r.X = 40 and r.Height = 16 the origin is 40 - 20 = 20 pixels into the
             // list.
-            x = (int)(x - (p.X + r.X - 1.25 * r.Height));
+            x = (int)(x - (r.X - 1.25 * r.Height));
 
             if (x < 0)
             {
