@@ -58,6 +58,25 @@ public class DrarebexTests
     }
 
     [Fact]
+    public void ArcFromItsReferencePointsAndScaled()
+    {
+        // Axes turning clockwise, the X axis at 0.5 rad: rebuilt from its points (as a profile
+        // path is), the arc keeps its ends.
+        double[] c = { 5, 7, 0 };
+        double[] x = { 5 + 10 * Math.Cos(0.5), 7 + 10 * Math.Sin(0.5), 0 };
+        double[] y = { 5 + 10 * Math.Sin(0.5), 7 - 10 * Math.Cos(0.5), 0 };
+        var arc = new Arc(c, x, y, 0.3, 1.2, 0.1);
+        var back = (Arc)arc.createItem(arc.getReferencesPoints());
+        Assert.Equal(arc.FirstPoint, back.FirstPoint, new Close(1e-6));
+        Assert.Equal(arc.LastPoint, back.LastPoint, new Close(1e-6));
+        // Scaled about the origin, its points are taken from the scaled centre.
+        arc.scale(new double[3], 2);
+        double[] p = new double[3];
+        arc.getPoint(0, false, p, new double[3]);
+        Assert.Equal(arc.FirstPoint, p, new Close(1e-6));
+    }
+
+    [Fact]
     public void PlaneOfContourPoints()
     {
         // A square in the plane x = z, so its local system is tilted by 45 degrees.
@@ -209,7 +228,9 @@ public class DrarebexTests
 
     class Close : System.Collections.Generic.IEqualityComparer<double>
     {
-        public bool Equals(double a, double b) { return Math.Abs(a - b) < 1e-9; }
+        readonly double eps;
+        public Close(double eps = 1e-9) { this.eps = eps; }
+        public bool Equals(double a, double b) { return Math.Abs(a - b) < eps; }
         public int GetHashCode(double a) { return 0; }
     }
 }

@@ -175,7 +175,10 @@ namespace ContBase
                 m_type |= 1;
             }
             else
+            {
+                m_type &= ~1;
                 m_epsilon_2 = 1.0 - m_radB * m_radB / m_radA / m_radA;
+            }
             
             // The transform must be rebuilt before getShape, because every sampled point is mapped
             // back through m_tf.
@@ -1088,8 +1091,8 @@ namespace ContBase
                 }
                 else
                 {
-                    startA = 2.0 * Math.PI - startA - axiA;
-                    endA = 2.0 * Math.PI - endA - axiA;
+                    startA = 2.0 * Math.PI - startA + axiA;
+                    endA = 2.0 * Math.PI - endA + axiA;
                 }
 
                 dres = new Arc(center, X_axis, Y_axis, startA, endA, _arcStep);
@@ -1301,7 +1304,7 @@ namespace ContBase
 
                 if (isComplete)
                 {
-                    dist = drarebex.geom.Vectmatr.vectDist3(m_center, point);
+                    dist = drarebex.geom.Vectmatr.vectDist3(new double[3], point);
                 }
                 else
                 {
@@ -1358,6 +1361,7 @@ namespace ContBase
 
             m_radA *= scale;
             m_radB *= scale;
+            init();
         }
 
         /// <summary>
