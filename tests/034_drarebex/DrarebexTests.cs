@@ -58,6 +58,22 @@ public class DrarebexTests
     }
 
     [Fact]
+    public void IndicationOfAPathAlongTwoLines()
+    {
+        var sec = new Contour("s");
+        sec.MainContour = new ContPath();
+        sec.MainContour.Add(new PolyLine(Square(0, 0, 10, 10, 0)));
+        var path = new Contour("p");
+        path.MainContour = new ContPath();
+        path.MainContour.Add(new PolyLine(new double[] { 0, 0, 0, 100, 0, 0 }));
+        path.MainContour.Add(new PolyLine(new double[] { 100, 0, 0, 100, 50, 0 }));
+        var ind = new ContItemIndCreator();
+        ind.setContours(sec, path);
+        // 100 along X, a left turn of 90 at the joint, then 50.
+        Assert.Equal("100+R0/90+50", ind.getPathIndincation().getIndingcationByPath("R", 0, '.'));
+    }
+
+    [Fact]
     public void ArcFromItsReferencePointsAndScaled()
     {
         // Axes turning clockwise, the X axis at 0.5 rad: rebuilt from its points (as a profile

@@ -99,7 +99,7 @@ namespace ContBase
             // Arc sweep sign: positive when the shape is counter-clockwise, negated for clockwise
             // or when angle direction is mirrored (XOR of the two). For example, a 90° sweep on a
             // clockwise shape gives -90.
-            bool clockWise = m_chAngDir ^ !ContUtil.clockWise(shape);
+            bool clockWise = m_chAngDir ^ ContUtil.clockWise(shape);
             if (!clockWise) {
                 return arcAngle;
             } else {
@@ -233,9 +233,9 @@ namespace ContBase
                     vec.Add(ind);
                     return;
                 }
-                // Every vertex of this polyline, including its first, gets a turn measured against
-                // the two points before it.
-                for (int i = 0; i < curS.Length; i += 3) {
+                // Every vertex of this polyline after its first, which is the previous item's last
+                // point, gets a turn measured against the two points before it.
+                for (int i = 3; i < curS.Length; i += 3) {
                     Vectmatr.vectCopy(beg, curS, 0, i);
                     ind = getLineLineInd(beg, temp, next);
                     vec.Add(ind);
