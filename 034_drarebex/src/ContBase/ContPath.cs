@@ -804,20 +804,20 @@ namespace ContBase
 		{
             if (point[0] > high[0] || point[1] > high[1])
             {
-                double dx = high[0] - point[0];
-                if (Math.Abs(dx) > epsilon)
+                double dx = point[0] - high[0];
+                if (dx > epsilon)
                     return false;
-                double dy = high[1] - point[1];
-                if (Math.Abs(dy) > epsilon)
+                double dy = point[1] - high[1];
+                if (dy > epsilon)
                     return false;
             }
             if (point[0] < low[0] || point[1] < low[1])
             {
-                double dx = point[0] - low[0];
-                if (Math.Abs(dx) > epsilon)
+                double dx = low[0] - point[0];
+                if (dx > epsilon)
                     return false;
-                double dy = point[1] - low[1];
-                if (Math.Abs(dy) > epsilon)
+                double dy = low[1] - point[1];
+                if (dy > epsilon)
                     return false;
             }
 			return true;
