@@ -56,9 +56,9 @@ namespace ContBase
             {
                 do
                 {
-                    // The repeat test reads objLst, which this method never shrinks, so each loop
-                    // runs again only while its own condition changes.
-                    L = objLst.Count;
+                    // The repeat test reads objList, which shrinks as items join, so each loop
+                    // runs again only while its last pass removed an item.
+                    L = objList.Count;
                     
                     for (int n = 0; n < objList.Count; n++)
                     {
@@ -74,7 +74,7 @@ namespace ContBase
                             break;
                         }
                     }
-                } while (objLst.Count > 0 && L > objLst.Count);
+                } while (objList.Count > 0 && L > objList.Count);
 
                 if (closedOnly && cont.Complete)
                 {
@@ -84,7 +84,7 @@ namespace ContBase
                     }
                 }
 
-            } while (objLst.Count > 0 && cont.Count > 0);
+            } while (objList.Count > 0 && cont.Count > 0 && L > objList.Count);
 
             return contRes;
         }
