@@ -80,7 +80,11 @@ namespace ContBase
 			ContourTreeNode tree = ContourTreeNode.readTree( path);
 
 			if( tree == null || tree.getNodeCount() < 1)
-				addEdgesTree( tree, SECTION_CAP);
+			{
+				if( tree == null)
+					tree = new ContourTreeNode();
+				tree.addNode( addEdgesTree( tree, SECTION_CAP));
+			}
 
 			ContourTreeNode node = tree.FirstNode;
 			if( node != null && node.Data != null)
@@ -991,16 +995,42 @@ namespace ContBase
 				zL [ i] = getMin( vertex[ i], 2);
 			}
 
-			// The per-item extremes are plain arrays, so the stride of 3 in getMin and getMax
-			// reads only items 0, 3, 6 and so on.
-			low[0] = getMin( xL, 0);
-			low[1] = getMin( yL, 0);
-			low[2] = getMin( zL, 0);
+			// The per-item extremes are plain arrays, so every item is read rather than using
+			// the stride of 3 in getMin and getMax.
+			low[0] = getMinAll( xL);
+			low[1] = getMinAll( yL);
+			low[2] = getMinAll( zL);
 
-			high[0] = getMax( xH, 0);
-			high[1] = getMax( yH, 0);
-			high[2] = getMax( zH, 0);
+			high[0] = getMaxAll( xH);
+			high[1] = getMaxAll( yH);
+			high[2] = getMaxAll( zH);
 		
+		}
+
+		private static double getMinAll( double[] values)
+		{
+			double result = values[ 0];
+			for( int i = 1; i < values.Length; i ++)
+			{
+				if( values[ i] < result)
+				{
+					result = values[ i];
+				}
+			}
+			return result;
+		}
+
+		private static double getMaxAll( double[] values)
+		{
+			double result = values[ 0];
+			for( int i = 1; i < values.Length; i ++)
+			{
+				if( values[ i] > result)
+				{
+					result = values[ i];
+				}
+			}
+			return result;
 		}
 
 		public static double getPerimeter( double[] shape)
@@ -1506,7 +1536,7 @@ namespace ContBase
 
 			if( result < 0)
 			{
-				return Math.PI + result;
+				result += 2 * Math.PI;
 			}
 
 			if( result > Math.PI)
