@@ -111,6 +111,9 @@ namespace ContBase
             m_type = cont.m_type;
 
             m_fromStart = cont.m_fromStart;
+            m_mirror_X = cont.m_mirror_X;
+            m_mirror_Y = cont.m_mirror_Y;
+            _usedCount = cont._usedCount;
 
             // Goes through the setter so the start point array is copied and not shared.
             StartPoint = cont._startPoint;
