@@ -800,7 +800,7 @@ namespace ContBase
             /// <summary>
             /// Walks the merged levels against this profile's own rows. A level lower than this
             /// profile's current row is interpolated from the row below. A level below the
-            /// profile's lowest row would call createRow with index -1.
+            /// profile's lowest row or above its top row is extrapolated from its two nearest rows.
             /// </summary>
             private void createEdgeData(EdgeVertStorage vertSt, System.Collections.Generic.List<double> zCoord)
             {
@@ -808,6 +808,11 @@ namespace ContBase
                 int pos = 0;
                 for (int i = 0; i < zCoord.Count; i++)
                 {
+                    if (pos == vertSt.m_rowQty)
+                    {
+                        createRow(pos - 2, pos - 1, vertSt, zCoord[i], i);
+                        continue;
+                    }
                     double tmpZ = vertSt.m_vert[pos * 3 + 2]; // z-координата из исходного массива данных
                     if (System.Math.Abs(zCoord[i] - tmpZ) < 0.001)
                     {
@@ -825,7 +830,8 @@ namespace ContBase
                         }
                         else
                         {
-                            createRow(pos - 1, pos, vertSt, zCoord[i], i);
+                            int bot = pos == 0 ? 0 : pos - 1;
+                            createRow(bot, bot + 1, vertSt, zCoord[i], i);
                         }
                     }
                 }
@@ -942,14 +948,13 @@ namespace ContBase
                     e1.StartVertPtr.reInitGeom(v.x, v.y, v.z);
                     if (!float.IsNaN(e1.StartVertPtr.tX))
                     {
-                        // This texture update subtracts the distance term, unlike the ratio-based
-                        // updates used for ray intersections.
-                        e1.StartVertPtr.reInitTexture(e1.StartVertPtr.tX, (float)(e1.StartVertPtr.tY - uA * (e1.EndVertPtr.tY - e1.StartVertPtr.tY)));
+                        // This texture update interpolates along the segment by its parameter.
+                        e1.StartVertPtr.reInitTexture(e1.StartVertPtr.tX, (float)(e1.StartVertPtr.tY + uA * (e1.EndVertPtr.tY - e1.StartVertPtr.tY)));
                     }
                     e2.StartVertPtr.reInitGeom(v.x, v.y, v.z);
                     if (!float.IsNaN(e2.StartVertPtr.tX))
                     {
-                        e2.StartVertPtr.reInitTexture(e2.StartVertPtr.tX, (float)(e2.StartVertPtr.tY - uB * (e2.EndVertPtr.tY - e2.StartVertPtr.tY)));
+                        e2.StartVertPtr.reInitTexture(e2.StartVertPtr.tX, (float)(e2.StartVertPtr.tY + uB * (e2.EndVertPtr.tY - e2.StartVertPtr.tY)));
                     }
                     e1.updateBound();
                     e2.updateBound();
@@ -1029,7 +1034,7 @@ namespace ContBase
                     Vertex v1 = e2.StartVertPtr;
                     Vertex v2 = e2.EndVertPtr;
                     double[] l1 = new double[] { v2.x - v1.x, v2.y - v1.y, v2.z - v1.z };
-                    double[] l2 = new double[] { v2.x - tV.x, v2.y - tV.y, v2.z - tV.z };
+                    double[] l2 = new double[] { tV.x - v1.x, tV.y - v1.y, tV.z - v1.z };
                     float ratio = (float)(drarebex.geom.Vectmatr.vectLength(l2) / drarebex.geom.Vectmatr.vectLength(l1));
                     if (!float.IsNaN(v1.tX))
                     {
