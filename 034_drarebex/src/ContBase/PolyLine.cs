@@ -285,14 +285,14 @@ namespace ContBase {
 				return (Double.IsNaN(cos2)) || Math.Abs(cos2 + 1) < 1e-07;
 			if (Double.IsNaN(cos2)) 
 				return (Math.Abs(cos1 + 1) < 1e-07);
-			if (((1 - Math.Abs(cos1)) < 1e-07) &&
-				((1 - Math.Abs(cos2)) < 1e-07)) 
+			if (((1 - cos1) < 1e-07) &&
+				((1 - cos2) < 1e-07)) 
 				return false;
 			return isInside(cos1, cos2);
 		}
 
 		private bool isInside(double cos1, double cos2) {
-			return (1 - Math.Abs(cos1) < 1e-07) && (1 - Math.Abs(cos2) < 1e-07);
+			return (Math.Abs(cos1 + 1) < 1e-07) || (Math.Abs(cos2 + 1) < 1e-07);
 		}
 
 		/// <summary>
