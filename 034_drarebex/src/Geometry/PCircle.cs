@@ -195,7 +195,8 @@ namespace Geometry
 			PVector V = new PVector(-U.y, U.x);
 			
 			double a = (r1 - r2) / r3;
-			// Becomes NaN when |r1 - r2| > d, that is when one circle lies inside the other.
+			// No common tangent exists when |r1 - r2| > d, that is when one circle lies inside the other.
+			if (a * a > 1) return 0;
 			double b = Math.Sqrt(1 - a*a);
 			
 			PVector PH;
