@@ -273,7 +273,7 @@ namespace Geometry
 			double temp1Length = temp.Length();
 			// When the centre lies on the line, temp is zero, so the normal falls back to the
 			// direction rotated by 90 degrees.
-			PVector z=new PVector(-nLine.y, nLine.x);
+			PVector z=new PVector(-p.y, p.x);
 			if(temp1Length >0)
 				z.ReInit(temp.x/temp1Length, temp.y/temp1Length);
 			double NPX=0, NPY=0, RES=0;
@@ -324,7 +324,7 @@ namespace Geometry
 			}
 
 			//___________  Second case  ______
-			if(temp1Length > RC && R > RC)
+			if(temp1Length > RC && R > RC && R >= (temp1Length + RC) / 2)
 			{
 				if (R >= temp1Length)
 				{

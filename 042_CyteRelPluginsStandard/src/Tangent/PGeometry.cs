@@ -519,7 +519,7 @@ namespace CyteRel.Plugins.Standard.Tangent
 			
 			// The second pair of fillets, with R > r, encloses the circle. The distance between
 			// centers is R − r, and slots 2 and 3 are filled.
-			if ((h > r) && (R > r))
+			if ((h > r) && (R > r) && (R >= (h + r) / 2))
 			{
 				if (R >= h)
 				{

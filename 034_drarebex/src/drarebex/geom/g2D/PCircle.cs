@@ -166,8 +166,9 @@ namespace drarebex.geom.g2D
       PVector a = new PVector((x2-x1)/dist, (y2-y1)/dist);
       PVector b = new PVector(-a.y,a.x);
 
-      // For |r1 - r2| > dist, the circles are nested and c*c > 1, so d and both lines become NaN.
+      // No common tangent exists when |r1 - r2| > dist, that is when one circle lies inside the other.
       double c = (r1-r2)/dist;
+      if (c * c > 1) return 0;
       double d = Math.Sqrt(1 - c*c);
 
       // The line parameters for first computing case

@@ -1164,7 +1164,7 @@ namespace drarebex.geom.g2D
 
             //если R больше радиуса существующей окружности (R1)
             //то задача имеет еще два решения
-            if (PrPerLeng > R1 && R > R1)
+            if (PrPerLeng > R1 && R > R1 && R >= (PrPerLeng + R1) / 2)
             {
                 // These two branches cover the second pair of solutions, where the new circle
                 // encloses the given one and centers are R - R1 apart.
