@@ -234,9 +234,9 @@ namespace Geometry
             double len_p1_2 = len_p1 * len_p1;
             double len_p2 = length_norm_prim2(t);
 
-            // Second derivative of the offset term: wh3/length3_x is written out in full; the
+            // Second derivative of the offset term: wh3/length_x is written out in full; the
             // remaining terms come from differentiating the quotient.
-            return wh1 + h * (wh3 / length3_x - wh2 * len_p2 / length2_x -
+            return wh1 + h * (wh3 / length_x - wh2 * len_p2 / length2_x -
             2 * wh4 * len_p1 / length2_x + 2 * wh2 * len_p1_2 / length3_x);
         }
 
@@ -263,7 +263,7 @@ namespace Geometry
             double len_p1_2 = len_p1 * len_p1;
             double len_p2 = length_norm_prim2(t);
 
-            return wh1 + h * (wh3 / length3_x - wh2 * len_p2 / length2_x -
+            return wh1 + h * (wh3 / length_x - wh2 * len_p2 / length2_x -
                 2 * wh4 * len_p1 / length2_x + 2 * wh2 * len_p1_2 / length3_x);
         }
 
