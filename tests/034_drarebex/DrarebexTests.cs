@@ -229,6 +229,22 @@ public class DrarebexTests
             foreach (int sub in bCAD.groupObjects(id) ?? new int[0]) todo.Push(sub);
         }
         Assert.Contains("R10", texts);
+
+        // With no arrow the radius is still one group; with ticks only the ticks are drawn wider,
+        // the diameter's leader lines keep the dimension's line width.
+        param.arrow = dim.DimensionDraw.dim_none;
+        Assert.True(draw.new_rad(new double[] { 0, 0, 0 }, new double[] { 30, 20, 0 }, 10, 3) >= 0);
+        param.arrow = dim.DimensionDraw.dim_tick;
+        param.dimW = 0.5;
+        param.mainDim = "D20";
+        var widths = new System.Collections.Generic.List<double>();
+        foreach (int id in bCAD.groupObjects(draw.new_diam(new double[] { 0, 0, 0 }, new double[] { 30, 20, 0 }, 10)))
+        {
+            var o = OBJECT.attach(new Ctx(), id);
+            if (!(o is TEXT2)) widths.Add(o.line_width);
+        }
+        Assert.Equal(2, widths.FindAll(w => w == 0.75).Count);
+        Assert.Equal(2, widths.FindAll(w => w == 0.5).Count);
     }
 
     class Ctx : bCAD

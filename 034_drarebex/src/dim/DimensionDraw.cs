@@ -582,7 +582,8 @@ namespace dim
       }
 
       // The lines are created after the arrows, so arrowGroup's own line-width change does not
-      // affect them. setLineWidth was already applied above.
+      // affect them once setLineWidth is applied again here.
+      bCAD.setLineWidth(this.dim.dimW);
       var grp = bCAD.createLine(extLine1[0], extLine1[1]);
      _items.Add(grp);
       grp = bCAD.createLine(extLine2[0], extLine2[1]);
@@ -2272,14 +2273,15 @@ namespace dim
       bCAD.setTextLineWidth(oldWid);
 
       grp = this.arrowGroup(t11, t12, this.dim.arrow); // draw arrows
-      // Any failure drops the whole dimension and leaves the pieces made so far ungrouped.
-      if (grp == -1) return grp;
-      _items.Add(grp);
+      if (grp != -1)
+        _items.Add(grp);
 
       grp = this.arrowGroup(t21, t22, this.dim.arrow); // draw arrows
-      if (grp == -1) return grp;
-      _items.Add(grp);
+      if (grp != -1)
+        _items.Add(grp);
 
+      bCAD.setLineWidth(this.dim.dimW);
+      // A failed line drops the whole dimension and leaves the pieces made so far ungrouped.
       grp = this.vec2grp(pt[0], pt[1]);
       if (grp == -1) return grp;
       _items.Add(grp);
@@ -2458,9 +2460,10 @@ namespace dim
       bCAD.setTextLineWidth(oldWid);
 
       grp = this.arrowGroup(t11, t21, this.dim.arrow); // draw arrow
-      if (grp == -1) return grp;
-      _items.Add(grp);
+      if (grp != -1)
+        _items.Add(grp);
 
+      bCAD.setLineWidth(this.dim.dimW);
       grp = this.vec2grp(pt[0], pt[1]);
       if (grp == -1) return grp;
       _items.Add(grp);
@@ -2737,9 +2740,9 @@ namespace dim
       grp = draw_weld_sign(ml1, signType);
       _items.Add(grp);
 
-      // The line, arrow flank, shelf and sign slot always give 4 entries, so a group needs at
-      // least one extra item such as a circle, text or leg.
-      if (_items.Count > 4)
+      // The line, arrow flank, shelf and sign slot always give 4 entries, so a group is always
+      // made.
+      if (_items.Count > 0)
       {
         return bCAD.makeGroup(_items);
       }
@@ -2948,8 +2951,8 @@ namespace dim
 
       this.dim.dimArr = oldArr;
 
-      // A view sign has only two items and so always returns -1 here.
-      if (ment.Count > 4)
+      // A view sign has only two items, which are grouped as well.
+      if (ment.Count > 0)
       {
         return bCAD.makeGroup(ment);
       }
@@ -3234,6 +3237,7 @@ namespace dim
 
       // The bubble centre lies half2 beyond the leader end, along the original direction. For
       // example, with text 4 wide and height 3.5, half2 is 2.
+      len = Vectmatr.vectDist2(bp, ed);
       bp[0] = ed[0] + (ed[0] - bp[0]) / len * half2;
       bp[1] = ed[1] + (ed[1] - bp[1]) / len * half2;
 
@@ -3245,7 +3249,7 @@ namespace dim
       bp[1] -= this.dim.dim_h / 2;
       bp[0] -= mainLen / 2;
 
-      double ang = Vectmatr.matr_z_angle(bCAD.getTform());
+      double ang = -Vectmatr.matr_z_angle(bCAD.getTform());
       _ = bCAD.createText2D(bp, this.dim.mainDim, this.dim.dim_w, this.dim.dim_h, ang, this.dim.dimIt, "DEFAULT");
       _items.Add(_);
 
