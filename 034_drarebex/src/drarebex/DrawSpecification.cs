@@ -63,9 +63,9 @@ namespace drarebex
    private string[] getString(string data)
    {
     string[] masiv;
-    // Split takes the characters of the two-character string as separators, so both a backslash
-    // and the letter n split the text, and each produces its own piece.
-    masiv = data.Split("\\n".ToCharArray());
+    // The text is split at each line break mark, the two characters backslash and n that the
+    // specification's new line button types, and each line produces its own piece.
+    masiv = data.Split(new string[] { "\\n" }, StringSplitOptions.None);
     int i;
     for (i = 0; i < masiv.Length; i++)
     {
