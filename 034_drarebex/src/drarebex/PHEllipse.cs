@@ -179,7 +179,7 @@ namespace drarebex
      double r1 = length_norm_prim1(t);
      double r12 = r1*r1;
      double r2t = length_norm_prim2(t);
-     return dd + h*(dddx/r3 - ds*r2t/r2 - 2*dds*r1/r2 + 2*ds*r12/r3);
+     return dd + h*(dddx/r - ds*r2t/r2 - 2*dds*r1/r2 + 2*ds*r12/r3);
     }
 
     public override double y_arg_prim2(double t)
@@ -196,7 +196,7 @@ namespace drarebex
      double r1 = length_norm_prim1(t);
      double r12 = r1*r1;
      double r2t = length_norm_prim2(t);
-     return dds + h*(ddl/r3 - d*r2t/r2 - 2*dddx*r1/r2 + 2*d*r12/r3);
+     return dds + h*(ddl/r - d*r2t/r2 - 2*dddx*r1/r2 + 2*d*r12/r3);
     }
 
     /// <summary>
