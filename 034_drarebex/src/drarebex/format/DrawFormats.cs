@@ -1785,7 +1785,7 @@ namespace drarebex.format
 		/// <summary>
 		/// Word-wraps the product name into the 70 wide, 25 high name cell. It tries font sizes
 		/// from largest (index 3) to smallest. A size is accepted once all lines fit within 24 in
-		/// height and the last line within maxWidth. At index 0 it stops even if the text still
+		/// height and every line within maxWidth. At index 0 it stops even if the text still
 		/// does not fit.
 		/// </summary>
 		private void drawProductString(double[] bP, String product, double fW, double fH)
@@ -1837,9 +1837,9 @@ namespace drarebex.format
 				vect.Add(buf);
 				if (textWidth>textWidth2)
 					textWidth2 = textWidth;			
-				// The check uses textWidth, the width of the last line only, while textWidth2 (the
-				// widest line) is used for centring below.
-				if (vect.Count*fH > 24 || textWidth > maxWidth) 
+				// The check uses textWidth2, the widest line, which is also used for centring
+				// below.
+				if (vect.Count*fH > 24 || textWidth2 > maxWidth) 
 				{
 					if (i==0) constflag = false;
 				} else
