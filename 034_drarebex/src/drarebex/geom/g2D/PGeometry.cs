@@ -1073,7 +1073,7 @@ namespace drarebex.geom.g2D
             double PrPerLeng = PrPer.Length();
 
             // орт перпендикуляра
-            PVector PrPerOrt = new PVector(-AxisLine.y, AxisLine.x);
+            PVector PrPerOrt = new PVector(-AxisLineOrt.y, AxisLineOrt.x);
             // When the circle center lies on the line the perpendicular has zero length, so the
             // normal of the line direction is kept instead of dividing by zero.
             if (PrPerLeng > 0)
