@@ -499,11 +499,11 @@ namespace drarebex.geom.g3D
 
             foreach (Point pt in pSet)
             {
-                gotValue = true;
                 pt.CopyTo(ptchk);
                 ptchk.ApplyTform(pSet.LocalCS, false);
                 if (LocateInInclusive(ptchk))
                 {
+                    gotValue = true;
                     pndentVal.X = IndentX(ptchk);
                     pndentVal.Y = IndentY(ptchk);
                     pndentVal.Z = IndentZ(ptchk);
@@ -519,20 +519,25 @@ namespace drarebex.geom.g3D
                     {
                         offshigh.Z = pndentVal.Z;
                     }
-                    if (Math.Abs(pndentVal.X) < offslow.X)
+                    if (pndentVal.X < offslow.X)
                     {
                         offslow.X = pndentVal.X;
                     }
-                    if (Math.Abs(pndentVal.Y) < offslow.Y)
+                    if (pndentVal.Y < offslow.Y)
                     {
                         offslow.Y = pndentVal.Y;
                     }
-                    if (Math.Abs(pndentVal.Z) < offslow.Z)
+                    if (pndentVal.Z < offslow.Z)
                     {
                         offslow.Z = pndentVal.Z;
                     }
 
                 }
+            }
+            if (gotValue)
+            {
+                offs.Add(offslow);
+                offs.Add(offshigh);
             }
             return gotValue;
         }
