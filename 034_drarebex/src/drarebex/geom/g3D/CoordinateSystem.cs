@@ -43,10 +43,9 @@ namespace drarebex.geom.g3D
             }
             set
             {
-                // The assignment replaces the instance held by the field, but m_points still holds
-                // the previous origin object, so later transformations of the set no longer reach
-                // the new origin.
-                m_Origin = value;
+                // The value is copied into the existing instance held by the field, so m_points
+                // still holds the origin object and later transformations of the set reach it.
+                value.CopyTo(m_Origin);
                 RefreshTform();
             }
         }
