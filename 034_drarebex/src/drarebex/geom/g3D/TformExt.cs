@@ -416,21 +416,21 @@ namespace drarebex.geom.g3D
             if (Math.Abs(zero[1] - zPos[1]) < 0.0000001 && Math.Abs(zero[0] - zPos[0]) < 0.0000001) {
                 // The tolerance of 1e-7 allows only round-off, so a view turned even slightly is
                 // reported as UNKNOWN.
-                if (xPos[0] > 0 && Math.Abs(xPos[0] - yPos[1]) < 0.0000001) {
+                if (xPos[0] - zero[0] > 0 && Math.Abs((xPos[0] - zero[0]) - (yPos[1] - zero[1])) < 0.0000001) {
                     return TformStandardViewEnum.FRONT_VIEW;
-                } else if (xPos[0] < 0 && Math.Abs(xPos[0] + yPos[1]) < 0.0000001) {
+                } else if (xPos[0] - zero[0] < 0 && Math.Abs((xPos[0] - zero[0]) + (yPos[1] - zero[1])) < 0.0000001) {
                     return TformStandardViewEnum.BACK_VIEW;
                 }
             } else if (Math.Abs(zero[1] - yPos[1]) < 0.0000001 && Math.Abs(zero[0] - yPos[0]) < 0.0000001) {
-                if (zPos[1] > 0 && Math.Abs(zPos[1] - xPos[0]) < 0.0000001) {
+                if (zPos[1] - zero[1] > 0 && Math.Abs((zPos[1] - zero[1]) - (xPos[0] - zero[0])) < 0.0000001) {
                     return TformStandardViewEnum.BOTTOM_VIEW;
-                } else if (zPos[1] < 0 && Math.Abs(zPos[1] + xPos[0]) < 0.0000001) {
+                } else if (zPos[1] - zero[1] < 0 && Math.Abs((zPos[1] - zero[1]) + (xPos[0] - zero[0])) < 0.0000001) {
                     return TformStandardViewEnum.TOP_VIEW;
                 }
             } else if (Math.Abs(zero[1] - xPos[1]) < 0.0000001 && Math.Abs(zero[0] - xPos[0]) < 0.0000001) {
-                if (zPos[0] > 0 && Math.Abs(yPos[1] - zPos[0]) < 0.0000001) {
+                if (zPos[0] - zero[0] > 0 && Math.Abs((yPos[1] - zero[1]) - (zPos[0] - zero[0])) < 0.0000001) {
                     return TformStandardViewEnum.LEFT_VIEW;
-                } else if (zPos[0] < 0 && Math.Abs(yPos[1] + zPos[0]) < 0.0000001) {
+                } else if (zPos[0] - zero[0] < 0 && Math.Abs((yPos[1] - zero[1]) + (zPos[0] - zero[0])) < 0.0000001) {
                     return TformStandardViewEnum.RIGHT_VIEW;
                 }
             }
