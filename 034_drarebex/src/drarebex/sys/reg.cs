@@ -119,7 +119,7 @@ namespace drarebex.sys {
 			public static String readExcelThousandsSeparator() {
 			    RegistryKey mebKey = getSubBCADKey(MEBEL_DATA);
 				CultureInfo in_CurrentCulture = CultureInfo.CurrentCulture;
-				string str = getString(mebKey, EXCEL_THOUSANDS_SEPARATOR, in_CurrentCulture.NumberFormat.NumberDecimalSeparator);
+				string str = getString(mebKey, EXCEL_THOUSANDS_SEPARATOR, in_CurrentCulture.NumberFormat.NumberGroupSeparator);
 				if (str.Length > 0)
 				    return str;
 				else
@@ -330,6 +330,8 @@ namespace drarebex.sys {
 					    val = Convert.ToInt32(setting);
 				    } catch (InvalidCastException e) {
 					   bCAD.traceMessage(e.Message);
+				    } catch (FormatException e) {
+					   bCAD.traceMessage(e.Message);
 				    }
 			    }
 			    return val;
@@ -347,6 +349,8 @@ namespace drarebex.sys {
 				    try{
 		                val = DigitalParser.ParseDouble(setting);
 				    } catch (InvalidCastException e) {
+					   bCAD.traceMessage(e.Message);
+				    } catch (FormatException e) {
 					   bCAD.traceMessage(e.Message);
 				    }
 			    }
@@ -366,6 +370,8 @@ namespace drarebex.sys {
 					    val = (Convert.ToInt32(setting) > 0);
 				    } catch (InvalidCastException e) {
 					   bCAD.traceMessage(e.Message);
+				    } catch (FormatException e) {
+					   bCAD.traceMessage(e.Message);
 				    }
 			    }
 			    return val;
@@ -384,6 +390,10 @@ namespace drarebex.sys {
 					    val = Convert.ToInt64(setting);
 				    } catch (InvalidCastException e) {
 					    bCAD.traceMessage(e.Message);
+				    } catch (FormatException e) {
+					    bCAD.traceMessage(e.Message);
+				    } catch (OverflowException e) {
+					    bCAD.traceMessage(e.Message);
 				    }
 			    }
 			    return val;
@@ -401,6 +411,8 @@ namespace drarebex.sys {
 				    try {
 						guid = new Guid(setting);
 				    } catch (InvalidCastException e) {
+					    bCAD.traceMessage(e.Message);
+				    } catch (FormatException e) {
 					    bCAD.traceMessage(e.Message);
 				    }
 			    }
