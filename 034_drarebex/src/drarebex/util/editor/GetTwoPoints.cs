@@ -151,6 +151,16 @@ namespace drarebex.util.editor
             if (nChar == '\r')
             {
                 AddingResult added = AddPoint();
+                if (_state == GetPointsStates.FirstPoint)
+                {
+                    _state = GetPointsStates.NextPoint;
+                    setStatusString(_msgSecond);
+                    lastPoint[0] = m_coord[0];
+                    lastPoint[1] = m_coord[1];
+                    lastPoint[2] = m_coord[2];
+                    UseOrtho = _useOrtho;
+                    OrthoBase = lastPoint;
+                }
                 if (added == AddingResult.Completed)
                 {
                     onOk();
