@@ -485,6 +485,8 @@ namespace drarebex.util.editor
                 _editorInsert._countCoordinateSystemShift = this._countCoordinateSystemShift;
             _editorInsert.OnEditorStopped += new Editor.EditorStoppedHandler(this.EditorInsert_OnEditorStopped);
             _editorInsert.Copy = this.Copy;
+            _editorInsert.FixState = this.FixState;
+            _editorInsert.HideSourcesObjects = this.HideSourcesObjects;
             _editorInsert.LayerName = this.LayerName;
             if (_profile)
                 _editorInsert.StatusString = this.StatusString;
