@@ -1,9 +1,30 @@
 using System;
+using System.Collections.Generic;
+using CyteRel.bCAD4;
 using drarebex.geom.g2D;
+using drarebex.geom.g3D;
+using drarebex.util.editor;
 using Xunit;
 
 public class DrarebexRulesTests
 {
+    [Fact]
+    public void BoxOverrunWidensTheEffectiveBoxOnly()
+    {
+        var box = new BoxBoundary(new Point(0, 0, 0), new Point(100, 50, 20));
+        var ed = new InsertObjectInBox(new Tool());
+        ed.Boundaries = box;
+        var overrun = new BoxBoundary(new Point(), new Point());
+        overrun.Left = 5;
+        ed.BoundariesOverrun = overrun;
+        // Worked out again, as a new insert does: the overrun still counts once.
+        ed.defineBoundariesEffective();
+        Assert.Equal(0.0, box.Left);
+        var res = new Point();
+        ed.correctInsertPointByBoundary(res, new Point(), new Point(-20, 10, 10), new Point());
+        Assert.Equal(-5.0, res.X, 6);
+    }
+
     [Fact]
     public void CircleOfRadiusR_TouchingALineThroughTheCircleCentre()
     {
@@ -24,5 +45,11 @@ public class DrarebexRulesTests
         for (int i = 0; i < n; i++)
             p[i] = new PVector(0, 0);
         return p;
+    }
+
+    class Tool : bCADEditor
+    {
+        public override IEnumerable<ToolUIEnrty> GetUIInfo(int langIDint, int usedTools) { yield break; }
+        protected override void OnEditorStarted() { }
     }
 }

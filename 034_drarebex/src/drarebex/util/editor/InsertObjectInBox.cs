@@ -111,6 +111,8 @@ namespace drarebex.util.editor
 				}
 				else
 				{
+					if (ReferenceEquals(m_BoundariesEffective, m_Boundaries))
+						m_BoundariesEffective = new BoxBoundary();
 					// Overrun widens each side outward. For example, Left 0 with overrun 5 gives
 					// -5, and Right 100 with overrun 5 gives 105.
 					m_BoundariesEffective.Left = m_Boundaries.Left - m_BoundariesOverrun.Left;
@@ -146,7 +148,7 @@ namespace drarebex.util.editor
 			}
 
 			//Если задана коллекция Boundaries
-			if (m_InternalBoundaries != null && m_InternalBoundaries.Count > 0)
+			if (m_InternalBoundaries != null && m_InternalBoundaries.Count > 0 && m_objectExtraPoints != null)
 			{
 				//Generates points
 				PointsSetLCS points = new PointsSetLCS(m_objectExtraPoints.ToPointsSetWCS(), false);
