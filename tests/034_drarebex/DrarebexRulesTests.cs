@@ -4,6 +4,7 @@ using CyteRel.bCAD4;
 using drarebex.geom.g2D;
 using drarebex.geom.g3D;
 using drarebex.util.editor;
+using drarebex.xml;
 using Xunit;
 
 public class DrarebexRulesTests
@@ -23,6 +24,16 @@ public class DrarebexRulesTests
         var res = new Point();
         ed.correctInsertPointByBoundary(res, new Point(), new Point(-20, 10, 10), new Point());
         Assert.Equal(-5.0, res.X, 6);
+    }
+
+    [Fact]
+    public void NameWithoutAPathIsNotEqualToOneWithAPath()
+    {
+        var bare = new FullName("Item", (string[])null, "a");
+        var inDir = new FullName("Item", new[] { "dir" }, "a");
+        Assert.Equal(0, bare.compareContent(new FullName("Item", (string[])null, "a")));
+        Assert.True(bare.compareContent(inDir) < 0);
+        Assert.True(inDir.compareContent(bare) > 0);
     }
 
     [Fact]

@@ -200,7 +200,9 @@ namespace drarebex.xml
 		public virtual int comparePathList(PathList path)
 		{
 			// сравним пути
-			return (this._path != null ? this._path : path).comparePath(path);
+			// A missing path compares as an empty one.
+			PathList empty = new PathList();
+			return (this._path != null ? this._path : empty).comparePath(path != null ? path : empty);
 		}
 		
 		/// <summary> compareContent</summary>
@@ -208,7 +210,7 @@ namespace drarebex.xml
 		public virtual int comparePathList(FullName fn)
 		{
 			// сравним пути
-			return this._path.comparePath(fn._path);
+			return comparePathList(fn._path);
 		}
 		
 		/// <summary> Сравнение имен объекта
