@@ -82,8 +82,8 @@ namespace drarebex.xml
 			PathList right = (PathList) obj2;
 			// Joins the parts with no separator, so ["ab","c"] and ["a","bc"] compare equal. A
 			// null array from getPathArray is joined as an empty string.
-			System.String s1 = System.String.Join("", left.getPathArray());
-			System.String s2 = System.String.Join("", right.getPathArray());
+			System.String s1 = System.String.Join("", left.getPathArray() ?? new System.String[0]);
+			System.String s2 = System.String.Join("", right.getPathArray() ?? new System.String[0]);
 			// Uses culture-sensitive comparison under ElementXML.locale, not ordinal comparison.
 			int res = drarebex.xml.ElementXML.locale.CompareInfo.Compare(s1, s2);
 			return res;
