@@ -1443,11 +1443,12 @@ namespace CyteRel.Plugins.Furniture.Prof
             TreeNode prevNode = node.PrevNode;
             TreeNode nextNode = node.NextNode;
 
-            mnuFolder.Enabled = (node.Level > 0);
-            mnuRename.Enabled = (node.Level > 1);
-            mnuCut.Enabled = (node.Level > 1);
-            mnuDel.Enabled = (node.Level > 1);
+            mnuFolder.Enabled = (node.Level > 0) && canWriteDataBank;
+            mnuRename.Enabled = (node.Level > 1) && canWriteDataBank;
+            mnuCut.Enabled = (node.Level > 1) && canWriteDataBank;
+            mnuDel.Enabled = (node.Level > 1) && canWriteDataBank;
             mnuCopy.Enabled = (node.Level > 1);
+            mnuPast.Enabled = canWriteDataBank;
             mnuMoveUp.Enabled = (prevNode != null) && (node.Level > 1);
             mnuMoveDw.Enabled = (nextNode != null) && (node.Level > 1);
         }
