@@ -34,8 +34,8 @@ public class ArcEditor : ContItemEditor
 	protected internal double[] m_pointEnd;
 	protected internal double[] m_pointCenter;
 	/// <summary>
-	/// This field hides ContItemEditor.m_mode, so setMode writes the base field while this class
-	/// reads and writes its own.
+	/// This field hides ContItemEditor.m_mode; this class reads and writes the base field that
+	/// setMode sets.
 	/// </summary>
 	protected internal int m_mode;
 	protected internal CyteRel.bCAD4.Tform m_tf;
@@ -73,7 +73,7 @@ public class ArcEditor : ContItemEditor
 		applyObjectSnap(nFlags, world);
 
 		base.onLButtonDw(nFlags, world);
-		if(m_mode == FIRST_POINT_MODE)
+		if(base.m_mode == FIRST_POINT_MODE)
 		{
 			m_pointBeg = new double[]{world[0], world[1],world[2]};
 
@@ -90,7 +90,7 @@ public class ArcEditor : ContItemEditor
 				m_pointBeg[2] = 0.0;
 			}
 
-			m_mode = SECOND_POINT_MODE;
+			base.m_mode = SECOND_POINT_MODE;
 		}
 	}
 
