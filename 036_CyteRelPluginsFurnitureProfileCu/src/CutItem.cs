@@ -195,7 +195,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _profile != null ? _profile.GetHashCode() : 0;
 		}
 
 
