@@ -292,6 +292,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting {
 			String[] outp = new String[] {
 				adjustStringToDB(CutResultForm.STR_NUM),
 				adjustStringToDB(CutResultForm.STR_MAT),
+				adjustStringToDB(CutResultForm.STR_NAME),
 				adjustStringToDB(CutResultForm.STR_ITEM_LEN),
 				adjustStringToDB(CutResultForm.STR_ITEM_QTY),
 				adjustStringToDB(CutResultForm.STR_ITEM_WHIP),
@@ -313,7 +314,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting {
 					// Rows with fewer sub-items, such as blank separators, raise
 					// ArgumentOutOfRangeException, an ArgumentException, and get empty cells.
 					try {
-						listview[i][j] = new fo.util.StringItem(lvitem.SubItems[j-1].Text);
+						listview[i][j] = new fo.util.StringItem(lvitem.SubItems[j].Text);
 					} catch(ArgumentException) {
 						listview[i][j] = new fo.util.StringItem("");
 					}
