@@ -37,26 +37,31 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 
 
 		/// <summary>
-		/// Cuts every selected container; results are kept only if the last selected container
-		/// succeeded, otherwise the list is cleared.
+		/// Cuts every selected container that has parts checked; results are kept only if every
+		/// one of them succeeded, otherwise the list is cleared.
 		/// </summary>
 		public bool Cut(CutItemContainer[] cutItem)
 		{
 
 			bool ok = false;
+			bool failed = false;
 			for (int i = 0; i < cutItem.Length; i++)
 			{
 				CutItemContainer cnt = cutItem[i];
-				if (cnt.Selected)
+				// A material with none of its parts checked has nothing to cut and is passed over.
+				if (cnt.Selected && cnt.Items.Exists(item => item.Selected))
 				{
 					ResultScraps cuttingResult = null;
 					ok = CutContainer(cnt, ref cuttingResult);
+					failed |= !ok;
 					if (ok && cuttingResult != null)
 					{
 						_results.Add(cuttingResult);
 					}
 				}
 			}
+			if (failed)
+				ok = false;
 			if (!ok)
 				_results.Clear();
 			return ok;
