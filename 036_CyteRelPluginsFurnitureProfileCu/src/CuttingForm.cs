@@ -211,7 +211,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 			chListBoxDet.BeginUpdate();
 			chListBoxDet.Items.Clear();
 
-			for (int i = 0; i < current.Length; i++)
+			for (int i = 0; current != null && i < current.Length; i++)
 			{
 				chListBoxMat.Items.Add(current[i], current[i].Selected);
 			}
@@ -219,7 +219,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 			chListBoxMat.EndUpdate();
 			// Selecting the first material raises SelectedIndexChanged, which updates the section
 			// preview.
-			if (chListBoxMat.SelectedIndex < 0)
+			if (chListBoxMat.SelectedIndex < 0 && chListBoxMat.Items.Count > 0)
 			{
 				chListBoxMat.SelectedIndex = 0;
 			}
@@ -322,9 +322,9 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 				err = getErrorMessage(0, 0, TYPE_HIGHER_EQ);
 			}
 			errorProvider.SetError(edtWhipFacing, err);
-			// Enabling here follows only this field's check and overrides the parts-selection rule
-			// in setButOKEn.
-			butOK.Enabled = res;
+			// Enabling here requires this field, the stock length field and the parts selection to
+			// be valid.
+			butOK.Enabled = res && errorProvider.GetError(edtWhipLen).Length == 0 && chListBoxDet.CheckedIndices.Count > 0;
 		}
 
 		private void edtWhipLen_leave(System.Object source, System.EventArgs e)
@@ -342,8 +342,8 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 				err = getErrorMessage(0, 0, TYPE_HIGHER);
 			}
 			errorProvider.SetError(edtWhipLen, err);
-			// Same as for the facing field: OK follows only the result of this check.
-			butOK.Enabled = res;
+			// Same as for the facing field: OK requires both fields and the parts selection to be valid.
+			butOK.Enabled = res && errorProvider.GetError(edtWhipFacing).Length == 0 && chListBoxDet.CheckedIndices.Count > 0;
 		}
 
 		private void rButAll_checkedChanged(System.Object source, System.EventArgs e)
