@@ -79,7 +79,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 		public static Layout CreateLayout(Scrap scrap, ProfileDetail detail, uint sawWidth)
 		{
 			uint retDetailsCount = 0;
-			int minWaste = MAX_WASTE;
+			int minWaste = int.MaxValue;
 			int atMostLen = scrap.Waste();
 			// Never places more pieces than the detail still needs.
 			uint maxCount = (uint)Math.Min(MaxDetails(atMostLen, detail, sawWidth), (int)detail.Count);
@@ -96,7 +96,7 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting
 					minWaste = waste;
 				}
 			}
-			if (minWaste == MAX_WASTE)
+			if (retDetailsCount == 0)
 				return null;
 			return new Layout(scrap, detail, retDetailsCount, sawWidth);
 		}

@@ -19,6 +19,16 @@ namespace CyteRel.Plugins.Furniture.ProfileCutting.Tests
             Assert.Contains("drawing: 1 objects", o);
         }
 
+        /// <summary>A whip of 20 m (lengths in tenths of a millimetre) takes both pieces of 2 m: its free length is
+        /// over 100000, more than any waste the layout used to accept.</summary>
+        [Fact]
+        public void ALongWhipTakesThePiecesThatFit()
+        {
+            Layout layout = Layout.CreateLayout(new Scrap(199600), new ProfileDetail(null, 20020, 2), 30);
+            Assert.NotNull(layout);
+            Assert.Equal(2u, layout.DetailsCount);
+        }
+
         /// <summary>A 2000 long strip, made by 035's profile tool on 023's sample bank, is cut from 6000 whips and the
         /// cutting list goes to Excel (the stand-in writes the workbook into the current folder).</summary>
         [Fact]
