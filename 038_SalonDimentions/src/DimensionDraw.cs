@@ -403,6 +403,7 @@ namespace SalonDimentions
                 }
             }
 
+            bCAD.setLineWidth(_dim.dimW);
             idTxt = bCAD.createLine(bot1[0], bot1[1]);
             dim.Add(idTxt);
 
@@ -662,6 +663,7 @@ namespace SalonDimentions
                 Vectmatr.vectCopy(bot[0], top1);
                 Vectmatr.vectCopy(top_a1[0], top2);
             }
+            bCAD.setLineWidth(_dim.dimW);
             idTxt = bCAD.createLine(bot[0], bot[1]);
             dim_fin.Add(idTxt);
 
@@ -963,9 +965,9 @@ namespace SalonDimentions
             Vectmatr.vectCopy(t, c);
             if (_dim.textStyle == 1)
             {
-                make_rus_GOST(_dim.mainDim);
-                make_rus_GOST(_dim.tolUp);
-                make_rus_GOST(_dim.tolDw);
+                _dim.mainDim = make_rus_GOST(_dim.mainDim);
+                _dim.tolUp = make_rus_GOST(_dim.tolUp);
+                _dim.tolDw = make_rus_GOST(_dim.tolDw);
                 // GOST text starts half a width back along the text direction. ANSI text is
                 // centred both ways around the point.
                 c[0] -= frame_w / 2.0 * _cosa;
