@@ -1285,6 +1285,10 @@ namespace SalonDimentions
 			{
 				_dimParam.textStyle = (int)ETextStyle.GOST;
 			}
+			if (ActiveControl is TextBox)
+			{
+				OnSizeChanged(ActiveControl, EventArgs.Empty);
+			}
 			_dimParam.dim_h = _textH;
 			_dimParam.dim_w = _textW;
 			_dimParam.dimW = _lineW;
