@@ -75,6 +75,10 @@ namespace CyteRel.Plugins.Furniture
       // Tree is built once here; GroupCheck rebuilds it when the assembly option changes after
       // first activation.
       TreeNodeData node = getObjects(true);
+      if (node == null) {
+        node = new TreeNodeData(bCAD.getModelName(false));
+        setNodeImage(node, SelectorConst.MODEL_CLOSE_IMAGE);
+      }
       tVLabels.Nodes.Add(node);
       OnTextChanged(null, EventArgs.Empty);
     }
@@ -758,6 +762,10 @@ namespace CyteRel.Plugins.Furniture
       GroupCheckUpdate(check);
       if (!_firstTime) {
         TreeNodeData node = getObjects(true);
+        if (node == null) {
+          node = new TreeNodeData(bCAD.getModelName(false));
+          setNodeImage(node, SelectorConst.MODEL_CLOSE_IMAGE);
+        }
         tVLabels.BeginUpdate();
         tVLabels.Nodes.Clear();
         tVLabels.Nodes.Add(node);

@@ -101,6 +101,16 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotMatch("kind=\"Shelf\" .* selected", after);
         }
 
+        /// <summary>On an empty drawing the dialog opens with the drawing's node alone, also after the assembly
+        /// option rebuilt the tree (set back to its default).</summary>
+        [Fact]
+        public void AnEmptyDrawingOpensTheDialogWithTheDrawingAlone()
+        {
+            string o = CadHost.Script.Run("tool Furniture.SelectorByName\nset chkDisassembleAssemblies true\nset chkDisassembleAssemblies false\nok\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(SelectorByNameDlg) <- ok", o);
+        }
+
         [Fact]
         public void AMaskWithAQuestionMarkChecksOnlyTheNamesItMatchesWhole()
         {
