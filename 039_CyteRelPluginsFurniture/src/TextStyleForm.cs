@@ -394,15 +394,16 @@ namespace CyteRel.Plugins.Furniture
             bool loaded = ( bCAD.loadFont( fullPath ) == 0);
             if( loaded == false ) return;
 
-            // The name is set before the list is refilled because Items.Clear may raise
+            // The name is kept aside while the list is refilled because Items.Clear may raise
             // SelectedIndexChanged, and OnFontSelect would then store null. If the refreshed list
             // lacks this file name, nothing is selected.
-            _fp.fontName = Path.GetFileNameWithoutExtension( fullPath );
+            string fontName = Path.GetFileNameWithoutExtension( fullPath );
             string[] fonts = bCAD.collectFonts();
             cbFont.Items.Clear();
             for( int i = 0; i < fonts.Length; i++ )
                 cbFont.Items.Add( fonts[ i ] );
-            cbFont.SelectedItem = _fp.fontName;
+            cbFont.SelectedItem = fontName;
+            _fp.fontName = fontName;
         }
 
         private void setFontParam()
