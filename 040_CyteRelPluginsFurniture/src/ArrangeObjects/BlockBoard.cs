@@ -546,7 +546,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 				double[] doubleFirst= { pnt0[ 0], pnt0[ 1], pnt0[ 2] };
 				if( ins_data.useFirst() ) {
 					double[] pntFirst= { doubleFirst[ 0], doubleFirst[ 1], doubleFirst[ 2] };
-					double offFirst= ins_data.useStart()? ins_data.startOffset: 0;
+					double offFirst= ins_data.useStart()? ins_data.startOffset+ ins_data.gap: 0;
 					if( ins_data.direction== 2|| ins_data.direction== 4 )
 						offFirst+= ins_data.sizeFirst;
 					Direction.addDistance( ins_data.direction, offFirst, pntFirst);
