@@ -146,7 +146,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             // Settings are written before they are read below, so the choice made in this dialog
             // takes effect at once.
             EditorSelectBox.SettingsDialog(this._tool);
-            if (ArrangeObjectsSettings.Default.IgnoreFronBoardGroups)
+            if (this._tool == 1 ? ArrangeObjectsSettings.Default.IgnoreShelfGroups : (this._tool == 3 ? ArrangeObjectsSettings.Default.IgnoreProfileGroups : ArrangeObjectsSettings.Default.IgnoreFronBoardGroups))
             {
                 if (this._tool == 1)
                 {
