@@ -454,9 +454,14 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             // Будем вставлять обвязки из параметров панели ящика
             // если ранее не определен параметры и
             // пользователь решил не дейтвовать параметрами ящика
-            while (_boardForm._smpData.thickness == 0 || _boardForm._smpData.materialCore == null)
+            if (_boardForm._smpData.thickness == 0 || _boardForm._smpData.materialCore == null)
             {
                 boardDataFromDialog();
+                if (_boardForm._smpData.thickness == 0 || _boardForm._smpData.materialCore == null)
+                {
+                    DialogResult = DialogResult.None;
+                    return;
+                }
             }
 
 			// The case-specific direction must be resolved before data is copied back to the
@@ -873,7 +878,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 					newRule.Name = ruleName;
 					_rulesList.Add(newRule);
 					UpdateComboBox();
-					int index = cboRules.FindString(ruleName);
+					int index = _rulesList.Count - 1;
 					if (index >= 0)
 						cboRules.SelectedIndex = index;
 				}

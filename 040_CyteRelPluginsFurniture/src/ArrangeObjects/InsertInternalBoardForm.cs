@@ -446,12 +446,18 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 
         private void btnInsertClick(object source, EventArgs e)
         {
-            // Reopens the material dialog until both a non-zero thickness and a core material are
-            // set. The loop exits only when both hold.
-            while (_boardForm._smpData.thickness == 0.0 ||
+            // Opens the material dialog when the thickness or the core material is missing; if
+            // it is still missing afterwards, nothing is inserted and this dialog stays open.
+            if (_boardForm._smpData.thickness == 0.0 ||
                 _boardForm._smpData.materialCore == null)
             {
                 this.boardDataFromDialog();
+                if (_boardForm._smpData.thickness == 0.0 ||
+                    _boardForm._smpData.materialCore == null)
+                {
+                    DialogResult = System.Windows.Forms.DialogResult.None;
+                    return;
+                }
             }
 
             // The middle base plane takes no forward offset, so it is zeroed before the data is

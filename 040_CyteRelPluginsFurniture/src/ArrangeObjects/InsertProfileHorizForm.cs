@@ -799,7 +799,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
 					UpdateComboBox();
 
 					// Setze aktuellen Eintrag
-					int idx = cboRules.FindString(name);
+					int idx = _rulesList.Count - 1;
 					if(idx >= 0) {
 						cboRules.SelectedIndex = idx;
 					}

@@ -946,7 +946,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 					newrule.Name = rule_name;
 					_rulesList.Add(newrule);
 					UpdateComboBox();
-					int index = cboRules.FindString(rule_name);
+					int index = _rulesList.Count - 1;
 					if(index>=0)
 					{
 						cboRules.SelectedIndex = index;

@@ -2050,7 +2050,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 					rd.Name = newName;
 					_rulesList.Add(rd);
 					UpdateComboBox();
-					int inx = cboRules.FindString(newName);
+					int inx = _rulesList.Count - 1;
 					if(inx >= 0)
 					{
 						cboRules.SelectedIndex = inx;
