@@ -786,7 +786,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
                     _rulesList.Add(rule);
 
                     UpdateComboBox();
-                    int row = cboRules.FindString(ruleName);
+                    int row = _rulesList.Count - 1;
                     if (row >= 0)
                     {
                         cboRules.SelectedIndex = row;
