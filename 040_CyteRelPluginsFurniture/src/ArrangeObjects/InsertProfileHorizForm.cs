@@ -177,6 +177,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
 
 			switch (data.DirectionOffsetDeeping) {
 				case 5:
+					editOffsetForvard.Text = Convert.ToString(data.OffsetFront);
 					rbDirStHor.Checked = true;
 					break;
 				case 9:
@@ -184,6 +185,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
 					rbDirOppHor.Checked = true;
 					break;
 				default:
+					editOffsetForvard.Text = Convert.ToString(data.OffsetBack);
 					rbDirEndHor.Checked = true;
 					break;
 			}
@@ -214,7 +216,14 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
 				this.ActiveControl = dlg_ctr;
 				dlg_ctr.SelectAll();
 			}
-			btnInsert.Enabled = !isError;
+			btnInsert.Enabled = !isError && CanInsert();
+		}
+
+		private bool CanInsert() {
+			foreach(TextBox tb in new TextBox[] { editOffsetForvard, editOffsetHeight, editOffsetLeft, editOffsetRight, editMinLength }) {
+				if(!string.IsNullOrEmpty(errorProvider.GetError(tb))) return false;
+			}
+			return null != _material ? !string.IsNullOrEmpty(btnAssortment.Text) : null != _assortment;
 		}
 
 		private bool TestValueDouble(TextBox dlg_ctr) {
@@ -348,7 +357,8 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects {
 				if (this.components != null)
 					this.components.Dispose();
 			}
-			this.frm_prof.Dispose();
+			if (this.frm_prof != null)
+				this.frm_prof.Dispose();
 		}
 		#endregion Disposing
 
