@@ -89,7 +89,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		/// <summary>
 		/// Shows msg next to the box, or clears it when msg is null or empty. Any message also
 		/// disables Insert, so a bad value blocks insertion until a later check on some box passes
-		/// and clears it.
+		/// and clears it, and only while a material or assortment is set.
 		/// </summary>
 		private void ErrorShow(TextBox dlg_ctr, string msg)
 		{
@@ -100,7 +100,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 				ActiveControl = dlg_ctr;
 				dlg_ctr.SelectAll();
 			}
-			btnInsert.Enabled = !err;
+			btnInsert.Enabled = !err && (_material!=null || _assortment!=null);
 		}
 
 		/// <summary>
@@ -350,6 +350,15 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 			editMinLength.Text		= data.MinLength.ToString();
 
 			updateRotateAngleBottons();
+
+			if(rbDirStHor.Checked)
+			{
+				editOffsetForvard.Text	= Convert.ToString(data.OffsetFront);
+			}
+			else if(rbDirEndHor.Checked)
+			{
+				editOffsetForvard.Text	= Convert.ToString(data.OffsetBack);
+			}
 
 			txtPanelName.Text = data._panelName;
 
