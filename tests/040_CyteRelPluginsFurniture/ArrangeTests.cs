@@ -68,6 +68,16 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects.Tests
         }
 
         [Fact]
+        public void Shelves_AStepGivingMoreShelvesThanTheCountBoxHolds_TheToolStartsAgain()
+        {
+            // Count off, recount on: a step of 30 in the 684 high opening gives 22 shelves, more than the count box's 20.
+            string o = Run(Box + "tool Furniture.bShelfBoard\n" + Picks + "set editMinDistance 5\nset chkQtty false\nset chkRecalc true\n" +
+                "set editArragneStep 30\npress btnInsert\nesc\ntool Furniture.bShelfBoard\n" + Picks + "press butExit\nesc\nend");
+            Assert.Equal(22, Made(o).Length);
+            Assert.Contains("(InsertShelfForm) <- press butExit", o);
+        }
+
+        [Fact]
         public void Partitions_OnePartitionInTheMiddle()
         {
             string[] made = Made(Run(Box + "tool Furniture.bPatitions\n" + Picks + "press btnInsert\nend"));

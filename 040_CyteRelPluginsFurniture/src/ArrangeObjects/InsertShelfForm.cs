@@ -844,6 +844,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.errorProvider.SetIconPadding(this.rbtDistance, ((int)(resources.GetObject("rbtDistance.IconPadding"))));
             this.rbtDistance.Name = "rbtDistance";
             this.toolTip.SetToolTip(this.rbtDistance, resources.GetString("rbtDistance.ToolTip"));
+            this.rbtDistance.CheckedChanged += new System.EventHandler(this.radioButtonArrange_checkedChanged);
             // 
             // editDistance
             // 
@@ -887,6 +888,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             this.errorProvider.SetIconPadding(this.rbtStep, ((int)(resources.GetObject("rbtStep.IconPadding"))));
             this.rbtStep.Name = "rbtStep";
             this.toolTip.SetToolTip(this.rbtStep, resources.GetString("rbtStep.ToolTip"));
+            this.rbtStep.CheckedChanged += new System.EventHandler(this.radioButtonArrange_checkedChanged);
             // 
             // chkDistance
             // 
@@ -1490,11 +1492,12 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 
         private void btnInsertClick(object source, EventArgs e)
 		{
-			// Keeps reopening the board dialog until a thickness and core material exist; nothing
-			// here ends the loop other than the dialog supplying both.
+			// Keeps reopening the board dialog until a thickness and core material exist;
+			// cancelling the dialog leaves without inserting.
 			while(_boardForm._smpData.thickness == 0 || _boardForm._smpData.materialCore == null)
 			{
-                boardDataFromDialog();
+                if(boardDataFromDialog() == DialogResult.Cancel)
+                    return;
             }
 			// Direction and startFrom are written from the radio buttons only here and in
 			// OnSetRule, so they must run before data is copied back or saved as a rule.
@@ -1713,7 +1716,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 				// Count is how many whole steps fit in the gap, truncated. Example: gap 1000, step
 				// 300 gives 3. A step below minDistance plus thickness returns first, so no zero
 				// or runaway count is set.
-				int qtty = (int)(gap / data._step);
+				int qtty = (int)Math.Min(gap / data._step, (double)upDownQtty.Maximum);
 				// Setting the control raises ValueChanged, which runs editQtty_leave and checks
 				// the count against the box again.
 				upDownQtty.Value = data.qtty = qtty;
@@ -1754,10 +1757,10 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
 		{
 			if(_box == null)
 			{
-				return 0;
+				return double.MaxValue;
 			}
 
-			double dist = 0;
+			double dist = double.MaxValue;
 			if(_orientation == 0)
 			{
 				dist = _box.Heigth - data.offsetStart;				
@@ -1901,7 +1904,9 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             _boardForm.setEdtDeltaLeft(editOffsetWall.Text);
             _boardForm.setEdtDeltaFront(editOffsetFront.Text);
             _boardForm.setEdtDeltaBack(editOffsetBack.Text);
-            _boardForm.ShowDialog(this);
+            DialogResult res = _boardForm.ShowDialog(this);
+            if(res == DialogResult.Cancel)
+                return res;
 			_boardForm.OnSaveData();
 			_boardForm.writeCommonBoardData();
 
