@@ -48,7 +48,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             FileStream fs = null;
             try
             {
-                fs = File.Open(fileName, FileMode.Open);
+                fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 if (fs != null)
                 {
                     // Read the xml text from the file using an XmlReader.
@@ -391,7 +391,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             FileStream fs = null;
             try
             {
-                fs = File.Open(fileName, FileMode.Open);
+                fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 if (fs != null)
                 {
                     // Read the xml text from the file using an XmlReader.
@@ -660,7 +660,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             FileStream fs = null;
             try
             {
-                fs = File.Open(fileName, FileMode.Open);
+                fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 if (fs != null)
                 {
                     // Read the xml text from the file using an XmlReader.
@@ -1201,7 +1201,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
             FileStream fs = null;
             try
             {
-                fs = File.Open(fileName, FileMode.Open);
+                fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 if (fs != null)
                 {
                     // Read the xml text from the file using an XmlReader.
