@@ -148,7 +148,7 @@ namespace drarebex.sydevia
 					if (pidx != _cornerIdx)
 						m_tf.updateStartPoint (m_vert [_cornerIdx]);
 
-					if (ang != m_ang) 
+					if (ang != m_ang || pidx != _cornerIdx) 
 						m_tf.updateRotateAng (m_ang);
 
 					bCAD.toggleCursor (false);
