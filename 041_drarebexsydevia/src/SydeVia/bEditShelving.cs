@@ -172,6 +172,7 @@ namespace SydeVia
                 }
                 // Selection restarts after every edit, so the tool runs until the user picks
                 // nothing.
+                AppSpecific.setAppType(1);
                 StartSelectObject();
 
             }
