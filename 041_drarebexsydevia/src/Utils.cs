@@ -236,7 +236,9 @@ namespace drarebex.sydevia
                 int objType = bCAD.getObjectType(arr[i]);
                 if (objType == bCAD.typeGroup)
                 {
-                    changeColor(ctxt, bCAD.analyseGroup(arr[i]), newCi);
+                    int[] subArr = bCAD.analyseGroup(arr[i]);
+                    if (subArr != null)
+                        changeColor(ctxt, subArr, newCi);
                 }
                 else if (objType == CyteRel.bCAD4.bCAD.pickMesh)
                 {
