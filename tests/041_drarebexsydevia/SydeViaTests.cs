@@ -108,6 +108,17 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void CashDesk_gives_a_560_scanner_case_its_own_protection()
+        {
+            // From the first family (300 case) to Stream XL Max (560 case): the list is rebuilt and "plain" is
+            // the 560 protection.
+            string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 5\nset chBoxAddScannerProt true\n" +
+                "set cboScannerProtType 0\npress butInsert\npoint 0 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("name=\"SCANNER_PROT_560\"", output);
+        }
+
+        [Fact]
         public void CashDesk_places_the_number_asked_at_the_distance_asked()
         {
             string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 0\nset edtQty 2\nset edtDistance 500\n" +

@@ -1368,7 +1368,7 @@ namespace drarebex.sydevia.cashdesk
         private string[] CASE_300 = new string[] { "Простой 300" };
         private string[] CASE_560 = new string[] { "Простой 560", "С ящиком 560", "Ящик, Ф-мастер 560", "Фронт-мастер 560" };
         private string[] CASE_300_PROT = new string[] { "Простая", "Логотип" };
-        private string[] CASE_560_PROT = new string[] { "Простая", "Логотип", "Чашки", "Чашки + лого" };
+        private string[] CASE_560_PROT = new string[] { new string("Простая".ToCharArray()), new string("Логотип".ToCharArray()), "Чашки", "Чашки + лого" };
 
         //Attributes
         private int m_thingSepQty;
