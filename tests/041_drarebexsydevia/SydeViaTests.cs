@@ -128,6 +128,19 @@ namespace SydeVia.Tests
             Assert.Contains("#10 group name=\"Stream-M-150 VRN Правый RAL 3002\" kind=\"Stream-M-150 VRN Правый RAL 3002\" layer=0 color=0 members=[#11] box=(2504 0 0)", output);
         }
 
+        [Fact]
+        public void CashDesk_XL_Max_places_its_accessories_from_the_counter_base()
+        {
+            // The counter runs along Z: the pedal stands at its base, the front shelf on the floor where the
+            // buyer plane starts (845 - 560 - 40 - 1000), the storage shelf at 845 - 40 + 770.
+            string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 5\nset chBoxShelfTblCnv true\n" +
+                "set chBoxAddStorageShelf true\npress butInsert\npoint 0 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("name=\"PEDAL\" layer=0 color=0 in=#30 members=[#50] box=(-100 0 0)-(0 100 100)", output);
+            Assert.Contains("in=#30 members=[#56] box=(-443 0 -755)-(-343 100 -655)", output);
+            Assert.Contains("in=#30 members=[#58] box=(-443 0 1575)-(240 100 1675)", output);
+        }
+
         private static int Count(string output, string what)
         {
             return output.Split(new[] { what }, StringSplitOptions.None).Length - 1;

@@ -90,9 +90,10 @@ namespace drarebex.sydevia.cashdesk
 		}
 
         /// <summary>
-        /// Works on a copy of the point so the caller's point is left unchanged. The steps build on
-        /// each other, since every offset adds to p, so reordering them moves the later
-        /// accessories.
+        /// Works on a copy of the point so the caller's point is left unchanged. The steps up to the
+        /// scanner protection build on each other, so reordering them moves the later accessories;
+        /// the separators and the shelves are placed along X from the base point again, the shelves
+        /// at its Y.
         /// </summary>
         private void loadAccessories(CyteRel.bCAD4.bCADEditor ctxt, double[] point, List<int> list)
 		{
@@ -115,15 +116,15 @@ namespace drarebex.sydevia.cashdesk
             p[2] += 193;
             // Places the thing separators where the buyer plane starts. For example, with a
             // scanner case width of 300 and m_buyerPlaneH 400, x moves by 845-300-40-400 = 105.
-            p[0] = p[0] + 845 - getScannerCaseSizeX() - 40 - m_buyerPlaneH;
+            p[0] = point[0] + 845 - getScannerCaseSizeX() - 40 - m_buyerPlaneH;
 
             loadThingSeparators(ctxt, p, m_buyerPlaneH, list);
 
-            p[1] = p[1];
+            p[1] = point[1];
             p[2] = p[2] + 50;
             loadShelfTblCnv(ctxt, p, list);
 
-            p[0] = p[0] + 845 - 40 + m_storageH;
+            p[0] = point[0] + 845 - 40 + m_storageH;
             loadShelfStorage(ctxt, p, -583, 110, list);
         }
 
@@ -217,9 +218,9 @@ namespace drarebex.sydevia.cashdesk
                 }
             }
 
-            loadAccessories(ctxt, p, list);
+            loadAccessories(ctxt, point, list);
 
-			return makeGroup(ctxt, p, list);
+			return makeGroup(ctxt, point, list);
 		}
     }//class StreamXLMax
 }//namespace drarebex.sydevia.cashdesk
