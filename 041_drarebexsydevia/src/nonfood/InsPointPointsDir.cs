@@ -409,6 +409,7 @@ namespace drarebex.sydevia.nonfood
 			{
 				this.m_dir = new double[]{dir[0], dir[1], dir[2]};
 				Enclosing_Instance.norm3D(m_dir);
+				toWrdCoord(Enclosing_Instance.m_tf);
 			}
 			private void  InitBlock(InsPointPointsDir enclosingInstance)
 			{
