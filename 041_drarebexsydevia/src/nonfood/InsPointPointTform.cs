@@ -55,11 +55,12 @@ namespace drarebex.sydevia.nonfood
 		}
 
 		/// <summary>
-		/// Left empty on purpose: the stored left and right transforms stay as they are when the
-		/// object transform changes.
+		/// Only the object transform is updated: the stored left and right transforms stay as they
+		/// are when the object transform changes.
 		/// </summary>
 		public override void updateObjectTform(Tform tf)
 		{
+            copyTform(m_tf, tf);
 		}
 
         /// <summary>
