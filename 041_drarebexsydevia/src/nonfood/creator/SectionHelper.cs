@@ -285,6 +285,8 @@ namespace drarebex.sydevia.nonfood.creator
 			
 			// getLeftSupportTform returns a fresh tform, which is placed in world space in place.
 			Tform tmp = sec.getLeftSupportTform();
+			if (tmp != null)
+			{
 			tf.tformTform(tmp, tmp);
 			// A neighbour with its own support type dictates the shared upright's part.
 			if (prev.HaveDiffSupport)
@@ -295,6 +297,7 @@ namespace drarebex.sydevia.nonfood.creator
             {
                 sec.setLeftSupportObj(createSupportObj(sec, tmp, ms));            
             }
+			}
 			
 			tmp = sec.getRightSupportTform();
 			tf.tformTform(tmp, tmp);
