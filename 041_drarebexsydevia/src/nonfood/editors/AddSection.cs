@@ -146,8 +146,8 @@ namespace drarebex.sydevia.nonfood.editors
 			{
 				if (res != 0)
 				{
-					// A cancelled selection returns without exit, so this editor stays active with
-					// no fantom.
+					// A cancelled selection ends this editor as well.
+					exit(1);
 					return ;
 				}
 				
@@ -207,7 +207,7 @@ namespace drarebex.sydevia.nonfood.editors
 		{
 			// The typed coordinates are cleared but not used; the section side stays as last
 			// computed on mouse move.
-			for (int j = validNumbers - 1; j < world.Length; j++)
+			for (int j = validNumbers; j < world.Length; j++)
 			{
 				world[j] = 0;
 			}
