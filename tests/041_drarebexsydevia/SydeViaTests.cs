@@ -220,6 +220,19 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void NonFood_places_a_shelving_at_the_coordinates_typed()
+        {
+            // All three typed: the supports stand at x = 1000 -+ 299 and z = 300; none typed: at the origin.
+            string place = "tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\n";
+            string output = CadHost.Script.Run(place + "value 1000 0 300\npress butExit\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("#2 group name=\"57550\" layer=0 color=0 in=#5 members=[#1] box=(691 0 100)-(711 2400 500)", output);
+            output = CadHost.Script.Run(place + "value\npress butExit\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Contains("#2 group name=\"57550\" layer=0 color=0 in=#5 members=[#1] box=(-309 0 -200)-(-289 2400 200)", output);
+        }
+
+        [Fact]
         public void NonFoodChangeColor_gives_the_placed_shelving_the_metal_chosen()
         {
             // A click beside the shelving picks nothing: the selection is asked again, Esc ends it.

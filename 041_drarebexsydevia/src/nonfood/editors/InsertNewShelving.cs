@@ -193,8 +193,8 @@ namespace drarebex.sydevia.nonfood.editors
 
 		public override void onKeyboard(double[] world, int validNumbers)
 		{
-			// Every component from index validNumbers - 1 to the end is set to zero.
-			for (int i = validNumbers - 1; i < world.Length; i ++)
+			// Every component from index validNumbers to the end is set to zero.
+			for (int i = validNumbers; i < world.Length; i ++)
 				world[i] = 0;
 			m_insTf = calculateInsertTform(0, world);
 			exit(0);
