@@ -560,9 +560,9 @@ namespace drarebex.sydevia.nonfood.editors
 		/// </seealso>
 		public override void  onKeyboard(double[] world, int validNumbers)
 		{
-			// Coordinates from validNumbers-1 onward are cleared. With 2 valid numbers out of 3,
-			// indices 1 and 2 become 0, so only the first value is kept.
-			for (int j = validNumbers - 1; j < world.Length; j++)
+			// Coordinates from validNumbers onward are cleared. With 2 valid numbers out of 3,
+			// index 2 becomes 0, so both typed values are kept.
+			for (int j = validNumbers; j < world.Length; j++)
 			{
 				world[j] = 0;
 			}
