@@ -350,7 +350,7 @@ namespace drarebex.sydevia.nonfood.editors
 
 		public override void onKeyboard(Double[] world, int validNumbers)
 		{
-			for (int i = validNumbers - 1; i < world.Length; ++i)
+			for (int i = validNumbers; i < world.Length; ++i)
 				world[i] = 0;
 			m_insTf = getInsertTform(world);
 			exit(0);
