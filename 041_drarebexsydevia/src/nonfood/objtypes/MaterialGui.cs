@@ -35,9 +35,8 @@ namespace drarebex.sydevia.nonfood.objtypes
 
       public override int GetHashCode()
       {
-         // Hash is by reference, so two Equal instances can hash differently and hashed
-         // collections will not treat them as the same key.
-         return base.GetHashCode();
+         // Hash uses type and name, matching Equals.
+         return type * 31 + (name == null ? 0 : name.GetHashCode());
       }
    }
 }
