@@ -161,8 +161,18 @@ namespace drarebex.sydevia.nonfood.objtypes
                 if (sec == m_secOwnedObj[i])
                 {
                     m_secOwnedObj.Remove(sec);
-                    // Same index as the object list, keeping the parallel identifier list in step.
-                    m_secOwnedId.RemoveAt(i);
+                    // Matched by identifier, since the identifier list may not be in step with the object list.
+                    ulong[] secGuid = new ulong[2];
+                    sec.getIdentifier(secGuid);
+                    for (int j = 0; j < m_secOwnedId.Count; j++)
+                    {
+                        ulong[] idGuid = (ulong[])m_secOwnedId[j];
+                        if (idGuid[0] == secGuid[0] && idGuid[1] == secGuid[1])
+                        {
+                            m_secOwnedId.RemoveAt(j);
+                            break;
+                        }
+                    }
                 }
             }
             IEnumerator enumerator = m_attachedObj.GetEnumerator();
@@ -581,9 +591,9 @@ namespace drarebex.sydevia.nonfood.objtypes
 
         protected internal virtual void attachAllObjects(SecObject obj)
         {
-            for (int i = 0; i < m_attachedObj.Count; i++)
+            for (int i = 0; i < obj.m_attachedObj.Count; i++)
             {
-                SecObject so = (SecObject)m_attachedObj[i];
+                SecObject so = (SecObject)obj.m_attachedObj[i];
                 attachObject(so);
             }
         }
