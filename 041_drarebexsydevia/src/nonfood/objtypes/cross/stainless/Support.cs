@@ -69,7 +69,7 @@ namespace drarebex.sydevia.nonfood.objtypes.cross.stainless
 						return "65470";
 					case HALL_TREE_2_54_56:
 						// вешалка 2.54 + одна 2.56 ---------------------------------
-						return "64468";
+						return "65468";
 					case HALL_TREE_2_54_58:
 						// вешалка 2.54 + полка 2.58 --------------------------------
 						return "65469";
