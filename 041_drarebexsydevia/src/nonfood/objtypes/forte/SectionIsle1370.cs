@@ -27,7 +27,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
 
 
 		/// <summary>
-		/// EC_900 reuses the 573 buckle, unlike the 843 used by LDSP_900 and NOSEW_900.
+		/// EC_900 uses the 843 buckle, like LDSP_900 and NOSEW_900.
 		/// </summary>
 		public override string BuckleObjAlias
 		{
@@ -44,7 +44,7 @@ namespace drarebex.sydevia.nonfood.objtypes.forte
 					case EC_600:
 						return "buckle_1370_573";
 					case EC_900:
-						return "buckle_1370_573";
+						return "buckle_1370_843";
 					case NOSEW_600:
 						return "buckle_1370_573";
 					case NOSEW_900:
