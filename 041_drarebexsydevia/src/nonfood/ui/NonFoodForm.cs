@@ -347,9 +347,6 @@ namespace drarebex.sydevia.nonfood.ui
             }
 
             cbo.EndUpdate();
-
-            cboMatMet.Items.AddRange(AppSpecific.db.getMaterialGui("NFMat", 1)); //металл
-            cboMatWood.Items.AddRange(AppSpecific.db.getMaterialGui("NFMat", 4)); //дсп+лдсп
         }        
 
         void initTree()
