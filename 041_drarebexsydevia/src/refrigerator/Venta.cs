@@ -108,9 +108,12 @@ namespace drarebex.sydevia.refrigerator
 				stream.WriteInt(m_color.B);
 			Utils.writeInt(stream, 3, m_type);
 			Utils.writeInt(stream, 4, m_connector);
-			stream.WriteInt(5);
-				stream.WriteDoubles(m_tf.dir);
-				stream.WriteDoubles(m_tf.inv);
+			if(m_tf != null)
+			{
+				stream.WriteInt(5);
+					stream.WriteDoubles(m_tf.dir);
+					stream.WriteDoubles(m_tf.inv);
+			}
 			Utils.writeInt(stream, 6, m_sectionNumber);
 			stream.WriteInt(-1);
 		}

@@ -141,8 +141,8 @@ namespace drarebex.sydevia.refrigerator
 		}
 
 		/// <summary>
-		/// Each field is written behind its tag and ended with -1, as readVigora expects; m_tf must
-		/// be set first, which draw does.
+		/// Each field is written behind its tag and ended with -1, as readVigora expects; tag 13 only
+		/// once m_tf is set, which draw does.
 		/// </summary>
 		public override void wtite(SupportClass.MemoryStream stream)
 		{
@@ -163,9 +163,12 @@ namespace drarebex.sydevia.refrigerator
 			Utils.writeBoolean(stream, 10,m_addFrontFence);
 			Utils.writeInt(stream, 11, m_shelfSepQty);
 			Utils.writeBoolean(stream, 12, m_shelfAngularly);
-			stream.WriteInt(13);
-			stream.WriteDoubles(m_tf.dir);
-			stream.WriteDoubles(m_tf.inv);
+			if (m_tf != null)
+			{
+				stream.WriteInt(13);
+				stream.WriteDoubles(m_tf.dir);
+				stream.WriteDoubles(m_tf.inv);
+			}
 			stream.WriteInt(- 1);
 		}
 		
