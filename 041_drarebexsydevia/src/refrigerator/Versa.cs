@@ -91,8 +91,10 @@ namespace drarebex.sydevia.refrigerator
 			Utils.writeInt(stream, 4, m_size);
 			Utils.writeInt(stream, 5, m_struct);
 			stream.WriteInt(6);
-			stream.WriteDoubles(m_tf.dir);
-			stream.WriteDoubles(m_tf.inv);
+			// A case that was never placed is saved at the identity transform.
+			Tform tfOut = (m_tf!=null ? m_tf : new Tform());
+			stream.WriteDoubles(tfOut.dir);
+			stream.WriteDoubles(tfOut.inv);
 			stream.WriteInt(-1);
 		}
 
