@@ -381,7 +381,7 @@ namespace drarebex.sydevia.refrigerator {
                 }
 
                 _existSecSet = true;
-                Venta sec = (Venta) listBoxItems.SelectedItem;
+                Versa sec = (Versa) listBoxItems.SelectedItem;
                 sec.Name = name;
                 int idx = listBoxItems.SelectedIndex;
                 // Removing and reinserting makes the list box show the new name. The flag keeps
