@@ -210,6 +210,8 @@ namespace drarebex.sydevia.refrigerator
 			this.chBoxShelfAngularly.Checked = sec.getShelfAngularly();
 			this.udShelfSep500Qty.Value = sec.getShelfSepQty();
 			this.udShelfSep730Qty.Value = sec.getBotSepQty();
+			this.edtShelfSep500Qty.Text = "" + ((int)this.udShelfSep500Qty.Value);
+			this.edtShelfSep730Qty.Text = "" + ((int)this.udShelfSep730Qty.Value);
 			this.edtName.Text = sec.Name;
 		}
 
@@ -371,7 +373,7 @@ namespace drarebex.sydevia.refrigerator
 					return;
 				}
 				_existSecSet = true;
-				Venta sec = (Venta)listBoxItems.SelectedItem;
+				Vigora sec = (Vigora)listBoxItems.SelectedItem;
 				sec.Name = name;
 				// The item is reassigned at its own index so the ListBox redraws the changed name.
 				// The flag keeps this from reloading the editor.
