@@ -31,7 +31,7 @@ namespace drarebex.sydevia.report {
 
 		public virtual void setItemTable(String tbl) {
 			RecordsetClass rs = AppSpecific.db.getTableRecordsetForRead(tbl);
-			if (rs.BOF)
+			if (rs.BOF && !rs.EOF)
 				rs.MoveNext();
 			while (!rs.EOF) {
 				if ((bool)rs.Fields["AddToReport"].Value) {
@@ -93,6 +93,8 @@ namespace drarebex.sydevia.report {
 		private void butCancel_click(object source, EventArgs e) {
 			if (edtFilter.Visible) {
 				edtFilter.Hide();
+				// The button's own DialogResult was applied before this handler, so keep the form open.
+				DialogResult = DialogResult.None;
 				return;
 			}
 			DialogResult = DialogResult.Cancel;

@@ -240,6 +240,7 @@ namespace drarebex.sydevia.nonfood.report
 			if(edtFilter.Visible)
 			{
 				edtFilter.Hide();
+				DialogResult = System.Windows.Forms.DialogResult.None;
 				return;
 			}
 
