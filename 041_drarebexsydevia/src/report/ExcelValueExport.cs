@@ -28,8 +28,9 @@ namespace drarebex.sydevia.report
 			str.ToUpper();
 			var mObject = new object();
 			var mMissing = System.Reflection.Missing.Value;
-			Range range = m_worksheet.UsedRange;
+			Range range = m_worksheet.get_Range(str);
 			range.NumberFormat = formatStr;
+			range.Value = val;
 			str = (char)('a' + colIdx - 1) + rowIdx.ToString();
 			str.ToUpper();
 			range = m_worksheet.UsedRange;
