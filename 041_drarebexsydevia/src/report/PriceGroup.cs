@@ -202,7 +202,7 @@ namespace drarebex.sydevia.report {
                     return;
                 }
                 // округлим до сотых
-                price = (int)(price*100.0) / 100.0;
+                price = Math.Round(price, 2, MidpointRounding.AwayFromZero);
             }
             catch (Exception) {
                 return; 
