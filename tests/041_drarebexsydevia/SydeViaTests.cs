@@ -194,6 +194,14 @@ namespace SydeVia.Tests
             Assert.Contains("<x:t>Stream-M-150 VRN Правый RAL 3002</x:t></x:is></x:c><x:c r=\"C2\"><x:v>2</x:v>", sheet);
         }
 
+        [Fact]
+        public void Report_adds_an_item_to_a_tab_whose_items_were_all_deleted()
+        {
+            string output = CadHost.Script.Run("tool SydeVia.CashDesk\nset cboType 0\npress butInsert\npoint 0 0 0\nesc\n" +
+                "tool SydeVia.Report\nok\npress butDelete\npress Yes\npress butAdd\nok\ncancel\nend\n");
+            Assert.DoesNotContain("! ", output);
+        }
+
         // The non-food designer places the one Forte section at x = 1000: its two supports (blocks 57550, made with
         // SetObjectDataForm) at x = 1000 -+ 299, grouped as the shelving, which carries the Forte data.
         private const string PlaceForte = "tool SydeVia.NonFood\nset treeViewItems \"Этажерка 2400\"\npress butAddShelving\npoint 1000 0 0\n";

@@ -121,7 +121,7 @@ namespace drarebex.sydevia.report
 			this.tabCtrl.Size = new System.Drawing.Size(480, 284);
 			this.tabCtrl.TabIndex = 7;
 			this.tabCtrl.Text = "tabControl1";
-			this.tabCtrl.EnabledChanged += new System.EventHandler(this.tabCtrl_selectedIndexChanged);
+			this.tabCtrl.SelectedIndexChanged += new System.EventHandler(this.tabCtrl_selectedIndexChanged);
 			// 
 			// listView1
 			// 
@@ -373,7 +373,7 @@ namespace drarebex.sydevia.report
 				{		
 					ListViewItem[] selected = new ListViewItem[rep.lv.SelectedItems.Count];
 					rep.lv.SelectedItems.CopyTo(selected, 0);
-					idx_ = selected[0].Index;
+					idx_ = selected.Length > 0 ? selected[0].Index : 0;
 					tmp = new IReportItem[rep.items.Length + 1];
 					for( int i = 0; i < rep.items.Length; i++ )
 					{
@@ -738,7 +738,7 @@ namespace drarebex.sydevia.report
 			public virtual void updateTotalPriceItem()
 			{
 				ListViewItem lv_ = lv.Items[items.Length];
-				lv_.SubItems[lv.Columns.Count - 2].Text = Round.round(price, 2, '.', false);
+				lv_.SubItems[lv.Columns.Count - 1].Text = Round.round(price, 2, '.', false);
 			}
 	
 			/// <summary>
