@@ -157,6 +157,16 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void ShelvingInsular_replaces_the_hexagon_at_either_end()
+        {
+            // A straight section, a hexagon at the start and one at the end, each added again and replaced.
+            string hex = "press butSet\nok\npress butSet\nok\npress Yes\npress butSet\nset rButEnd true\nok\npress butSet\nset rButEnd true\nok\npress Yes\n";
+            string output = CadHost.Script.Run("tool SydeVia.ShelvingInsular\npress butSet\nset cboType 1\n" + hex + "press butInsert\npoint 0 0 0\nesc\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Equal(2, Count(output, "name=\"PLINTH_HEX_L_300 RAL 3002\""));
+        }
+
+        [Fact]
         public void ShelvingSnake_builds_a_snake_of_its_blocks()
         {
             string output = CadHost.Script.Run("tool SydeVia.ShelvingSnake\npress butInsert\npoint 0 0 0\nesc\nend\n");

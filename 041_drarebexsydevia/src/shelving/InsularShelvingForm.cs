@@ -127,6 +127,7 @@ namespace drarebex.sydevia.shelving
 		//Инициализация
 		private void init()
 		{
+			cboType.SelectedIndexChanged -= new EventHandler(cboType_selectedIndexChanged);
 			m_tf = null;
 			m_existId = -1;
 			m_listViewGen = false;
@@ -655,7 +656,7 @@ namespace drarebex.sydevia.shelving
 			{
 				// A hexagon can sit only first or last, so deleting it frees that end for a new
 				// hexagon.
-				if (idx == 0) m_begHex = false;
+				if (idx == 0 && m_begHex) m_begHex = false;
 				else if (idx == listBoxItems.Items.Count - 1) m_endHex = false;
 			}
 
@@ -780,7 +781,7 @@ namespace drarebex.sydevia.shelving
 								return;
 							}
 							
-							listBoxItems.Items.Insert(0, sec);
+							listBoxItems.Items[0] = sec;
 						}
 						else 
 						{
@@ -797,6 +798,7 @@ namespace drarebex.sydevia.shelving
 								_existSecSet = false;
 								return;
 							}
+							listBoxItems.Items[listBoxItems.Items.Count - 1] = sec;
 						}
 						else 
 						{
@@ -1114,7 +1116,7 @@ namespace drarebex.sydevia.shelving
 			tabStripSide.Size = new System.Drawing.Size(488, 376);
 			tabStripSide.TabIndex = 6;
 			tabStripSide.Text = "tabStrip1";
-			tabStripSide.SelectedIndexChanged += new System.EventHandler(this.listBoxItems_selectedIndexChanged);
+			tabStripSide.SelectedIndexChanged += new System.EventHandler(this.tabStripSide_selectedIndexChanged);
 			// 
 			// tabItemRight
 			// 
