@@ -203,6 +203,7 @@ namespace drarebex.sydevia.shelving {
             
 
             //-- top support
+            tfg = new Tform();
             tfg.shift(-15, 39.5, 0);
             tf.tformTform(tfg, tfg);
             list.Add(BlocksAlias.LOADER.loadBlock(ctxt, getHexHorzSupportBlockName(), tfg));
@@ -232,10 +233,11 @@ namespace drarebex.sydevia.shelving {
             if (m_botPlinth) list.AddRange(loadPlinth(ctxt, tfg));
             //
             //load shelf
-            while (m_shelf != null) {
-                m_shelf.setSectionNumber(m_sectionNumber);
-                list.Add(m_shelf.load(ctxt, sign, tf));
-                m_shelf = m_shelf.getNext();
+            var shelf = m_shelf;
+            while (shelf != null) {
+                shelf.setSectionNumber(m_sectionNumber);
+                list.Add(shelf.load(ctxt, sign, tf));
+                shelf = shelf.getNext();
             }
             setTform(this, new Tform());
             return list.ToArray();

@@ -12,8 +12,7 @@ namespace drarebex.sydevia.shelving
   public class SectionInsularLine : SectionParietalLine
   {
     /// <summary>
-    /// This holds the head of the far-side shelf chain, which getShelf builds. load walks it to the
-    /// end, so the field is null afterwards.
+    /// This holds the head of the far-side shelf chain, which getShelf builds and load walks.
     /// </summary>
     protected internal Shelf m_l_shelf;
 
@@ -1093,13 +1092,14 @@ namespace drarebex.sydevia.shelving
       // The section number is negated so far-side parts are numbered apart from the near side. It
       // is negated back before returning, and that second step must stay on every exit path.
       this.m_sectionNumber = -this.m_sectionNumber;
-      // This consumes m_l_shelf. After load the field is null, and getShelf must run again before
-      // another load can place far-side shelves.
-      while (m_l_shelf != null)
+      // This walks m_l_shelf through a local reference, so the field stays in place for later
+      // loads.
+      var shelf = m_l_shelf;
+      while (shelf != null)
       {
-        m_l_shelf.setSectionNumber(this.m_sectionNumber);
-        list.Add(m_l_shelf.load(ctxt, sign, tform));
-        m_l_shelf = m_l_shelf.getNext();
+        shelf.setSectionNumber(this.m_sectionNumber);
+        list.Add(shelf.load(ctxt, sign, tform));
+        shelf = shelf.getNext();
       }
 
       if (m_l_botPlinth)
