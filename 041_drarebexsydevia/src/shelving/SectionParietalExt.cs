@@ -305,12 +305,13 @@ namespace drarebex.sydevia.shelving{
     list.Add(loadPlinth(ctxt,sign,glTf));
    }
    loadBackSide(ctxt,sign,glTf,list);
-   // This walks the shelf chain and leaves m_shelf null, so calling load a second time places no
+   // This walks the shelf chain without changing m_shelf, so every call to load places the
    // shelves.
-   while(m_shelf != null) {
-    m_shelf.setSectionNumber(m_sectionNumber);
-    list.Add(m_shelf.load(ctxt, sign, glTf));
-    m_shelf = m_shelf.getNext();
+   var shelf = m_shelf;
+   while(shelf != null) {
+    shelf.setSectionNumber(m_sectionNumber);
+    list.Add(shelf.load(ctxt, sign, glTf));
+    shelf = shelf.getNext();
    }
    if(m_frieze){
     list.AddRange(loadFrieze(ctxt,sign,glTf));

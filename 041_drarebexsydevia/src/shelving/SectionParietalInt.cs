@@ -382,12 +382,13 @@ namespace drarebex.sydevia.shelving
 			if (m_botPlinth)
 				ret.Add(loadPlinth(ctxt, sign, tf));
 			loadBackSide(ctxt, sign, tf, ret);
-			// Walks the shelf chain and leaves m_shelf null, so calling load again places no
+			// Walks the shelf chain without changing m_shelf, so every call to load places the
 			// shelves.
-			while (m_shelf != null) {
-				m_shelf.setSectionNumber(m_sectionNumber);
-				ret.Add(m_shelf.load(ctxt, sign, tf));
-				m_shelf = m_shelf.getNext();
+			var shelf = m_shelf;
+			while (shelf != null) {
+				shelf.setSectionNumber(m_sectionNumber);
+				ret.Add(shelf.load(ctxt, sign, tf));
+				shelf = shelf.getNext();
 			}
 			if (m_frieze) 
 				ret.AddRange(loadFrieze(ctxt, sign, tf));
