@@ -277,11 +277,12 @@ namespace drarebex.sydevia.shelving
             loadBackSide(ctxt, x, tf, list);
 
             //Load shelfs
-            while (m_shelf != null)
+            var shelf = m_shelf;
+            while (shelf != null)
             {
-                m_shelf.setSectionNumber(m_sectionNumber);
-                list.Add(m_shelf.load(ctxt, sign, tf));
-                m_shelf = m_shelf.getNext();
+                shelf.setSectionNumber(m_sectionNumber);
+                list.Add(shelf.load(ctxt, sign, tf));
+                shelf = shelf.getNext();
             }
 
             Tform tform = new Tform();

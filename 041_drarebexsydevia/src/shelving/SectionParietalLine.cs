@@ -482,13 +482,14 @@ namespace drarebex.sydevia.shelving
 				res.Add(ind);
 			}
 			loadBackSide(ctxt, w, tf, res);
-			// This loop consumes the shelf list. m_shelf is left null afterwards, so a second load
-			// of the same section places no shelves.
-			while(m_shelf != null)
+			// This loop walks the shelf list through a local reference, so m_shelf stays in place
+			// for later loads.
+			var shelf = m_shelf;
+			while(shelf != null)
 			{
-				m_shelf.setSectionNumber(m_sectionNumber);
-				res.Add(m_shelf.load(ctxt, sign, tf));
-				m_shelf = m_shelf.getNext();
+				shelf.setSectionNumber(m_sectionNumber);
+				res.Add(shelf.load(ctxt, sign, tf));
+				shelf = shelf.getNext();
 			}
 			if(m_frieze)
 			{
