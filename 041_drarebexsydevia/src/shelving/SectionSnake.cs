@@ -110,9 +110,9 @@ namespace drarebex.sydevia.shelving
 						break;
 				}
 			}
-			// This adds this._add, not sSec._add, so the value just read is used only when sec is
-			// this. The sum must still come to 0 or 1, or every later height lookup throws.
-			sSec.m_h += _add;
+			// This adds the offset just read into sSec. The sum must still come to 0 or 1, or
+			// every later height lookup throws.
+			sSec.m_h += sSec._add;
 		}
 
 
