@@ -120,7 +120,7 @@ namespace drarebex.sydevia.shelving {
         private bool isBreadStoreExist() {
             // The bread store exists only with a bottom shelf and width index 1, and it always
             // sits second in the stack.
-            return m_botBreadStore && m_wIdx == 1 && m_botShelf;
+            return m_botBreadStore && m_wIdx == 1 && m_botShelf && (m_type == 0 || m_type == 3);
         }
 
         private void addBottomSimpleShelf(ArrayList storage) {
