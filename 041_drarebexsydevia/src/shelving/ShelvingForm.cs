@@ -121,7 +121,7 @@ namespace drarebex.sydevia.shelving {
         setShelvingSection(m_curSec);
       } catch (Exception) {
         m_curSec = new ShelvingSection();
-        m_curSec.m_type = 3;
+        m_curSec.m_type = 0;
         setShelvingSection(m_curSec);
       }
       setShelvingButtonState();
