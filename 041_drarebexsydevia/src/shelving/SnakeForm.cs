@@ -113,6 +113,7 @@ namespace drarebex.sydevia.shelving
 			cboAngStep.SelectedIndex = Briririx.Default.SnakeAngleIndex;
 			rbtLeftDir.Checked = Briririx.Default.SnakeLeftDir;
 			m_qtty_sec = Briririx.Default.SnakeQTY;
+			sectionsUD.Value = m_qtty_sec;
 			chkLeftSide.Checked = Briririx.Default.SnakeLeftSide;
 			chkRightSide.Checked = Briririx.Default.SnakeRightSide;
 		}
