@@ -120,6 +120,8 @@ namespace CyteRel.Plugins.Standard.Align
 
 			if (_objects != null && _objects.Length > 0)
 				OnAlign();
+			else
+				StopTool();
 		}
 
 		private void OnAlign()
