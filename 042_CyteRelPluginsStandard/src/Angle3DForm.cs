@@ -358,11 +358,11 @@ namespace CyteRel.Plugins.Standard
             };
             // Rows 0, 1 and 2 come from the designer resources. They must stay in the order
             // vertex, first end, second end, because they are indexed directly.
-            listViewPoint.Items[0].SubItems.Clear();
+            while (listViewPoint.Items[0].SubItems.Count > 1) listViewPoint.Items[0].SubItems.RemoveAt(1);
             listViewPoint.Items[0].SubItems.AddRange(vertex);
-            listViewPoint.Items[1].SubItems.Clear();
+            while (listViewPoint.Items[1].SubItems.Count > 1) listViewPoint.Items[1].SubItems.RemoveAt(1);
             listViewPoint.Items[1].SubItems.AddRange(endF_line);
-            listViewPoint.Items[2].SubItems.Clear();
+            while (listViewPoint.Items[2].SubItems.Count > 1) listViewPoint.Items[2].SubItems.RemoveAt(1);
             listViewPoint.Items[2].SubItems.AddRange(endS_line);
 
             // Degrees are derived from the unrounded radians. For example, 0.5 rad gives about
