@@ -295,10 +295,11 @@ namespace CyteRel.Plugins.Standard
 			System.Windows.Forms.DialogResult res = ((bCAD) ctxt).ShowModalForm(dlg);
 			
 			bCAD.objectUnMark(objects);
-			// On cancel the helper lines stay and the state returns to the old axis start.
+			// On cancel the helper lines are removed and the state returns to the old axis start.
 			if (res != System.Windows.Forms.DialogResult.OK)
 			{
-				// aborted - restore color and width, then exit
+				// aborted - remove axes, restore color and width, then exit
+				fetch(d);
 				bCAD.setColor(saveColor);
 				bCAD.setLineWidth(saveWidth);
 				_state = AxesEditorState.OldAxeStart;
@@ -425,8 +426,18 @@ namespace CyteRel.Plugins.Standard
 			double ty = zf * xs - xf * zs;
 			double tz = xf * ys - yf * xs;
 			
-			// Parallel axes give a zero cross product, and this division then yields NaN.
+			// Parallel axes give a zero cross product, so the normal of the old axis nearest to Z
+			// is used instead (Z itself for an axis in the XY plane, X for an axis along Z).
 			double sq = System.Math.Sqrt(tx * tx + ty * ty + tz * tz);
+			if (sq == 0)
+			{
+				tx = - zf * xf;
+				ty = - zf * yf;
+				tz = xf * xf + yf * yf;
+				if (tz == 0)
+					tx = 1;
+				sq = System.Math.Sqrt(tx * tx + ty * ty + tz * tz);
+			}
 			tx /= sq;
 			ty /= sq;
 			tz /= sq;

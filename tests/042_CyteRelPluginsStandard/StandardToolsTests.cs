@@ -256,6 +256,19 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void AxesComb_ShiftsOrTurnsOntoAParallelAxis_AndCancelLeavesNoHelperLines()
+        {
+            string start = "add box 0 0 0 100 10 10\ntool Standard.AxesComb\npoint 50 5 0\nkey enter\npoint 0 0 0\npoint 100 0 0\n";
+            // Along the same way the box only moves; the other way it turns a half turn in its plane.
+            Run(start + "point 0 50 0\npoint 100 50 0\nset rbFirst true\nset chkCopy false\nok\nesc");
+            Near(new double[] { 0, 50, 0, 100, 60, 10 }, Box(1));
+            Run(start + "point 100 50 0\npoint 0 50 0\nset rbFirst true\nset chkCopy false\nok\nesc");
+            Near(new double[] { 0, 40, 0, 100, 50, 10 }, Box(1));
+            Run(start + "point 0 50 0\npoint 100 50 0\ncancel\nesc");
+            Assert.Single(Drawing.TopLevel());
+        }
+
+        [Fact]
         public void AxisView_TakesTwoPointsAndStartsAgain()
         {
             string output = Run("tool Standard.AxisView", "point 0 0 0", "point 0 0 100", "point 0 0 0", "point 100 0 0", "esc");
