@@ -474,8 +474,8 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			{
 				if ((double) vec[1] >= 0)
 				{
-					setWorld = -setWorld;
-					z = -z;
+					setWorld = -z;
+					z = -ra;
 				}
 				else
 				{
