@@ -450,6 +450,8 @@ namespace CyteRel.Plugins.Standard.CompositeContour
             if (section == null)
             {
                 this.next = lstHead;
+                if (lstHead != null)
+                    lstHead.prev = this;
                 lstHead = this;
                 this.prev = null;
             }
