@@ -273,6 +273,9 @@ namespace CyteRel.Plugins.Standard.CompositeContour
                     case ModeValue.LIKE_COREL:
                         cs = new Cubic(last, cur);
                         break;
+                    case ModeValue.COMPLEX_CONTOUR:
+                        cs = new Cubic(last, cur);
+                        break;
                 }
                 
                 cs.defaultInit();
