@@ -126,11 +126,11 @@ namespace CyteRel.Plugins.Standard.CompositeContour
     #region Events
     public void OnResetButtons()
     {
-      // Line-up and same-length are enabled only in create mode. Node, break, rotation, resizing
+      // Line-up and same-length are enabled only in modify mode. Node, break, rotation, resizing
       // and handle toggles are enabled only in modify mode.
       bool createMode = rdbCreateMode.Checked;
-      btnLineUp.Enabled = createMode;
-      btnMakeSameLength.Enabled = createMode;
+      btnLineUp.Enabled = !createMode;
+      btnMakeSameLength.Enabled = !createMode;
 
       btnInsertNode.Enabled = !createMode;
       btnDeleteNode.Enabled = !createMode;
