@@ -33,9 +33,9 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			{
 				tmpVecNew[i] = CSection.lstHead.bwdHandle[i] - CSection.lstTail.fwdHandle[i];
 			}
-			// tmpVecNew / R has length 5, so each handle ends up five times its old distance from
-			// its knot, e.g. r1 = 2 gives 10.
-			var R = System.Math.Sqrt(tmpVecNew[0] * tmpVecNew[0] + tmpVecNew[1] * tmpVecNew[1] + tmpVecNew[2] * tmpVecNew[2]) / 5;
+			// tmpVecNew / R has length 1, so each handle keeps its old distance from
+			// its knot, e.g. r1 = 2 gives 2.
+			var R = System.Math.Sqrt(tmpVecNew[0] * tmpVecNew[0] + tmpVecNew[1] * tmpVecNew[1] + tmpVecNew[2] * tmpVecNew[2]);
             if (R == 0)
                 return;
             for (int j = 0; j < 3; j++)
