@@ -1132,8 +1132,9 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			c1 = (System.Math.Sqrt((p3[0] - p2[0]) * (p3[0] - p2[0]) + (p3[1] - p2[1]) * (p3[1] - p2[1]) + (p3[2] - p2[2]) * (p3[2] - p2[2])));
 			p = (a + b + c1) / 2;
 			// Heron's formula. Near-collinear points can round the product slightly below zero,
-			// and Sqrt then gives NaN.
-			return System.Math.Sqrt(p * (p - a) * (p - b) * (p - c1));
+			// and it is then taken as zero.
+			double prod = p * (p - a) * (p - b) * (p - c1);
+			return prod > 0.0 ? System.Math.Sqrt(prod) : 0.0;
 		}
 		
 		/// <summary>
@@ -1154,7 +1155,7 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			}
 			for (int i = 0; i < 3; i++)
 			{
-				double r = (double) 3 * (ctrlPolygon[polygonEnd - 1][i] - ctrlPolygon[polygonEnd][i]);
+				double r = (double) 3 * (ctrlPolygon[polygonEnd][i] - ctrlPolygon[polygonEnd - 1][i]);
 				// derivate in the last point
 				a[1] = 0;
 				b[1] = 3 * (ctrlPolygon[polygonStart + 1][i] - ctrlPolygon[polygonStart][i]);
