@@ -354,9 +354,8 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			if( longFwd != 0.0) {
 				for( int i = 0; i < 3; ++i) oneEnd[i] = longBwd * (cHandleFwd[i] - knot[i]) / longFwd + knot[i];
 			} else {
-				// Gives knot minus the handle's absolute position. This is a mirrored offset only
-				// when the knot is at the origin.
-				for( int i = 0; i < 3; ++i) oneEnd[i] = - cHandleBwd[i] + knot[i];
+				// Gives the other handle's offset from the knot, mirrored through the knot.
+				for( int i = 0; i < 3; ++i) oneEnd[i] = - (cHandleBwd[i] - knot[i]) + knot[i];
 			}
 			sectionBwd.placeFwdHandle( oneEnd);
 		}
@@ -373,7 +372,7 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			if( longBwd != 0.0) {
 				for( int i = 0; i < 3; ++i) oneEnd[i] = longFwd * (cHandleBwd[i] - knot[i]) / longBwd + knot[i];
 			} else {
-				for( int i = 0; i < 3; ++i) oneEnd[i] = - cHandleFwd[i] + knot[i];
+				for( int i = 0; i < 3; ++i) oneEnd[i] = - (cHandleFwd[i] - knot[i]) + knot[i];
 			}
 			sectionFwd.placeBwdHandle( oneEnd);
 		}
