@@ -247,7 +247,7 @@ public virtual double[] GetSegmentShape(int segm_num)
 				reAllocateSegments();
 			}
 
-			for (i = segmentDegrees_size - 1; i > segm_ind; i--)
+			for (i = segmentDegrees_size - 1; i >= segm_ind; i--)
 			{
 				segmentDegrees[i + 1] = segmentDegrees[i];
 			}
