@@ -191,6 +191,15 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void MultilineSurface_TakesOneDirectingCurve()
+        {
+            // A straight and a raised generating curve; the one directing curve bends 30 to the side.
+            Run("add line 0 0 0 100 0 0", "add line 0 100 0 75 100 30 150 100 0", "add line 0 0 0 30 50 0 0 100 0",
+                "tool Standard.MultilineSurface", "pick 1", "pick 2", "esc", "pick 3", "esc", "ok");
+            Assert.Equal("mesh", Kind(4));
+        }
+
+        [Fact]
         public void ConeMorpher_AndConeSweeper_MakeACone()
         {
             // Around the circle of radius 50 up to the apex at z 100, bulging out to the profile's 60.

@@ -114,7 +114,10 @@ namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces
             {
                 lines[i] = new MLine[_eDim];
                 for (int j = 0; j < _eDim; j++)
-                    lines[i][j] = MLine.GetCurveAp(_masterLines[0][i].CloneVertices(ml_xpoints[i][j].seg, ml_xpoints[i][j + 1].seg), objectDimension, false);
+                    if (ml_xpoints[i].Length >= 2)
+                        lines[i][j] = MLine.GetCurveAp(_masterLines[0][i].CloneVertices(ml_xpoints[i][j].seg, ml_xpoints[i][j + 1].seg), objectDimension, false);
+                    else
+                        lines[i][j] = MLine.GetCurveAp(_masterLines[0][i].CloneVertices(), objectDimension, false);
             }
 
             _masterLines = lines;
