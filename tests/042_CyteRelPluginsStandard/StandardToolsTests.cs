@@ -197,6 +197,10 @@ namespace CyteRel.Plugins.Standard.Tests
             Run("add line 0 0 0 100 0 0", "add line 0 100 0 75 100 30 150 100 0", "add line 0 0 0 30 50 0 0 100 0",
                 "tool Standard.MultilineSurface", "pick 1", "pick 2", "esc", "pick 3", "esc", "ok");
             Assert.Equal("mesh", Kind(4));
+            // The far edge, from (100, 0) to (150, 100), keeps the directing curve's bend of 30 off its chord.
+            Assert.InRange(Drawing.Points(4).Max(p => (2 * (p[0] - 100) - p[1]) / Math.Sqrt(5)), 29, 31);
+            // Rows blend from the straight curve to the raised one, so the near half stays low.
+            Assert.InRange(Drawing.Points(4).Where(p => p[1] < 50).Max(p => p[2]), 10, 20);
         }
 
         [Fact]

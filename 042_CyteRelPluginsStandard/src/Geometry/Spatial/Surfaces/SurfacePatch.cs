@@ -100,9 +100,14 @@ namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces
                 // row is also reshaped.
                 for (int i = 1; i < splineTill; i++)
                 {
-                    // Interpolation weight falls from near 1 towards 0 across the rows; with e_dim
+                    // The left form's weight falls from near 1 towards 0 across the rows; with e_dim
                     // 10, row 1 gets 0.9 and row 9 gets 0.1.
                     step = 1 - (double)i / e_dim;
+
+                    // With noInt every row starts again from the left form, so every row is the
+                    // same section shape.
+                    if (noInt) Form_t.CopyPoints(Forms[0]);
+                    else MLine.Interpolate(Forms[1], Forms[0], step, Form_t);
 
                     bR[1] = mould[i].GetDirVector(mould[i].last, 0);
                     currentLen = bR[1].Mod();
@@ -124,11 +129,6 @@ namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces
                     {
                         mould[i].InitVertex(Form_t.GetWCSVertex(j), j);
                     }
-
-                    // With noInt the next row starts again from the left form, so every row is the
-                    // same section shape.
-                    if (noInt) Form_t.CopyPoints(Forms[0]);
-                    else MLine.Interpolate(Forms[0], Forms[1], step, Form_t);
                 }
             }
         }
@@ -249,7 +249,7 @@ namespace CyteRel.Plugins.Standard.Geometry.Spatial.Surfaces
 
                 //Выравнивание
                 if (sType == Stretch)
-                    this.bends[1].Stretch(bends[1], bends[1].Mod() / bends[0].Mod());
+                    this.bends[1].Stretch(bends[0], bends[1].Mod() / bends[0].Mod());
 
                 //Основное линейное преобразование
                 this.bends[1].Rotate(bends[0], bends[1], true);
