@@ -46,7 +46,10 @@ namespace CyteRel.Plugins.Standard.ObjectExplode
         {
             // Cancelling the dialog leaves the drawing untouched.
             if (!getSets())
+            {
+                (this as bCAD).StopTool();
                 return;
+            }
 
             int[] sel = null;
 
@@ -66,7 +69,10 @@ namespace CyteRel.Plugins.Standard.ObjectExplode
             }
 
             if (sel == null)
+            {
+                (this as bCAD).StopTool();
                 return;
+            }
 
             // The centre is taken once, before anything moves, so every offset uses the same
             // reference point.
