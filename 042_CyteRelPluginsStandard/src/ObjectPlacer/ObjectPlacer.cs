@@ -87,6 +87,7 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer
             // below.
             bCAD.objectMark( path );
             // getElarcProps returning more than 1 makes the path be handled as an arc.
+            elarc = false;
             if( bCAD.getElarcProps( path, new double[3], new double[3], new double[3], new double[3] ) > 1 )
             	elarc = true;
             
