@@ -28,6 +28,7 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer {
                 path.AddPointsToEnd(path.GetCoord(0));
             path_dim = (int)p_dim;
             if (path.IsClosed()) {
+                closed = true;
                 path.Create(SplineMath.MakeSpline(bCAD4.bCAD.getObjectShape(path_id), 1.0, true));
                 if (!stype) path_dim++;
                 path.CreateClosedLine(new CVector(v), true, path_dim, stype);
