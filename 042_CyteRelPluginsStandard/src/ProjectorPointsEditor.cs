@@ -165,10 +165,10 @@ namespace CyteRel.Plugins.Standard {
             Transform1.tformVector(p[2], p[2], false);
             bCAD4.Tform Transform2 = new bCAD4.Tform();
             Transform2.identity();
-            // If p1 lies on the x axis through p0, its y and z are both 0. This is then 0/0 and
-            // the exception below is raised.
+            // If p1 lies on the x axis through p0, its y and z are both 0. It then already lies
+            // in the needed plane, so the angle is 0.
             double temp = p[1][2] / Math.Sqrt(p[1][1] * p[1][1] + p[1][2] * p[1][2]);
-            double ang_sig = (p[1][1] < 0) ? Math.Acos(-temp) : Math.Acos(temp);
+            double ang_sig = (p[1][1] == 0 && p[1][2] == 0) ? 0 : ((p[1][1] < 0) ? Math.Acos(-temp) : Math.Acos(temp));
             if(Double.IsNaN(ang_sig) || Double.IsInfinity(ang_sig)) {
                 throw new Exception();
             }
@@ -273,7 +273,7 @@ namespace CyteRel.Plugins.Standard {
                 } else if(drarebex.geom.Tolerances.CompareMath(this._planePoints[2][0] - this._planePoints[0][0], 0) && drarebex.geom.Tolerances.CompareMath(this._planePoints[2][2] - this._planePoints[0][2], 0)) {
                     return true;
                 }
-            } else if(drarebex.geom.Tolerances.CompareMath(this._planePoints[2][0] - this._planePoints[0][0], 0) && drarebex.geom.Tolerances.CompareMath(this._planePoints[2][1] - this._planePoints[0][1], 0) && drarebex.geom.Tolerances.CompareMath(this._planePoints[2][2] - this._planePoints[0][2], 0)) {
+            } else if(drarebex.geom.Tolerances.CompareMath(this._planePoints[2][0] - this._planePoints[0][0], 0) && drarebex.geom.Tolerances.CompareMath(this._planePoints[2][1] - this._planePoints[0][1], 0) && (drarebex.geom.Tolerances.CompareMath(this._planePoints[2][2] - this._planePoints[0][2], 0) || !drarebex.geom.Tolerances.CompareMath(this._planePoints[1][2] - this._planePoints[0][2], 0))) {
                 return true;
             }
             return false;

@@ -117,6 +117,14 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void PolyLineProjector_TakesAPlaneWhoseSecondPointLiesOnTheXAxis()
+        {
+            Run("add line 0 0 50 100 0 80 100 100 20", "tool Standard.PolyLineProjector", "point 0 0 0", "point 100 0 0",
+                "point 0 100 0", "point -10 -10 0", "point 200 200 0", "key enter");
+            Near(new double[] { 0, 0, 0, 100, 100, 0 }, Box(2));
+        }
+
+        [Fact]
         public void VertexBMove_MovesOnlyTheVerticesInTheBlock()
         {
             Run(UnitBox, "tool Standard.VertexBMove", "point 50 50 0", "point -10 -10 0", "point 50 110 0", "point 0 0 0",
