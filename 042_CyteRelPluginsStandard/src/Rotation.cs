@@ -199,7 +199,7 @@ namespace CyteRel.Plugins.Standard
 
         private void onTextChanged(object sender, EventArgs e)
         {
-            chkField(edtValue, true, -360, 360);
+            chkField(edtValue, false, -360, 360);
         }
 
         private void edtValue_leave(object sender, EventArgs e)
@@ -361,14 +361,16 @@ namespace CyteRel.Plugins.Standard
                 _state = RotateEditorState.Done;
             }
             // After a rotation, preselected objects end the command; otherwise the picker restarts
-            // for another set.
+            // for another set. A cancelled angle leaves the state at AxeEnd.
             if (_state == RotateEditorState.Done)
             {
                 onRotate();
-                if (selected)
+                if (_state != RotateEditorState.Done)
+                    onState();
+                else if (selected)
                 {
                     bCAD.addToMarked(objects, false);
-                    onExit(EditorResult.OK);
+                    onExit();
                 }
                 else
                 {
@@ -463,13 +465,11 @@ namespace CyteRel.Plugins.Standard
 
             bCAD.transform(objects, false, viewTform);
             fetch(tempObjects0);
+            bCAD.setColor(oldColor);
+            bCAD.setLineWidth(oldWidth);
             bCAD.fixState(0);
-            if (selected)
-            {
-                bCAD.addToMarked(objects, false);
-                onExit();
-            }
-            objects = null;
+            if (!selected)
+                objects = null;
         }
 
         /// <summary>
