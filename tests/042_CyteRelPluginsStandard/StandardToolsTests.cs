@@ -57,6 +57,17 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void Spiral_ConeSpiralRunsFromTheVertexToTheBaseRadius()
+        {
+            Run("tool Standard.Spiral", "set amountOfTurns 2", "set curveApproximation 12", "press btnConeSpiral",
+                "point 0 0 0", "point 0 0 100", "point 50 0 100", "esc");
+            double[] p = Drawing.Points(1).First(), q = Drawing.Points(1).Last();
+            Assert.Equal(0, Math.Sqrt(p[0] * p[0] + p[1] * p[1]), 6);
+            Assert.Equal(100, q[2], 6);
+            Assert.InRange(Math.Sqrt(q[0] * q[0] + q[1] * q[1]), 45, 50);
+        }
+
+        [Fact]
         public void Stairs_AreCreatedAndCopiedToThePickedPoints()
         {
             Run("tool Standard.Stairs", "ok", "point 100 0 0", "point 500 0 0", "esc", "cancel");

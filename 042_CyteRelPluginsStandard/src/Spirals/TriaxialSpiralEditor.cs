@@ -236,15 +236,16 @@ namespace CyteRel.Plugins.Standard.Spirals {
             // (i+1)*dh, and the last vertex reaches the full axis length.
             double dh = (dd.Mod() / (double)seg);
             dd.ReInit(0.0, 0.0, dh);
-            // ta and tb start parallel and rotate together, so vertex i lies at distance _Rad0 +
-            // dr*t from the axis, with t growing by Approx per segment.
+            // ta and tb start parallel and rotate together, so vertex i lies at distance _Rad1 +
+            // dr*t from the axis, with t growing by Approx per segment: from the vertex radius at
+            // _axis0 to the base radius at _axis1.
             double dr = (_Rad0 - _Rad1) / Turns;
             CVector al = (new CVector(1.0, 0.0, 0.0));
             CVector ta = (new CVector());
             ta.ReInit(al);
             CVector tb = (new CVector());
             tb.ReInit(al);
-            tb.Mult(_Rad0);
+            tb.Mult(_Rad1);
             Tform rot = (new Tform());
             rot.rotate(Oax[0]._vect, Oax[1]._vect, Approx);
             MLine m = (new MLine(seg));
