@@ -42,11 +42,14 @@ namespace CyteRel.Plugins.Standard
 
         private void onClose(SpiralConst type)
         {
+            double turns, approx;
+            if (!double.TryParse(this.amountOfTurns.Text, out turns) || !double.TryParse(this.curveApproximation.Text, out approx))
+                return;
             // Set before closing so the caller can read it once ShowDialog returns OK.
             spiralType = type;
-            Spirals.SpiralSettings.Default.Turns = double.Parse(this.amountOfTurns.Text);
+            Spirals.SpiralSettings.Default.Turns = turns;
             // The fraction is truncated on save, so "12.7" is stored as 12.
-            Spirals.SpiralSettings.Default.Approximation = (int)double.Parse(this.curveApproximation.Text);
+            Spirals.SpiralSettings.Default.Approximation = (int)approx;
             // Saved values prefill both boxes the next time the dialog is built.
             Spirals.SpiralSettings.Default.Save();
 
