@@ -265,6 +265,24 @@ namespace CyteRel.Plugins.Standard
 			list.Add(triplet[2]);
 		}
 
+		// Top centre of a post at the unturned point top, turned about the spiral axis by the
+		// same angle as the step box whose corner was at corner.
+		private void getPostTop(int[] foot, double[] axe, double[] corner, double[] top, double[] result)
+		{
+			double[] bMin = new double[3], bMax = new double[3];
+			bCAD.getObjectsBound(foot, bMin, bMax, true);
+			double vx = corner[0] + Stairs.StairsSettings.Default.FootPlaceX / 2.0 - axe[0];
+			double vz = corner[2] + Stairs.StairsSettings.Default.FootRad / 2.0 - axe[2];
+			double wx = (bMax[0] + bMin[0]) / 2 - axe[0];
+			double wz = (bMax[2] + bMin[2]) / 2 - axe[2];
+			double l = vx * vx + vz * vz;
+			double cos = (vx * wx + vz * wz) / l, sin = (vx * wz - vz * wx) / l;
+			double ux = top[0] - axe[0], uz = top[2] - axe[2];
+			result[0] = axe[0] + ux * cos - uz * sin;
+			result[1] = top[1];
+			result[2] = axe[2] + ux * sin + uz * cos;
+		}
+
 		// Построение винтовой лестницы
 		private Int32 Revolve()
 		{
@@ -338,13 +356,17 @@ namespace CyteRel.Plugins.Standard
 					}
 				}
 
-				// The bounds are read from HandRail, which still holds the last left post. If left
-				// posts are off, it holds the previous step's post or the initial zero, so the
-				// handrail points depend on that earlier object.
-				bCAD.getObjectsBound(HandRail, boundMin, boundMax, true);
-				resultPos[0] = (boundMax[0] + boundMin[0]) / 2;
-				resultPos[1] = boundMax[1];
-				resultPos[2] = (boundMax[2] + boundMin[2]) / 2;
+				// The bounds are read from HandRail, which holds the last left post. If left
+				// posts are off, the point is worked out from the turned step box instead.
+				if (Stairs.StairsSettings.Default.CreateBalustradeLeft == true)
+				{
+					bCAD.getObjectsBound(HandRail, boundMin, boundMax, true);
+					resultPos[0] = (boundMax[0] + boundMin[0]) / 2;
+					resultPos[1] = boundMax[1];
+					resultPos[2] = (boundMax[2] + boundMin[2]) / 2;
+				}
+				else
+					getPostTop(FootPlace, longBottomAxe, centralPos, stickEnd, resultPos);
 
 				// The handrail polyline gets one point per step from i = 1 on. At i = 1 the first
 				// point is pushed back by half a step, and at the last step the end is pushed
@@ -392,10 +414,15 @@ namespace CyteRel.Plugins.Standard
 					RotateY(longBottomAxe, ucs, HandRail, step * i);
 				}
 
-				bCAD.getObjectsBound(HandRail, boundMin, boundMax, true);
-				extPos[0] = (boundMax[0] + boundMin[0]) / 2;
-				extPos[1] = boundMax[1];
-				extPos[2] = (boundMax[2] + boundMin[2]) / 2;
+				if (Stairs.StairsSettings.Default.CreateBalustradeRight == true)
+				{
+					bCAD.getObjectsBound(HandRail, boundMin, boundMax, true);
+					extPos[0] = (boundMax[0] + boundMin[0]) / 2;
+					extPos[1] = boundMax[1];
+					extPos[2] = (boundMax[2] + boundMin[2]) / 2;
+				}
+				else
+					getPostTop(FootPlace, longBottomAxe, centralPos, rightStickEnd, extPos);
 
 				if (i != 0)
 				{

@@ -77,6 +77,23 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void Stairs_SpiralHandrailsStayInPlaceWithoutPosts()
+        {
+            Func<string, string[]> rails = posts =>
+            {
+                Run("tool Standard.Stairs", "set cboType Spiral", "set chBoxHandrailL true", "set chBoxHandrailR true",
+                    "set chBoxBalustradeL " + posts, "set chBoxBalustradeR " + posts, "ok", "point 0 0 0", "esc", "cancel");
+                return Drawing.TopLevel().SelectMany(e => e.Members).Where(id => Kind(id) == "pline")
+                    .Select(id => string.Join(" ", Box(id).Select(v => v.ToString("F3")))).ToArray();
+            };
+            string[] withPosts = rails("true");
+            Assert.Equal(2, withPosts.Length);
+            Assert.Equal(withPosts, rails("false"));
+            Run("tool Standard.Stairs", "set cboType Straight", "set chBoxBalustradeL true", "set chBoxBalustradeR true", "ok",
+                "esc", "cancel");
+        }
+
+        [Fact]
         public void LineWidth_SetsTheWidthOfPickedLinesAndArcs()
         {
             Run("add line 0 0 0 100 0 0", "add circle 200 0 30", "tool Standard.bLineWidth", "point 50 0 0", "point 230 0 0",
