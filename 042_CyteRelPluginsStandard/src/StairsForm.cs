@@ -1162,6 +1162,24 @@ namespace CyteRel.Plugins.Standard{
             return int.Parse(edt.Text);
         }
 
+        private bool numericValuesValid()
+        {
+            TextBox[] boxes = { edtStairsH, edtFootD, edtFootH, edtFootHOffset, edtRiseW, edtRiseR,
+                edtFootOffset, edtSquareD, edtSquareH, edtSquareW, edtBalustradeH, edtBalustradeOffset,
+                edtBalustradeStickR, edtHandrailR, edtStairsR, edtBalustradeStickFace };
+            int val;
+            foreach (TextBox edt in boxes)
+            {
+                if (!int.TryParse(edt.Text, out val))
+                {
+                    edt.Focus();
+                    edt.SelectAll();
+                    return false;
+                }
+            }
+            return true;
+        }
+
         string convertToString(int val)
         {
             return Convert.ToString(val);
@@ -1252,6 +1270,8 @@ namespace CyteRel.Plugins.Standard{
         private void butOK_click(object source, EventArgs e)
         {
          
+            if (!numericValuesValid())
+                return;
             CloseForm(DialogResult.OK);
         }
 
