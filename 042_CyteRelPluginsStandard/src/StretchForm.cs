@@ -63,6 +63,11 @@ namespace CyteRel.Plugins.Standard
 		{
 			InitializeComponent();
 			_objects = objects;
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
 			init();
 		}
 
