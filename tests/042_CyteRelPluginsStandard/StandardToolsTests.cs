@@ -262,6 +262,14 @@ namespace CyteRel.Plugins.Standard.Tests
                 "tool Standard.Ending", "pick 1", "pick 2", "pick 3", "ok");
             Assert.Equal("mesh", Kind(4));
             Assert.Equal(50, Box(4)[5], 1);
+            // An open contour: its first row is closed like the others, by an edge back to its start.
+            Run("add line 50 -50 0 50 50 0 -50 50 0 -50 -50 0", "add line 50 0 0 35 0 35 0 0 50 -35 0 35 -50 0 0",
+                "add line 0 50 0 0 35 35 0 0 50 0 -35 35 0 -50 0", "tool Standard.Ending", "pick 1", "pick 2", "pick 3", "ok");
+            EXT3D x = ((MESH3)Drawing.Find(4).Obj).Exts[0];
+            Func<int, double, bool> at = (v, px) => Math.Abs(x.vertices[v * 3] - px) < 1e-6 && Math.Abs(x.vertices[v * 3 + 1] + 50) < 1e-6
+                && Math.Abs(x.vertices[v * 3 + 2]) < 1e-6;
+            Assert.Contains(Enumerable.Range(0, x.edges.Length / 3), e => at(x.edges[e * 3], -50) && at(x.edges[e * 3 + 1], 50)
+                || at(x.edges[e * 3], 50) && at(x.edges[e * 3 + 1], -50));
         }
 
         [Fact]

@@ -166,7 +166,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
             // One more vertex than the contour, like the section rows built below.
             net[0] = new PolyLine(_contour);
-            net[0].AddPointsToEnd(_contour.GetVertex(_contour._last));
+            net[0].AddPointsToEnd(_contour.GetVertex(0));
             
 
             for (j = 0; j < sld_dim; j++)
