@@ -51,6 +51,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		}
 		public IrregularMesh(bCAD api, int obj)
 		{
+			_api = api;
 
 			external_mesh = null;
 			current_ext = 0;
@@ -78,6 +79,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
 		public IrregularMesh(bCAD api, int obj, bool no_geom)
 		{
+			_api = api;
 			external_mesh = null;
 			current_ext = 0;
 			attached_to = obj;
