@@ -64,6 +64,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// or points[0] fails.
 			last = (_dim =d) -1;
 			this.points = new CVector[d];
+			this.length = null;
 		}
 		
 		
@@ -260,7 +261,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		
 		/// <summary>
 		/// An existing vertex is reused with ReInit when the sizes match. When they differ,
-		/// AllocMem leaves null slots, so ReInit on those slots would fail.
+		/// AllocMem leaves null slots, which are filled with new copies.
 		/// </summary>
 		public void  CopyPoints(MLine from)
 		{
@@ -272,10 +273,15 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			chain = from.chain;
 			is_plane_curve = from.is_plane_curve;
 			for (int i = 0; i < _dim; ++i)
-				this.points[i].ReInit(from.points[i]);
+				if (this.points[i] == null)
+					this.points[i] = new CVector(from.points[i]);
+				else
+					this.points[i].ReInit(from.points[i]);
 
-			// This copies from.base_Renamed even when from was never chained.
-			if (this.base_Renamed == null)
+			// A null base on from is copied as null.
+			if (from.base_Renamed == null)
+				this.base_Renamed = null;
+			else if (this.base_Renamed == null)
 				this.base_Renamed = new CVector(from.base_Renamed);
 			else
 				this.base_Renamed.ReInit(from.base_Renamed);
@@ -567,8 +573,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 				_z[i] = tmp._vect[2];
 			}
 			// Cumulative lengths, read by GetLength as length[_dim - 1] for the total and
-			// length[seg] for a prefix. The cache is not cleared when points change, so later
-			// moves or resamples leave it stale.
+			// length[seg] for a prefix. The cache is cleared when points are reallocated, moved
+			// or scaled.
 			length = SplineMath.mth_long(_x, _y, _z);
 		}
 		
@@ -578,6 +584,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			{
 				points[i].Add(shift);
 			}
+			length = null;
 		}
 		
 		/// <summary>
@@ -624,6 +631,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			{
                 points[i].ScaleByVector(scale_vec);
 			}
+			length = null;
 		}
 		
 		/// <summary>
@@ -944,9 +952,9 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		{
 			int b = GetNextIndex(at_index, 1);
 			// This loops until a vertex is found whose angle to points[at_index] has non-zero
-			// sine. If every vertex is collinear with it, the loop never ends on a closed curve
-			// and repeats on the last index on an open one.
-			for ( ; System.Math.Sin(points[at_index].GetAngle(points[b])) == 0.0; b = GetNextIndex(b, 1)) ;
+			// sine. If every vertex is collinear with it, the loop stops after _dim steps.
+			int n = 0;
+			for ( ; n < _dim && System.Math.Sin(points[at_index].GetAngle(points[b])) == 0.0; b = GetNextIndex(b, 1), ++n) ;
 			CVector res = CVector.Mult(points[at_index], points[b]);
 			res.Normalize();
 			return res;
@@ -1057,8 +1065,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		public void AddPointsToEnd(double[] pts)
 		{
 			CVector[] newPoints = null;
-			// The existing vertex objects are reused, not copied. The closed flag and the length
-			// and bound caches are left untouched.
+			// The existing vertex objects are reused, not copied. The closed flag and the bound
+			// cache are left untouched.
 			int newLen = pts.Length / 3 + _dim;
 			newPoints = new CVector[newLen];
 			for (int i = 0, j = 0; i < newLen; ++i)
@@ -1074,6 +1082,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			points = newPoints;
 			_dim = newLen;
 			last = _dim - 1;
+			length = null;
 		}
 		
 		public MLine GetSubMLine (int f_in, int s_in)
