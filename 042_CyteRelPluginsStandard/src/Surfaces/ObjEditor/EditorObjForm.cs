@@ -127,6 +127,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			writeINI();
 			base.OnFormClosing(e);
 		}
 		
@@ -163,7 +164,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 
 		void butSingleVert_Click(object sender, EventArgs e)
 		{
-			if (butSingleVert.Checked == true) return;
+			if (_butPushed == butSingleVert && butSingleVert.Checked == true) return;
 			
 			CurrentEditor.kill(); // editor killen
 			
