@@ -364,6 +364,15 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void MeshObjEditor_SkewsThePickedVertexAlongABaseLineAwayFromTheOrigin()
+        {
+            // The base line runs from (200 200) back to the vertex; the vertex follows the click square to it.
+            Run(UnitBox, "tool Standard.MeshObjEditor", "point 50 50 0", "key enter", "point 100 100 100", "set tabControl1 1",
+                "press butSkew", "point 200 200 100", "point 100 100 100", "point 120 80 100");
+            Near(new double[] { 0, 0, 0, 120, 100, 100 }, Box(1));
+        }
+
+        [Fact]
         public void Unify_TurnsTheFacesOfTheMeshOneWay()
         {
             // Body's walls: a quad on each border edge of the surface; bUnify joins them and turns them all one way.

@@ -91,7 +91,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 
 			// Acos only yields 0 to PI, so the lower half-plane is mirrored to reach the full
 			// turn.
-			if (_end[1] < 0)
+			if (current_2dXY[1] < 0)
 			{
 				ang = 2 * Math.PI - ang;
 			}
