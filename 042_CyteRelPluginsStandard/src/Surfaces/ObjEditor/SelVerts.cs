@@ -349,7 +349,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
             {
                 int j;
                 bool vertAdded = false;
-                for (j = 0; j < ncc; j++)
+                for (j = 0; _eltextv != null && j < _eltextv.Length / 3; j++)
                 {
                     if (Vectmatr.inEpsilon(_eltextv, world, j * 3))
                     {
