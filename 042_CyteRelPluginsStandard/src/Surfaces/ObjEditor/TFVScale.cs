@@ -67,7 +67,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor {
         }
 
         public override void tformVector(double[] res, double[] V) {
-             for (int i = 0; i < _verts.Length / 3; i++) {
+             for (int i = 0; i < len; i++) {
                   pos = i * 3;
                   // The first matching vertex wins. Unmatched points are copied unchanged below.
                   if (Vectmatr.inEpsilon(_verts, V, pos)) {
