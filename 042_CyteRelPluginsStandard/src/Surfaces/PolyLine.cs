@@ -25,7 +25,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
         private double[] _segmentLength;
         private CVector[] _points;
         /// <summary>
-        /// Cached bounding box, min then max corner. It is built on first use and not reset by
+        /// Cached bounding box, min then max corner. It is built on first use and reset by
         /// Create, Move or Scale.
         /// </summary>
         private CVector[] _bound;                   //размер огибающей прямоугольник: левая нижняя и правая верхняя вершины
@@ -170,7 +170,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
             // from 0 to 3, used only as the return value.
             int leftIn = FindNearestVector(clusters[0], clusters[1], centLeft, 0, 1);
             int rightIn = FindNearestVector(clusters[2], clusters[3], centLeft, 2, 3);
-            int cuIn = FindNearestVector(clusters[leftIn], clusters[rightIn], centLeft, 1, 2);
+            int cuIn = FindNearestVector(clusters[leftIn], clusters[rightIn], centLeft, leftIn, rightIn);
 
 
             int coord_l = coords.Length;
@@ -563,9 +563,10 @@ namespace CyteRel.Plugins.Standard.Surfaces
         {
             for (int i = 0; i < _dim; i++)
                 _points[i].Add(shift);
-            // The start point is a separate vector, so it is shifted too. Scale does not rescale
-            // it or the segment lengths.
+            // The start point is a separate vector, so it is shifted too. Scale rescales it and
+            // recomputes the segment lengths.
             _startPoint.Add(shift);
+            _bound = null;
         }
 
         /// <summary>
@@ -576,6 +577,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
         {
             for (int i = 0; i < _dim; i++)
                 _points[i].Mult(scale);
+            _startPoint.Mult(scale);
+            CalculateLenght();
         }
 
         #region Методы взаимодействия с объектом
@@ -812,6 +815,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
             }
             // Recomputed on every Create because resampling and edits change the spacing.
             _segmentLength = SplineMath.mth_long(_x, _y, _z);
+            _bound = null;
         }
 
         private void CalcBound()
