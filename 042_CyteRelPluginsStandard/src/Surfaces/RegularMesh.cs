@@ -24,6 +24,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			: base(api, object_Renamed)
 		{
 			if (!IsCreated()) { return; }
+			_api = api;
 
 			external_mesh.Exts[0].M = (cd-1);
 			external_mesh.Exts[0].N = (ld-1);
