@@ -78,7 +78,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 
 		public override void onRButtonDw(int nFlags, double[] world)
 		{
-			if (cobjs!=null && cobjs.Count != ncv)
+			if (cobjs!=null && (cobjs.Count != ncv || (cverts != null && cverts.Length != ncv * 3)))
 			{
 				List<int> no = new List<int>();
 				double[] nv = new double[ncv * 3];
