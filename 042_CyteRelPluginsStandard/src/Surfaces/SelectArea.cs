@@ -27,8 +27,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
       private double dy;
 
       /// <summary>
-      /// Bounds are relative to the first point; ddist widens the box by its absolute value on the
-      /// side away from the second point.
+      /// Bounds are relative to the first point; ddist widens the box by its absolute value on
+      /// both sides.
       /// </summary>
       public SquareArea(double[] fv, double[] sv, double ddist)
       {
@@ -42,11 +42,11 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		  dx = tmp.Value(0);
 		  dy = tmp.Value(1);
 
-		  // Example: dx = 10, ddist = 2 gives zx = -2, dx = 8; dx = -10 gives zx = -12, dx = 2.
+		  // Example: dx = 10, ddist = 2 gives zx = -2, dx = 12; dx = -10 gives zx = -12, dx = 2.
 		  if (dx > 0) 
 		  {
 			  zx = Math.Abs(ddist) * (- 1);
-			  dx += zx;
+			  dx -= zx;
 		  }
 		  else
 		  {
@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		  if (dy > 0) 
 		  {
 			  zy = Math.Abs(ddist) * (- 1);
-			  dy += zy;
+			  dy -= zy;
 		  }
 		  else
 		  {
