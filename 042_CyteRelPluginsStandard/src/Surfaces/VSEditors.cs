@@ -65,7 +65,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		/// </summary>
 		public virtual double getTextValue ()
 		{
-			return DigitalParser.ParseDouble ( this.Lines[0] );
+			string[] lines = this.Lines;
+			return DigitalParser.ParseDouble ( lines.Length > 0 ? lines[0] : string.Empty );
 		}
 
 		private double CutValue(double v) {
