@@ -113,6 +113,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			this.obj_mult_factor = _surfaceData.omf;
 			this.sld_mult_factor = _surfaceData.smf;
 			this.surface_type = _surfaceData.surface_type;
+			this.d_type = draw_surface;
 		}
 		
 
