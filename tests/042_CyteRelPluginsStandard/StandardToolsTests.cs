@@ -432,5 +432,18 @@ namespace CyteRel.Plugins.Standard.Tests
             int kept = Drawing.TopLevel().Select(e => e.Id).Single(id => id > 2);
             Near(new double[] { 0, 0, 306.491, 306.491 }, new[] { Box(kept)[0], Box(kept)[1], Box(kept)[3], Box(kept)[4] });
         }
+
+        [Fact]
+        public void TangCirclesBy2Line_FindsTheCirclesOfMirroredLinesByClickOrTypedPoint()
+        {
+            // Lines y = x + 50 and y = 250 - x, mirrored about x = 100: the circle through (100,100) centred
+            // (100, c) with c - 100 = (150 - c)/sqrt(2) has c = 120.711, r = 20.711.
+            foreach (string at in new[] { "point 100 100 0", "value 100 100 0" })
+            {
+                string output = Run("add line 50 100 0 100 150 0", "add line 150 100 0 100 150 0", "tool Standard.TangCirclesBy2Line",
+                    "point 75 125 0", "point 125 125 0", at, "print", "esc");
+                Assert.Contains("box=(79.289 100 0)-(120.711 141.421 0)", output);
+            }
+        }
     }
 }

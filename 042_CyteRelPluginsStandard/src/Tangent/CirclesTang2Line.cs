@@ -83,6 +83,7 @@ namespace CyteRel.Plugins.Standard.Tangent
             }
             if (canWork)
             {
+                Vectmatr.vectCopy(llps, selobj_0_body);
                 _tf.tformVector(llps, llps, false);
                 _tf.tformVector(end, end, false);
                 _tf.tformVector(norm1, norm1, false);
@@ -91,7 +92,7 @@ namespace CyteRel.Plugins.Standard.Tangent
                 PLine l2 = new PLine(norm1[0], norm1[1], normal[0], normal[1]);
                 // Parallel or coincident lines have no intersection and so no bisectors, so the
                 // tool is disabled.
-                if (Math.Abs(l1.normal_x() - l2.normal_x()) > 1e-6 && Math.Abs(l1.normal_y() - l2.normal_y()) > 1e-6 && l1.Intersection(l2, point))
+                if ((Math.Abs(l1.normal_x() - l2.normal_x()) > 1e-6 || Math.Abs(l1.normal_y() - l2.normal_y()) > 1e-6) && l1.Intersection(l2, point))
                 {
                     Vectmatr.vectInit(llps, point.xarg, point.yarg, 0);
                     Vectmatr.vectInit(norm1, llps[0] + 10, llps[1], llps[2]);
@@ -287,14 +288,16 @@ namespace CyteRel.Plugins.Standard.Tangent
                 double lWidth = bCAD.getLineWidth(), lWidth1 = lWidth > 0.5 ? 0.5 : lWidth;
                 bCAD.setLineWidth(lWidth1);
                 if (n == 0) { onCancel(); return; }
+                bCAD.setTform(_tf);
                 for (int j = 0; j < n; j++)
                 {
                     bp[0] = circle[j].center_x();
                     bp[1] = circle[j].center_y();
                     bp[2] = 0;
-                    // tangobj is written by index here, so it must already hold n entries.
-                    tangobj[j] = bCAD.createCircleA(bp, circle[j].radius());
+                    // Each candidate is appended to tangobj.
+                    tangobj.Add(bCAD.createCircleA(bp, circle[j].radius()));
                 }
+                bCAD.setTformByView();
                 bCAD.setColor(i);
                 bCAD.setLineScale(a_scale);
                 bCAD.setLineWidth(lWidth);
