@@ -280,10 +280,11 @@ namespace CyteRel.Plugins.Standard.Tangent
             if (_state == State.rqPoint)
             {
                 tangent(world);
-                // The previous color, scale and width are saved so the dashed preview style can be
-                // undone after the candidates are created.
+                // The previous color, scale, pattern and width are saved so the dashed preview style
+                // can be undone after the candidates are created.
                 int i = bCAD.setColor(13);
                 double a_scale = bCAD.setLineScale(2);
+                string a_patt = bCAD.getLinePattern();
                 bCAD.setLinePattern("Dashed");
                 double lWidth = bCAD.getLineWidth(), lWidth1 = lWidth > 0.5 ? 0.5 : lWidth;
                 bCAD.setLineWidth(lWidth1);
@@ -300,6 +301,7 @@ namespace CyteRel.Plugins.Standard.Tangent
                 bCAD.setTformByView();
                 bCAD.setColor(i);
                 bCAD.setLineScale(a_scale);
+                bCAD.setLinePattern(a_patt);
                 bCAD.setLineWidth(lWidth);
                 _state = State.rqTangent;
                 setStatusString(Strings.ID_SEL_T_OBJ);

@@ -99,6 +99,7 @@ namespace CyteRel.Plugins.Standard.Tangent
 			// show tangents
 			int ar_color = bCAD.setColor(markerObj.color);
 			double old_scale = bCAD.setLineScale(markerObj.lpatt_scale);
+			string old_patt = bCAD.getLinePattern();
 			bCAD.setLinePattern(markerObj.linepatt);
 			double lineWidth = bCAD.setLineWidth(markerObj.line_width);
 			tangobj.Clear();
@@ -122,6 +123,7 @@ namespace CyteRel.Plugins.Standard.Tangent
 			_state = State.rqTangent;
 			bCAD.setColor(ar_color);
 			bCAD.setLineScale(old_scale);
+			bCAD.setLinePattern(old_patt);
 			bCAD.setLineWidth(lineWidth);
 		}
 
