@@ -110,10 +110,11 @@ namespace CyteRel.Plugins.Standard.Tangent
             {
                 case State.rqPoint:
                     {
-                        // The current colour, line scale and width are saved so they can be
+                        // The current colour, line scale, pattern and width are saved so they can be
                         // restored after the lines are created.
                         int cc = bCAD.setColor(markerObj.color);
                         double tt = bCAD.setLineScale(markerObj.lpatt_scale);
+                        string lp = bCAD.getLinePattern();
                         bCAD.setLinePattern(markerObj.linepatt);
                         double w1 = bCAD.setLineWidth(markerObj.line_width);
                         ep = base.PointSnapped.ToTriplet();
@@ -144,6 +145,7 @@ namespace CyteRel.Plugins.Standard.Tangent
                         }
                         bCAD.setColor((int)cc);
                         bCAD.setLineScale(tt);
+                        bCAD.setLinePattern(lp);
                         bCAD.setLineWidth(w1);
                         setStatusString(Strings.ID_SEL_T_OBJ);
                         _state = State.rqLine;
