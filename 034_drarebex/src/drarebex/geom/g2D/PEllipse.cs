@@ -400,7 +400,8 @@ namespace drarebex.geom.g2D
 		}
 		/// <summary>
 		/// Bisection on the curve parameter. It requires Funct to change sign between param1 and
-		/// param2 and stops once the interval is narrower than 1e-15.
+		/// param2 and stops once the interval is narrower than 1e-15 or its midpoint is one of its
+		/// ends.
 		/// </summary>
 		private double SolveIntersection(PCurve curve, double param1, double param2)
 		{
@@ -415,6 +416,8 @@ namespace drarebex.geom.g2D
 			while (current > 0.000000000000001)
 			{
 				res = (x_Param1 + x_Param2) / 2.0;
+				if (res == x_Param1 || res == x_Param2)
+					break;
 				F_x_Param3 = Funct(curve.x_arg_prim0(res), curve.y_arg_prim0(res));
 				if (F_x_Param3 == 0.0)
 					return res;
