@@ -225,9 +225,10 @@ namespace CyteRel.Plugins.Standard.Tangent
     public virtual int IsPointOn(PVector pntA)
     {
       double d = Distance(pntA);
-      // ZERO_COMPUTER is 1e-15, so a point counts as on the line only within rounding of an exact
-      // hit.
-      if(d < PGeoSnap.ZERO_COMPUTER)
+      // ZERO_COMPUTER is 1e-15; scaled by the size of the coordinates, a point counts as on the line
+      // only within rounding of an exact hit.
+      double scale = 1 + Math.Abs(start_Renamed_Field.x) + Math.Abs(start_Renamed_Field.y) + Math.Abs(end_Renamed_Field.x) + Math.Abs(end_Renamed_Field.y) + Math.Abs(pntA.x) + Math.Abs(pntA.y);
+      if(d < PGeoSnap.ZERO_COMPUTER * scale)
       {
         double X0 = (pntA.x - start_Renamed_Field.x );
         double Y0 = (pntA.y - start_Renamed_Field.y );
