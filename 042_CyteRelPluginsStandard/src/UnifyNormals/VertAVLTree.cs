@@ -101,9 +101,9 @@ namespace CyteRel.Plugins.Standard.UnifyNormals
 			long nz = (long) drarebex.util.Round.roundDouble(vert.m_vect._z / m_boxSide);
 			// A point near a box edge may match one in the neighbour box, so the neighbour toward
 			// the point is searched too; eight boxes cover every axis combination.
-			long nxPlus = nx + ((m_boxSide * nx < vert.m_vect._x) ? - 1 : 1);
-			long nyPlus = ny + ((m_boxSide * ny < vert.m_vect._y) ? - 1 : 1);
-			long nzPlus = nz + ((m_boxSide * nz < vert.m_vect._z) ? - 1 : 1);
+			long nxPlus = nx + ((m_boxSide * nx < vert.m_vect._x) ? 1 : - 1);
+			long nyPlus = ny + ((m_boxSide * ny < vert.m_vect._y) ? 1 : - 1);
+			long nzPlus = nz + ((m_boxSide * nz < vert.m_vect._z) ? 1 : - 1);
 			
 			MeshVert found = null;
 
