@@ -197,13 +197,12 @@ namespace bCADLib.Geometry
                 double first = list.GetFirst();
                 double last = list.GetLast();
 
-                // This branch is for a closed curve with no cut at either end. The end parameter
-                // is replaced by 0, and slot 0 of the result is filled with the segment from the
+                // This branch is for a closed curve with no cut at either end. Neither end
+                // parameter is added, and slot 0 of the result is filled with the segment from the
                 // last cut to the first.
                 if ((first != 0) && (last != EndPointParameter()))
                 {
                     list.Remove(EndPointParameter());
-                    list.Add(0);
                     Curve[] parts = Split(list, true);
                     parts[0] = CreateSegment(last, first);
 
@@ -221,7 +220,7 @@ namespace bCADLib.Geometry
         }
         /// <summary>
         /// n items give n - 1 parts. allocateOneMore reserves slot 0 for the caller to fill. Fewer
-        /// than two items return null.
+        /// than two items return null, unless allocateOneMore is set.
         /// </summary>
         private Curve[] Split(ParametersList list, bool allocateOneMore)
         {
@@ -232,7 +231,7 @@ namespace bCADLib.Geometry
             int partCount = allocateOneMore ? 1 : 0;
 
             int count = list.ItemsCount;
-            if (count >= 2)
+            if (count >= 2 || allocateOneMore)
             {
                 double prev = list.Item(0);
 
