@@ -241,7 +241,14 @@ namespace bCADLib.Geometry
         // return copy of the curve
         public override Curve CreateCopy()
         {
-            return NewPolyline(m_lines);
+            Line[] lines = new Line[m_lines.Length];
+            for (int i = 0; i < m_lines.Length; i++)
+            {
+                lines[i] = (Line)m_lines[i].CreateCopy();
+                lines[i].SetBeginingOpen(m_lines[i].BeginingOpen());
+                lines[i].SetEndingOpen(m_lines[i].EndingOpen());
+            }
+            return NewPolyline(lines);
         }
         // / return copy of the curve
 
@@ -440,7 +447,7 @@ namespace bCADLib.Geometry
                 Line line = m_lines[m_lines.Length - 1];
                 // Beyond the end the local parameter is measured from the start of the last
                 // segment, so it goes past that segment's length.
-                linePar[0] = par - (m_endPointParameter - line.EndPointParameter());
+                linePar[0] = m_endPointParameter - line.EndPointParameter();
                 return m_lines.Length - 1;
             }
             // there is index
