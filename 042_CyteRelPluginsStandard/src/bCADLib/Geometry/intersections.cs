@@ -165,7 +165,7 @@ namespace bCADLib.Geometry
 				return allocArrayResult;
 			}
 
-			if (l1.ContainsPoint(pars[1], m_epsilon))
+			if (l1.ContainsPoint(pars[1], m_epsilon) && l1.ContainsPoint(pars[2], m_epsilon))
 			{
 				Vector[] allocArrayResult = new Vector[2];
 				allocArrayResult[0] = l1.PointByParameter(pars[1]);
