@@ -11,8 +11,8 @@ namespace bCADLib.Region
     /// </summary>
     public class PointsTree : AVLTree
     {
-        private static double _epsilon;
-        private static double _boxSide;
+        private double _epsilon;
+        private double _boxSide;
 
         private int m_itemsNumber;
         private int m_iteratorsNumber;
@@ -72,6 +72,7 @@ namespace bCADLib.Region
             long ny = (long)drarebex.util.Round.roundDouble(p.m_v._y / _boxSide, 0);
 
             Box newBox = new Box(p, nx, ny);
+            newBox.m_epsilon = _epsilon;
 
             Box currBox = (Box)base.Find(newBox);
 
@@ -108,6 +109,7 @@ namespace bCADLib.Region
 		{
 			public long m_nx;
 			public long m_ny;
+			public double m_epsilon;
 			public BoxElem m_first;
 
 			public Box(IntersectionPoint p, long nx, long ny)
@@ -153,7 +155,7 @@ namespace bCADLib.Region
 				{
 					double d = p.m_v.Distance(curr.m_point.m_v);
 					// The test is strict, so a point exactly epsilon away is not merged.
-					if (d < _epsilon && d < bestDist)
+					if (d < m_epsilon && d < bestDist)
 					{
 						bestDist = d;
 						best = curr.m_point;
