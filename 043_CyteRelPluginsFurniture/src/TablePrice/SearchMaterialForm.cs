@@ -13,6 +13,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
         /// <summary>查询重新启动时，检查是否执行复制查询
         /// </summary>
         public string _copyedCode = string.Empty;
+        private bool _initializedOnShow;
 
         /// <summary>
         /// Takes the producer list to offer; when it is null, the list is read from the "material"
@@ -44,11 +45,13 @@ namespace CyteRel.Plugins.Furniture.TablePrice
         }
 
         /// <summary>
-        /// Runs on every activation, so the controls are reset from the saved settings each time
-        /// the form regains focus.
+        /// Runs on every activation, but the controls are reset from the saved settings only on
+        /// the first activation after the form is shown.
         /// </summary>
         private void OnActivated(object sender, EventArgs e)
         {
+            if (_initializedOnShow) return;
+            _initializedOnShow = true;
             //大小写识别
             chkNameRegister.Checked = TablePriceSettings.Default.SearchNameRegister;
             chkCodeRegister.Checked = TablePriceSettings.Default.SearchCodeRegister;
@@ -186,6 +189,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 
         private void OnClosing(object sender, FormClosingEventArgs e)
         {
+            _initializedOnShow = false;
             //size
             TablePriceSettings.Default.MaterialWindowHight = this.Height;
             TablePriceSettings.Default.MaterialWindowWidth = this.Width;

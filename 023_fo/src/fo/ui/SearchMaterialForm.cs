@@ -40,11 +40,16 @@ namespace fo.ui
 			this.Width = fo.ui.SearchMaterialFormSettings.Default.WindowWidth;
 		}
 
+		private bool _restoredOnShow;
+
 		/// <summary>
 		/// フォームがアクティブ化されたときの処理
 		/// </summary>
 		private void OnActivated(object sender, System.EventArgs e)
 		{
+			if (_restoredOnShow)
+				return;
+			_restoredOnShow = true;
 			// レジスターの復元
 			this.chkNameRegister.Checked		= fo.ui.SearchMaterialFormSettings.Default.SearchNameRegister;
 			this.chkCodeRegister.Checked		= fo.ui.SearchMaterialFormSettings.Default.SearchCodeRegister;
@@ -293,6 +298,7 @@ namespace fo.ui
 		/// </summary>
 		private void OnClosing(object sender, FormClosingEventArgs e)
 		{
+			_restoredOnShow = false;
 			// サイズの保存
 			fo.ui.SearchMaterialFormSettings.Default.WindowHight = this.Height;
 			fo.ui.SearchMaterialFormSettings.Default.WindowWidth = this.Width;

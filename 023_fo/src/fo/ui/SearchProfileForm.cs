@@ -21,6 +21,7 @@ namespace fo.ui
     private ToolTip toolTip;
     private ErrorProvider errorProvider;
     private bCAD_Controls.BreakLine breakLine1;
+    private bool _restoredOnShow;
 
     #endregion
 
@@ -41,15 +42,16 @@ namespace fo.ui
     /// </summary>
     private void OnActivated(object sender, EventArgs e)
     {
-      // Restores the saved text only when the box is empty, so text already in the box survives
-      // re-activation.
+      // Runs only on the first activation after the form is shown, so a later activation keeps
+      // what the user typed or set. The saved text fills only an empty box.
+      if (_restoredOnShow)
+        return;
+      _restoredOnShow = true;
       if (String.IsNullOrEmpty(edtName.Text))
       {
         edtName.Text = SearchProfileFormSettings.Default.SearchNameString;
         edtName.Focus();
       }
-      // Activated runs each time the window gains focus, so the saved case option is reapplied
-      // every time.
       chkNameRegister.Checked = SearchProfileFormSettings.Default.SearchNameRegister;
       // Setting Checked to its current value raises no CheckedChanged, so the icon is synced
       // explicitly.
@@ -74,6 +76,7 @@ namespace fo.ui
 
     private void OnClosing(object sender, FormClosingEventArgs e)
     {
+      _restoredOnShow = false;
       // Text and size are saved on every close, Cancel included; the case option only on OK.
       SearchProfileFormSettings.Default.SearchNameString = edtName.Text;
       SearchProfileFormSettings.Default.WindowHight = Height;
