@@ -46,6 +46,18 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.True(Holds(data, 9.8));
         }
 
+        [Fact]
+        public void AddedCurrency_KeepsItsValues_WhenAnotherIsSelected()
+        {
+            string bank;
+            string o = RunOnBank("tool Furniture.bTablePrice\nset lVMat 1\npress butChangeCur\nset edtName Dollar\nset edtIndication USD\n"
+                + "set edtHundredth c\npress butSet\nset lBCurrency Euro\nok\npress butApply\ncancel\nend", out bank);
+            Assert.DoesNotContain("! ", o);
+            string cur = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(bank + "material" + Path.DirectorySeparatorChar + "currency.dat"));
+            Assert.Contains("Dollar", cur);
+            Assert.Contains("USD", cur);
+        }
+
         static bool Holds(byte[] data, double price)
         {
             byte[] b = BitConverter.GetBytes(price);

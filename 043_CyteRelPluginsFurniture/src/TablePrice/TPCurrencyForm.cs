@@ -177,9 +177,10 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 
 	    if (obj == null) {
 		// A new currency starts with a usage count of zero.
-		m_data.usedCount = 0;
-		int pos = _itemsList.addItem(m_data, false);
-		lBCurrency.Items.Insert(pos, m_data.Name);
+		fo.material.CurrencyProp added = new fo.material.CurrencyProp(m_data.Name, m_data.indication, m_data.hundredth);
+		added.usedCount = 0;
+		int pos = _itemsList.addItem(added, false);
+		lBCurrency.Items.Insert(pos, added.Name);
 		lBCurrency.SelectedIndex = pos;
 	    } else {
 		obj.indication = m_data.indication;
