@@ -58,6 +58,14 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Contains("USD", cur);
         }
 
+        [Fact]
+        public void CommentButton_PressedAgainAfterAComment_DoesNotThrow()
+        {
+            string bank;
+            string o = RunOnBank("tool Furniture.bTablePrice\nset lVMat 1\npress btnComment\nset edtComment hello\nok\npress btnComment\ncancel\nend", out bank);
+            Assert.DoesNotContain("! ", o);
+        }
+
         static bool Holds(byte[] data, double price)
         {
             byte[] b = BitConverter.GetBytes(price);

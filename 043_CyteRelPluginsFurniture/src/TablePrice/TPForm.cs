@@ -850,9 +850,10 @@ namespace CyteRel.Plugins.Furniture.TablePrice
             string comment = string.Empty;
             ListViewItem[] selitem = new ListViewItem[_curListView.SelectedItems.Count];
             _curListView.SelectedItems.CopyTo(selitem, 0);
-            // The dialog is pre-filled from the first selected row. This needs at least one
-            // selection, which updateEnables enforces by disabling the button when nothing is
-            // selected.
+            // The dialog is pre-filled from the first selected row. With nothing selected the
+            // handler returns at once.
+            if (selitem.Length == 0)
+                return;
             if (selitem[0] is TPListItem)
             {
                 comment = ((TPListItem)selitem[0]).Data.getComment();
@@ -1050,7 +1051,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 				btnSearchMaterial.Visible = false;
 
 			}
-			butChangeCur.Enabled = enabled;
+			butChangeCur.Enabled = enabled && MatBankData.canWrite();
 		}
 
 		private void tabCtrl_selectedIndexChanged(object source, System.EventArgs e)
