@@ -47,6 +47,18 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void ImportSkipsAShortRow_AndTakesTheRowsAfterIt()
+        {
+            string csv = Path.GetTempFileName() + ".csv";
+            File.WriteAllText(csv, "\"ID_BOARD_MAT\",\"Chipboard\\\"\n"
+                + "\"ID_BOARD_MAT\",\"Chipboard\\\",\"Oak 16\",\"H1145\",\"15.25\",\"EUR\",\"ID_SQUARE_METER\",\"Egger\",\"\",\"1.00\"\n");
+            string bank;
+            string o = RunOnBank("tool Furniture.bTablePrice\npress butFromCVS\nfile " + csv + "\npress butApply\ncancel\nend", out bank);
+            Assert.DoesNotContain("! ", o);
+            Assert.True(Holds(File.ReadAllBytes(bank + "material" + Path.DirectorySeparatorChar + "MatData.dat"), 15.25));
+        }
+
+        [Fact]
         public void AddedCurrency_KeepsItsValues_WhenAnotherIsSelected()
         {
             string bank;

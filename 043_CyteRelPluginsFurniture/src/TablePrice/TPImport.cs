@@ -239,6 +239,11 @@ namespace CyteRel.Plugins.Furniture.TablePrice
                 return false;
             }
 
+            if (itemData.Length < 3)
+            {
+                return true;
+            }
+
             TPItem item;
             if (gr.WithPath)
             {
