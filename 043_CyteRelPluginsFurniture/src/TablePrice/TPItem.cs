@@ -214,6 +214,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 			}else if( m_obj is CommonBinding)
 			{	((CommonBinding)m_obj).comment = comment;
 			}else return( false);
+			_comment = comment;
 			try
 			{	_sortString[7] = comment;
 				int idx = (m_withPath)? 8:7;
@@ -252,6 +253,7 @@ namespace CyteRel.Plugins.Furniture.TablePrice
 			// Reads provider.Name, so a null provider throws. This check also comes after the
 			// source has already been assigned.
 			if( old_prov == provider.Name) return( false);
+			_provider = provider.Name;
 			try
 			{	_sortString[6] = provider.Name;
 				int idx = (m_withPath)? 7:6;
