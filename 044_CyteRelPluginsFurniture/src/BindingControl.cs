@@ -286,6 +286,15 @@ namespace CyteRel.Plugins.Furniture
             return index;
         }
 
+        private int findTypeNode(int type)
+        {
+            if (type < 1) return -1;
+            TreeNodeCollection nodes = tvBinding.Nodes[0].Nodes;
+            for (int i = 0; i < nodes.Count; i++)
+                if (string.CompareOrdinal(nodes[i].Text, PARTNAME[type - 1]) == 0) return i;
+            return -1;
+        }
+
         /// <summary>
         /// Получение данных о привязочных элементов
         /// </summary>
@@ -318,14 +327,10 @@ namespace CyteRel.Plugins.Furniture
             tvBinding.SelectedNode = tvBinding.Nodes[0];
             type = bndFur.bindingType;
             index = bndFur.bindingIndex;
-            // The stored type is 1-based, so counting the enabled parts below it gives the 0-based
-            // index of the category node among the shown categories; root stays -1 when type is
-            // below 1.
-            int root = -1, i = 0;
-            for (; i < type; i++)
-            {
-                if (setpart[i]) root++;
-            }
+            // The stored type is 1-based, so the category node whose text matches its PARTNAME
+            // gives the 0-based index among the shown categories; root stays -1 when type is
+            // below 1 or the category is not shown.
+            int root = findTypeNode(type), i = 0;
             TreeNode typeNode;
             if (root != -1 && tvBinding.Nodes[0].Nodes.Count > root)
             {
@@ -434,12 +439,10 @@ namespace CyteRel.Plugins.Furniture
                 return false;
             }
 
-            // Maps the part number to the position of its category node, counting only enabled
-            // parts.
-            int root = -1;
-            for (int i = 0; i < type; i++)
-                if (setpart[i]) root++;
-            TreeNode typeNode = tvBinding.Nodes[0].Nodes[root];
+            // Maps the part number to the position of its category node among the shown
+            // categories.
+            int root = findTypeNode(type);
+            TreeNode typeNode = root < 0 ? null : tvBinding.Nodes[0].Nodes[root];
             if (typeNode == null)
             {
                 this.type = -1;
@@ -453,7 +456,7 @@ namespace CyteRel.Plugins.Furniture
             }
 
             typeNode.Expand();
-            if (index > typeNode.GetNodeCount(false))
+            if (index >= typeNode.GetNodeCount(false))
             {
                 return false;
             }
@@ -528,8 +531,9 @@ namespace CyteRel.Plugins.Furniture
             if ((min1 < min2) && (max1 > min2)) return true;
             if ((min1 < max2) && (max1 > max2)) return true;
             // Covers the case where interval 2 lies inside interval 1 on its upper part; two
-            // intervals with identical ends return false.
+            // intervals with identical ends return true.
             if ((min2 < max1) && (max2 > max1)) return true;
+            if ((min1 == min2) && (max1 == max2) && (min1 < max1)) return true;
 
             return false;
         }

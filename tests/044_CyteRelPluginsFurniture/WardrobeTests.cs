@@ -93,6 +93,17 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void CaseFastener_ChosenThenPageLeftAndReturnedTo_IsInserted()
+        {
+            // The bank has no corner fasteners, so the confirmat's category is the first one shown.
+            string o = RunOnBank("tool Furniture.bWardroabeCupe\n" + ToDoors + "press butNext\npress butNext\npress butNext\n"
+                + "set tvBinding Confirmat 7x50\npress butNext\npress butBack\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            Assert.DoesNotContain("! ", o);
+            // A confirmat through the top into the left side, at 224 from the back.
+            Assert.Contains("box=(0 2187 219)-(100 2197 229) data{7c0259c1-e5d2-11d3-87ff-0020a9005259}", o);
+        }
+
+        [Fact]
         public void Options_WithAStepThatIsNoNumber_StayOpen()
         {
             string o = RunOnBank("tool Furniture.bWardroabeCupeD\npress butOption\nset edtStep abc\nok\ncancel\ncancel\nend");
