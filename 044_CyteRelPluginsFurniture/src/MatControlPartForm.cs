@@ -55,6 +55,9 @@ namespace CyteRel.Plugins.Furniture
 		public MatControlPartForm( int index )
 		{
             InitializeComponent();
+			// As the CancelButton, butOK carries the Cancel result, which can close the form before
+			// butOK_click keeps it open; the handler sets the result itself.
+			butOK.DialogResult = DialogResult.None;
 			init(index);
 		}
 

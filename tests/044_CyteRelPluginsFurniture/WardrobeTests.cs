@@ -104,6 +104,13 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void PartMaterials_OkWithNoCoreMaterial_StaysOpen()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupe\npress butNext\npress btnT\nok\nok\ncancel\nend");
+            Assert.Contains("(MessageBoxForm) \"ID_GRP_MATID_VERT_WALL\" <- ok\n  dialog \"ID_WARD_MAT\" (MatControlPartForm) <- cancel", o);
+        }
+
+        [Fact]
         public void Options_WithAStepThatIsNoNumber_StayOpen()
         {
             string o = RunOnBank("tool Furniture.bWardroabeCupeD\npress butOption\nset edtStep abc\nok\ncancel\ncancel\nend");
