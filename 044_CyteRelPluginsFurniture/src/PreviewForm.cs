@@ -198,6 +198,7 @@ namespace CyteRel.Plugins.Furniture
             {
                 target.DrawImage(bitmap, 0, 0);
                 g.Dispose();
+                bitmap.Dispose();
                 return;
             }
 
@@ -333,6 +334,7 @@ namespace CyteRel.Plugins.Furniture
             {
                 target.DrawImage(bitmap, 0, 0);
                 g.Dispose();
+                bitmap.Dispose();
                 return;
             }
 
@@ -340,6 +342,7 @@ namespace CyteRel.Plugins.Furniture
             {
                 target.DrawImage(bitmap, 0, 0);
                 g.Dispose();
+                bitmap.Dispose();
                 return;
             }
             //////////////// SEE FRONT DETAIL
@@ -401,6 +404,7 @@ namespace CyteRel.Plugins.Furniture
             }
             target.DrawImage(bitmap, 0, 0);
             g.Dispose();
+            bitmap.Dispose();
         }
 
         #region Override functions
