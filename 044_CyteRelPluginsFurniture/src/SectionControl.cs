@@ -600,11 +600,11 @@ namespace CyteRel.Plugins.Furniture
 		    private void gridEditShelf_valChangedEvent(object source, ValChangedEvent e)
             {
                     int nShelf;
-                    nShelf = _wCupe._sec[pos].shelf.Length;
+                    nShelf = _wCupe._sec[pos].shelf == null ? 0 : _wCupe._sec[pos].shelf.Length;
                     string px = gridEditShelf.CellGetValue(e._row, e._column);
                     drarebex.ui.ArithmeticParser parser = new drarebex.ui.ArithmeticParser();
                     double d = parser.Parse(px);
-                    if (double.IsNaN(d))
+                    if (double.IsNaN(d) || e._row < 0 || e._row >= nShelf)
                         return;
                     else
                     {
@@ -992,7 +992,7 @@ namespace CyteRel.Plugins.Furniture
 			firstConvert = true;
 			
 			int nNewShelf = nShelf;
-			double heightNew = _height;
+			double heightNew = (_wCupe._sec[pos].shelf == null || _wCupe._sec[pos].shelf.Length == 0) ? 0 : _height;
 			for(int i=0; _wCupe._sec[pos].shelf != null && i < _wCupe._sec[pos].shelf.Length; ++i)
 				if(_wCupe._sec[pos].shelf[i]._height < heightNew)
 					heightNew = _wCupe._sec[pos].shelf[i]._height;
@@ -1019,10 +1019,10 @@ namespace CyteRel.Plugins.Furniture
 			}
 			else
 			{
-				int oldSize = _wCupe._sec[pos].shelf.Length;
+				int oldSize = _wCupe._sec[pos].shelf == null ? 0 : _wCupe._sec[pos].shelf.Length;
 
 				// сначала убираем всю лишнюю информацию
-				while( gridEditShelf.RowsDataCount > 1)
+				while( gridEditShelf.RowsDataCount > nShelf)
 					gridEditShelf.RowRemove(gridEditShelf.RowsDataCount-1);
 
 
@@ -1042,10 +1042,11 @@ namespace CyteRel.Plugins.Furniture
 				}// end while
 
 				// расширяем struct fur
-				if( oldSize != nShelf)
+				if( oldSize != nShelf && oldSize > 0)
 				{
 					// Stored shelves are resized to match: the existing ones are kept, and new
-					// ones clone the previous shelf with the level stepped up by delta.
+					// ones clone the previous shelf with the level stepped up by delta. With none
+					// stored, the grid alone holds the rows until getShelf builds the shelves.
 					int mi = Math.Min(oldSize, nShelf);
 					int ma = Math.Max(oldSize, nShelf);
 					ShelfFur[] tmpse = new ShelfFur[nShelf];
