@@ -55,6 +55,9 @@ namespace CyteRel.Plugins.Furniture
 			_height = p._height;
 			_rearDelta = p._rearDelta;
 			material = p.material;
+			faceMaterial = p.faceMaterial;
+			backMaterial = p.backMaterial;
+			edgeMaterial = p.edgeMaterial;
 			_texture = p._texture;
 			edge = p.edge;
 			_eMatType = p._eMatType;
