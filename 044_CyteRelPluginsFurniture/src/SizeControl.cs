@@ -301,7 +301,7 @@ namespace CyteRel.Plugins.Furniture
             // 310.67 and 310.66 at precision 2.
             double secW = (w - 2 * thickness - thicknessVert * (sec - 1)) / sec;
             string roundSecW = drarebex.util.Round.round(secW, prec);
-            for (int u = 0; u < sec; ++u)
+            for (int u = 0; u < sec - 1; ++u)
                 gridEdit.ValueRowSet(u, roundSecW);
             secW = drarebex.DigitalParser.ParseDouble(roundSecW) * (sec - 1);
             edtSecL.Text =   drarebex.util.Round.round(  w - 2 * thickness - thicknessVert * (sec - 1) - secW , prec );
@@ -502,6 +502,8 @@ namespace CyteRel.Plugins.Furniture
         void OnMaterialButton(int index)
         {
             MatControlPartForm form = new MatControlPartForm(index);
+            if (_wCupe != null)
+                getParam();
             form.setMatTreeNode(_tree);
             form.setParam(_wCupe);
             form.setContext(_ctxt);
