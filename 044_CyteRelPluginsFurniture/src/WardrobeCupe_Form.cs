@@ -661,7 +661,7 @@ namespace CyteRel.Plugins.Furniture
 					// A value of 0 (the first call, from init) has nothing to hide.
 					if (oldState < 5)
 						return ;
-					if (oldState - 4 == 0 && state == 4 || state >= 5 + wCupe._sec.Length)
+					if (oldState - 5 == 0 && state == 4 || state >= 5 + wCupe._sec.Length)
 						_section.Hide();
 					else if (oldState - 5 == wCupe._sec.Length && state == 4 + wCupe._sec.Length)
 						bc.Hide();
@@ -742,8 +742,11 @@ namespace CyteRel.Plugins.Furniture
 					else
 					{
 						// Reached only by going back from the first section page, since the
-						// section control covers oldState 5.
+						// section control covers oldState 5. With one section that page may have
+						// left Insert on and Next off.
 						_section.getParam();
+						butInsert.Enabled = false;
+						butNext.Enabled = true;
 					}
 					_door.setParam();
 					caption += HEADERS[state - 1];
@@ -794,6 +797,11 @@ namespace CyteRel.Plugins.Furniture
 								butInsert.Enabled = false;
 								butNext.Enabled = true;
 							}
+							else if (oldState - 4 == wCupe._sec.Length)
+							{
+								butInsert.Enabled = false;
+								butNext.Enabled = true;
+							}
 						}
 					}
 					else
@@ -804,12 +812,19 @@ namespace CyteRel.Plugins.Furniture
 						{
 							_section.getParam();
 							setCanShowBndCtrl();
+							if (!canBindingSet)
+							{
+								state = oldState;
+								butInsert.Enabled = true;
+								butNext.Enabled = false;
+								return ;
+							}
 							bc.Show();
 						}
 						numObj = state - wCupe._sec.Length - 5;
 						// A page that cannot be shown is skipped by recursing in the current
-						// direction. If no binding page can be shown, this stops only through the
-						// Insert and Next button state set on a shown page.
+						// direction. If no binding page can be shown, the wizard stays on the last
+						// section with Insert enabled.
 						if (!m_showBndCtrl[numObj])
 						{
 							oldState = state;

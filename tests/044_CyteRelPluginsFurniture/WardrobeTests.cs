@@ -104,6 +104,15 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void FastenerStepWiderThanEveryPart_LastSectionInsertsTheWardrobe()
+        {
+            string o = RunOnBank("tool Furniture.bWardroabeCupe\npress butOption\nset edtStep 1000\nok\n" + ToDoors
+                + "press butNext\npress butNext\npress butNext\npress butInsert\npoint 0 0 0\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("box=(0 0 0)-(1000 2200 500) data{39889e00-4cbb-11d4-8acc-0000e8dc4855}", o);
+        }
+
+        [Fact]
         public void PartMaterials_OkWithNoCoreMaterial_StaysOpen()
         {
             string o = RunOnBank("tool Furniture.bWardroabeCupe\npress butNext\npress btnT\nok\nok\ncancel\nend");
