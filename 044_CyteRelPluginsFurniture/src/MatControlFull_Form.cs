@@ -48,6 +48,9 @@ namespace CyteRel.Plugins.Furniture
             : base()
         {
             InitializeComponent();
+            // As the CancelButton, butOK carries the Cancel result, which can close the form before
+            // butOK_click keeps it open; the handler sets the result itself.
+            butOK.DialogResult = DialogResult.None;
 
             _ctxt = ctxt;
 
@@ -1049,9 +1052,8 @@ namespace CyteRel.Plugins.Furniture
         }
         private void butOK_click( Object source, EventArgs e )
         {
-            // The button is both AcceptButton and CancelButton with DialogResult Cancel. The form
-            // closes as OK only when allOK passes. Otherwise it shows the warning and stays open,
-            // because Cancel is set on the button and not on the form.
+            // The button is both AcceptButton and CancelButton, with no result of its own. The form
+            // closes as OK only when allOK passes. Otherwise it shows the warning and stays open.
             if( !allOK() )
             {
                 Focus();

@@ -58,6 +58,9 @@ namespace CyteRel.Plugins.Furniture
 		public MatControlQuick_Form( bCAD4.bCADEditor ctxt )
 		{
 			InitializeComponent( );
+			// As the CancelButton, butOK carries the Cancel result, which can close the form before
+			// butOK_click keeps it open; the handler sets the result itself.
+			butOK.DialogResult = DialogResult.None;
 			_ctxt = ctxt;
 
 			setLanguage( );
@@ -615,7 +618,7 @@ namespace CyteRel.Plugins.Furniture
 					return;
 				}
 			}
-			// butOK is both Accept and Cancel button with DialogResult.Cancel, so OK is returned
+			// butOK is both Accept and Cancel button with no result of its own, so OK is returned
 			// only when this line runs.
 			DialogResult = DialogResult.OK;
 		}
