@@ -1,54 +1,126 @@
+using fo;
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using drarebex.util;
+using drarebex.drawer;
+using dim;
+using CyteRel.bCAD4;
 
 namespace fo.Edges
 {
-	/// <summary>
-	/// The Edges types
-	/// </summary>
-	public class EdgeTypeEnum
-	{
-		/// <summary>
-		/// Parametrical type
-		/// </summary>
-		public const int PARAMETRICAL = 1;
-		
-		/// <summary>
-		/// Ccontural type
-		/// </summary>
-		public const int CONTOUR = 2;
+    /// <summary>
+    /// Edge profile with numbered parameters, nested child edges, persistence and drawing.
+    /// </summary>
+    public interface IEdge
+    {
+        /// <summary>
+        /// ParametersName and ParametersType are indexed like getParameters, so their lengths
+        /// should match this count.
+        /// </summary>
+        int ParametersCount { get; }
 
         /// <summary>
-        /// True only for 1 or 2, the two defined edge types.
+        /// Returns false when the values are rejected.
         /// </summary>
-        public static bool valid(int val)
-        {
-        	return val >= PARAMETRICAL && val <= CONTOUR;
-        }
-	}
+        bool setParameters(double[] val);
 
-	public class EdgeSorter : System.Collections.IComparer
-	{
-		EdgeSorter()
-		{
-		}
-		
-		/// <summary>
-		/// Sorts in place by the ordinal order of each edge's ToString text, so edges with equal
-		/// text keep no defined relative order.
-		/// </summary>
-		public static void sort(IEdge[] edge)
-		{
-			EdgeSorter comparer = new EdgeSorter();
-			System.Array.Sort(edge,comparer);
-		}
-		
-		public virtual int Compare(object obj1, object obj2)
-		{
-			IEdge p1 = ((IEdge)obj1);
-			IEdge p2 = ((IEdge)obj2);
-			// Throws InvalidCastException if an element is not an IEdge, and a null element fails
-			// on ToString.
-			return string.CompareOrdinal(p1.ToString(),p2.ToString());
-		}
-	}
+        double[] getParameters();
+
+        string[] ParametersName();
+
+        int[] ParametersType();
+
+        /// <summary>
+        /// On failure the reason is written into errorStr.
+        /// </summary>
+        bool verifyEdge(ref string errorStr);
+
+        /**globally unique identifier**/
+        Guid EdgeID { get; }
+
+        Image EdgePicture{ get; }
+
+        string Name { get;set;}
+
+        double MinimumBoardThickness { get; }
+
+        /// <summary>
+        /// Thickness checks relate to MinimumBoardThickness.
+        /// </summary>
+        bool isSuitableForThickness(double val);
+
+        void setBoardThickness(double val);
+
+        bool Rotated { get;set;}        
+        Image RotatedImage { get; }
+
+        IEdge Copy();
+        IEdge getEdgeForParameters();
+        
+        /// <summary>
+        /// Legacy numeric type, looked up by find(int).
+        /// </summary>
+        int OldINdex { get; }
+        bool read(IDataStream stream);
+        bool write(IDataStream stream);
+
+        bool Editable { get; }
+
+        /// <summary>
+        /// пришлось добавить эту функцию, тк tryToCreateObj() делает небольшие преобразования из Group в Closed. Эта функция возвращает Group==true, если ребро текущее - имеет подребра и работать должно как группа
+        /// </summary>
+        bool GroupEdge { get; }
+
+        /// <summary>
+        /// Builds a tree view of this edge and its children; setToObj controls binding to the
+        /// object.
+        /// </summary>
+        TreeNodeEdge getEdgeTree(bool setToObj);
+
+        /// <summary>
+        /// Searches this edge and its children by identifier.
+        /// </summary>
+        IEdge find(Guid guid);
+
+        IEdge find(int oldType);
+
+        IEdge find(string test, double[] param);
+
+        IEdge find(IEdge test, double[] param);
+
+        System.Collections.Generic.List<IEdge> getChildEdges();
+
+        void init();
+
+        void addEdge(IEdge edge);
+
+        void setEdges(IEdge[] data);
+
+        void removeEdge(int idx);
+
+        List<IEdge> AllEdges { get; }
+
+        /// <summary>
+        /// Lowest accepted value for each parameter, in parameter order.
+        /// </summary>
+        double[] getMinimumValidValue();
+
+        bool SuitableEdge();
+
+        Edge getEdge();
+
+        bool fromEdge(Edge edge);
+
+        object AttachedObj { get; set; }
+
+        bool isEqualsTo(IEdge edge);
+        EdgeContourSize getDrawingContourSize(double scale);
+        EdgeDimOut getEdgeDimensionOut(bool mirrorX, bool mirrorY, double scale, DimensionParam dimP);
+        /// <summary>
+        /// Draws the edge at base point bp, mirrored and scaled; returns the created object
+        /// handles.
+        /// </summary>
+        List<int> createDrawing(bCAD ctxt, double[] bp, double scale, bool mirrorX, bool mirrorY, double mainLW, double auxLW, DimensionDraw dimD);
+    }
 }
