@@ -828,7 +828,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
         m_estWork = new EstWork[m_estData.m_operation.Count];
         for (int i = 0; i < m_estData.m_operation.Count; i++) m_estWork[i] = new EstWork();
       }
-      else if (m_estWork != null) // Iss FE-23
+      else if (m_estWork != null)
       {
         // When the count is unchanged, percentages are carried over to the new rows by position.
         double[] costs = new double[m_estWork.Length];
