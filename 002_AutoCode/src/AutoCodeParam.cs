@@ -136,10 +136,10 @@ namespace AutoCode
 					return false;
 				}
 				strm.ReadInt();
-				int IDX, uuu;
+				int IDX, length;
 				while ((IDX = strm.ReadInt()) != -1)
 				{
-					uuu = strm.ReadInt();
+					length = strm.ReadInt();
 					switch (IDX)
 					{
 						case 1: numeralQty = strm.ReadInt(); break;
@@ -150,7 +150,7 @@ namespace AutoCode
 						case 6: prefixFigBoard = strm.ReadString(); break;
 						case 7: prefixBendBoard = strm.ReadString(); break;
 						case 8: prefixProfile = strm.ReadString(); break;
-						default: strm.SetPosition(strm.GetPosition() + uuu); break;
+						default: strm.SetPosition(strm.GetPosition() + length); break;
 					}
 				}
 				return true;
