@@ -170,14 +170,14 @@ namespace fo
             {
                 SimpleBnd.FasteningAngleA faa = new SimpleBnd.FasteningAngleA();
                 faa.a = m_a; faa.b = m_b; faa.c = m_c; faa.d = m_d; faa.h = m_h;
-                faa.type = 1024;
+                faa.type = BindingType.FASTENINGANGLE;
                 cb = faa;
             }
             else
             {
                 SimpleBnd.FasteningAngleB fab = new SimpleBnd.FasteningAngleB();
                 fab.a = m_a; fab.b = m_b; fab.c = m_c; fab.d = m_d; fab.h1 = m_h1; fab.h = m_h;
-                fab.type = 2048;
+                fab.type = BindingType.BUCKLE;
                 cb = fab;
             }
             cb.creator = this;
