@@ -133,7 +133,6 @@ namespace fo
         public virtual StepCilinder getStepCilinder(int i)
         {
             if (i < 0 || i > 1 || m_d <= 0) return null;
-            double w = 2 * m_c;
             double[] axes = m_axes;
             double[] o = { axes[0], axes[1], axes[2] };
             double[] ex = unit(axes, 3, o), ez = unit(axes, 6, o);
