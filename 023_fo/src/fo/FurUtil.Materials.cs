@@ -39,9 +39,9 @@ namespace fo
             VisualProp vp = null;
             if (edge != null && edge._material != null && edge._material.m_matProp != null)
                 vp = edge._material.m_matProp.face;
-            else if (edge != null && edge.material_type == 1 && face != null && face.m_matProp != null)
+            else if (edge != null && edge.material_type == EdgeMaterialTypeEnum.FACE_MATERIAL && face != null && face.m_matProp != null)
                 vp = face.m_matProp.face;
-            else if (edge != null && edge.material_type == 2 && back != null && back.m_matProp != null)
+            else if (edge != null && edge.material_type == EdgeMaterialTypeEnum.BACK_MATERIAL && back != null && back.m_matProp != null)
                 vp = back.m_matProp.face;
             else if (core != null && core.m_matProp != null)
                 vp = core.m_matProp.edge;
