@@ -37,14 +37,14 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 setMarkerID(EditorGUID.createMarkers(_cverts), EditorGUID.createMarkers(_eltextv, _tcMarker));
                 time = (DateTime.Now.Ticks - 621355968000000000L) / 10000;
                 mode = 0;
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 setEditTransf(null);
                 setEditObjects(null);
                 setStatusString(EditorsResource.ID_BASE_POINT);
             }
             else
             {
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 onCancel(2);
             }
         }
