@@ -16,9 +16,9 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
         public const int CORNER_RIGHTTOP = PanelDrConst.RIGHT_TOP;
         public const int CORNER_LEFTTOP = PanelDrConst.LEFT_TOP;
 
-        public const int CONST_SIMPLE = 0;
-        public const int CONST_RADIUS = 1;
-        public const int CONST_CHAMFER = 2;
+        public const int CONST_SIMPLE = fo.Corner.stateSimple;
+        public const int CONST_RADIUS = fo.Corner.stateRound;
+        public const int CONST_CHAMFER = fo.Corner.stateChamfer;
 
         public const int HOLE_FROM_TO = FurnitureConstants.HOLE_FROM_TO;
         public const int HOLE_FROM_FRONT = FurnitureConstants.HOLE_FROM_FRONT;
@@ -41,9 +41,9 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
     /// </summary>
     public class snapPointType
     {
-        public const int CONST_SPLEFTRIGHT = 1;
-        public const int CONST_SPRIGHTLEFT = 2;
-        public const int CONST_SPNONE = 3;
+        public const int CONST_SPLEFTRIGHT = fo.SawcutSnapEnum.EXTERNAL;
+        public const int CONST_SPRIGHTLEFT = fo.SawcutSnapEnum.INTERNAL;
+        public const int CONST_SPNONE = fo.SawcutSnapEnum.CENTER;
     }
 
     /// <summary>
