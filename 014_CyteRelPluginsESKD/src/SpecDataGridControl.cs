@@ -260,8 +260,7 @@ namespace CyteRel.Plugins.ESKD
 				parts[i].removeFromSpecList();
 			parts = read;
 			list = readList;
-			bool[] show = shownParts();
-			relink(show);
+			relink(shownParts());
 			return true;
 		}
 
