@@ -438,11 +438,11 @@ namespace CadHost
                 case "key":
                     {
                         string k = Rest(line);
-                        char c = k == "esc" ? (char)27 : k == "enter" ? '\r' : k == "space" ? ' ' : k == "tab" ? '\t' : k == "backspace" ? '\b' : k[0];
+                        char c = k == "esc" ? Editor.KEY_ESC : k == "enter" ? '\r' : k == "space" ? ' ' : k == "tab" ? '\t' : k == "backspace" ? '\b' : k[0];
                         ed.onChar(c);
                         break;
                     }
-                case "esc": ed.onChar((char)27); break;
+                case "esc": ed.onChar(Editor.KEY_ESC); break;
                 case "setup": ed.Setup(); break;
                 case "ok": ed.OnOK(); break;
                 case "cancel": ed.OnCancel(); break;
@@ -534,7 +534,7 @@ namespace CadHost
                     try
                     {
                         if (++_unanswered > 50 && Session.Tool != null) Session.Tool.StopTool();
-                        else ed.onChar((char)27);
+                        else ed.onChar(Editor.KEY_ESC);
                     }
                     catch (Exception x) { Crash(x); }
                 }
