@@ -176,14 +176,14 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor {
 				// Ticks since the Unix epoch divided by 10000 give milliseconds; 10,000,000 ticks
 				// become 1000.
 				time = ((DateTime.Now.Ticks - 621355968000000000L) / 10000);
-				postMessage(HWND, 1026, 0);
+				postMessage(HWND, (int)UM.WM_UM_DONE, 0);
 				setEditTransf(null);
 				setEditObjects(null);
 				ShiftPointsEditor shiftPointsEditor = new ShiftPointsEditor();
 				shiftPointsEditor.runEditor(_api);
 			}
 			else {
-				postMessage(HWND, 1026, 0);
+				postMessage(HWND, (int)UM.WM_UM_DONE, 0);
 				onCancel(2);
 			}
 		}

@@ -79,8 +79,8 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 // Milliseconds since 1970: the offset counts ticks up to then and 10000 ticks make
                 // one millisecond.
                 time = ((System.DateTime.Now).Ticks - 621355968000000000L) / 10000L;
-                // Message 1026 goes to the owner window whether the edit worked or not.
-                postMessage(HWND, 1026, 0);
+                // WM_UM_DONE goes to the owner window whether the edit worked or not.
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 setEditTransf(null);
                 setEditObjects(null);
                 RotPointsEditor ed = new RotPointsEditor();
@@ -88,7 +88,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
             }
             else
             {
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 onCancel(2);
             }
         }

@@ -69,13 +69,13 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 time = (DateTime.Now.Ticks - 621355968000000000) / 10000;
                 setEditTransf(null);
                 setEditObjects(null);
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 RotPointsEditor e = new RotPointsEditor();
                 e.runEditor(_api);
             }
             else
             {
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 this.onCancel(2);
             }
         }

@@ -47,7 +47,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
                 // ticks.
                 time = (DateTime.Now.Ticks - new DateTime(1970, 1, 1).Ticks) / 10000;
                 mode = 0;
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
 
                 // Clearing the transform and objects stops the preview until a new base point is
                 // picked.
@@ -58,7 +58,7 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
             }
             else
             {
-                postMessage(HWND, 1026, 0);
+                postMessage(HWND, (int)UM.WM_UM_DONE, 0);
                 // A failed edit leaves the editor with result 2 instead of starting another
                 // scaling.
                 onCancel(2);
