@@ -340,9 +340,9 @@ namespace ccn {
                 // instead.
                 strm.ReadInt();
                 long posStream = strm.GetPosition();
-                int IDX, uuu;
+                int IDX, length;
                 while((IDX = strm.ReadInt()) != -1) {
-                    uuu = strm.ReadInt();
+                    length = strm.ReadInt();
                     switch(IDX) {
                     case 1:
                         numeralQty = strm.ReadInt(); break;
@@ -361,7 +361,7 @@ namespace ccn {
                     case 8:
                         prefixProfile = strm.ReadString(); break;
                     default: // Пропускаем неизвестные данные
-                        strm.SetPosition(strm.GetPosition() + uuu); break;
+                        strm.SetPosition(strm.GetPosition() + length); break;
                     }
                 }
                 return true;
