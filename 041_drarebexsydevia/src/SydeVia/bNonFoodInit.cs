@@ -11,12 +11,12 @@ namespace SydeVia
         /// </summary>
         private void createQuoterOf57555(bCADEditor ctxt)
         {
-            double num = 1471.0;
-            double num2 = 225.0;
-            double num3 = 300.0;
-            double num4 = 50.0;
-            double num5 = 20.0;
-            double y = num2;
+            double yEnd = 1471.0;
+            double yStart = 225.0;
+            double x = 300.0;
+            double yStep = 50.0;
+            double z = 20.0;
+            double y = yStart;
             InsPointPointsDir ins = new InsPointPointsDir(new Tform());
             // Points with +z direction sit at z = +20, and those with -z at z = -20, so each
             // series faces outward from its own side.
@@ -26,13 +26,13 @@ namespace SydeVia
             // y = 1425, since 1475 fails the check, giving 25 rows and 50 points per series.
             do
             {
-                ins.addPoint(series, new double[] { num3, y, num5 });
-                ins.addPoint(series, new double[] { -num3, y, num5 });
-                ins.addPoint(idx, new double[] { num3, y, -num5 });
-                ins.addPoint(idx, new double[] { -num3, y, -num5 });
-                y += num4;
+                ins.addPoint(series, new double[] { x, y, z });
+                ins.addPoint(series, new double[] { -x, y, z });
+                ins.addPoint(idx, new double[] { x, y, -z });
+                ins.addPoint(idx, new double[] { -x, y, -z });
+                y += yStep;
             }
-            while (y < num);
+            while (y < yEnd);
 
             InsertRulesList rules = new InsertRulesList();
             rules.addRule(new InsertRule(RuleTypeEnum.INS_SUPPORT_OBJ, ins));
@@ -53,8 +53,8 @@ namespace SydeVia
             obj.toBCAD();
             // Relies on getAppletDir ending with a separator, as nothing is inserted between the
             // parts.
-            string str3 = bCAD.getAppletDir() + @"Briririx\mcr\" + "57555_part.mcr";
-            bCAD.saveBlock(str3, "57555_part", new double[] { 0.0, 0.0, 0.0 }, ids[0]);
+            string blockFile = bCAD.getAppletDir() + @"Briririx\mcr\" + "57555_part.mcr";
+            bCAD.saveBlock(blockFile, "57555_part", new double[] { 0.0, 0.0, 0.0 }, ids[0]);
         }
     }
 }
