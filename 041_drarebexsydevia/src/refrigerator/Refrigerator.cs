@@ -164,40 +164,40 @@ namespace drarebex.sydevia.refrigerator
                 // The record must start with the subclass ulong pair; any mismatch or unknown tag
                 // rejects the whole object.
                 SupportClass.MemoryStream stream = new SupportClass.MemoryStream(bCAD.getObjectData(id, _guid));
-                ulong num2 = stream.ReadULong();
-                ulong num3 = stream.ReadULong();
-                if ((num2 != GUID[0]) || (num3 != GUID[1]))
+                ulong first = stream.ReadULong();
+                ulong second = stream.ReadULong();
+                if ((first != GUID[0]) || (second != GUID[1]))
                 {
                     return null;
                 }
-                int num4;
-                while ((num4 = stream.ReadInt()) != -1)
+                int tag;
+                while ((tag = stream.ReadInt()) != -1)
                 {
-                    switch (num4)
+                    switch (tag)
                     {
                         case 1:
                             {
-                                int num5 = stream.ReadInt();
-                                RefItem[] itemArray2 = new RefItem[num5];
+                                int count = stream.ReadInt();
+                                RefItem[] items = new RefItem[count];
                                 int idx = 0;
-                                while (idx < num5)
+                                while (idx < count)
                                 {
-                                    itemArray2[idx] = RefItem.read(stream);
-                                    if (itemArray2[idx] == null)
+                                    items[idx] = RefItem.read(stream);
+                                    if (items[idx] == null)
                                     {
                                         return null;
                                     }
                                     idx++;
                                 }
-                                // A count of zero throws on itemArray2[0], and the catch turns
+                                // A count of zero throws on items[0], and the catch turns
                                 // that into null.
-                                tmp.m_sec = itemArray2[0];
-                                int num7 = 1;
-                                while (num7 < num5)
+                                tmp.m_sec = items[0];
+                                int i = 1;
+                                while (i < count)
                                 {
-                                    itemArray2[num7].setPrev(itemArray2[num7 - 1]);
-                                    itemArray2[num7 - 1].setNext(itemArray2[num7]);
-                                    num7++;
+                                    items[i].setPrev(items[i - 1]);
+                                    items[i - 1].setNext(items[i]);
+                                    i++;
                                 }
                                 break;
                             }
