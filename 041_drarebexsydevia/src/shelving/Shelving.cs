@@ -125,17 +125,17 @@ namespace drarebex.sydevia.shelving
 
 			Utils.writeInt(ms, 1, 0);
 
-			int num2 = 0;
+			int count = 0;
 			ShelvingSection section;
 			for (section = m_sec; section != null; section = section.Next) {
-				num2++;
+				count++;
 				section.write(ms);
 			}
 			Utils.writeBoolean(ms, 2, m_leftDir);
 			ms.WriteInt(-1);
 
 			ms.Position = pos;
-			Utils.writeInt(ms, 1, num2);
+			Utils.writeInt(ms, 1, count);
 
 			ms.Position = 0L;
 			byte[] result = ms.ReadBytes((int)ms.Length);
@@ -186,9 +186,9 @@ namespace drarebex.sydevia.shelving
 				while ((typ = stream.ReadInt()) != -1) {
 					switch (typ) {
 						case 1: {
-								int num2 = stream.ReadInt();
-								var shelvingSectionArray = new ShelvingSection[num2];
-								for (int i = 0; i < num2; i++) {
+								int count = stream.ReadInt();
+								var shelvingSectionArray = new ShelvingSection[count];
+								for (int i = 0; i < count; i++) {
 									shelvingSectionArray[i] = ShelvingSection.read(stream);
 									if (shelvingSectionArray[i] == null) {
 										return null;
@@ -197,7 +197,7 @@ namespace drarebex.sydevia.shelving
 								// With a count of zero, indexing element 0 throws and the catch
 								// returns null.
 								result.m_sec = shelvingSectionArray[0];
-								for (int j = 1; j < num2; j++) {
+								for (int j = 1; j < count; j++) {
 									shelvingSectionArray[j].Prev = shelvingSectionArray[j - 1];
 									shelvingSectionArray[j - 1].Next = shelvingSectionArray[j];
 								}
