@@ -199,33 +199,33 @@ namespace drarebex.sydevia.shelving
             list.Add(BlocksAlias.LOADER.loadBlock(ctxt, this.getShelfPriceHolderFront(), tform, this.m_color));
             // Side holders sit 35 beyond the shelf depth, e.g. 300 + 5 + 30 = 335, and are
             // mirrored to -335 on the other side.
-            double num2 = depth + 5.0 + 30.0;
+            double sideZ = depth + 5.0 + 30.0;
             double priceHolderSideLen = this.getPriceHolderSideLen();
-            tform.shift(-4.503 - (priceHolderSideLen / 2.0), 0.0, num2);
+            tform.shift(-4.503 - (priceHolderSideLen / 2.0), 0.0, sideZ);
             tf.tformTform(tform, tform);
             list.Add(BlocksAlias.LOADER.loadBlock(ctxt, this.getShelfPriceHolderSide(), tform, this.m_color));
             // The second side holder is the first one flipped 180 degrees about Y.
-            tform.shift(-4.503 - (priceHolderSideLen / 2.0), 0.0, -num2);
+            tform.shift(-4.503 - (priceHolderSideLen / 2.0), 0.0, -sideZ);
             double[] vect = new double[3];
             double[] value = new double[] { 0, 1, 0 };
             tf2.rotate(vect, value, 3.141592653589793);
             tf.tformTform(tform, tform);
             tform.tformTform(tform, tf2);
             list.Add(BlocksAlias.LOADER.loadBlock(ctxt, this.getShelfPriceHolderSide(), tform, this.m_color));
-            double[] numArray2 = new double[3];
-            numArray2[0] = -(depth + 10.0);
-            numArray2[2] = this.getPriceHolderAngP1Z();
-            double[] numArray3 = new double[3];
-            numArray3[0] = -this.getPriceHolderAngP2X();
-            numArray3[2] = depth + 30.0;
+            double[] angP1 = new double[3];
+            angP1[0] = -(depth + 10.0);
+            angP1[2] = this.getPriceHolderAngP1Z();
+            double[] angP2 = new double[3];
+            angP2[0] = -this.getPriceHolderAngP2X();
+            angP2[2] = depth + 30.0;
             // Offset of 5 taken along a 45 degree diagonal, about 3.54 on each axis.
-            double num3 = 5.0 * Math.Cos(0.7853981633974483);
+            double diagOffset = 5.0 * Math.Cos(0.7853981633974483);
             // Each corner holder is centred between its two end points and pushed out by the
             // diagonal offset.
-            tform.shift(((numArray2[0] + numArray3[0]) / 2.0) - num3, 0.0, ((numArray2[2] + numArray3[2]) / 2.0) + num3);
+            tform.shift(((angP1[0] + angP2[0]) / 2.0) - diagOffset, 0.0, ((angP1[2] + angP2[2]) / 2.0) + diagOffset);
             tf.tformTform(tform, tform);
             list.Add(BlocksAlias.LOADER.loadBlock(ctxt, this.getShelfPriceHolderAng(), tform, this.m_color));
-            tform.shift(((numArray2[0] + numArray3[0]) / 2.0) - num3, 0.0, -((numArray2[2] + numArray3[2]) / 2.0) - num3);
+            tform.shift(((angP1[0] + angP2[0]) / 2.0) - diagOffset, 0.0, -((angP1[2] + angP2[2]) / 2.0) - diagOffset);
             double[] vect2 = new double[3];
             double[] value2 = new double[] { 0, 1, 0 };
             tf2.rotate(vect2, value2, -1.5707963267948966);
