@@ -217,9 +217,9 @@ namespace drarebex.sydevia.shelving
 			var tform2 = new Tform();
 			// cos 45°; the holder is shifted by (depth − 0.5)·cos²45° on X and Z, which is half of
 			// depth − 0.5 along each axis.
-			double num = Math.Cos(0.78539816339744828);
-			double num2 = (getShelfDepth(m_d) - 0.5) * num;
-			tform2.shift(-num2 * num, 0.0, num2 * num);
+			double cos45 = Math.Cos(0.78539816339744828);
+			double offset = (getShelfDepth(m_d) - 0.5) * cos45;
+			tform2.shift(-offset * cos45, 0.0, offset * cos45);
 			shelfTform.tformTform(shelfTform, tform2);
 			return BlocksAlias.LOADER.loadBlock(ctxt, getPriceHolderBlockName(), shelfTform, m_color);
 		}
@@ -232,9 +232,9 @@ namespace drarebex.sydevia.shelving
 			// Left and right swap when the shelving runs the other way, so a left fence for sign >
 			// 0 uses the left support and for sign < 0 the right one.
 			if ((m_addFenceL && sign > 0) || (m_addFenceR && sign < 0)) {
-				double num = 4.5*sign;
-				double num2 = 5.0;
-				tf2.shift(num, 0, num2);
+				double dx = 4.5*sign;
+				double dz = 5.0;
+				tf2.shift(dx, 0, dz);
 
 				var tform = getLeftSupportTform(sign, tf);
 				tform.tformTform(tform, tf2);
@@ -253,9 +253,9 @@ namespace drarebex.sydevia.shelving
 				list.Add(BlocksAlias.LOADER.loadBlock(ctxt, getSideFenceBlockName(), tform));
 			}
 			if ((m_addFenceR && sign > 0) || (m_addFenceL && sign < 0)) {
-				double num3 = sign > 0 ? -4.5 : 2.5;
-				double num4 = 5.0;
-				tf2.shift(num3, 0, num4);
+				double dx = sign > 0 ? -4.5 : 2.5;
+				double dz = 5.0;
+				tf2.shift(dx, 0, dz);
 
 				var tform = getRightSupportTform(sign, tf);
 				tform.tformTform(tform, tf2);
