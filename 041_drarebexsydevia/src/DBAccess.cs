@@ -161,7 +161,7 @@ namespace drarebex.sydevia
                 if (rSet.RecordCount > 1 || rSet.EOF)
                     return null;
                 else
-                    return ((object)rSet.Fields["value"].Value).ToString();
+                    return rSet.Fields["value"].Value.ToString();
             }
             catch (COMException)
             {
@@ -533,10 +533,10 @@ namespace drarebex.sydevia
                 Field field = flds[nfTextureFile];
                 // Texture and reflection files may be NULL in the table and stay null on the
                 // material. The numeric fields below have no such check.
-                material.textureFile = (object)field.Value == null ? null : ((object)field.Value).ToString();
+                material.textureFile = field.Value == null ? null : field.Value.ToString();
 
                 field = flds[nfReflFile];
-                material.reflectionFile = (object)field.Value == null ? null : ((object)field.Value).ToString();
+                material.reflectionFile = field.Value == null ? null : field.Value.ToString();
 
                 // Each number is converted through its string form in the current culture. A NULL
                 // in any of these columns ends in a non-COM exception that reaches the caller.
