@@ -31,14 +31,14 @@ namespace CyteRel.Plugins.Standard.Surfaces.ObjEditor
 
         public override void onRestore(Editor prev, int res)
         {
-            if (((object)prev) is ShiftPointsEditor)
+            if (prev is ShiftPointsEditor)
             {
-                ShiftPointsEditor ed = (ShiftPointsEditor)((object)prev);
+                ShiftPointsEditor ed = (ShiftPointsEditor)prev;
                 if (res == 0)
                 {
                     initEditor();
-                    base_Renamed = ((ShiftPointsEditor)((object)prev)).basePoint;
-                    end = ((ShiftPointsEditor)((object)prev)).end;
+                    base_Renamed = ((ShiftPointsEditor)prev).basePoint;
+                    end = ((ShiftPointsEditor)prev).end;
                     // Type 0 uses TFVShift; any other value uses TFVShiftR.
                     if (type == 0)
                         tf = new TFVShift(_cverts, base_Renamed, end);
