@@ -19,7 +19,7 @@ namespace CyteRel.Plugins.Standard.Surfaces
         {
             base.onRestore(prev, res);
             // Prompts for the base point only after a block selection ends successfully.
-            if (res == 0 && ((object)prev) is SelBlock)
+            if (res == 0 && prev is SelBlock)
             {
                 setStatusString(CyteRel.Plugins.Standard.Surfaces.Editors.Messages.IDS_BASE_POINT);
                 setOnKeyboardAction(onKeybVertex);
