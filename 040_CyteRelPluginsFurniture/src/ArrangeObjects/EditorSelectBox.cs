@@ -221,13 +221,13 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
                             CyteRel.bCAD4.Tform tform = new CyteRel.bCAD4.Tform();
                             if (drarebex.geom.g3D.TformExt.CountTform(tform, array))
                             {
-                                double[] array2 = new double[]
+                                double[] axisStart = new double[]
                                 {
 									objectVertices[0],
 									objectVertices[1],
 									objectVertices[2]
 								};
-                                double[] array3 = new double[]
+                                double[] axisEnd = new double[]
                                 {
 									objectVertices[6],
 									objectVertices[7],
@@ -236,7 +236,7 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
                                 CyteRel.bCAD4.Tform tform2 = new CyteRel.bCAD4.Tform();
                                 // Turns -90 degrees (-π/2) about the axis from base point 0
                                 // (values 0..2) to base point 2 (values 6..8).
-                                tform2.rotate(array2, array3, -1.5707963267948966);
+                                tform2.rotate(axisStart, axisEnd, -1.5707963267948966);
                                 // The board frame is inverted and then combined with the rotation.
                                 // The result maps world coordinates into the box frame.
                                 drarebex.geom.g3D.TformExt.TformInvers(tform);
