@@ -498,21 +498,21 @@ namespace drarebex.geom.g3D
         /// <returns>ÐÑоекÑиÑÑемÐ°Ñ ÑоÑка</returns>
         public static Point GetProjection(Point p, Point p1, Point p2)
         {
-            double num1 = p2.X - p1.X;
-            double num2 = p2.Y - p1.Y;
-            double num3 = p2.Z - p1.Z;
-            double num4 = (num1 * num1) + (num2 * num2) + (num3 * num3);
+            double dx = p2.X - p1.X;
+            double dy = p2.Y - p1.Y;
+            double dz = p2.Z - p1.Z;
+            double lengthSq = (dx * dx) + (dy * dy) + (dz * dz);
             // When the segment is degenerate (squared length at most 1e-7), p1 itself is returned,
             // not a copy.
-            if (num4 <= 1E-07)
+            if (lengthSq <= 1E-07)
             {
                 return p1;
             }
-            // num5 is the parameter along p1→p2 and is not clamped, so the result can lie outside
+            // t is the parameter along p1→p2 and is not clamped, so the result can lie outside
             // the segment. For example, p=(3,1,0) on (0,0,0)→(2,0,0) gives t=1.5 and the point
             // (3,0,0).
-            double num5 = (((p.X - p1.X) * num1) + ((p.Y - p1.Y) * num2) + ((p.Z - p1.Z) * num3)) / num4;
-            return new Point(p1.X + (num1 * num5), p1.Y + (num2 * num5), p1.Z + (num3 * num5));
+            double t = (((p.X - p1.X) * dx) + ((p.Y - p1.Y) * dy) + ((p.Z - p1.Z) * dz)) / lengthSq;
+            return new Point(p1.X + (dx * t), p1.Y + (dy * t), p1.Z + (dz * t));
         }
 
         /// <summary>
@@ -525,22 +525,22 @@ namespace drarebex.geom.g3D
         public bool CountProjection(Point p, Point p1, Point p2)
         {
             bool res = false;
-            double num1 = p2.X - p1.X;
-            double num2 = p2.Y - p1.Y;
-            double num3 = p2.Z - p1.Z;
-            double num4 = (num1 * num1) + (num2 * num2) + (num3 * num3);
+            double dx = p2.X - p1.X;
+            double dy = p2.Y - p1.Y;
+            double dz = p2.Z - p1.Z;
+            double lengthSq = (dx * dx) + (dy * dy) + (dz * dz);
             // A degenerate segment copies p and returns false; otherwise this point takes the
             // unclamped projection and the method returns true.
-            if (num4 <= 1E-07)
+            if (lengthSq <= 1E-07)
             {
                 this.LoadData(p);
             }
             else
             {
-                double num5 = (((p.X - p1.X) * num1) + ((p.Y - p1.Y) * num2) + ((p.Z - p1.Z) * num3)) / num4;
-                X = p1.X + (num1 * num5);
-                Y = p1.Y + (num2 * num5);
-                Z = p1.Z + (num3 * num5);
+                double t = (((p.X - p1.X) * dx) + ((p.Y - p1.Y) * dy) + ((p.Z - p1.Z) * dz)) / lengthSq;
+                X = p1.X + (dx * t);
+                Y = p1.Y + (dy * t);
+                Z = p1.Z + (dz * t);
                 res = true;
             }
             return res;
