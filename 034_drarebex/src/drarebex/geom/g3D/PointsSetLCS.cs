@@ -69,7 +69,7 @@ namespace drarebex.geom.g3D
     {
       bool lIsEqual= base.Equals(ps);
       // Two sets are equal only when both the points and the local system match.
-      lIsEqual = lIsEqual && m_LocalCS.Equals((object)ps.m_LocalCS);
+      lIsEqual = lIsEqual && m_LocalCS.Equals(ps.m_LocalCS);
       return lIsEqual;
     }
 
