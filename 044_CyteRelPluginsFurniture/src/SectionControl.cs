@@ -856,7 +856,7 @@ namespace CyteRel.Plugins.Furniture
 		{
 			for( int i=box.Controls.Count, j=0; j<i; ++j)
 			{
-				object obj = (object)box.Controls[j];
+				object obj = box.Controls[j];
 				if(obj is TextBox) enabledEdit( (TextBox)obj, en);
 				else box.Controls[j].Enabled = en;
 			}// end for
