@@ -6,7 +6,7 @@ namespace drarebex.cid3
         {
         }
 
-        public PropertyDouble(string tag, double value, string comment) : base(tag, (object)value, comment)
+        public PropertyDouble(string tag, double value, string comment) : base(tag, value, comment)
         {
         }
 
