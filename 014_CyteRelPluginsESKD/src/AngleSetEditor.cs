@@ -267,7 +267,7 @@ namespace CyteRel.Plugins.ESKD
     private void getDim()
     {
       // The stored object is read as an arc. _obj holds a pick made with pickElarc.
-      ELARC arc = (ELARC)(object)WIRE.attach((bCAD)ctxt, _obj, WIRE.attach_info);
+      ELARC arc = (ELARC)WIRE.attach((bCAD)ctxt, _obj, WIRE.attach_info);
       getPoints(arc);
 
       // Get Degree value
