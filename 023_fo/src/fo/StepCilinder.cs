@@ -1000,7 +1000,7 @@ namespace fo
 			{
 				ListObject l = currency.findObject(m_currency);
 				if (l != null)
-					cb.currency = (CurrencyProp)(object)l;
+					cb.currency = (CurrencyProp)l;
 				else
 					cb.currency = null;
 			}
