@@ -63,7 +63,7 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml
 			this.path.ElementName = "PATH";
 			// A profile has no single thickness; NaN fails the non-negative test, so THICKNESS is
 			// left out.
-			this.name = ((object)pa).ToString();
+			this.name = pa.ToString();
 			if (((FurObjectMat)pa).HaveBankData)
 			{
 				this.code = string.Copy(pa.Assortment.Code);
