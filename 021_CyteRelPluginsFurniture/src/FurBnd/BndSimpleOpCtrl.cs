@@ -94,7 +94,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			lBox.Items.Clear();
 			for (int i = 0; i < dataList.ItemsCount; i++) {
 				material.ListObject l = dataList.getItem(i);
-				lBox.Items.Add((((object)l).ToString()));
+				lBox.Items.Add((l.ToString()));
 			}
 			// Selecting the first entry raises SelectedIndexChanged, which loads the chosen set's
 			// operations.
@@ -154,7 +154,7 @@ namespace CyteRel.Plugins.Furniture.FurBnd
 			ListViewItem[] mi = new ListViewItem[lVBndOp.SelectedItems.Count];
 			lVBndOp.SelectedItems.CopyTo(mi, 0);
 			for (int i = 0; i < m_selBnd.OperationCount; i++)
-				if (string.CompareOrdinal(((object)m_selBnd.getOperation(i).operation).ToString(), mi[0].Text) == 0) {
+				if (string.CompareOrdinal(m_selBnd.getOperation(i).operation.ToString(), mi[0].Text) == 0) {
 					listBoxOp.SelectedItem = mi[0].Text;
 					return;
 				}
