@@ -309,23 +309,23 @@ namespace bCutter.View
             ISawingInfoDoc _infoDoc = operation.InfoDocument;
             if (_infoDoc.TicketGroupsCount <= group)
                 return;
-            uint num1 = _infoDoc.TicketsInGroup(group);
-            if (num1 < 2)
+            uint count = _infoDoc.TicketsInGroup(group);
+            if (count < 2)
                 return;
             List<CuttingTicket> list = new List<CuttingTicket>();
             CuttingTicket first = _infoDoc.GetFirstTicket(group);
-            for (uint index1 = 1; index1 < num1; ++index1)
+            for (uint index = 1; index < count; ++index)
             {
-                CuttingTicket test = _infoDoc.GetGroupTicket(group, index1);
+                CuttingTicket test = _infoDoc.GetGroupTicket(group, index);
                 if (!TicketIsSimilar(first, test))
                     list.Add(test);
             }
             if (list.Count <= 0)
                 return;
             // When every other ticket differs, moving the first one out takes one move instead of
-            // num1 - 1, and the rest stay together. num1 is at least 2 here, so the subtraction
+            // count - 1, and the rest stay together. count is at least 2 here, so the subtraction
             // cannot wrap.
-            if (list.Count == num1 - 1)
+            if (list.Count == count - 1)
             {
                 operation.RemoveTicket(first);
                 uint groups = operation.BeginTicketGroup();
