@@ -56,10 +56,10 @@ namespace fo.material
             // checkExist is false.
             for (int i = 0; i < this._list.Count; i++)
             {
-                ListObject obj2 = this._list[i];
+                ListObject item = this._list[i];
                 // string.Compare here is culture-sensitive, while Contains uses ordinal equality,
                 // so ordering and uniqueness may disagree for some names.
-                if (string.Compare(obj.Name, obj2.Name) < 0)
+                if (string.Compare(obj.Name, item.Name) < 0)
                 {
                     this._list.Insert(i, obj);
                     return i;
@@ -75,13 +75,13 @@ namespace fo.material
         /// </summary>
         public virtual int Compare(object obj1, object obj2)
         {
-            ListObject obj3 = obj1 as ListObject;
-            ListObject obj4 = obj2 as ListObject;
-            if (((obj3 == null) || string.IsNullOrEmpty(obj3.Name)) || ((obj4 == null) || string.IsNullOrEmpty(obj4.Name)))
+            ListObject left = obj1 as ListObject;
+            ListObject right = obj2 as ListObject;
+            if (((left == null) || string.IsNullOrEmpty(left.Name)) || ((right == null) || string.IsNullOrEmpty(right.Name)))
             {
                 return 0;
             }
-            return string.Compare(obj3.Name, obj4.Name);
+            return string.Compare(left.Name, right.Name);
         }
 
         private bool Contains(ListObject find)
@@ -108,8 +108,8 @@ namespace fo.material
         {
             for (int i = 0; i < this._list.Count; i++)
             {
-                ListObject obj2 = this._list[i];
-                if ((obj2 != null) && (obj2.Name == name))
+                ListObject item = this._list[i];
+                if ((item != null) && (item.Name == name))
                 {
                     return this._list[i];
                 }
