@@ -43,13 +43,13 @@ namespace fo.Edges
             // Horizontal dimension spans S across the slant and is placed below; the vertical one
             // spans T at the left of the outline.
             double[] drawingGabarit = this.getDrawingGabarit(scale);
-            double num = this.m_t * scale;
-            double num2 = this.m_s * scale;
-            double[] x = new double[] { bp[0], bp[1] + (mirrorX ? num : 0.0), bp[2] };
-            double[] y = new double[] { bp[0] + num2, bp[1] + (mirrorX ? 0.0 : drawingGabarit[1]), bp[2] };
+            double t = this.m_t * scale;
+            double s = this.m_s * scale;
+            double[] x = new double[] { bp[0], bp[1] + (mirrorX ? t : 0.0), bp[2] };
+            double[] y = new double[] { bp[0] + s, bp[1] + (mirrorX ? 0.0 : drawingGabarit[1]), bp[2] };
             double[] z = new double[] { (x[0] + y[0]) / 2.0, bp[1] - mDimP.dim_h, bp[2] };
-            double[] x2 = new double[] { bp[0], bp[1] + (mirrorX ? num : (drawingGabarit[1] - num)), bp[2] };
-            double[] y2 = new double[] { bp[0] + num2, bp[1] + (mirrorX ? 0.0 : drawingGabarit[1]), bp[2] };
+            double[] x2 = new double[] { bp[0], bp[1] + (mirrorX ? t : (drawingGabarit[1] - t)), bp[2] };
+            double[] y2 = new double[] { bp[0] + s, bp[1] + (mirrorX ? 0.0 : drawingGabarit[1]), bp[2] };
             double[] z2 = new double[] { bp[0] - mDimP.dim_h, (x2[1] + y2[1]) / 2.0, bp[2] };
             if (mirrorY)
             {
@@ -78,17 +78,17 @@ namespace fo.Edges
             {
                 mirrorX ^= base.Rotated;
                 double[] drawingGabarit = this.getDrawingGabarit(scale);
-                double num = this.m_s * scale;
-                double num2 = this.m_t * scale;
+                double s = this.m_s * scale;
+                double t = this.m_t * scale;
                 // Top and bottom boundary lines start at the slant end, shifted by S on the side
                 // where the slant sits.
-                double[] coords = new double[] { bp[0] + (mirrorX ? num : 0.0), bp[1], bp[2], bp[0] + drawingGabarit[0], bp[1], bp[2] };
-                double[] numArray2 = new double[] { bp[0] + (mirrorX ? 0.0 : num), bp[1] + drawingGabarit[1], bp[2], bp[0] + drawingGabarit[0], bp[1] + drawingGabarit[1], bp[2] };
+                double[] coords = new double[] { bp[0] + (mirrorX ? s : 0.0), bp[1], bp[2], bp[0] + drawingGabarit[0], bp[1], bp[2] };
+                double[] top = new double[] { bp[0] + (mirrorX ? 0.0 : s), bp[1] + drawingGabarit[1], bp[2], bp[0] + drawingGabarit[0], bp[1] + drawingGabarit[1], bp[2] };
                 // Vertical straight part of the edge; it covers the board thickness less T and is
                 // dropped when T equals the thickness within 0.0001.
-                double[] numArray3 = new double[] { bp[0], coords[1] + (mirrorX ? num2 : 0.0), bp[2], bp[0], numArray2[1] - (mirrorX ? 0.0 : num2), bp[2] };
+                double[] straight = new double[] { bp[0], coords[1] + (mirrorX ? t : 0.0), bp[2], bp[0], top[1] - (mirrorX ? 0.0 : t), bp[2] };
                 // The slanted line itself, from the inner corner to the face offset by S.
-                double[] numArray4 = new double[] { bp[0] + (mirrorX ? num : 0.0), bp[1] + (mirrorX ? 0.0 : (drawingGabarit[1] - num2)), bp[2], bp[0] + (mirrorX ? 0.0 : num), bp[1] + (mirrorX ? num2 : drawingGabarit[1]), bp[2] };
+                double[] slant = new double[] { bp[0] + (mirrorX ? s : 0.0), bp[1] + (mirrorX ? 0.0 : (drawingGabarit[1] - t)), bp[2], bp[0] + (mirrorX ? 0.0 : s), bp[1] + (mirrorX ? t : drawingGabarit[1]), bp[2] };
                 PolyLine item = new PolyLine(coords);
                 // paths.Add results 0 and 1 are both accepted; any other value aborts and the
                 // method returns null.
@@ -100,14 +100,14 @@ namespace fo.Edges
                 // part depending on which side it lies.
                 if (mirrorX)
                 {
-                    item = new PolyLine(numArray4);
+                    item = new PolyLine(slant);
                     if (((result = paths.Add(item)) != 0) && (result != 1))
                     {
                         return null;
                     }
                     if (Math.Abs((double)(this.m_boardT - this.m_t)) > 0.0001)
                     {
-                        item = new PolyLine(numArray3);
+                        item = new PolyLine(straight);
                         if (((result = paths.Add(item)) != 0) && (result != 1))
                         {
                             return null;
@@ -118,19 +118,19 @@ namespace fo.Edges
                 {
                     if (Math.Abs((double)(this.m_boardT - this.m_t)) > 0.0001)
                     {
-                        item = new PolyLine(numArray3);
+                        item = new PolyLine(straight);
                         if (((result = paths.Add(item)) != 0) && (result != 1))
                         {
                             return null;
                         }
                     }
-                    item = new PolyLine(numArray4);
+                    item = new PolyLine(slant);
                     if (((result = paths.Add(item)) != 0) && (result != 1))
                     {
                         return null;
                     }
                 }
-                item = new PolyLine(numArray2);
+                item = new PolyLine(top);
                 if (((result = paths.Add(item)) != 0) && (result != 1))
                 {
                     return null;
