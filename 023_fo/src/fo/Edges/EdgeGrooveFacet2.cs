@@ -39,24 +39,24 @@ namespace fo.Edges
             DimensionParam mDimP = dimD._DimensionParam;
             mDimP.cleanDimValues();
             double[] drawingGabarit = this.getDrawingGabarit(scale);
-            double num = this.m_t * scale;
-            double num2 = this.m_s1 * scale;
-            double num3 = this.m_s2 * scale;
+            double t = this.m_t * scale;
+            double s1 = this.m_s1 * scale;
+            double s2 = this.m_s2 * scale;
             // Margin from each face to the groove, e.g. board 18 and T 8 give 5 at scale 1.
-            double num4 = (drawingGabarit[1] - num) / 2.0;
-            double[] x = new double[] { bp[0], bp[1] + num3, bp[2] };
-            double[] y = new double[] { bp[0] + num2, bp[1] + num4, bp[2] };
+            double margin = (drawingGabarit[1] - t) / 2.0;
+            double[] x = new double[] { bp[0], bp[1] + s2, bp[2] };
+            double[] y = new double[] { bp[0] + s1, bp[1] + margin, bp[2] };
             double[] z = new double[] { (x[0] + y[0]) / 2.0, bp[1] - mDimP.dim_h, bp[2] };
-            double[] x2 = new double[] { bp[0], bp[1] + num4, bp[2] };
-            double[] y2 = new double[] { bp[0], bp[1] + (drawingGabarit[1] - num4), bp[2] };
+            double[] x2 = new double[] { bp[0], bp[1] + margin, bp[2] };
+            double[] y2 = new double[] { bp[0], bp[1] + (drawingGabarit[1] - margin), bp[2] };
             double[] z2 = new double[] { bp[0] - mDimP.dim_h, (x2[1] + y2[1]) / 2.0, bp[2] };
             // The S2 text is set before the X3 dimension, which is created first.
             mDimP.mainDim = DimensionDraw.getDimText(this.m_s2, mDimP.dimPrec);
-            double[] x3 = new double[] { bp[0], bp[1] + num3, bp[2] };
-            double[] y3 = new double[] { bp[0] + num3, bp[1], bp[2] };
+            double[] x3 = new double[] { bp[0], bp[1] + s2, bp[2] };
+            double[] y3 = new double[] { bp[0] + s2, bp[1], bp[2] };
             // Places the S2 dimension text above the outline, past the arrow and half the text
             // length beyond the facet end.
-            double[] z3 = new double[] { ((((bp[0] + num3) + mDimP.dimArr) + 1.0) + (mDimP.getDimTextLen() / 2.0)), (bp[1] + drawingGabarit[1]) + mDimP.dim_h, bp[2] };
+            double[] z3 = new double[] { ((((bp[0] + s2) + mDimP.dimArr) + 1.0) + (mDimP.getDimTextLen() / 2.0)), (bp[1] + drawingGabarit[1]) + mDimP.dim_h, bp[2] };
             if (mirrorY)
             {
                 double axis = bp[0] + (drawingGabarit[0] / 2.0);
@@ -88,25 +88,25 @@ namespace fo.Edges
             {
                 double[] drawingGabarit = this.getDrawingGabarit(scale);
                 double val = this.m_s1 * scale;
-                double num2 = this.m_s2 * scale;
+                double s2 = this.m_s2 * scale;
                 double d = this.m_t * scale;
                 // Groove is centred, so each side margin is half of thickness minus T.
-                double num4 = (drawingGabarit[1] - d) / 2.0;
-                double[] coords = new double[] { bp[0] + num2, bp[1], bp[2], bp[0] + drawingGabarit[0], bp[1], bp[2] };
-                double[] numArray2 = new double[] { bp[0] + num2, bp[1] + drawingGabarit[1], bp[2], bp[0] + drawingGabarit[0], bp[1] + drawingGabarit[1], bp[2] };
-                double[] numArray3 = new double[] { bp[0], bp[1] + num2, bp[2], bp[0], bp[1] + num4, bp[2] };
-                double[] numArray4 = new double[] { bp[0], bp[1] + (drawingGabarit[1] - num2), bp[2], bp[0], bp[1] + (drawingGabarit[1] - num4), bp[2] };
+                double margin = (drawingGabarit[1] - d) / 2.0;
+                double[] coords = new double[] { bp[0] + s2, bp[1], bp[2], bp[0] + drawingGabarit[0], bp[1], bp[2] };
+                double[] top = new double[] { bp[0] + s2, bp[1] + drawingGabarit[1], bp[2], bp[0] + drawingGabarit[0], bp[1] + drawingGabarit[1], bp[2] };
+                double[] lowerStraight = new double[] { bp[0], bp[1] + s2, bp[2], bp[0], bp[1] + margin, bp[2] };
+                double[] upperStraight = new double[] { bp[0], bp[1] + (drawingGabarit[1] - s2), bp[2], bp[0], bp[1] + (drawingGabarit[1] - margin), bp[2] };
                 // Groove outline as an open rectangle: inner edge out by S1 and back across the
                 // groove width.
-                double[] numArray5 = new double[] { numArray3[3], numArray3[4], bp[2], numArray3[3] + val, numArray3[4], bp[2], numArray4[3] + val, numArray4[4], bp[2], numArray4[3], numArray4[4], bp[2] };
-                double[] numArray6 = new double[] { bp[0] + num2, bp[1], bp[2], bp[0], numArray3[1], bp[2] };
-                double[] numArray7 = new double[] { bp[0] + num2, bp[1] + drawingGabarit[1], bp[2], bp[0], numArray4[1], bp[2] };
+                double[] groove = new double[] { lowerStraight[3], lowerStraight[4], bp[2], lowerStraight[3] + val, lowerStraight[4], bp[2], upperStraight[3] + val, upperStraight[4], bp[2], upperStraight[3], upperStraight[4], bp[2] };
+                double[] lowerFacet = new double[] { bp[0] + s2, bp[1], bp[2], bp[0], lowerStraight[1], bp[2] };
+                double[] upperFacet = new double[] { bp[0] + s2, bp[1] + drawingGabarit[1], bp[2], bp[0], upperStraight[1], bp[2] };
                 PolyLine item = new PolyLine(coords);
                 if (((result = paths.Add(item)) != 0) && (result != 1))
                 {
                     return null;
                 }
-                item = new PolyLine(numArray6);
+                item = new PolyLine(lowerFacet);
                 if (((result = paths.Add(item)) != 0) && (result != 1))
                 {
                     return null;
@@ -115,31 +115,31 @@ namespace fo.Edges
                 // to the board thickness within 0.0001; otherwise facets meet the groove directly.
                 if (Math.Abs((double)((2.0 * this.m_s2) + this.m_t - this.m_boardT)) > 0.0001)
                 {
-                    item = new PolyLine(numArray3);
+                    item = new PolyLine(lowerStraight);
                     if (((result = paths.Add(item)) != 0) && (result != 1))
                     {
                         return null;
                     }
                 }
-                item = new PolyLine(numArray5);
+                item = new PolyLine(groove);
                 if (((result = paths.Add(item)) != 0) && (result != 1))
                 {
                     return null;
                 }
                 if (Math.Abs((double)((2.0 * this.m_s2) + this.m_t - this.m_boardT)) > 0.0001)
                 {
-                    item = new PolyLine(numArray4);
+                    item = new PolyLine(upperStraight);
                     if (((result = paths.Add(item)) != 0) && (result != 1))
                     {
                         return null;
                     }
                 }
-                item = new PolyLine(numArray7);
+                item = new PolyLine(upperFacet);
                 if (((result = paths.Add(item)) != 0) && (result != 1))
                 {
                     return null;
                 }
-                item = new PolyLine(numArray2);
+                item = new PolyLine(top);
                 if (((result = paths.Add(item)) != 0) && (result != 1))
                 {
                     return null;
