@@ -130,8 +130,8 @@ namespace wordexp
             {
                 // The advance percent is taken against the discounted total, not the original sum.
                 // For total 2000 and advance 500, this gives 25.
-                double num3 = num / this.m_totalSum;
-                val = num3 * 100.0;
+                double fraction = num / this.m_totalSum;
+                val = fraction * 100.0;
             }
 
             this._inner = true;
