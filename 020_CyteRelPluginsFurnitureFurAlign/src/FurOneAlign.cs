@@ -227,15 +227,15 @@ namespace CyteRel.Plugins.Furniture.FurAlign
         {
             this._objects = base.getAllSimpleObject(this._objects);
             List<int> repeatingObject = new List<int>(base.getSelObject(this.vtf, true));
-            List<int> list2 = base.getAllSimpleObject(repeatingObject);
+            List<int> matched = base.getAllSimpleObject(repeatingObject);
             List<int> curentObject = new List<int>
             {
                 this.levelBoard
             };
             // The reference panel itself is passed in so that it is left out of the objects to
             // move.
-            list2 = base.getRepeatingObject(this._objects, list2, curentObject);
-            bool flag = list2.Count == 0;
+            matched = base.getRepeatingObject(this._objects, matched, curentObject);
+            bool flag = matched.Count == 0;
             bool result;
             if (flag)
             {
@@ -247,7 +247,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                 fo.FindObject findObject = new fo.FindObject();
                 // Boards found through the vertices of the matched objects; the snap panel is
                 // always added so that it moves with them.
-                List<int> allBoardByVert = findObject.getAllBoardByVert(list2);
+                List<int> allBoardByVert = findObject.getAllBoardByVert(matched);
                 bool flag2 = allBoardByVert.Count == 0;
                 if (flag2)
                 {
@@ -271,7 +271,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                     // give the normal, whose length is the panel thickness, and values 3–5 are a
                     // second point.
                     double[] smpBoardAxes = base.getSmpBoardAxes(this.levelBoard);
-                    double[] array = new double[]
+                    double[] normal = new double[]
                     {
                         smpBoardAxes[9] - smpBoardAxes[0],
                         smpBoardAxes[10] - smpBoardAxes[1],
@@ -283,28 +283,28 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                         smpBoardAxes[4],
                         smpBoardAxes[5]
                     };
-                    double[] array3 = new double[]
+                    double[] origin = new double[]
                     {
                         smpBoardAxes[0],
                         smpBoardAxes[1],
                         smpBoardAxes[2]
                     };
-                    double num = Math.Sqrt(array[0] * array[0] + array[1] * array[1] + array[2] * array[2]);
-                    this.stf = base.setCoordinateSystem(array, array3, array2);
+                    double thickness = Math.Sqrt(normal[0] * normal[0] + normal[1] * normal[1] + normal[2] * normal[2]);
+                    this.stf = base.setCoordinateSystem(normal, origin, array2);
                     // A NaN offset means the snap panel gave no offset inside the zone. The
                     // fallback takes the distance from the panel's bounding box, and the
                     // translation then runs along local Z by that distance.
-                    double num2 = base.getOffset(this.snapBoard, this.selRect, num, array3, array2);
+                    double offset = base.getOffset(this.snapBoard, this.selRect, thickness, origin, array2);
                     int[] array4 = new int[allBoardByVert.Count];
                     for (int i = 0; i < allBoardByVert.Count; i++)
                     {
                         array4[i] = allBoardByVert[i];
                     }
-                    bool flag4 = double.IsNaN(num2);
+                    bool flag4 = double.IsNaN(offset);
                     if (flag4)
                     {
-                        num2 = this.getDistance(this.snapBoard, num);
-                        bool flag5 = double.IsNaN(num2);
+                        offset = this.getDistance(this.snapBoard, thickness);
+                        bool flag5 = double.IsNaN(offset);
                         if (flag5)
                         {
                             // Nothing could be aligned, yet true is returned, so the caller still
@@ -313,19 +313,19 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                             result = true;
                             return result;
                         }
-                        array2[0] = array3[0];
-                        array2[1] = array3[1];
-                        array2[2] = array3[2] + num2;
-                        this.stf.tformVector(array3, array3, true);
+                        array2[0] = origin[0];
+                        array2[1] = origin[1];
+                        array2[2] = origin[2] + offset;
+                        this.stf.tformVector(origin, origin, true);
                         this.stf.tformVector(array2, array2, true);
                     }
                     bCAD.setTformIdentity();
-                    bool flag6 = list2 != null && list2.Count != 0;
+                    bool flag6 = matched != null && matched.Count != 0;
                     if (flag6)
                     {
-                        for (int j = 0; j < list2.Count; j++)
+                        for (int j = 0; j < matched.Count; j++)
                         {
-                            this.transformSimpleObj(list2[j], num2, this._first, this._second);
+                            this.transformSimpleObj(matched[j], offset, this._first, this._second);
                         }
                     }
                     this.obj = new int[1];
@@ -339,12 +339,12 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                         {
                             // transformBoard returns -1 on failure; otherwise the returned handle
                             // replaces the old one, since a transform may hand back a new object.
-                            bool flag8 = (this.obj[0] = this.transformBoard(allBoardByVert[k], num2, this.selRect)) == -1;
+                            bool flag8 = (this.obj[0] = this.transformBoard(allBoardByVert[k], offset, this.selRect)) == -1;
                             if (flag8)
                             {
                                 bCAD.setTformIdentity();
                                 this.obj[0] = allBoardByVert[k];
-                                bCAD.translate(this.obj, this.obj, false, array3, array2);
+                                bCAD.translate(this.obj, this.obj, false, origin, array2);
                                 allBoardByVert[k] = this.obj[0];
                             }
                             else
@@ -356,7 +356,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                         {
                             bCAD.setTformIdentity();
                             this.obj[0] = allBoardByVert[k];
-                            bCAD.translate(this.obj, this.obj, false, array3, array2);
+                            bCAD.translate(this.obj, this.obj, false, origin, array2);
                             allBoardByVert[k] = this.obj[0];
                         }
                     }
@@ -374,20 +374,20 @@ namespace CyteRel.Plugins.Furniture.FurAlign
         /// </summary>
         private int transformSimpleObj(int obj, double dist, double[] fPoint, double[] sPoint)
         {
-            double[] array = new double[]
+            double[] shift = new double[]
             {
                 0.0,
                 0.0,
                 -dist
             };
-            double[] array2 = new double[3];
+            double[] origin = new double[3];
             int[] array3 = new int[1];
             array3[0] = obj;
             int[] array4 = array3;
-            this.stf.tformVector(array, array, true);
-            this.stf.tformVector(array2, array2, true);
-            double[] array5 = base.selectBlockVert(obj, fPoint, sPoint, this.vtf);
-            bool flag = array5 == null;
+            this.stf.tformVector(shift, shift, true);
+            this.stf.tformVector(origin, origin, true);
+            double[] verts = base.selectBlockVert(obj, fPoint, sPoint, this.vtf);
+            bool flag = verts == null;
             int result;
             if (flag)
             {
@@ -398,11 +398,11 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                 bool flag2 = bCAD.chkObjectVertices(obj, StdGuids.ScrewBasepointsGuid) == 1 || bCAD.chkObjectVertices(obj, StdGuids.FasteningAngleAxisGuid) == 1;
                 if (flag2)
                 {
-                    bCAD.translate(array4, false, array, array2);
+                    bCAD.translate(array4, false, shift, origin);
                 }
                 else
                 {
-                    TFVMove tform = new TFVMove(this._ctxt, array5, array, array2);
+                    TFVMove tform = new TFVMove(this._ctxt, verts, shift, origin);
                     bCAD.transform(array4, array4, false, tform);
                 }
                 result = array4[0];
@@ -424,7 +424,7 @@ namespace CyteRel.Plugins.Furniture.FurAlign
             array2[0] -= array[0];
             array2[1] -= array[1];
             array2[2] -= array[2];
-            double[] array3 = new double[]
+            double[] corners = new double[]
             {
                 array[0],
                 array[1],
@@ -451,54 +451,54 @@ namespace CyteRel.Plugins.Furniture.FurAlign
                 array[1] + array2[1],
                 array[2] + array2[2]
             };
-            base.copy_vect(array, array3, 0, 0);
+            base.copy_vect(array, corners, 0, 0);
             this.stf.tformVector(array, array);
-            double num = array[2];
-            double num2 = array[2];
+            double maxZ = array[2];
+            double minZ = array[2];
             // Corner 0 was already applied above, so the loop starts at 1.
-            for (int i = 1; i < array3.Length / 3; i++)
+            for (int i = 1; i < corners.Length / 3; i++)
             {
-                base.copy_vect(array, array3, 0, i * 3);
+                base.copy_vect(array, corners, 0, i * 3);
                 this.stf.tformVector(array, array);
-                bool flag = array[2] >= num;
+                bool flag = array[2] >= maxZ;
                 if (flag)
                 {
-                    num = array[2];
+                    maxZ = array[2];
                 }
-                bool flag2 = array[2] <= num2;
+                bool flag2 = array[2] <= minZ;
                 if (flag2)
                 {
-                    num2 = array[2];
+                    minZ = array[2];
                 }
             }
             double result = 0.0;
-            bool flag3 = num2 <= 0.0 && num <= 0.0;
+            bool flag3 = minZ <= 0.0 && maxZ <= 0.0;
             if (flag3)
             {
-                result = -num;
+                result = -maxZ;
             }
             else
             {
-                bool flag4 = num2 >= t && num >= t;
+                bool flag4 = minZ >= t && maxZ >= t;
                 if (flag4)
                 {
-                    result = t - num2;
+                    result = t - minZ;
                 }
                 else
                 {
-                    bool flag5 = num2 <= 0.0 && num >= 0.0 && num <= t;
+                    bool flag5 = minZ <= 0.0 && maxZ >= 0.0 && maxZ <= t;
                     if (flag5)
                     {
-                        result = -num;
+                        result = -maxZ;
                     }
                     else
                     {
-                        bool flag6 = num >= t && num2 >= 0.0 && num2 <= t;
+                        bool flag6 = maxZ >= t && minZ >= 0.0 && minZ <= t;
                         if (!flag6)
                         {
                             return double.NaN;
                         }
-                        result = t - num2;
+                        result = t - minZ;
                     }
                 }
             }
