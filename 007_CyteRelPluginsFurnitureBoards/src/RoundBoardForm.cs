@@ -1419,14 +1419,14 @@ namespace CyteRel.Plugins.Furniture.Boards
 			{
 				num = this.alfaMax;
 			}
-			double num2 = Math.Sin(this.toRad(num / 2.0));
-			this.aMin = 2.0 * this.m_thickness * num2 / (1.0 - num2);
+			double sinHalf = Math.Sin(this.toRad(num / 2.0));
+			this.aMin = 2.0 * this.m_thickness * sinHalf / (1.0 - sinHalf);
 			if (this.aMin < 2.0 * this.m_thickness)
 			{
 				this.aMin = 2.0 * this.m_thickness;
 			}
 			this.aMax = -1.0;
-			this.rMin = this.aMin / 2.0 / num2;
+			this.rMin = this.aMin / 2.0 / sinHalf;
 			this.rMax = -1.0;
 		}
 
@@ -2544,10 +2544,10 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.old_botNorm = this._board.botNorm;
 			this._board.botNorm = true;
 			this._board.ObjectColor = this.btnColor.ColorNumber;
-			int num2 = this._board.createBoard(vertex3d);
+			int boardID = this._board.createBoard(vertex3d);
 			int[] array = new int[]
 			{
-				num2
+				boardID
 			};
 			bCAD.toTempBuf(array);
 			// The first base point becomes the insertion vertex.
@@ -2730,17 +2730,17 @@ namespace CyteRel.Plugins.Furniture.Boards
 			int y = e.Y;
 			// A click on the far right or bottom pixel can give 3 when the width is not a multiple
 			// of 3, so the value is clamped to the last cell.
-			int num = x / this.elSize;
-			int num2 = y / this.elSize;
-			if (num > 2)
+			int col = x / this.elSize;
+			int row = y / this.elSize;
+			if (col > 2)
 			{
-				num = 2;
+				col = 2;
 			}
-			if (num2 > 2)
+			if (row > 2)
 			{
-				num2 = 2;
+				row = 2;
 			}
-			if (num == 1 && num2 == 1)
+			if (col == 1 && row == 1)
 			{
 				// A click on the centre cell sets all nine cells to one value. If flipping the
 				// centre makes every cell agree already, the whole grid takes the opposite value
@@ -2769,23 +2769,23 @@ namespace CyteRel.Plugins.Furniture.Boards
 			{
 				// Cells are numbered row·3+col. Cells 1, 3, 5 and 7 are the top, left, right and
 				// bottom edges, and a corner sets its two neighbouring edges to its own new state.
-				int num3 = num2 * 3 + num;
-				this.sel[num3] = !this.sel[num3];
-				if (num3 == 0)
+				int cell = row * 3 + col;
+				this.sel[cell] = !this.sel[cell];
+				if (cell == 0)
 				{
-					this.sel[1] = (this.sel[3] = this.sel[num3]);
+					this.sel[1] = (this.sel[3] = this.sel[cell]);
 				}
-				else if (num3 == 2)
+				else if (cell == 2)
 				{
-					this.sel[1] = (this.sel[5] = this.sel[num3]);
+					this.sel[1] = (this.sel[5] = this.sel[cell]);
 				}
-				else if (num3 == 6)
+				else if (cell == 6)
 				{
-					this.sel[3] = (this.sel[7] = this.sel[num3]);
+					this.sel[3] = (this.sel[7] = this.sel[cell]);
 				}
-				else if (num3 == 8)
+				else if (cell == 8)
 				{
-					this.sel[5] = (this.sel[7] = this.sel[num3]);
+					this.sel[5] = (this.sel[7] = this.sel[cell]);
 				}
 			}
 			this.panel_pre_paint(this.panel_pre, new PaintEventArgs(this.panel_pre.CreateGraphics(), this.panel_pre.ClientRectangle));
