@@ -1408,38 +1408,38 @@ namespace CyteRel.Plugins.Furniture.Boards
 	/// </summary>
 	private int findRow(int inSelectedRows)
     {
-      int num1 = 0;
+      int row = 0;
       if (inSelectedRows == 7)
-        return num1;
-      ++num1;
+        return row;
+      ++row;
       if ((int)this._cornerType[1] != 0)
       {
         if (inSelectedRows == 8)
-          return num1;
-        ++num1;
+          return row;
+        ++row;
       }
       if (inSelectedRows == 5)
-        return num1;
-      ++num1;
+        return row;
+      ++row;
       if ((int)this._cornerType[2] != 0)
       {
         if (inSelectedRows == 2)
-          return num1;
-        ++num1;
+          return row;
+        ++row;
       }
       if (inSelectedRows == 1)
-        return num1;
-      ++num1;
+        return row;
+      ++row;
       if ((int)this._cornerType[3] != 0)
       {
         if (inSelectedRows == 0)
-          return num1;
-        ++num1;
+          return row;
+        ++row;
       }
       if (inSelectedRows == 3)
-        return num1;
-      ++num1;
-      return (int)this._cornerType[0] != 0 && inSelectedRows == 6 ? num1 : -1;
+        return row;
+      ++row;
+      return (int)this._cornerType[0] != 0 && inSelectedRows == 6 ? row : -1;
     }
 
     /// <summary>
@@ -1447,63 +1447,63 @@ namespace CyteRel.Plugins.Furniture.Boards
     /// </summary>
     private void storeSelection(DataGridViewRow gridRow, bool select)
     {
-      int index1 = 0;
-      if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+      int row = 0;
+      if (this.lVEdge.Rows[row++].Index == gridRow.Index)
         this._sellectedRows[7] = select;
       if ((int)this._cornerType[1] != 0)
       {
-        if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+        if (this.lVEdge.Rows[row++].Index == gridRow.Index)
           this._sellectedRows[8] = select;
       }
-      if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+      if (this.lVEdge.Rows[row++].Index == gridRow.Index)
         this._sellectedRows[5] = select;
       if ((int)this._cornerType[2] != 0)
       {
-        if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+        if (this.lVEdge.Rows[row++].Index == gridRow.Index)
           this._sellectedRows[2] = select;
       }
-      if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+      if (this.lVEdge.Rows[row++].Index == gridRow.Index)
         this._sellectedRows[1] = select;
       if ((int)this._cornerType[3] != 0)
       {
-        if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+        if (this.lVEdge.Rows[row++].Index == gridRow.Index)
           this._sellectedRows[0] = select;
       }
-      if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+      if (this.lVEdge.Rows[row++].Index == gridRow.Index)
         this._sellectedRows[3] = select;
       if ((int)this._cornerType[0] == 0)
         return;
-      if (this.lVEdge.Rows[index1++].Index == gridRow.Index)
+      if (this.lVEdge.Rows[row++].Index == gridRow.Index)
         _sellectedRows[6] = select;
     }
 
     private bool getSelection(int index)
     {
-      int index1 = 0;
-      if (this.lVEdge.Rows[index1++].Index == index)
+      int row = 0;
+      if (this.lVEdge.Rows[row++].Index == index)
         return this._sellectedRows[7];
       if ((int)this._cornerType[1] != 0)
       {
-        if (this.lVEdge.Rows[index1++].Index == index)
+        if (this.lVEdge.Rows[row++].Index == index)
           return this._sellectedRows[8];
       }
-      if (this.lVEdge.Rows[index1++].Index == index)
+      if (this.lVEdge.Rows[row++].Index == index)
         return this._sellectedRows[5];
       if ((int)this._cornerType[2] != 0)
       {
-        if (this.lVEdge.Rows[index1++].Index == index)
+        if (this.lVEdge.Rows[row++].Index == index)
           return this._sellectedRows[2];
       }
-      if (this.lVEdge.Rows[index1++].Index == index)
+      if (this.lVEdge.Rows[row++].Index == index)
         return this._sellectedRows[1];
       if ((int)this._cornerType[3] != 0)
       {
-        if (this.lVEdge.Rows[index1++].Index == index)
+        if (this.lVEdge.Rows[row++].Index == index)
           return this._sellectedRows[0];
       }
-      if (this.lVEdge.Rows[index1++].Index == index)
+      if (this.lVEdge.Rows[row++].Index == index)
         return this._sellectedRows[3];
-      if ((int)this._cornerType[0] != 0 && this.lVEdge.Rows[index1++].Index == index)
+      if ((int)this._cornerType[0] != 0 && this.lVEdge.Rows[row++].Index == index)
         return this._sellectedRows[6];
       return false;
     }
