@@ -570,17 +570,17 @@ namespace CyteRel.Plugins.ESKD.Bolt
             int num = 15;
             for (int index = 0; index < num; ++index)
             {
-                this.cboD.Items.Add((object)(float)this.mD.hHNB[index].d);
-                this.cboE.Items.Add((object)(float)this.mD.hHNB[index].e);
-                this.cboK.Items.Add((object)(float)this.mD.hHNB[index].k);
-                this.cboD1.Items.Add((object)(float)this.mD.hHNB[index].d1);
+                this.cboD.Items.Add((float)this.mD.hHNB[index].d);
+                this.cboE.Items.Add((float)this.mD.hHNB[index].e);
+                this.cboK.Items.Add((float)this.mD.hHNB[index].k);
+                this.cboD1.Items.Add((float)this.mD.hHNB[index].d1);
             }
             if (type == 2)
             {
                 this.cboD3.BeginUpdate();
                 this.cboD3.Items.Clear();
                 for (int index = 0; index < num; ++index)
-                    this.cboD3.Items.Add((object)(float)this.mD.hHNB[index].d3);
+                    this.cboD3.Items.Add((float)this.mD.hHNB[index].d3);
                 this.cboD3.EndUpdate();
             }
             this.cboClick = 1;
@@ -609,38 +609,38 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboD1.Items.Clear();
             for (int index = 0; index < num1; ++index)
             {
-                this.cboD.Items.Add((object)(float)this.mD.hHGNB[index + num2].d);
-                this.cboD1.Items.Add((object)(float)this.mD.hHGNB[index + num2].d2);
-                this.cboE.Items.Add((object)(float)this.mD.hHGNB[index + num2].e1);
-                this.cboH.Items.Add((object)(float)this.mD.hHGNB[index + num2].h);
+                this.cboD.Items.Add((float)this.mD.hHGNB[index + num2].d);
+                this.cboD1.Items.Add((float)this.mD.hHGNB[index + num2].d2);
+                this.cboE.Items.Add((float)this.mD.hHGNB[index + num2].e1);
+                this.cboH.Items.Add((float)this.mD.hHGNB[index + num2].h);
             }
             switch (type)
             {
                 case 1:
                     for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num1; ++index)
                     {
-                        this.cboD3.Items.Add((object)(float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
                     for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k1);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num1; ++index)
                     {
-                        this.cboD3.Items.Add((object)(float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k1);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -667,38 +667,38 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboD1.Items.Clear();
             for (int index = 0; index < num1; ++index)
             {
-                this.cboD.Items.Add((object)(float)this.mD.hHGNB[index].d);
-                this.cboD1.Items.Add((object)(float)this.mD.hHGNB[index].d2);
-                this.cboE.Items.Add((object)(float)this.mD.hHGNB[index].e);
-                this.cboH.Items.Add((object)(float)this.mD.hHGNB[index].h);
+                this.cboD.Items.Add((float)this.mD.hHGNB[index].d);
+                this.cboD1.Items.Add((float)this.mD.hHGNB[index].d2);
+                this.cboE.Items.Add((float)this.mD.hHGNB[index].e);
+                this.cboH.Items.Add((float)this.mD.hHGNB[index].h);
             }
             switch (type)
             {
                 case 1:
                     for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num1; ++index)
                     {
-                        this.cboD3.Items.Add((object)(float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
                     for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k1);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num1; ++index)
                     {
-                        this.cboD3.Items.Add((object)(float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((object)(float)this.mD.hHGNB[index + num2].k1);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -727,36 +727,36 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboBeginUpdate();
             for (int index = 0; index < num1; ++index)
             {
-                this.cboD.Items.Add((object)this.mD.hHB[index + num2].d);
-                this.cboE.Items.Add((object)this.mD.hHB[index + num2].e3);
+                this.cboD.Items.Add(this.mD.hHB[index + num2].d);
+                this.cboE.Items.Add(this.mD.hHB[index + num2].e3);
             }
             switch (type)
             {
                 case 1:
                     for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHB[index + num2].k1);
+                        this.cboK.Items.Add((float)this.mD.hHB[index + num2].k1);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num1; ++index)
                     {
-                        this.cboD3.Items.Add((object)this.mD.hHB[index + num2].d3);
-                        this.cboK.Items.Add((object)this.mD.hHB[index + num2].k1);
+                        this.cboD3.Items.Add(this.mD.hHB[index + num2].d3);
+                        this.cboK.Items.Add(this.mD.hHB[index + num2].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
                     for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((object)this.mD.hHB[index + num2].k);
+                        this.cboK.Items.Add(this.mD.hHB[index + num2].k);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num1; ++index)
                     {
-                        this.cboD3.Items.Add((object)this.mD.hHB[index + num2].d3);
-                        this.cboK.Items.Add((object)this.mD.hHB[index + num2].k);
+                        this.cboD3.Items.Add(this.mD.hHB[index + num2].d3);
+                        this.cboK.Items.Add(this.mD.hHB[index + num2].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -775,36 +775,36 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboBeginUpdate();
             for (int index = 0; index < num; ++index)
             {
-                this.cboD.Items.Add((object)(float)this.mD.hHB[index + 8].d);
-                this.cboE.Items.Add((object)(float)this.mD.hHB[index + 8].e2);
+                this.cboD.Items.Add((float)this.mD.hHB[index + 8].d);
+                this.cboE.Items.Add((float)this.mD.hHB[index + 8].e2);
             }
             switch (type)
             {
                 case 1:
                     for (int index = 0; index < num; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHB[index + 8].k1);
+                        this.cboK.Items.Add((float)this.mD.hHB[index + 8].k1);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num; ++index)
                     {
-                        this.cboD3.Items.Add((object)(float)this.mD.hHB[index + 8].d3);
-                        this.cboK.Items.Add((object)(float)this.mD.hHB[index + 8].k1);
+                        this.cboD3.Items.Add((float)this.mD.hHB[index + 8].d3);
+                        this.cboK.Items.Add((float)this.mD.hHB[index + 8].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
                     for (int index = 0; index < num; ++index)
-                        this.cboK.Items.Add((object)(float)this.mD.hHB[index + 8].k);
+                        this.cboK.Items.Add((float)this.mD.hHB[index + 8].k);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
                     for (int index = 0; index < num; ++index)
                     {
-                        this.cboD3.Items.Add((object)(float)this.mD.hHB[index + 8].d3);
-                        this.cboK.Items.Add((object)(float)this.mD.hHB[index + 8].k);
+                        this.cboD3.Items.Add((float)this.mD.hHB[index + 8].d3);
+                        this.cboK.Items.Add((float)this.mD.hHB[index + 8].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -835,118 +835,118 @@ namespace CyteRel.Plugins.ESKD.Bolt
             {
                 case 1100:
                     this.rButH1.Checked = true;
-                    this.rButH1_click((object)this.rButH1, EventArgs.Empty);
+                    this.rButH1_click(this.rButH1, EventArgs.Empty);
                     this.rButC1.Checked = true;
                     break;
                 case 1110:
-                    this.mnuSt7796_1_click((object)this.mnuSt7796_1, EventArgs.Empty);
+                    this.mnuSt7796_1_click(this.mnuSt7796_1, EventArgs.Empty);
                     break;
                 case 1120:
-                    this.mnuSt7805_1_click((object)this.mnuSt7805_1, EventArgs.Empty);
+                    this.mnuSt7805_1_click(this.mnuSt7805_1, EventArgs.Empty);
                     break;
                 case 1130:
-                    this.mnuSt7808_1_click((object)this.mnuSt7808_1, EventArgs.Empty);
+                    this.mnuSt7808_1_click(this.mnuSt7808_1, EventArgs.Empty);
                     break;
                 case 1140:
-                    this.mnuSt15589_click((object)this.mnuSt15589, EventArgs.Empty);
+                    this.mnuSt15589_click(this.mnuSt15589, EventArgs.Empty);
                     break;
                 case 1150:
-                    this.mnuSt15591_1_click((object)this.mnuSt15591_1, EventArgs.Empty);
+                    this.mnuSt15591_1_click(this.mnuSt15591_1, EventArgs.Empty);
                     break;
                 case 1200:
-                    this.mnuSt7795_1_click((object)this.mnuSt7795_1, EventArgs.Empty);
+                    this.mnuSt7795_1_click(this.mnuSt7795_1, EventArgs.Empty);
                     break;
                 case 1210:
-                    this.mnuSt7811_1_click((object)this.mnuSt7811_1, EventArgs.Empty);
+                    this.mnuSt7811_1_click(this.mnuSt7811_1, EventArgs.Empty);
                     break;
                 case 1220:
-                    this.mnuSt15590_1_click((object)this.mnuSt15590_1, EventArgs.Empty);
+                    this.mnuSt15590_1_click(this.mnuSt15590_1, EventArgs.Empty);
                     break;
                 case 1300:
-                    this.mnuSt7817_1_click((object)this.mnuSt7817_1, EventArgs.Empty);
+                    this.mnuSt7817_1_click(this.mnuSt7817_1, EventArgs.Empty);
                     break;
                 case 1400:
-                    this.mnuSt7798_2_click((object)this.mnuSt7798_2, EventArgs.Empty);
+                    this.mnuSt7798_2_click(this.mnuSt7798_2, EventArgs.Empty);
                     break;
                 case 1410:
-                    this.mnuSt7796_2_click((object)this.mnuSt7796_2, EventArgs.Empty);
+                    this.mnuSt7796_2_click(this.mnuSt7796_2, EventArgs.Empty);
                     break;
                 case 1420:
-                    this.mnuSt7805_2_click((object)this.mnuSt7805_2, EventArgs.Empty);
+                    this.mnuSt7805_2_click(this.mnuSt7805_2, EventArgs.Empty);
                     break;
                 case 1430:
-                    this.mnuSt7808_2_click((object)this.mnuSt7808_2, EventArgs.Empty);
+                    this.mnuSt7808_2_click(this.mnuSt7808_2, EventArgs.Empty);
                     break;
                 case 1500:
-                    this.mnuSt7795_2_click((object)this.mnuSt7795_2, EventArgs.Empty);
+                    this.mnuSt7795_2_click(this.mnuSt7795_2, EventArgs.Empty);
                     break;
                 case 1510:
-                    this.mnuSt7811_2_click((object)this.mnuSt7811_2, EventArgs.Empty);
+                    this.mnuSt7811_2_click(this.mnuSt7811_2, EventArgs.Empty);
                     break;
                 case 1600:
-                    this.mnuSt7817_2_click((object)this.mnuSt7817_2, EventArgs.Empty);
+                    this.mnuSt7817_2_click(this.mnuSt7817_2, EventArgs.Empty);
                     break;
                 case 2100:
                     this.rButH2.Checked = true;
-                    this.rButH2_click((object)this.rButH2, EventArgs.Empty);
+                    this.rButH2_click(this.rButH2, EventArgs.Empty);
                     this.rButC1.Checked = true;
                     break;
                 case 2110:
-                    this.mnuSt7796_3_click((object)this.mnuSt7796_3, EventArgs.Empty);
+                    this.mnuSt7796_3_click(this.mnuSt7796_3, EventArgs.Empty);
                     break;
                 case 2120:
-                    this.mnuSt7805_3_click((object)this.mnuSt7805_3, EventArgs.Empty);
+                    this.mnuSt7805_3_click(this.mnuSt7805_3, EventArgs.Empty);
                     break;
                 case 2130:
-                    this.mnuSt7808_3_click((object)this.mnuSt7808_3, EventArgs.Empty);
+                    this.mnuSt7808_3_click(this.mnuSt7808_3, EventArgs.Empty);
                     break;
                 case 2200:
-                    this.mnuSt7795_3_click((object)this.mnuSt7795_3, EventArgs.Empty);
+                    this.mnuSt7795_3_click(this.mnuSt7795_3, EventArgs.Empty);
                     break;
                 case 2210:
-                    this.mnuSt7811_3_click((object)this.mnuSt7811_3, EventArgs.Empty);
+                    this.mnuSt7811_3_click(this.mnuSt7811_3, EventArgs.Empty);
                     break;
                 case 3100:
                     this.rButH3.Checked = true;
-                    this.rButH3_click((object)this.rButH3, EventArgs.Empty);
+                    this.rButH3_click(this.rButH3, EventArgs.Empty);
                     this.rButC1.Checked = true;
                     break;
                 case 3110:
-                    this.mnuSt7796_4_click((object)this.mnuSt7796_4, EventArgs.Empty);
+                    this.mnuSt7796_4_click(this.mnuSt7796_4, EventArgs.Empty);
                     break;
                 case 3120:
-                    this.mnuSt7805_4_click((object)this.mnuSt7805_4, EventArgs.Empty);
+                    this.mnuSt7805_4_click(this.mnuSt7805_4, EventArgs.Empty);
                     break;
                 case 3130:
-                    this.mnuSt7808_4_click((object)this.mnuSt7808_4, EventArgs.Empty);
+                    this.mnuSt7808_4_click(this.mnuSt7808_4, EventArgs.Empty);
                     break;
                 case 3140:
-                    this.mnuSt15591_2_click((object)this.mnuSt15591_2, EventArgs.Empty);
+                    this.mnuSt15591_2_click(this.mnuSt15591_2, EventArgs.Empty);
                     break;
                 case 3200:
-                    this.mnuSt7795_4_click((object)this.mnuSt7795_4, EventArgs.Empty);
+                    this.mnuSt7795_4_click(this.mnuSt7795_4, EventArgs.Empty);
                     break;
                 case 3210:
-                    this.mnuSt7811_4_click((object)this.mnuSt7811_4, EventArgs.Empty);
+                    this.mnuSt7811_4_click(this.mnuSt7811_4, EventArgs.Empty);
                     break;
                 case 3220:
-                    this.mnuSt15590_2_click((object)this.mnuSt15590_2, EventArgs.Empty);
+                    this.mnuSt15590_2_click(this.mnuSt15590_2, EventArgs.Empty);
                     break;
                 case 3400:
-                    this.mnuSt7796_5_click((object)this.mnuSt7796_5, EventArgs.Empty);
+                    this.mnuSt7796_5_click(this.mnuSt7796_5, EventArgs.Empty);
                     break;
                 case 3410:
-                    this.mnuSt7808_5_click((object)this.mnuSt7808_5, EventArgs.Empty);
+                    this.mnuSt7808_5_click(this.mnuSt7808_5, EventArgs.Empty);
                     break;
                 case 3500:
-                    this.mnuSt7795_5_click((object)this.mnuSt7795_5, EventArgs.Empty);
+                    this.mnuSt7795_5_click(this.mnuSt7795_5, EventArgs.Empty);
                     break;
                 case 3510:
-                    this.mnuSt7811_5_click((object)this.mnuSt7811_5, EventArgs.Empty);
+                    this.mnuSt7811_5_click(this.mnuSt7811_5, EventArgs.Empty);
                     break;
                 default:
                     this.rButH1.Checked = true;
-                    this.rButH1_click((object)this.rButH1, EventArgs.Empty);
+                    this.rButH1_click(this.rButH1, EventArgs.Empty);
                     this.rButC1.Checked = true;
                     break;
             }
@@ -1075,63 +1075,63 @@ namespace CyteRel.Plugins.ESKD.Bolt
             switch (this.state)
             {
                 case 1100:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[0]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[1]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[3]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[4]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[6]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[7]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[0]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[1]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[3]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[4]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[6]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[7]);
                     break;
                 case 1200:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[2]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[5]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[8]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[2]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[5]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[8]);
                     break;
                 case 1300:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[9]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[9]);
                     break;
                 case 1400:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[0]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[1]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[3]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[4]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[0]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[1]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[3]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[4]);
                     break;
                 case 1500:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[2]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[5]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[2]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[5]);
                     break;
                 case 1600:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[9]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[9]);
                     break;
                 case 2100:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[0]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[1]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[3]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[4]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[0]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[1]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[3]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[4]);
                     break;
                 case 2200:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[2]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[5]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[2]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[5]);
                     break;
                 case 3100:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[0]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[1]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[3]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[4]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[7]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[0]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[1]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[3]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[4]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[7]);
                     break;
                 case 3200:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[2]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[5]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[8]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[2]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[5]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[8]);
                     break;
                 case 3400:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[1]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[4]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[1]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[4]);
                     break;
                 case 3500:
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[2]);
-                    this.cboStName.Items.Add((object)this.mD.name_ISO[5]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[2]);
+                    this.cboStName.Items.Add(this.mD.name_ISO[5]);
                     break;
             }
             // This assignment raises the selection event. That event is what fills the dimension
@@ -1190,9 +1190,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
         {
             this.cboP.BeginUpdate();
             this.cboP.Items.Clear();
-            this.cboP.Items.Add((object)(float)this.mD.hHB[pos].pMax);
+            this.cboP.Items.Add((float)this.mD.hHB[pos].pMax);
             if ((double)this.mD.hHB[pos].pMax != (double)this.mD.hHB[pos].pMin && second)
-                this.cboP.Items.Add((object)(float)this.mD.hHB[pos].pMin);
+                this.cboP.Items.Add((float)this.mD.hHB[pos].pMin);
             this.cboP.SelectedIndex = 0;
             this.cboP.EndUpdate();
         }
@@ -1218,7 +1218,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 if ((double)l >= 220.0)
                     a += 13f;
             }
-            this.cboB.Items.Add((object)(float)a);
+            this.cboB.Items.Add((float)a);
             this.cboB.SelectedIndex = 0;
             this.cboB.EndUpdate();
         }
@@ -1229,7 +1229,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboL.Items.Clear();
             int count = this.mD.hBCL[pos].list.Count;
             for (int index = 0; index < count; ++index)
-                this.cboL.Items.Add((object)this.mD.hBCL[pos].list[index]);
+                this.cboL.Items.Add(this.mD.hBCL[pos].list[index]);
             this.cboL.SelectedIndex = 0;
             this.cboL.EndUpdate();
         }
@@ -1246,7 +1246,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             if (type == 1)
             {
                 for (int index = 0; index < count; ++index)
-                    this.cboL.Items.Add((object)this.mD.hHB[pos].list[index]);
+                    this.cboL.Items.Add(this.mD.hHB[pos].list[index]);
             }
             else
             {
@@ -1259,8 +1259,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 for (int index2 = index1; index2 < count; ++index2)
                 {
                     list = (float)this.mD.hHB[pos].list[index2];
-                    this.cboL.Items.Add((object)this.mD.hHB[pos].list[index2]);
-                    this.cboL2.Items.Add((object)(float)((double)list - (double)this.mD.hHB[pos].dL));
+                    this.cboL.Items.Add(this.mD.hHB[pos].list[index2]);
+                    this.cboL2.Items.Add((float)((double)list - (double)this.mD.hHB[pos].dL));
                     this.cboL2.SelectedIndex = 0;
                     this.cboL2.EndUpdate();
                 }
@@ -1285,16 +1285,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboBeginUpdate();
             for (int index = 0; index < num1; ++index)
             {
-                this.cboD.Items.Add((object)this.mD.hHB[index + num2].d);
-                this.cboK.Items.Add((object)this.mD.hHB[index + num2].k);
-                this.cboE.Items.Add((object)this.mD.hHB[index + num2].e1);
+                this.cboD.Items.Add(this.mD.hHB[index + num2].d);
+                this.cboK.Items.Add(this.mD.hHB[index + num2].k);
+                this.cboE.Items.Add(this.mD.hHB[index + num2].e1);
             }
             if (type == 2)
             {
                 this.cboD3.BeginUpdate();
                 this.cboD3.Items.Clear();
                 for (int index = 0; index < num1; ++index)
-                    this.cboD3.Items.Add((object)(float)this.mD.hHB[index + num2].d3);
+                    this.cboD3.Items.Add((float)this.mD.hHB[index + num2].d3);
                 this.cboD3.EndUpdate();
             }
             this.cboClick = 1;
@@ -1314,16 +1314,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboBeginUpdate();
             for (int index = num1; index < 22; ++index)
             {
-                this.cboD.Items.Add((object)(float)this.mD.hHB[index].d);
-                this.cboK.Items.Add((object)(float)this.mD.hHB[index].k);
-                this.cboE.Items.Add((object)(float)this.mD.hHB[index].e);
+                this.cboD.Items.Add((float)this.mD.hHB[index].d);
+                this.cboK.Items.Add((float)this.mD.hHB[index].k);
+                this.cboE.Items.Add((float)this.mD.hHB[index].e);
             }
             if (type == 2)
             {
                 this.cboD3.BeginUpdate();
                 this.cboD3.Items.Clear();
                 for (int index = num1; index < 22; ++index)
-                    this.cboD3.Items.Add((object)(float)this.mD.hHB[index].d3);
+                    this.cboD3.Items.Add((float)this.mD.hHB[index].d3);
                 this.cboD3.EndUpdate();
             }
             this.cboClick = 1;
@@ -1771,7 +1771,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboL.Items.Clear();
             int count = this.mD.hHGNB[pos].list.Count;
             for (int index = 0; index < count; ++index)
-                this.cboL.Items.Add((object)this.mD.hHGNB[pos].list[index]);
+                this.cboL.Items.Add(this.mD.hHGNB[pos].list[index]);
             if (type == 2)
             {
                 this.cboL2.BeginUpdate();
@@ -1779,7 +1779,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 for (int index = 0; index < count; ++index)
                 {
                     float list = (float)this.mD.hHGNB[pos].list[index];
-                    this.cboL2.Items.Add((object)(float)((double)list - (double)this.mD.hHGNB[pos].dL));
+                    this.cboL2.Items.Add((float)((double)list - (double)this.mD.hHGNB[pos].dL));
                     this.cboL2.SelectedIndex = 0;
                     this.cboL2.EndUpdate();
                 }
@@ -1796,7 +1796,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             if (type == 1)
             {
                 for (int index = 0; index < count; ++index)
-                    this.cboL.Items.Add((object)this.mD.hHNB[pos].list[index]);
+                    this.cboL.Items.Add(this.mD.hHNB[pos].list[index]);
             }
             else
             {
@@ -1809,8 +1809,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 for (int index2 = index1; index2 < count; ++index2)
                 {
                     list = (float)this.mD.hHNB[pos].list[index2];
-                    this.cboL.Items.Add((object)this.mD.hHNB[pos].list[index2]);
-                    this.cboL2.Items.Add((object)(float)((double)list - (double)this.mD.hHNB[pos].dL));
+                    this.cboL.Items.Add(this.mD.hHNB[pos].list[index2]);
+                    this.cboL2.Items.Add((float)((double)list - (double)this.mD.hHNB[pos].dL));
                     this.cboL2.SelectedIndex = 0;
                     this.cboL2.EndUpdate();
                 }
@@ -2065,7 +2065,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private string convertFloatToString(float value)
         {
-            return (((int)value) < value ? value.ToString() : string.Format("{0}", (object)(int)value));
+            return (((int)value) < value ? value.ToString() : string.Format("{0}", (int)value));
         }
 
         /// <summary>
@@ -2832,7 +2832,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
         private void updateEditors()
         {
-            this.edtAngleLeave((object)null, EventArgs.Empty);
+            this.edtAngleLeave(null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -2847,7 +2847,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
         protected override void OnActivated(EventArgs e)
         {
-            this.OnRedrav((object)null, EventArgs.Empty);
+            this.OnRedrav(null, EventArgs.Empty);
         }
 
         private void OnAutoDetail(object sender, EventArgs e)
