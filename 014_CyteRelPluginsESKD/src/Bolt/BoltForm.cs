@@ -567,8 +567,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboBeginUpdate();
             this.cboD1.BeginUpdate();
             this.cboD1.Items.Clear();
-            int num = 15;
-            for (int index = 0; index < num; ++index)
+            int count = 15;
+            for (int index = 0; index < count; ++index)
             {
                 this.cboD.Items.Add((float)this.mD.hHNB[index].d);
                 this.cboE.Items.Add((float)this.mD.hHNB[index].e);
@@ -579,7 +579,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             {
                 this.cboD3.BeginUpdate();
                 this.cboD3.Items.Clear();
-                for (int index = 0; index < num; ++index)
+                for (int index = 0; index < count; ++index)
                     this.cboD3.Items.Add((float)this.mD.hHNB[index].d3);
                 this.cboD3.EndUpdate();
             }
@@ -595,52 +595,52 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void load7795_15590Data(int type, bool hC)
         {
-            int num1 = 15;
-            int num2 = 0;
+            int count = 15;
+            int first = 0;
             if (hC)
             {
-                num1 = 8;
-                num2 = 7;
+                count = 8;
+                first = 7;
             }
             this.cboBeginUpdate();
             this.cboH.BeginUpdate();
             this.cboD1.BeginUpdate();
             this.cboH.Items.Clear();
             this.cboD1.Items.Clear();
-            for (int index = 0; index < num1; ++index)
+            for (int index = 0; index < count; ++index)
             {
-                this.cboD.Items.Add((float)this.mD.hHGNB[index + num2].d);
-                this.cboD1.Items.Add((float)this.mD.hHGNB[index + num2].d2);
-                this.cboE.Items.Add((float)this.mD.hHGNB[index + num2].e1);
-                this.cboH.Items.Add((float)this.mD.hHGNB[index + num2].h);
+                this.cboD.Items.Add((float)this.mD.hHGNB[index + first].d);
+                this.cboD1.Items.Add((float)this.mD.hHGNB[index + first].d2);
+                this.cboE.Items.Add((float)this.mD.hHGNB[index + first].e1);
+                this.cboH.Items.Add((float)this.mD.hHGNB[index + first].h);
             }
             switch (type)
             {
                 case 1:
-                    for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
+                    for (int index = 0; index < count; ++index)
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num1; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
-                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + first].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
-                    for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
+                    for (int index = 0; index < count; ++index)
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k1);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num1; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
-                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + first].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -658,14 +658,14 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void load7811Data(int type)
         {
-            int num1 = 15;
-            int num2 = 0;
+            int count = 15;
+            int first = 0;
             this.cboBeginUpdate();
             this.cboH.BeginUpdate();
             this.cboD1.BeginUpdate();
             this.cboH.Items.Clear();
             this.cboD1.Items.Clear();
-            for (int index = 0; index < num1; ++index)
+            for (int index = 0; index < count; ++index)
             {
                 this.cboD.Items.Add((float)this.mD.hHGNB[index].d);
                 this.cboD1.Items.Add((float)this.mD.hHGNB[index].d2);
@@ -675,30 +675,30 @@ namespace CyteRel.Plugins.ESKD.Bolt
             switch (type)
             {
                 case 1:
-                    for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
+                    for (int index = 0; index < count; ++index)
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num1; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
-                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + first].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
-                    for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
+                    for (int index = 0; index < count; ++index)
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k1);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num1; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
-                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + num2].d3);
-                        this.cboK.Items.Add((float)this.mD.hHGNB[index + num2].k1);
+                        this.cboD3.Items.Add((float)this.mD.hHGNB[index + first].d3);
+                        this.cboK.Items.Add((float)this.mD.hHGNB[index + first].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -717,46 +717,46 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void load7796_15591Data(int type, bool hC)
         {
-            int num1 = 14;
-            int num2 = 8;
+            int count = 14;
+            int first = 8;
             if (hC)
             {
-                num1 = 8;
-                num2 = 14;
+                count = 8;
+                first = 14;
             }
             this.cboBeginUpdate();
-            for (int index = 0; index < num1; ++index)
+            for (int index = 0; index < count; ++index)
             {
-                this.cboD.Items.Add(this.mD.hHB[index + num2].d);
-                this.cboE.Items.Add(this.mD.hHB[index + num2].e3);
+                this.cboD.Items.Add(this.mD.hHB[index + first].d);
+                this.cboE.Items.Add(this.mD.hHB[index + first].e3);
             }
             switch (type)
             {
                 case 1:
-                    for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add((float)this.mD.hHB[index + num2].k1);
+                    for (int index = 0; index < count; ++index)
+                        this.cboK.Items.Add((float)this.mD.hHB[index + first].k1);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num1; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
-                        this.cboD3.Items.Add(this.mD.hHB[index + num2].d3);
-                        this.cboK.Items.Add(this.mD.hHB[index + num2].k1);
+                        this.cboD3.Items.Add(this.mD.hHB[index + first].d3);
+                        this.cboK.Items.Add(this.mD.hHB[index + first].k1);
                     }
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
-                    for (int index = 0; index < num1; ++index)
-                        this.cboK.Items.Add(this.mD.hHB[index + num2].k);
+                    for (int index = 0; index < count; ++index)
+                        this.cboK.Items.Add(this.mD.hHB[index + first].k);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num1; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
-                        this.cboD3.Items.Add(this.mD.hHB[index + num2].d3);
-                        this.cboK.Items.Add(this.mD.hHB[index + num2].k);
+                        this.cboD3.Items.Add(this.mD.hHB[index + first].d3);
+                        this.cboK.Items.Add(this.mD.hHB[index + first].k);
                     }
                     this.cboD3.EndUpdate();
                     break;
@@ -771,9 +771,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void load7808Data(int type)
         {
-            int num = 14;
+            int count = 14;
             this.cboBeginUpdate();
-            for (int index = 0; index < num; ++index)
+            for (int index = 0; index < count; ++index)
             {
                 this.cboD.Items.Add((float)this.mD.hHB[index + 8].d);
                 this.cboE.Items.Add((float)this.mD.hHB[index + 8].e2);
@@ -781,13 +781,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
             switch (type)
             {
                 case 1:
-                    for (int index = 0; index < num; ++index)
+                    for (int index = 0; index < count; ++index)
                         this.cboK.Items.Add((float)this.mD.hHB[index + 8].k1);
                     break;
                 case 2:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
                         this.cboD3.Items.Add((float)this.mD.hHB[index + 8].d3);
                         this.cboK.Items.Add((float)this.mD.hHB[index + 8].k1);
@@ -795,13 +795,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
                     this.cboD3.EndUpdate();
                     break;
                 case 3:
-                    for (int index = 0; index < num; ++index)
+                    for (int index = 0; index < count; ++index)
                         this.cboK.Items.Add((float)this.mD.hHB[index + 8].k);
                     break;
                 case 4:
                     this.cboD3.BeginUpdate();
                     this.cboD3.Items.Clear();
-                    for (int index = 0; index < num; ++index)
+                    for (int index = 0; index < count; ++index)
                     {
                         this.cboD3.Items.Add((float)this.mD.hHB[index + 8].d3);
                         this.cboK.Items.Add((float)this.mD.hHB[index + 8].k);
@@ -1250,13 +1250,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
             }
             else
             {
-                int index1 = 0;
+                int first = 0;
                 this.cboL2.BeginUpdate();
                 this.cboL2.Items.Clear();
                 float list;
-                for (list = (float)this.mD.hHB[pos].list[index1]; (double)this.mD.hHB[pos].l_2 > (double)list; list = (float)this.mD.hHB[pos].list[index1])
-                    ++index1;
-                for (int index2 = index1; index2 < count; ++index2)
+                for (list = (float)this.mD.hHB[pos].list[first]; (double)this.mD.hHB[pos].l_2 > (double)list; list = (float)this.mD.hHB[pos].list[first])
+                    ++first;
+                for (int index2 = first; index2 < count; ++index2)
                 {
                     list = (float)this.mD.hHB[pos].list[index2];
                     this.cboL.Items.Add(this.mD.hHB[pos].list[index2]);
@@ -1275,26 +1275,26 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void load7798_15589Data(int type, bool hC)
         {
-            int num1 = 15;
-            int num2 = 7;
+            int count = 15;
+            int first = 7;
             if (hC)
             {
-                num1 = 13;
-                num2 = 9;
+                count = 13;
+                first = 9;
             }
             this.cboBeginUpdate();
-            for (int index = 0; index < num1; ++index)
+            for (int index = 0; index < count; ++index)
             {
-                this.cboD.Items.Add(this.mD.hHB[index + num2].d);
-                this.cboK.Items.Add(this.mD.hHB[index + num2].k);
-                this.cboE.Items.Add(this.mD.hHB[index + num2].e1);
+                this.cboD.Items.Add(this.mD.hHB[index + first].d);
+                this.cboK.Items.Add(this.mD.hHB[index + first].k);
+                this.cboE.Items.Add(this.mD.hHB[index + first].e1);
             }
             if (type == 2)
             {
                 this.cboD3.BeginUpdate();
                 this.cboD3.Items.Clear();
-                for (int index = 0; index < num1; ++index)
-                    this.cboD3.Items.Add((float)this.mD.hHB[index + num2].d3);
+                for (int index = 0; index < count; ++index)
+                    this.cboD3.Items.Add((float)this.mD.hHB[index + first].d3);
                 this.cboD3.EndUpdate();
             }
             this.cboClick = 1;
@@ -1308,11 +1308,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void load7805Data(int type)
         {
-            int num1 = 0;
+            int first = 0;
             if (type != 1)
-                num1 = 5;
+                first = 5;
             this.cboBeginUpdate();
-            for (int index = num1; index < 22; ++index)
+            for (int index = first; index < 22; ++index)
             {
                 this.cboD.Items.Add((float)this.mD.hHB[index].d);
                 this.cboK.Items.Add((float)this.mD.hHB[index].k);
@@ -1322,7 +1322,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             {
                 this.cboD3.BeginUpdate();
                 this.cboD3.Items.Clear();
-                for (int index = num1; index < 22; ++index)
+                for (int index = first; index < 22; ++index)
                     this.cboD3.Items.Add((float)this.mD.hHB[index].d3);
                 this.cboD3.EndUpdate();
             }
@@ -1800,13 +1800,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
             }
             else
             {
-                int index1 = 0;
+                int first = 0;
                 this.cboL2.BeginUpdate();
                 this.cboL2.Items.Clear();
                 float list;
-                for (list = (float)this.mD.hHNB[pos].list[index1]; (double)this.mD.hHNB[pos].l_2 > (double)list; list = (float)this.mD.hHNB[pos].list[index1])
-                    ++index1;
-                for (int index2 = index1; index2 < count; ++index2)
+                for (list = (float)this.mD.hHNB[pos].list[first]; (double)this.mD.hHNB[pos].l_2 > (double)list; list = (float)this.mD.hHNB[pos].list[first])
+                    ++first;
+                for (int index2 = first; index2 < count; ++index2)
                 {
                     list = (float)this.mD.hHNB[pos].list[index2];
                     this.cboL.Items.Add(this.mD.hHNB[pos].list[index2]);
