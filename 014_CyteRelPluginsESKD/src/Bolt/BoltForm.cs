@@ -997,14 +997,14 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.edtStep.DoubleValue = BoltSettings.Default.S_B_stepAngle;
             this.edtAngle.DoubleValue = BoltSettings.Default.S_B_angle;
             // The stored flag means automatic, so the check box and editors take its inverse.
-            bool flag1 = BoltSettings.Default.S_B_autoWidth;
-            this.chBoxLineWidth.Checked = !flag1;
-            ((Control)this.edtLW).Enabled = !flag1;
-            ((Control)this.edtHLW).Enabled = !flag1;
-            bool flag2 = BoltSettings.Default.S_B_autoDetail;
-            this.chBoxLen.Checked = !flag2;
-            ((Control)this.edtDashedL).Enabled = !flag2;
-            ((Control)this.edtDashDotL).Enabled = !flag2;
+            bool autoWidth = BoltSettings.Default.S_B_autoWidth;
+            this.chBoxLineWidth.Checked = !autoWidth;
+            ((Control)this.edtLW).Enabled = !autoWidth;
+            ((Control)this.edtHLW).Enabled = !autoWidth;
+            bool autoDetail = BoltSettings.Default.S_B_autoDetail;
+            this.chBoxLen.Checked = !autoDetail;
+            ((Control)this.edtDashedL).Enabled = !autoDetail;
+            ((Control)this.edtDashDotL).Enabled = !autoDetail;
             this.btnScrewColor.ColorNumber = BoltSettings.Default.S_B_screwColor;
             this.btnAxesColor.ColorNumber = BoltSettings.Default.S_B_axesColor;
         }
