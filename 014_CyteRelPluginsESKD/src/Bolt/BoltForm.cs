@@ -2074,120 +2074,120 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         private void nameBolt()
         {
-            string empty = string.Empty;
-            string str1 = this.convertFloatToString(float.Parse(this.cboD.SelectedItem.ToString()));
-            string str2 = " - 6g X " + this.convertFloatToString(float.Parse(this.cboL.SelectedItem.ToString()));
+            string pitch = string.Empty;
+            string diameter = this.convertFloatToString(float.Parse(this.cboD.SelectedItem.ToString()));
+            string length = " - 6g X " + this.convertFloatToString(float.Parse(this.cboL.SelectedItem.ToString()));
             if (this.cboP.SelectedIndex == 1)
             {
                 float swichVal = float.Parse(this.cboP.SelectedItem.ToString());
-                empty = " X " + this.convertFloatToString(swichVal);
+                pitch = " X " + this.convertFloatToString(swichVal);
             }
             switch (this.state)
             {
                 case 1100:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[0];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[0];
                     break;
                 case 1400:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[0];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[0];
                     break;
                 case 2100:
-                    this.nBolt = this.BOLT_3M_S + str1 + empty + str2 + this.mD.number_ISO[0];
+                    this.nBolt = this.BOLT_3M_S + diameter + pitch + length + this.mD.number_ISO[0];
                     break;
                 case 3100:
-                    this.nBolt = this.BOLT_4M_S + str1 + empty + str2 + this.mD.number_ISO[0];
+                    this.nBolt = this.BOLT_4M_S + diameter + pitch + length + this.mD.number_ISO[0];
                     break;
                 case 1110:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[1];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[1];
                     break;
                 case 1410:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[1];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[1];
                     break;
                 case 2110:
-                    this.nBolt = this.BOLT_3M_S + str1 + empty + str2 + this.mD.number_ISO[1];
+                    this.nBolt = this.BOLT_3M_S + diameter + pitch + length + this.mD.number_ISO[1];
                     break;
                 case 3110:
-                    this.nBolt = this.BOLT_4M_S + str1 + empty + str2 + this.mD.number_ISO[1];
+                    this.nBolt = this.BOLT_4M_S + diameter + pitch + length + this.mD.number_ISO[1];
                     break;
                 case 3400:
-                    this.nBolt = this.BOLT_5M_S + str1 + empty + str2 + this.mD.number_ISO[1];
+                    this.nBolt = this.BOLT_5M_S + diameter + pitch + length + this.mD.number_ISO[1];
                     break;
                 case 1200:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[2];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[2];
                     break;
                 case 1500:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[2];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[2];
                     break;
                 case 2200:
-                    this.nBolt = this.BOLT_3M_S + str1 + empty + str2 + this.mD.number_ISO[2];
+                    this.nBolt = this.BOLT_3M_S + diameter + pitch + length + this.mD.number_ISO[2];
                     break;
                 case 3200:
-                    this.nBolt = this.BOLT_4M_S + str1 + empty + str2 + this.mD.number_ISO[2];
+                    this.nBolt = this.BOLT_4M_S + diameter + pitch + length + this.mD.number_ISO[2];
                     break;
                 case 3500:
-                    this.nBolt = this.BOLT_5M_S + str1 + empty + str2 + this.mD.number_ISO[2];
+                    this.nBolt = this.BOLT_5M_S + diameter + pitch + length + this.mD.number_ISO[2];
                     break;
                 case 1120:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[3];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[3];
                     break;
                 case 1420:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[3];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[3];
                     break;
                 case 2120:
-                    this.nBolt = this.BOLT_3M_S + str1 + empty + str2 + this.mD.number_ISO[3];
+                    this.nBolt = this.BOLT_3M_S + diameter + pitch + length + this.mD.number_ISO[3];
                     break;
                 case 3120:
-                    this.nBolt = this.BOLT_4M_S + str1 + empty + str2 + this.mD.number_ISO[3];
+                    this.nBolt = this.BOLT_4M_S + diameter + pitch + length + this.mD.number_ISO[3];
                     break;
                 case 1130:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[4];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[4];
                     break;
                 case 1430:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[4];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[4];
                     break;
                 case 2130:
-                    this.nBolt = this.BOLT_3M_S + str1 + empty + str2 + this.mD.number_ISO[4];
+                    this.nBolt = this.BOLT_3M_S + diameter + pitch + length + this.mD.number_ISO[4];
                     break;
                 case 3130:
-                    this.nBolt = this.BOLT_4M_S + str1 + empty + str2 + this.mD.number_ISO[4];
+                    this.nBolt = this.BOLT_4M_S + diameter + pitch + length + this.mD.number_ISO[4];
                     break;
                 case 3410:
-                    this.nBolt = this.BOLT_5M_S + str1 + empty + str2 + this.mD.number_ISO[4];
+                    this.nBolt = this.BOLT_5M_S + diameter + pitch + length + this.mD.number_ISO[4];
                     break;
                 case 1210:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[5];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[5];
                     break;
                 case 1510:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[5];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[5];
                     break;
                 case 2210:
-                    this.nBolt = this.BOLT_3M_S + str1 + empty + str2 + this.mD.number_ISO[5];
+                    this.nBolt = this.BOLT_3M_S + diameter + pitch + length + this.mD.number_ISO[5];
                     break;
                 case 3210:
-                    this.nBolt = this.BOLT_4M_S + str1 + empty + str2 + this.mD.number_ISO[5];
+                    this.nBolt = this.BOLT_4M_S + diameter + pitch + length + this.mD.number_ISO[5];
                     break;
                 case 3510:
-                    this.nBolt = this.BOLT_5M_S + str1 + empty + str2 + this.mD.number_ISO[5];
+                    this.nBolt = this.BOLT_5M_S + diameter + pitch + length + this.mD.number_ISO[5];
                     break;
                 case 1140:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[6];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[6];
                     break;
                 case 1150:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[7];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[7];
                     break;
                 case 3140:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[7];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[7];
                     break;
                 case 1220:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[8];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[8];
                     break;
                 case 3220:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[8];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[8];
                     break;
                 case 1300:
-                    this.nBolt = this.BOLT_M_S + str1 + empty + str2 + this.mD.number_ISO[9];
+                    this.nBolt = this.BOLT_M_S + diameter + pitch + length + this.mD.number_ISO[9];
                     break;
                 case 1600:
-                    this.nBolt = this.BOLT_2M_S + str1 + empty + str2 + this.mD.number_ISO[9];
+                    this.nBolt = this.BOLT_2M_S + diameter + pitch + length + this.mD.number_ISO[9];
                     break;
             }
             this.lblCuCh.Text = this.nBolt;
