@@ -2346,31 +2346,31 @@ namespace CyteRel.Plugins.ESKD.Bolt
         public int[] CreateObjects()
         {
             int selectedIndex = this.cboD.SelectedIndex;
-            double num1 = (double)float.Parse(this.cboD.SelectedItem.ToString());
-            double num2 = this.returnScale();
+            double diameter = (double)float.Parse(this.cboD.SelectedItem.ToString());
+            double scale = this.returnScale();
             string strDataString1 = string.Empty;
             if (this.chBoxName.Checked)
                 strDataString1 = this.lblCuCh.Text;
             double lineWidth1;
-            double num3;
+            double hiddenLineWidth;
             // When the box is checked, the stored widths are used. Otherwise, the width is d / 10
             // times the scale, capped at 1, and hidden lines are half of that. For example, M8 at
             // 1:1 gives 0.8 and 0.4, and M12 gives 1.0 and 0.5.
             if (this.chBoxLineWidth.Checked)
             {
                 lineWidth1 = BoltSettings.Default.S_B_lineWidth;
-                num3 = BoltSettings.Default.S_B_invisibleLineWidth;
+                hiddenLineWidth = BoltSettings.Default.S_B_invisibleLineWidth;
             }
             else
             {
-                lineWidth1 = num1 / 10.0 * num2;
+                lineWidth1 = diameter / 10.0 * scale;
                 lineWidth1 = lineWidth1 > 1.0 ? 1.0 : lineWidth1;
-                num3 = lineWidth1 / 2.0;
+                hiddenLineWidth = lineWidth1 / 2.0;
             }
-            Carving carving = new Carving(lineWidth1, num3, BoltSettings.Default.S_B_screwColor);
-            Heads heads = new Heads(lineWidth1, num3, BoltSettings.Default.S_B_screwColor);
-            DrawObject drawObject = new DrawObject(0.0, num3, BoltSettings.Default.S_B_axesColor);
-            drawObject.setScale(num2);
+            Carving carving = new Carving(lineWidth1, hiddenLineWidth, BoltSettings.Default.S_B_screwColor);
+            Heads heads = new Heads(lineWidth1, hiddenLineWidth, BoltSettings.Default.S_B_screwColor);
+            DrawObject drawObject = new DrawObject(0.0, hiddenLineWidth, BoltSettings.Default.S_B_axesColor);
+            drawObject.setScale(scale);
             // Manual dash lengths are divided by 2.5 for dashed lines and 6.3 for dash-dot lines
             // to get the line scales. Without them, small drawings (d times scale below 6) use a
             // finer fixed scale.
@@ -2380,7 +2380,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 heads.setScale(BoltSettings.Default.S_B_dashedLineDetail / 2.5);
                 drawObject.setLineScale(BoltSettings.Default.S_B_dashdotLineDetail / 6.3);
             }
-            else if (num1 * num2 < 6.0)
+            else if (diameter * scale < 6.0)
             {
                 carving.setScale(0.3);
                 heads.setScale(0.3);
@@ -2702,7 +2702,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                     // The axis overshoots each end by 10% of L + k, but at most 5 drawing units
                     // after scaling. For example, L = 40 and k = 5.5 give 4.55; at 1:1 the limit
                     // of 5 is not reached.
-                    zExtOfZAxis = (f + e1) * 0.1f > 5.0 / num2 ? 5.0 / num2 : (f + e1) * 0.1f;
+                    zExtOfZAxis = (f + e1) * 0.1f > 5.0 / scale ? 5.0 / scale : (f + e1) * 0.1f;
                     pt1_3[1] -= zExtOfZAxis + (double)f;
                     drawObject.drawYAxis(pt1_3, (double)f + (double)e1 + 2.0 * zExtOfZAxis);
                     ids[0] = drawObject.makeNamedGroup(heads.getID(), carving.getID(), drawObject.getID(), strDataString1);
@@ -2710,13 +2710,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 case 50:
                     // In the head-only view, the axis spans the head height plus 30% of it at each
                     // end, at most 3 drawing units.
-                    zExtOfZAxis = e1 * 0.3f > 3.0 / num2 ? 3.0 / num2 : e1 * 0.3f;
+                    zExtOfZAxis = e1 * 0.3f > 3.0 / scale ? 3.0 / scale : e1 * 0.3f;
                     pt1_3[1] -= zExtOfZAxis;
                     drawObject.drawYAxis(pt1_3, (double)e1 + 2.0 * zExtOfZAxis);
                     ids[0] = drawObject.makeNamedGroup(heads.getID(), drawObject.getID(), strDataString1);
                     break;
                 case 60:
-                    zExtOfZAxis = (f + e1) * 0.1f > 5.0 / num2 ? 5.0 / num2 : (f + e1) * 0.1f;
+                    zExtOfZAxis = (f + e1) * 0.1f > 5.0 / scale ? 5.0 / scale : (f + e1) * 0.1f;
                     pt1_3[1] -= zExtOfZAxis + (double)f;
                     drawObject.drawYAxis(pt1_3, (double)f + (double)e1 + 2.0 * zExtOfZAxis);
                     ids[0] = drawObject.makeNamedGroup(heads.getID(), carving.getID(), drawObject.getID(), strDataString1);
@@ -2724,7 +2724,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                 case 70:
                     // Each cross axis extends 1.2 times d, but no more than d plus 10 drawing
                     // units.
-                    zExtOfZAxis = num4 * 1.2f > num4 + 10.0 / num2 ? num4 + 10.0 / num2 : num4 * 1.2f;
+                    zExtOfZAxis = num4 * 1.2f > num4 + 10.0 / scale ? num4 + 10.0 / scale : num4 * 1.2f;
                     drawObject.drawCrossAxes(pt1_1, zExtOfZAxis);
                     ids[0] = drawObject.makeNamedGroup(heads.getID(), drawObject.getID(), strDataString1);
                     break;
@@ -2735,7 +2735,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             // Setting Z to 30 turns pt1_2 into a second point above the origin, which defines the
             // rotation axis as the drawing normal.
             pt1_2[2] = 30.0;
-            CyteRel.bCAD4.bCAD.scale(ids, false, pt1_1, num2, num2, 1.0);
+            CyteRel.bCAD4.bCAD.scale(ids, false, pt1_1, scale, scale, 1.0);
             CyteRel.bCAD4.bCAD.rotate(ids, false, pt1_1, pt1_2, this.edtAngle.DoubleValue * Math.PI / 180.0);
             // The insertion base point is the origin where the head was drawn.
             this.BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(pt1_1), false);
@@ -2777,14 +2777,14 @@ namespace CyteRel.Plugins.ESKD.Bolt
         /// </summary>
         public void drawPreview()
         {
-            double num1 = -this.edtAngle.DoubleValue * (Math.PI / 180.0);
-            double num2 = Math.Cos(num1);
-            double num3 = Math.Sin(num1);
-            double num4 = (double)this.picPreview.ClientRectangle.Height / 88.0;
+            double radians = -this.edtAngle.DoubleValue * (Math.PI / 180.0);
+            double cos = Math.Cos(radians);
+            double sin = Math.Sin(radians);
+            double factor = (double)this.picPreview.ClientRectangle.Height / 88.0;
             for (int index = 0; index < this.cSP.Length; ++index)
             {
-                this.cSP[index].X = (int)Round.roundDouble((double)(this.sP[index].X - 44) * num4 * num2 - (double)(this.sP[index].Y - 32) * num4 * num3 + num4 * 44.0);
-                this.cSP[index].Y = (int)Round.roundDouble((double)(this.sP[index].X - 44) * num4 * num3 + (double)(this.sP[index].Y - 32) * num4 * num2 + num4 * 44.0);
+                this.cSP[index].X = (int)Round.roundDouble((double)(this.sP[index].X - 44) * factor * cos - (double)(this.sP[index].Y - 32) * factor * sin + factor * 44.0);
+                this.cSP[index].Y = (int)Round.roundDouble((double)(this.sP[index].X - 44) * factor * sin + (double)(this.sP[index].Y - 32) * factor * cos + factor * 44.0);
             }
             SolidBrush solidBrush = new SolidBrush(Color.White);
             // The drawing uses CreateGraphics instead of the paint arguments, so it is also called
