@@ -426,94 +426,94 @@ namespace CyteRel.Plugins.ESKD.Bolt
       switch (BoltSettings.Default.Nut1State)
       {
         case 100:
-          this.mnuSt_5915_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5915_1_click(null, EventArgs.Empty);
           break;
         case 101:
-          this.mnuSt_15521_click((object) null, EventArgs.Empty);
+          this.mnuSt_15521_click(null, EventArgs.Empty);
           break;
         case 102:
-          this.mnuSt_15523_click((object) null, EventArgs.Empty);
+          this.mnuSt_15523_click(null, EventArgs.Empty);
           break;
         case 103:
-          this.mnuSt_15525_click((object) null, EventArgs.Empty);
+          this.mnuSt_15525_click(null, EventArgs.Empty);
           break;
         case 104:
-          this.mnuSt_5916_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5916_1_click(null, EventArgs.Empty);
           break;
         case 105:
-          this.mnuSt_15522_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_15522_1_click(null, EventArgs.Empty);
           break;
         case 106:
-          this.mnuSt_5927_click((object) null, EventArgs.Empty);
+          this.mnuSt_5927_click(null, EventArgs.Empty);
           break;
         case 107:
-          this.mnuSt_2524_click((object) null, EventArgs.Empty);
+          this.mnuSt_2524_click(null, EventArgs.Empty);
           break;
         case 108:
-          this.mnuSt_15524_click((object) null, EventArgs.Empty);
+          this.mnuSt_15524_click(null, EventArgs.Empty);
           break;
         case 109:
-          this.mnuSt_5931_click((object) null, EventArgs.Empty);
+          this.mnuSt_5931_click(null, EventArgs.Empty);
           break;
         case 110:
-          this.mnuSt_5929_click((object) null, EventArgs.Empty);
+          this.mnuSt_5929_click(null, EventArgs.Empty);
           break;
         case 111:
-          this.mnuSt_2526_click((object) null, EventArgs.Empty);
+          this.mnuSt_2526_click(null, EventArgs.Empty);
           break;
         case 112:
-          this.mnuSt_15526_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_15526_1_click(null, EventArgs.Empty);
           break;
         case 200:
-          this.mnuSt_5915_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_5915_2_click(null, EventArgs.Empty);
           break;
         case 201:
-          this.mnuSt_5916_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_5916_2_click(null, EventArgs.Empty);
           break;
         case 202:
-          this.mnuSt_15522_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_15522_2_click(null, EventArgs.Empty);
           break;
         case 203:
-          this.mnuSt_15526_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_15526_2_click(null, EventArgs.Empty);
           break;
         case 300:
-          this.mnuSt_5915_3_click((object) null, EventArgs.Empty);
+          this.mnuSt_5915_3_click(null, EventArgs.Empty);
           break;
         case 400:
-          this.mnuSt_15526_3_click((object) null, EventArgs.Empty);
+          this.mnuSt_15526_3_click(null, EventArgs.Empty);
           break;
         case 500:
-          this.mnuSt_5918_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5918_1_click(null, EventArgs.Empty);
           break;
         case 501:
-          this.mnuSt_5932_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5932_1_click(null, EventArgs.Empty);
           break;
         case 502:
-          this.mnuSt_5919_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5919_1_click(null, EventArgs.Empty);
           break;
         case 503:
-          this.mnuSt_5933_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5933_1_click(null, EventArgs.Empty);
           break;
         case 504:
-          this.mnuSt_2528_click((object) null, EventArgs.Empty);
+          this.mnuSt_2528_click(null, EventArgs.Empty);
           break;
         case 505:
-          this.mnuSt_5935_click((object) null, EventArgs.Empty);
+          this.mnuSt_5935_click(null, EventArgs.Empty);
           break;
         case 600:
-          this.mnuSt_5918_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_5918_2_click(null, EventArgs.Empty);
           break;
         case 601:
-          this.mnuSt_5932_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_5932_2_click(null, EventArgs.Empty);
           break;
         case 602:
-          this.mnuSt_5919_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_5919_2_click(null, EventArgs.Empty);
           break;
         case 603:
-          this.mnuSt_5933_2_click((object) null, EventArgs.Empty);
+          this.mnuSt_5933_2_click(null, EventArgs.Empty);
           break;
         default:
-          this.mnuSt_5915_1_click((object) null, EventArgs.Empty);
+          this.mnuSt_5915_1_click(null, EventArgs.Empty);
           break;
       }
       // With cboClick at 1, setting cboD below also moves cboE, cboH, cboS and reloads the pitch
@@ -981,31 +981,31 @@ namespace CyteRel.Plugins.ESKD.Bolt
         case 1:
           for (int index = 0; index < 13; ++index)
           {
-            this.cboNS.Items.Add((object) this.mD.name_ISO[index]);
+            this.cboNS.Items.Add(this.mD.name_ISO[index]);
           }
           break;
         case 2:
-          this.cboNS.Items.Add((object) this.mD.name_ISO[0]);
-          this.cboNS.Items.Add((object) this.mD.name_ISO[4]);
-          this.cboNS.Items.Add((object) this.mD.name_ISO[5]);
-          this.cboNS.Items.Add((object) this.mD.name_ISO[12]);
+          this.cboNS.Items.Add(this.mD.name_ISO[0]);
+          this.cboNS.Items.Add(this.mD.name_ISO[4]);
+          this.cboNS.Items.Add(this.mD.name_ISO[5]);
+          this.cboNS.Items.Add(this.mD.name_ISO[12]);
           break;
         case 3:
-          this.cboNS.Items.Add((object) this.mD.name_ISO[0]);
+          this.cboNS.Items.Add(this.mD.name_ISO[0]);
           break;
         case 4:
-          this.cboNS.Items.Add((object) this.mD.name_ISO[12]);
+          this.cboNS.Items.Add(this.mD.name_ISO[12]);
           break;
         case 5:
           for (int index = 13; index < 19; ++index)
           {
-            this.cboNS.Items.Add((object) this.mD.name_ISO[index]);
+            this.cboNS.Items.Add(this.mD.name_ISO[index]);
           }
           break;
         case 6:
           for (int index = 13; index < 17; ++index)
           {
-            this.cboNS.Items.Add((object) this.mD.name_ISO[index]);
+            this.cboNS.Items.Add(this.mD.name_ISO[index]);
           }
           break;
       }
@@ -1160,9 +1160,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
       }
       this.cboP.BeginUpdate();
       this.cboP.Items.Clear();
-      this.cboP.Items.Add((object) (float) this.mD.hNPGB[i + num].pMax);
+      this.cboP.Items.Add((float) this.mD.hNPGB[i + num].pMax);
       if ((double) this.mD.hNPGB[i + num].pMax != (double) this.mD.hNPGB[i + num].pMin)
-        this.cboP.Items.Add((object) (float) this.mD.hNPGB[i + num].pMin);
+        this.cboP.Items.Add((float) this.mD.hNPGB[i + num].pMin);
       // Selecting index 0 fires cboP_selectedIndexChanged, which rebuilds the designation.
       this.cboP.SelectedIndex = 0;
       this.cboP.EndUpdate();
@@ -1315,10 +1315,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 2; index < this.mD.hNPGB.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGB[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGB[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGB[index].h2);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGB[index].s1);
+        this.cboD.Items.Add((float) this.mD.hNPGB[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGB[index].e1);
+        this.cboH.Items.Add((float) this.mD.hNPGB[index].h2);
+        this.cboS.Items.Add((float) this.mD.hNPGB[index].s1);
       }
       // Set before SelectedIndex, so selecting the first diameter also syncs the other lists and
       // loads the pitch.
@@ -1332,10 +1332,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hNPGB.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGB[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGB[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGB[index].h1);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGB[index].s1);
+        this.cboD.Items.Add((float) this.mD.hNPGB[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGB[index].e1);
+        this.cboH.Items.Add((float) this.mD.hNPGB[index].h1);
+        this.cboS.Items.Add((float) this.mD.hNPGB[index].s1);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1350,10 +1350,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 10; index < this.mD.hNPGB.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGB[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGB[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGB[index].h2);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGB[index].s2);
+        this.cboD.Items.Add((float) this.mD.hNPGB[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGB[index].e2);
+        this.cboH.Items.Add((float) this.mD.hNPGB[index].h2);
+        this.cboS.Items.Add((float) this.mD.hNPGB[index].s2);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1365,10 +1365,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 10; index < this.mD.hNPGB.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGB[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGB[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGB[index].h1);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGB[index].s2);
+        this.cboD.Items.Add((float) this.mD.hNPGB[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGB[index].e2);
+        this.cboH.Items.Add((float) this.mD.hNPGB[index].h1);
+        this.cboS.Items.Add((float) this.mD.hNPGB[index].s2);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1380,10 +1380,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hNPGA.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGA[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGA[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGA[index].h1);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGA[index].s1);
+        this.cboD.Items.Add((float) this.mD.hNPGA[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGA[index].e1);
+        this.cboH.Items.Add((float) this.mD.hNPGA[index].h1);
+        this.cboS.Items.Add((float) this.mD.hNPGA[index].s1);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1395,10 +1395,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hNPGA.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGA[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGA[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGA[index].h2);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGA[index].s1);
+        this.cboD.Items.Add((float) this.mD.hNPGA[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGA[index].e1);
+        this.cboH.Items.Add((float) this.mD.hNPGA[index].h2);
+        this.cboS.Items.Add((float) this.mD.hNPGA[index].s1);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1410,10 +1410,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hTN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hTN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hTN[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hTN[index].h1);
-        this.cboS.Items.Add((object) (float) this.mD.hTN[index].s);
+        this.cboD.Items.Add((float) this.mD.hTN[index].d);
+        this.cboE.Items.Add((float) this.mD.hTN[index].e2);
+        this.cboH.Items.Add((float) this.mD.hTN[index].h1);
+        this.cboS.Items.Add((float) this.mD.hTN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1428,10 +1428,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 4; index < this.mD.hTN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hTN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hTN[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hTN[index].h2);
-        this.cboS.Items.Add((object) (float) this.mD.hTN[index].s);
+        this.cboD.Items.Add((float) this.mD.hTN[index].d);
+        this.cboE.Items.Add((float) this.mD.hTN[index].e2);
+        this.cboH.Items.Add((float) this.mD.hTN[index].h2);
+        this.cboS.Items.Add((float) this.mD.hTN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1443,10 +1443,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hNPGC.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGC[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGC[index].e);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGC[index].h);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGC[index].s);
+        this.cboD.Items.Add((float) this.mD.hNPGC[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGC[index].e);
+        this.cboH.Items.Add((float) this.mD.hNPGC[index].h);
+        this.cboS.Items.Add((float) this.mD.hNPGC[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1458,10 +1458,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hSN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hSN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hSN[index].e);
-        this.cboH.Items.Add((object) (float) this.mD.hSN[index].bH1);
-        this.cboS.Items.Add((object) (float) this.mD.hSN[index].s);
+        this.cboD.Items.Add((float) this.mD.hSN[index].d);
+        this.cboE.Items.Add((float) this.mD.hSN[index].e);
+        this.cboH.Items.Add((float) this.mD.hSN[index].bH1);
+        this.cboS.Items.Add((float) this.mD.hSN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1473,10 +1473,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hSN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hSN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hSN[index].e);
-        this.cboH.Items.Add((object) (float) this.mD.hSN[index].bH2);
-        this.cboS.Items.Add((object) (float) this.mD.hSN[index].s);
+        this.cboD.Items.Add((float) this.mD.hSN[index].d);
+        this.cboE.Items.Add((float) this.mD.hSN[index].e);
+        this.cboH.Items.Add((float) this.mD.hSN[index].bH2);
+        this.cboS.Items.Add((float) this.mD.hSN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1494,10 +1494,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = num; index < this.mD.hSCN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hSCN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hSCN[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hSCN[index].bH1);
-        this.cboS.Items.Add((object) (float) this.mD.hSCN[index].s);
+        this.cboD.Items.Add((float) this.mD.hSCN[index].d);
+        this.cboE.Items.Add((float) this.mD.hSCN[index].e1);
+        this.cboH.Items.Add((float) this.mD.hSCN[index].bH1);
+        this.cboS.Items.Add((float) this.mD.hSCN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1512,10 +1512,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = num; index < this.mD.hSCN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hSCN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hSCN[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hSCN[index].bH1);
-        this.cboS.Items.Add((object) (float) this.mD.hSCN[index].s);
+        this.cboD.Items.Add((float) this.mD.hSCN[index].d);
+        this.cboE.Items.Add((float) this.mD.hSCN[index].e2);
+        this.cboH.Items.Add((float) this.mD.hSCN[index].bH1);
+        this.cboS.Items.Add((float) this.mD.hSCN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1534,10 +1534,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = num; index < this.mD.hSCN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hSCN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hSCN[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hSCN[index].bH2);
-        this.cboS.Items.Add((object) (float) this.mD.hSCN[index].s);
+        this.cboD.Items.Add((float) this.mD.hSCN[index].d);
+        this.cboE.Items.Add((float) this.mD.hSCN[index].e1);
+        this.cboH.Items.Add((float) this.mD.hSCN[index].bH2);
+        this.cboS.Items.Add((float) this.mD.hSCN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1549,10 +1549,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 10; index < this.mD.hNPGA.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGA[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGA[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGA[index].h1);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGA[index].s2);
+        this.cboD.Items.Add((float) this.mD.hNPGA[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGA[index].e2);
+        this.cboH.Items.Add((float) this.mD.hNPGA[index].h1);
+        this.cboS.Items.Add((float) this.mD.hNPGA[index].s2);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1564,10 +1564,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 0; index < this.mD.hTN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hTN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hTN[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hTN[index].h1);
-        this.cboS.Items.Add((object) (float) this.mD.hTN[index].s);
+        this.cboD.Items.Add((float) this.mD.hTN[index].d);
+        this.cboE.Items.Add((float) this.mD.hTN[index].e1);
+        this.cboH.Items.Add((float) this.mD.hTN[index].h1);
+        this.cboS.Items.Add((float) this.mD.hTN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1579,10 +1579,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 4; index < this.mD.hTN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hTN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hTN[index].e1);
-        this.cboH.Items.Add((object) (float) this.mD.hTN[index].h2);
-        this.cboS.Items.Add((object) (float) this.mD.hTN[index].s);
+        this.cboD.Items.Add((float) this.mD.hTN[index].d);
+        this.cboE.Items.Add((float) this.mD.hTN[index].e1);
+        this.cboH.Items.Add((float) this.mD.hTN[index].h2);
+        this.cboS.Items.Add((float) this.mD.hTN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1594,10 +1594,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = 10; index < this.mD.hNPGA.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hNPGA[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hNPGA[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hNPGA[index].h2);
-        this.cboS.Items.Add((object) (float) this.mD.hNPGA[index].s2);
+        this.cboD.Items.Add((float) this.mD.hNPGA[index].d);
+        this.cboE.Items.Add((float) this.mD.hNPGA[index].e2);
+        this.cboH.Items.Add((float) this.mD.hNPGA[index].h2);
+        this.cboS.Items.Add((float) this.mD.hNPGA[index].s2);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
@@ -1612,10 +1612,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboBeginUpdate();
       for (int index = num; index < this.mD.hSCN.Length; ++index)
       {
-        this.cboD.Items.Add((object) (float) this.mD.hSCN[index].d);
-        this.cboE.Items.Add((object) (float) this.mD.hSCN[index].e2);
-        this.cboH.Items.Add((object) (float) this.mD.hSCN[index].bH2);
-        this.cboS.Items.Add((object) (float) this.mD.hSCN[index].s);
+        this.cboD.Items.Add((float) this.mD.hSCN[index].d);
+        this.cboE.Items.Add((float) this.mD.hSCN[index].e2);
+        this.cboH.Items.Add((float) this.mD.hSCN[index].bH2);
+        this.cboS.Items.Add((float) this.mD.hSCN[index].s);
       }
       this.cboClick = 1;
       this.cboD.SelectedIndex = 0;
