@@ -1101,19 +1101,19 @@ namespace CyteRel.Plugins.ESKD.Bolt
     }
 
     /// <summary>
-    /// Fills the pitch list from hNPGB at row i + num, where num is a per-type row offset. pMax
+    /// Fills the pitch list from hNPGB at row i + offset, a per-type row offset. pMax
     /// always goes first; pMin is added only when it differs, so a single-pitch size gives one
     /// item.
     /// </summary>
     private void loadCboP(int i)
     {
-      int num = 0;
+      int offset = 0;
       switch (this._state)
       {
         case 100:
         case 200:
         case 300:
-          num = 2;
+          offset = 2;
           break;
         case 101:
         case 103:
@@ -1121,48 +1121,48 @@ namespace CyteRel.Plugins.ESKD.Bolt
         case 107:
         case 109:
         case 111:
-          num = 10;
+          offset = 10;
           break;
         case 102:
         case 108:
-          num = 5;
+          offset = 5;
           break;
         case 104:
         case 106:
         case 110:
         case 201:
-          num = 0;
+          offset = 0;
           break;
         case 112:
         case 203:
         case 400:
-          num = 8;
+          offset = 8;
           break;
         case 202:
         case 504:
         case 505:
-          num = 10;
+          offset = 10;
           break;
         case 500:
         case 501:
-          num = 7;
+          offset = 7;
           break;
         case 502:
         case 503:
-          num = 9;
+          offset = 9;
           break;
         case 600:
         case 601:
         case 602:
         case 603:
-          num = 12;
+          offset = 12;
           break;
       }
       this.cboP.BeginUpdate();
       this.cboP.Items.Clear();
-      this.cboP.Items.Add((float) this.mD.hNPGB[i + num].pMax);
-      if ((double) this.mD.hNPGB[i + num].pMax != (double) this.mD.hNPGB[i + num].pMin)
-        this.cboP.Items.Add((float) this.mD.hNPGB[i + num].pMin);
+      this.cboP.Items.Add((float) this.mD.hNPGB[i + offset].pMax);
+      if ((double) this.mD.hNPGB[i + offset].pMax != (double) this.mD.hNPGB[i + offset].pMin)
+        this.cboP.Items.Add((float) this.mD.hNPGB[i + offset].pMin);
       // Selecting index 0 fires cboP_selectedIndexChanged, which rebuilds the designation.
       this.cboP.SelectedIndex = 0;
       this.cboP.EndUpdate();
@@ -1488,11 +1488,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
     /// </summary>
     private void load5918Data(int type)
     {
-      int num = 0;
+      int first = 0;
       if (type == 2)
-        num = 5;
+        first = 5;
       this.cboBeginUpdate();
-      for (int index = num; index < this.mD.hSCN.Length; ++index)
+      for (int index = first; index < this.mD.hSCN.Length; ++index)
       {
         this.cboD.Items.Add((float) this.mD.hSCN[index].d);
         this.cboE.Items.Add((float) this.mD.hSCN[index].e1);
@@ -1506,11 +1506,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
     private void load5932Data(int type)
     {
-      int num = 0;
+      int first = 0;
       if (type == 2)
-        num = 5;
+        first = 5;
       this.cboBeginUpdate();
-      for (int index = num; index < this.mD.hSCN.Length; ++index)
+      for (int index = first; index < this.mD.hSCN.Length; ++index)
       {
         this.cboD.Items.Add((float) this.mD.hSCN[index].d);
         this.cboE.Items.Add((float) this.mD.hSCN[index].e2);
@@ -1528,11 +1528,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
     /// </summary>
     private void load5919Data(int type)
     {
-      int num = 2;
+      int first = 2;
       if (type == 2)
-        num = 5;
+        first = 5;
       this.cboBeginUpdate();
-      for (int index = num; index < this.mD.hSCN.Length; ++index)
+      for (int index = first; index < this.mD.hSCN.Length; ++index)
       {
         this.cboD.Items.Add((float) this.mD.hSCN[index].d);
         this.cboE.Items.Add((float) this.mD.hSCN[index].e1);
@@ -1606,11 +1606,11 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
     private void load5933Data(int type)
     {
-      int num = 2;
+      int first = 2;
       if (type == 2)
-        num = 5;
+        first = 5;
       this.cboBeginUpdate();
-      for (int index = num; index < this.mD.hSCN.Length; ++index)
+      for (int index = first; index < this.mD.hSCN.Length; ++index)
       {
         this.cboD.Items.Add((float) this.mD.hSCN[index].d);
         this.cboE.Items.Add((float) this.mD.hSCN[index].e2);
