@@ -1185,98 +1185,98 @@ namespace CyteRel.Plugins.ESKD.Bolt
     /// </summary>
     private void nameNut()
     {
-      string str1 = string.Empty;
-      string str2 = " " + this.convertFloatToString(float.Parse(this.cboD.SelectedItem.ToString()));
+      string pitch = string.Empty;
+      string diameter = " " + this.convertFloatToString(float.Parse(this.cboD.SelectedItem.ToString()));
       if (this.cboP.SelectedIndex == 1)
-        str1 = " X " + this.convertFloatToString(float.Parse(this.cboP.SelectedItem.ToString()));
+        pitch = " X " + this.convertFloatToString(float.Parse(this.cboP.SelectedItem.ToString()));
       switch (this._state)
       {
         case 100:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[0];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[0];
           break;
         case 101:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[1];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[1];
           break;
         case 102:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[2];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[2];
           break;
         case 103:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[3];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[3];
           break;
         case 104:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[4];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[4];
           break;
         case 105:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[5];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[5];
           break;
         case 106:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[6];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[6];
           break;
         case 107:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[7];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[7];
           break;
         case 108:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[8];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[8];
           break;
         case 109:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[9];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[9];
           break;
         case 110:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[10];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[10];
           break;
         case 111:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[11];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[11];
           break;
         case 112:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[12];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[12];
           break;
         case 200:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[0];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[0];
           break;
         case 201:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[4];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[4];
           break;
         case 202:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[5];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[5];
           break;
         case 203:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[12];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[12];
           break;
         case 300:
-          this.name = this.NUT_3M_S + str2 + str1 + this.mD.number_ISO[0];
+          this.name = this.NUT_3M_S + diameter + pitch + this.mD.number_ISO[0];
           break;
         case 400:
-          this.name = this.NUT_3M_S + str2 + str1 + this.mD.number_ISO[12];
+          this.name = this.NUT_3M_S + diameter + pitch + this.mD.number_ISO[12];
           break;
         case 500:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[13];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[13];
           break;
         case 501:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[14];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[14];
           break;
         case 502:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[15];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[15];
           break;
         case 503:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[16];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[16];
           break;
         case 504:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[17];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[17];
           break;
         case 505:
-          this.name = this.NUT_M_S + str2 + str1 + this.mD.number_ISO[18];
+          this.name = this.NUT_M_S + diameter + pitch + this.mD.number_ISO[18];
           break;
         case 600:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[13];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[13];
           break;
         case 601:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[14];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[14];
           break;
         case 602:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[15];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[15];
           break;
         case 603:
-          this.name = this.NUT_2M_S + str2 + str1 + this.mD.number_ISO[16];
+          this.name = this.NUT_2M_S + diameter + pitch + this.mD.number_ISO[16];
           break;
       }
       this.lblCurCh.Text = this.name;
