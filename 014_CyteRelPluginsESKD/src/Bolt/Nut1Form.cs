@@ -609,17 +609,17 @@ namespace CyteRel.Plugins.ESKD.Bolt
     {
       // Negated because screen Y grows downward. Without the sign, a positive angle would turn the
       // preview the opposite way from the drawing.
-      double num1 = -this.angle * (Math.PI / 180.0);
+      double radians = -this.angle * (Math.PI / 180.0);
       // Maps the 88-unit design box onto the panel height. A 176-pixel panel gives a factor of 2.
-      double num2 = (double) this.picPreview.ClientRectangle.Height / 88.0;
-      double num3 = Math.Cos(num1);
-      double num4 = Math.Sin(num1);
+      double factor = (double) this.picPreview.ClientRectangle.Height / 88.0;
+      double cos = Math.Cos(radians);
+      double sin = Math.Sin(radians);
       for (int index = 0; index < this.sP.Length; ++index)
       {
         // Rotates about the design point (44, 32), then moves the centre to (44, 44) before
         // scaling, so the nut sits in the middle of the square box.
-        this.cSP[index].X = (int) Round.roundDouble(((double) (this.sP[index].X - 44) * num3 - (double) (this.sP[index].Y - 32) * num4 + 44.0) * num2);
-        this.cSP[index].Y = (int) Round.roundDouble(((double) (this.sP[index].X - 44) * num4 + (double) (this.sP[index].Y - 32) * num3 + 44.0) * num2);
+        this.cSP[index].X = (int) Round.roundDouble(((double) (this.sP[index].X - 44) * cos - (double) (this.sP[index].Y - 32) * sin + 44.0) * factor);
+        this.cSP[index].Y = (int) Round.roundDouble(((double) (this.sP[index].X - 44) * sin + (double) (this.sP[index].Y - 32) * cos + 44.0) * factor);
       }
       Graphics graphics = this.picPreview.CreateGraphics();
       SolidBrush solidBrush = new SolidBrush(this.picPreview.BackColor);
@@ -1912,9 +1912,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
     {
       int selectedIndex = this.cboD.SelectedIndex;
       double d1 = drarebex.DigitalParser.ParseDouble(this.cboD.SelectedItem.ToString());
-      double num1 = drarebex.DigitalParser.ParseDouble(this.cboH.SelectedItem.ToString());
-      double num2 = drarebex.DigitalParser.ParseDouble(this.cboE.SelectedItem.ToString());
-      double num3 = drarebex.DigitalParser.ParseDouble(this.cboP.SelectedItem.ToString());
+      double h = drarebex.DigitalParser.ParseDouble(this.cboH.SelectedItem.ToString());
+      double e = drarebex.DigitalParser.ParseDouble(this.cboE.SelectedItem.ToString());
+      double p = drarebex.DigitalParser.ParseDouble(this.cboP.SelectedItem.ToString());
       string pComments = string.Empty;
       if (this.chBoxName.Checked)
         pComments = this.lblCurCh.Text;
@@ -1974,111 +1974,111 @@ namespace CyteRel.Plugins.ESKD.Bolt
       {
         case 100:
           int index1 = selectedIndex + 2;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGB[index1].s1, this.mD.hNPGB[index1].dw1, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGB[index1].s1, this.mD.hNPGB[index1].dw1, p, pElement);
           break;
         case 101:
           int index2 = selectedIndex + 10;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGB[index2].s2, this.mD.hNPGB[index2].dw2, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGB[index2].s2, this.mD.hNPGB[index2].dw2, p, pElement);
           break;
         case 102:
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hTN[selectedIndex].s, this.mD.hTN[selectedIndex].dw2, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hTN[selectedIndex].s, this.mD.hTN[selectedIndex].dw2, p, pElement);
           break;
         case 103:
           int index3 = selectedIndex + 4;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hTN[index3].s, this.mD.hTN[index3].dw2, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hTN[index3].s, this.mD.hTN[index3].dw2, p, pElement);
           break;
         case 104:
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGB[selectedIndex].s1, this.mD.hNPGB[selectedIndex].dw1, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGB[selectedIndex].s1, this.mD.hNPGB[selectedIndex].dw1, p, pElement);
           break;
         case 105:
           int index4 = selectedIndex + 10;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGB[index4].s2, this.mD.hNPGB[index4].dw2, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGB[index4].s2, this.mD.hNPGB[index4].dw2, p, pElement);
           break;
         case 106:
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGA[selectedIndex].s1, this.mD.hNPGA[selectedIndex].dw1, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGA[selectedIndex].s1, this.mD.hNPGA[selectedIndex].dw1, p, pElement);
           break;
         case 107:
           int index5 = selectedIndex + 10;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGA[index5].s2, this.mD.hNPGA[index5].dw2, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGA[index5].s2, this.mD.hNPGA[index5].dw2, p, pElement);
           break;
         case 108:
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hTN[selectedIndex].s, this.mD.hTN[selectedIndex].dw1, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hTN[selectedIndex].s, this.mD.hTN[selectedIndex].dw1, p, pElement);
           break;
         case 109:
           int index6 = selectedIndex + 4;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hTN[index6].s, this.mD.hTN[index6].dw1, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hTN[index6].s, this.mD.hTN[index6].dw1, p, pElement);
           break;
         case 110:
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGA[selectedIndex].s1, this.mD.hNPGA[selectedIndex].dw1, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGA[selectedIndex].s1, this.mD.hNPGA[selectedIndex].dw1, p, pElement);
           break;
         case 111:
           int index7 = selectedIndex + 10;
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGA[index7].s2, this.mD.hNPGA[index7].dw2, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGA[index7].s2, this.mD.hNPGA[index7].dw2, p, pElement);
           break;
         case 112:
-          nuts.drawHexagonNutA(point, d1, num2, num1, this.mD.hNPGC[selectedIndex].s, this.mD.hNPGC[selectedIndex].dw, num3, pElement);
+          nuts.drawHexagonNutA(point, d1, e, h, this.mD.hNPGC[selectedIndex].s, this.mD.hNPGC[selectedIndex].dw, p, pElement);
           break;
         case 200:
           int index8 = selectedIndex + 2;
-          nuts.drawHexagonNutB(point, d1, num2, num1, this.mD.hNPGB[index8].s1, this.mD.hNPGB[index8].dw1, num3, pElement);
+          nuts.drawHexagonNutB(point, d1, e, h, this.mD.hNPGB[index8].s1, this.mD.hNPGB[index8].dw1, p, pElement);
           break;
         case 201:
-          nuts.drawHexagonNutB(point, d1, num2, num1, this.mD.hNPGB[selectedIndex].s1, this.mD.hNPGB[selectedIndex].dw1, num3, pElement);
+          nuts.drawHexagonNutB(point, d1, e, h, this.mD.hNPGB[selectedIndex].s1, this.mD.hNPGB[selectedIndex].dw1, p, pElement);
           break;
         case 202:
           int index9 = selectedIndex + 10;
-          nuts.drawHexagonNutB(point, d1, num2, num1, this.mD.hNPGB[index9].s2, this.mD.hNPGB[index9].dw2, num3, pElement);
+          nuts.drawHexagonNutB(point, d1, e, h, this.mD.hNPGB[index9].s2, this.mD.hNPGB[index9].dw2, p, pElement);
           break;
         case 203:
-          nuts.drawHexagonNutB(point, d1, num2, num1, this.mD.hNPGC[selectedIndex].s, this.mD.hNPGC[selectedIndex].dw, num3, pElement);
+          nuts.drawHexagonNutB(point, d1, e, h, this.mD.hNPGC[selectedIndex].s, this.mD.hNPGC[selectedIndex].dw, p, pElement);
           break;
         case 300:
           int index10 = selectedIndex + 2;
-          nuts.drawHexagonNutC(point, d1, num2, num1, this.mD.hNPGB[index10].s1, this.mD.hNPGB[index10].dw1, num3, (double) this.mD.hNPGB[index10].hw, pElement);
+          nuts.drawHexagonNutC(point, d1, e, h, this.mD.hNPGB[index10].s1, this.mD.hNPGB[index10].dw1, p, (double) this.mD.hNPGB[index10].hw, pElement);
           break;
         case 400:
-          nuts.drawHexagonNutD(point, d1, num2, num1, this.mD.hNPGC[selectedIndex].s, this.mD.hNPGC[selectedIndex].dw, num3, pElement);
+          nuts.drawHexagonNutD(point, d1, e, h, this.mD.hNPGC[selectedIndex].s, this.mD.hNPGC[selectedIndex].dw, p, pElement);
           break;
         case 500:
-          nuts.drawHexagonNutE(point, d1, num2, num1, this.mD.hSCN[selectedIndex].s, num3, this.mD.hSCN[selectedIndex].h1, this.mD.hSCN[selectedIndex].b, pElement);
+          nuts.drawHexagonNutE(point, d1, e, h, this.mD.hSCN[selectedIndex].s, p, this.mD.hSCN[selectedIndex].h1, this.mD.hSCN[selectedIndex].b, pElement);
           break;
         case 501:
-          nuts.drawHexagonNutE(point, d1, num2, num1, this.mD.hSCN[selectedIndex].s, num3, this.mD.hSCN[selectedIndex].h1, this.mD.hSCN[selectedIndex].b, pElement);
+          nuts.drawHexagonNutE(point, d1, e, h, this.mD.hSCN[selectedIndex].s, p, this.mD.hSCN[selectedIndex].h1, this.mD.hSCN[selectedIndex].b, pElement);
           break;
         case 502:
           int index11 = selectedIndex + 2;
-          nuts.drawHexagonNutE(point, d1, num2, num1, this.mD.hSCN[index11].s, num3, this.mD.hSCN[index11].h2, this.mD.hSCN[index11].b, pElement);
+          nuts.drawHexagonNutE(point, d1, e, h, this.mD.hSCN[index11].s, p, this.mD.hSCN[index11].h2, this.mD.hSCN[index11].b, pElement);
           break;
         case 503:
           int index12 = selectedIndex + 2;
-          nuts.drawHexagonNutE(point, d1, num2, num1, this.mD.hSCN[index12].s, num3, this.mD.hSCN[index12].h2, this.mD.hSCN[index12].b, pElement);
+          nuts.drawHexagonNutE(point, d1, e, h, this.mD.hSCN[index12].s, p, this.mD.hSCN[index12].h2, this.mD.hSCN[index12].b, pElement);
           break;
         case 504:
-          nuts.drawHexagonNutE(point, d1, num2, num1, this.mD.hSN[selectedIndex].s, num3, this.mD.hSN[selectedIndex].h1, this.mD.hSN[selectedIndex].b, pElement);
+          nuts.drawHexagonNutE(point, d1, e, h, this.mD.hSN[selectedIndex].s, p, this.mD.hSN[selectedIndex].h1, this.mD.hSN[selectedIndex].b, pElement);
           break;
         case 505:
-          nuts.drawHexagonNutE(point, d1, num2, num1, this.mD.hSN[selectedIndex].s, num3, this.mD.hSN[selectedIndex].h2, this.mD.hSN[selectedIndex].b, pElement);
+          nuts.drawHexagonNutE(point, d1, e, h, this.mD.hSN[selectedIndex].s, p, this.mD.hSN[selectedIndex].h2, this.mD.hSN[selectedIndex].b, pElement);
           break;
         case 600:
           int selectedIndex1 = selectedIndex + 5;
-          nuts.drawHexagonNutF(point, d1, num2, num1, this.mD.hSCN[selectedIndex1].s, (double) this.mD.hSCN[selectedIndex1].d2, num3, this.mD.hSCN[selectedIndex1].h1, this.mD.hSCN[selectedIndex1].b, pElement);
+          nuts.drawHexagonNutF(point, d1, e, h, this.mD.hSCN[selectedIndex1].s, (double) this.mD.hSCN[selectedIndex1].d2, p, this.mD.hSCN[selectedIndex1].h1, this.mD.hSCN[selectedIndex1].b, pElement);
           break;
         case 601:
           int selectedIndex2 = selectedIndex + 5;
-          nuts.drawHexagonNutF(point, d1, num2, num1, this.mD.hSCN[selectedIndex2].s, (double) this.mD.hSCN[selectedIndex2].d2, num3, this.mD.hSCN[selectedIndex2].h1, this.mD.hSCN[selectedIndex2].b, pElement);
+          nuts.drawHexagonNutF(point, d1, e, h, this.mD.hSCN[selectedIndex2].s, (double) this.mD.hSCN[selectedIndex2].d2, p, this.mD.hSCN[selectedIndex2].h1, this.mD.hSCN[selectedIndex2].b, pElement);
           break;
         case 602:
           int selectedIndex3 = selectedIndex + 5;
-          nuts.drawHexagonNutF(point, d1, num2, num1, this.mD.hSCN[selectedIndex3].s, (double) this.mD.hSCN[selectedIndex3].d2, num3, this.mD.hSCN[selectedIndex3].h2, this.mD.hSCN[selectedIndex3].b, pElement);
+          nuts.drawHexagonNutF(point, d1, e, h, this.mD.hSCN[selectedIndex3].s, (double) this.mD.hSCN[selectedIndex3].d2, p, this.mD.hSCN[selectedIndex3].h2, this.mD.hSCN[selectedIndex3].b, pElement);
           break;
         case 603:
           int selectedIndex4 = selectedIndex + 5;
-          nuts.drawHexagonNutF(point, d1, num2, num1, this.mD.hSCN[selectedIndex4].s, (double) this.mD.hSCN[selectedIndex4].d2, num3, this.mD.hSCN[selectedIndex4].h2, this.mD.hSCN[selectedIndex4].b, pElement);
+          nuts.drawHexagonNutF(point, d1, e, h, this.mD.hSCN[selectedIndex4].s, (double) this.mD.hSCN[selectedIndex4].d2, p, this.mD.hSCN[selectedIndex4].h2, this.mD.hSCN[selectedIndex4].b, pElement);
           break;
       }
       int[] pID = new int[1];
       double delta_Y = 0.0;
-      double[] numArray1 = new double[3]
+      double[] yAxisStart = new double[3]
       {
         point[0],
         point[1],
@@ -2086,7 +2086,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
       };
       // Second point of the rotation axis: same X and Y as the insert point, raised in Z, so the
       // rotation is in the drawing plane about that point.
-      double[] numArray2 = new double[3]
+      double[] rotationAxisEnd = new double[3]
       {
         point[0],
         point[1],
@@ -2103,15 +2103,15 @@ namespace CyteRel.Plugins.ESKD.Bolt
         case 60:
           // The axis overhangs the nut at each end by 0.1 of the height, but never more than 5
           // drawing units after scaling. A height of 10 at scale 1 gives 1.
-          delta_Y = num1 * 0.10000000149011612 > 5.0 / pScale ? 5.0 / pScale : num1 * 0.10000000149011612;
-          numArray1[1] -= delta_Y;
-          drawObject.drawYAxis(numArray1, num1 + 2.0 * delta_Y);
+          delta_Y = h * 0.10000000149011612 > 5.0 / pScale ? 5.0 / pScale : h * 0.10000000149011612;
+          yAxisStart[1] -= delta_Y;
+          drawObject.drawYAxis(yAxisStart, h + 2.0 * delta_Y);
           pID[0] = drawObject.makeNamedGroup(nuts.getID(), drawObject.getID(), pComments);
           break;
         case 70:
           // The cross axes length is 1.2 times e, but at most e plus 10 drawing units after
           // scaling.
-          double pLength = num2 * 1.2000000476837158 > num2 + 10.0 / pScale ? num2 + 10.0 / pScale : num2 * 1.2000000476837158;
+          double pLength = e * 1.2000000476837158 > e + 10.0 / pScale ? e + 10.0 / pScale : e * 1.2000000476837158;
           drawObject.drawCrossAxes(point, pLength);
           pID[0] = drawObject.makeNamedGroup(nuts.getID(), drawObject.getID(), pComments);
           break;
@@ -2123,7 +2123,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
       // Scaling is applied after grouping, so the nut and its axes scale together about the insert
       // point. Z stays at 1.
       bCAD.scale(pID, false, point, pScale, pScale, 1.0);
-      bCAD.rotate(pID, false, point, numArray2, this.angle * Math.PI / 180.0);
+      bCAD.rotate(pID, false, point, rotationAxisEnd, this.angle * Math.PI / 180.0);
       // The insert point becomes the base point for placing the objects.
       this.BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(point), false);
       return pID;
