@@ -3079,8 +3079,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.cboP.BeginUpdate();
 			this.cboP.Items.Clear();
 			int selectedIndex = this.cboD.SelectedIndex;
-			float num = 0f;
-			float num2 = 0f;
+			float pMax = 0f;
+			float pMin = 0f;
 			switch (this._state)
 			{
 			case 1:
@@ -3088,20 +3088,20 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			case 3:
 			case 4:
 			{
-				num = this.mD.gOS[selectedIndex].pMax;
-				num2 = this.mD.gOS[selectedIndex].pMin;
+				pMax = this.mD.gOS[selectedIndex].pMax;
+				pMin = this.mD.gOS[selectedIndex].pMin;
 				break;
 			}
 			case 5:
 			{
-				num = this.mD.gOS[selectedIndex + 4].pMax;
-				num2 = this.mD.gOS[selectedIndex + 4].pMin;
+				pMax = this.mD.gOS[selectedIndex + 4].pMax;
+				pMin = this.mD.gOS[selectedIndex + 4].pMin;
 				break;
 			}
 			case 6:
 			{
-				num = this.mD.cHHS[selectedIndex].pMax;
-				num2 = this.mD.cHHS[selectedIndex].pMin;
+				pMax = this.mD.cHHS[selectedIndex].pMax;
+				pMin = this.mD.cHHS[selectedIndex].pMin;
 				break;
 			}
 			default:
@@ -3115,8 +3115,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				case 23:
 				case 24:
 				{
-					num = this.mD.sTS[selectedIndex].pMax;
-					num2 = this.mD.sTS[selectedIndex].pMin;
+					pMax = this.mD.sTS[selectedIndex].pMax;
+					pMin = this.mD.sTS[selectedIndex].pMin;
 					break;
 				}
 				default:
@@ -3127,8 +3127,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 					case 33:
 					case 34:
 					{
-						num = this.mD.wS[selectedIndex].p;
-						num2 = this.mD.wS[selectedIndex].p;
+						pMax = this.mD.wS[selectedIndex].p;
+						pMin = this.mD.wS[selectedIndex].p;
 						break;
 					}
 					}
@@ -3138,10 +3138,10 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				break;
 			}
 			}
-			this.cboP.Items.Add(num);
-			if (num != num2)
+			this.cboP.Items.Add(pMax);
+			if (pMax != pMin)
 			{
-				this.cboP.Items.Add(num2);
+				this.cboP.Items.Add(pMin);
 			}
 			this.cboP.SelectedIndex = 0;
 			this.cboP.EndUpdate();
