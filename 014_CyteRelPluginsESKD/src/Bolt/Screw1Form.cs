@@ -3247,31 +3247,31 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		{
 			int selectedIndex = this.cboB.SelectedIndex;
 			int selectedIndex2 = this.cboP.SelectedIndex;
-			string text = string.Empty;
+			string pitch = string.Empty;
 			if (selectedIndex2 != -1)
 			{
 				// float.Parse and the float items use the current culture in both directions, so
 				// the round trip stays consistent.
 				float num = float.Parse(this.cboP.Items[selectedIndex2].ToString());
-				text = this.convertFloatToString(num);
+				pitch = this.convertFloatToString(num);
 			}
 			float num2 = float.Parse(this.cboD.SelectedItem.ToString());
 			float num3 = float.Parse(this.cboL.SelectedItem.ToString());
 			float num4 = float.Parse(this.cboB.Items[selectedIndex].ToString());
-			string text2 = this.convertFloatToString(num2);
-			string text3 = this.convertFloatToString(num3);
-			string text4 = this.convertFloatToString(num4);
-			this.stri = Properties.Strings.ID_SCREW_NAME + text2;
+			string diameter = this.convertFloatToString(num2);
+			string length = this.convertFloatToString(num3);
+			string threadLength = this.convertFloatToString(num4);
+			this.stri = Properties.Strings.ID_SCREW_NAME + diameter;
 			if (this._state < 6)
 			{
 				if (selectedIndex2 == 1)
 				{
-					this.stri = this.stri + " X " + text;
+					this.stri = this.stri + " X " + pitch;
 				}
-				this.stri = this.stri + " - 6g X " + text3;
+				this.stri = this.stri + " - 6g X " + length;
 				if (selectedIndex == 1)
 				{
-					this.stri = this.stri + " - " + text4;
+					this.stri = this.stri + " - " + threadLength;
 				}
 			}
 			// The hexagon socket head places "- 6g" right after the pitch, and only when a pitch
@@ -3280,9 +3280,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			{
 				if (selectedIndex2 == 1)
 				{
-					this.stri = this.stri + " X " + text + " - 6g";
+					this.stri = this.stri + " X " + pitch + " - 6g";
 				}
-				this.stri = this.stri + " X " + text3;
+				this.stri = this.stri + " X " + length;
 			}
 			// Wood screws replace the whole prefix. The type digit is 2 when the second b entry is
 			// chosen and 1 otherwise.
@@ -3298,16 +3298,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
 					this.stri += "1";
 				}
 				Screw1Form screw1Form = this;
-				screw1Form.stri = string.Concat(new object[] { screw1Form.stri, " - ", text2, " X ", text3 });
+				screw1Form.stri = string.Concat(new object[] { screw1Form.stri, " - ", diameter, " X ", length });
 			}
 			if (this._state > 10 && this._state < 30)
 			{
 				if (selectedIndex2 == 1)
 				{
 					Screw1Form screw1Form2 = this;
-					screw1Form2.stri = string.Concat(new object[] { screw1Form2.stri, " X ", text, ", ", text2 });
+					screw1Form2.stri = string.Concat(new object[] { screw1Form2.stri, " X ", pitch, ", ", diameter });
 				}
-				this.stri = this.stri + " X " + text3;
+				this.stri = this.stri + " X " + length;
 			}
 			// The standard-number suffix uses the same irregular name_ISO indices as the loaders.
 			int state = this._state;
