@@ -3657,16 +3657,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		/// </summary>
 		public int[] CreateObjects()
 		{
-			double num = drarebex.DigitalParser.ParseDouble(this.cboD.SelectedItem.ToString());
-			double num2 = drarebex.DigitalParser.ParseDouble(this.cboL.SelectedItem.ToString());
-			double num3 = drarebex.DigitalParser.ParseDouble(this.cboB.SelectedItem.ToString());
-			double num4 = drarebex.DigitalParser.ParseDouble(this.cboP.SelectedItem.ToString());
-			double num5 = drarebex.DigitalParser.ParseDouble(this.cboD1.SelectedItem.ToString());
-			double num6 = drarebex.DigitalParser.ParseDouble(this.cboK.SelectedItem.ToString());
-			double num7 = 0.0;
+			double d = drarebex.DigitalParser.ParseDouble(this.cboD.SelectedItem.ToString());
+			double l = drarebex.DigitalParser.ParseDouble(this.cboL.SelectedItem.ToString());
+			double b = drarebex.DigitalParser.ParseDouble(this.cboB.SelectedItem.ToString());
+			double p = drarebex.DigitalParser.ParseDouble(this.cboP.SelectedItem.ToString());
+			double d1 = drarebex.DigitalParser.ParseDouble(this.cboD1.SelectedItem.ToString());
+			double k = drarebex.DigitalParser.ParseDouble(this.cboK.SelectedItem.ToString());
+			double t = 0.0;
 			if (this.cboT.Enabled)
 			{
-				num7 = drarebex.DigitalParser.ParseDouble(this.cboT.SelectedItem.ToString());
+				t = drarebex.DigitalParser.ParseDouble(this.cboT.SelectedItem.ToString());
 			}
 			string text = string.Empty;
 			if (this.chBoxName.Checked)
@@ -3675,9 +3675,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			}
 			double num8 = 0.0;
 			double num9 = 0.0;
-			double num10 = this.returnScale();
-			int num11 = 1;
-			int num12 = 0;
+			double scale = this.returnScale();
+			int projection = 1;
+			int representation = 0;
 			int selectedIndex = this.cboD.SelectedIndex;
 			double num13;
 			double num14;
@@ -3690,14 +3690,14 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			{
 				// Automatic width is d/10 times the scale, capped at 1, and hidden lines get half
 				// of it. Example: d=6 at 0.5 gives 0.3 and 0.15.
-				num13 = num / 10.0 * num10;
+				num13 = d / 10.0 * scale;
 				num13 = ((num13 > 1.0) ? 1.0 : num13);
 				num14 = num13 / 2.0;
 			}
 			Carving carving = new Carving(num13, num14, BoltSettings.Default.S_B_screwColor);
 			Heads heads = new Heads(num13, num14, BoltSettings.Default.S_B_screwColor);
 			DrawObject drawObject = new DrawObject(0.0, num14, BoltSettings.Default.S_B_axesColor);
-			drawObject.setScale(num10);
+			drawObject.setScale(scale);
 			if (this.chBoxLen.Checked)
 			{
 				// The dash inputs are divided by the reference values 2.5 and 6.3, so entering
@@ -3706,37 +3706,37 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				heads.setScale(this.dashedDetail / 2.5);
 				drawObject.setLineScale(this.dashdotDetail / 6.3);
 			}
-			else if (num * num10 < 6.0)
+			else if (d * scale < 6.0)
 			{
 				carving.setScale(0.3);
 				heads.setScale(0.3);
 				drawObject.setLineScale(1.0);
 			}
-			// num12 is the view code and num11 the projection passed to the head and thread
+			// representation is the view code, and projection is passed to the head and thread
 			// drawers. Axes add 40, so the switch below sees 1, 10, 20, 30 or 41, 50, 60, 70.
 			if (this.rButMain.Checked)
 			{
-				num12 = 1;
-				num11 = 1;
+				representation = 1;
+				projection = 1;
 			}
 			if (this.rButHead.Checked)
 			{
-				num12 = 10;
-				num11 = 1;
+				representation = 10;
+				projection = 1;
 			}
 			if (this.rButSide.Checked)
 			{
-				num12 = 20;
-				num11 = 2;
+				representation = 20;
+				projection = 2;
 			}
 			if (this.rButTop.Checked)
 			{
-				num12 = 30;
-				num11 = 3;
+				representation = 30;
+				projection = 3;
 			}
 			if (this.chBoxDrawAxes.Checked)
 			{
-				num12 += 40;
+				representation += 40;
 			}
 			if (!this.chBoxDrawHL.Checked)
 			{
@@ -3754,33 +3754,33 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			{
 			case 1:
 			{
-				heads.drawCheeseHeadA(array, (double)this.mD.gOS[selectedIndex].bD, (double)this.mD.gOS[selectedIndex].k, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hC, num11);
+				heads.drawCheeseHeadA(array, (double)this.mD.gOS[selectedIndex].bD, (double)this.mD.gOS[selectedIndex].k, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hC, projection);
 				break;
 			}
 			case 2:
 			{
-				heads.drawHalfRoundedHeadB(array, (double)this.mD.gOS[selectedIndex].bD, (double)this.mD.gOS[selectedIndex].k1, (double)this.mD.gOS[selectedIndex].r1, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hSC, num11);
+				heads.drawHalfRoundedHeadB(array, (double)this.mD.gOS[selectedIndex].bD, (double)this.mD.gOS[selectedIndex].k1, (double)this.mD.gOS[selectedIndex].r1, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hSC, projection);
 				break;
 			}
 			case 3:
 			{
-				heads.drawCountersunkHead(array, (double)this.mD.gOS[selectedIndex].bD1, (double)this.mD.gOS[selectedIndex].k2, (double)this.mD.gOS[selectedIndex].d, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hH, num11);
+				heads.drawCountersunkHead(array, (double)this.mD.gOS[selectedIndex].bD1, (double)this.mD.gOS[selectedIndex].k2, (double)this.mD.gOS[selectedIndex].d, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hH, projection);
 				break;
 			}
 			case 4:
 			{
-				heads.drawRaisedCountersunkHead(array, (double)this.mD.gOS[selectedIndex].bD1, (double)this.mD.gOS[selectedIndex].k2, (double)this.mD.gOS[selectedIndex].d, (double)this.mD.gOS[selectedIndex].r2, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hSH, num11);
+				heads.drawRaisedCountersunkHead(array, (double)this.mD.gOS[selectedIndex].bD1, (double)this.mD.gOS[selectedIndex].k2, (double)this.mD.gOS[selectedIndex].d, (double)this.mD.gOS[selectedIndex].r2, (double)this.mD.gOS[selectedIndex].b, (double)this.mD.gOS[selectedIndex].hSH, projection);
 				break;
 			}
 			case 5:
 			{
 				int pos = this.mD.cCS[selectedIndex].pos;
-				heads.drawRoundedOffPanHead(array, (double)this.mD.gOS[pos].bD, (double)this.mD.gOS[pos].k, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hSC, (double)this.mD.cCS[selectedIndex].r, num11);
+				heads.drawRoundedOffPanHead(array, (double)this.mD.gOS[pos].bD, (double)this.mD.gOS[pos].k, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hSC, (double)this.mD.cCS[selectedIndex].r, projection);
 				break;
 			}
 			case 6:
 			{
-				heads.drawCheeseHexagonSocketHead(array, (double)this.mD.cHHS[selectedIndex].d1, (double)this.mD.cHHS[selectedIndex].k, (double)this.mD.cHHS[selectedIndex].d2, (double)this.mD.cHHS[selectedIndex].s, (double)this.mD.cHHS[selectedIndex].d3, (double)this.mD.cHHS[selectedIndex].h, num11);
+				heads.drawCheeseHexagonSocketHead(array, (double)this.mD.cHHS[selectedIndex].d1, (double)this.mD.cHHS[selectedIndex].k, (double)this.mD.cHHS[selectedIndex].d2, (double)this.mD.cHHS[selectedIndex].s, (double)this.mD.cHHS[selectedIndex].d3, (double)this.mD.cHHS[selectedIndex].h, projection);
 				break;
 			}
 			default:
@@ -3791,7 +3791,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				case 22:
 				{
 					int pos = this.mD.sTS[selectedIndex].pos;
-					heads.drawHalfRoundedHeadB(array, (double)this.mD.gOS[pos].bD, (double)this.mD.gOS[pos].k1, (double)this.mD.gOS[pos].r1, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hSC, num11);
+					heads.drawHalfRoundedHeadB(array, (double)this.mD.gOS[pos].bD, (double)this.mD.gOS[pos].k1, (double)this.mD.gOS[pos].r1, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hSC, projection);
 					break;
 				}
 				default:
@@ -3802,7 +3802,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 					case 23:
 					{
 						int pos = this.mD.sTS[selectedIndex].pos;
-						heads.drawCountersunkHead(array, (double)this.mD.gOS[pos].bD1, (double)this.mD.gOS[pos].k2, (double)this.mD.gOS[pos].d, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hH, num11);
+						heads.drawCountersunkHead(array, (double)this.mD.gOS[pos].bD1, (double)this.mD.gOS[pos].k2, (double)this.mD.gOS[pos].d, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hH, projection);
 						break;
 					}
 					default:
@@ -3813,7 +3813,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 						case 24:
 						{
 							int pos = this.mD.sTS[selectedIndex].pos;
-							heads.drawRaisedCountersunkHead(array, (double)this.mD.gOS[pos].bD1, (double)this.mD.gOS[pos].k2, (double)this.mD.gOS[pos].d, (double)this.mD.gOS[pos].r2, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hSH, num11);
+							heads.drawRaisedCountersunkHead(array, (double)this.mD.gOS[pos].bD1, (double)this.mD.gOS[pos].k2, (double)this.mD.gOS[pos].d, (double)this.mD.gOS[pos].r2, (double)this.mD.gOS[pos].b, (double)this.mD.gOS[pos].hSH, projection);
 							break;
 						}
 						default:
@@ -3822,17 +3822,17 @@ namespace CyteRel.Plugins.ESKD.Bolt
 							{
 							case 32:
 							{
-								heads.drawHalfRoundedHeadB(array, (double)this.mD.wS[selectedIndex].bD1, (double)this.mD.wS[selectedIndex].k1, (double)((this.mD.wS[selectedIndex].r1 + this.mD.wS[selectedIndex].r2) / 2f), (double)this.mD.gOS[selectedIndex + 3].b, (double)this.mD.gOS[selectedIndex + 3].hSC, num11);
+								heads.drawHalfRoundedHeadB(array, (double)this.mD.wS[selectedIndex].bD1, (double)this.mD.wS[selectedIndex].k1, (double)((this.mD.wS[selectedIndex].r1 + this.mD.wS[selectedIndex].r2) / 2f), (double)this.mD.gOS[selectedIndex + 3].b, (double)this.mD.gOS[selectedIndex + 3].hSC, projection);
 								break;
 							}
 							case 33:
 							{
-								heads.drawCountersunkHead(array, (double)this.mD.wS[selectedIndex].bD2, (double)this.mD.wS[selectedIndex].k2, (double)this.mD.wS[selectedIndex].d, (double)this.mD.gOS[selectedIndex + 3].b, (double)this.mD.gOS[selectedIndex + 3].hH, num11);
+								heads.drawCountersunkHead(array, (double)this.mD.wS[selectedIndex].bD2, (double)this.mD.wS[selectedIndex].k2, (double)this.mD.wS[selectedIndex].d, (double)this.mD.gOS[selectedIndex + 3].b, (double)this.mD.gOS[selectedIndex + 3].hH, projection);
 								break;
 							}
 							case 34:
 							{
-								heads.drawRaisedCountersunkHead(array, (double)this.mD.wS[selectedIndex].bD2, (double)this.mD.wS[selectedIndex].k2, (double)this.mD.wS[selectedIndex].d, (double)this.mD.wS[selectedIndex].r3, (double)this.mD.gOS[selectedIndex + 3].b, (double)this.mD.gOS[selectedIndex + 3].hSH, num11);
+								heads.drawRaisedCountersunkHead(array, (double)this.mD.wS[selectedIndex].bD2, (double)this.mD.wS[selectedIndex].k2, (double)this.mD.wS[selectedIndex].d, (double)this.mD.wS[selectedIndex].r3, (double)this.mD.gOS[selectedIndex + 3].b, (double)this.mD.gOS[selectedIndex + 3].hSH, projection);
 								break;
 							}
 							}
@@ -3863,7 +3863,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				case 6:
 				{
 					// The minor diameter is d−2P. Example: d=6 and P=1 give 4.
-					carving.drawCarvingA(array, num, num - 2.0 * num4, num2, num3, num4, num4, 1);
+					carving.drawCarvingA(array, d, d - 2.0 * p, l, b, p, p, 1);
 					break;
 				}
 				default:
@@ -3876,7 +3876,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 					{
 						num8 = this.mD.sTS[selectedIndex].l1;
 						num9 = this.mD.sTS[selectedIndex].d1;
-						carving.drawCarvingA(array, num, num / 2.0, num2, num3, num8, (num - num9) / 2.0, 1);
+						carving.drawCarvingA(array, d, d / 2.0, l, b, num8, (d - num9) / 2.0, 1);
 						break;
 					}
 					default:
@@ -3891,7 +3891,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 							num9 = this.mD.sTS[selectedIndex].d1;
 							// Variants 22–24 pass 0 and twice l1 where variants 12–14 pass d/2 and
 							// l1.
-							carving.drawCarvingA(array, num, 0.0, num2, num3, 2.0 * num8, (num - num9) / 2.0, 1);
+							carving.drawCarvingA(array, d, 0.0, l, b, 2.0 * num8, (d - num9) / 2.0, 1);
 							break;
 						}
 						default:
@@ -3903,7 +3903,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 							case 34:
 							{
 								num9 = this.mD.wS[selectedIndex].d2;
-								carving.drawCarvingG(array, num, num9, num2, num3, 1);
+								carving.drawCarvingG(array, d, num9, l, b, 1);
 								break;
 							}
 							}
@@ -3918,14 +3918,14 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				}
 			}
 			int[] array2 = new int[1];
-			double num15 = 0.0;
+			double overhang = 0.0;
 			double[] array3 = new double[]
 			{
 				array[0],
 				array[1],
 				array[2]
 			};
-			int num16 = num12;
+			int num16 = representation;
 			switch (num16)
 			{
 			case 1:
@@ -3956,27 +3956,27 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				{
 					// Axis overhang is 10 % of the total length, capped at 5/scale. Example: l=20,
 					// K=4, t=0 gives 2.4. At scale 0.5 the cap is 10, so 2.4 stands.
-					num15 = (((num2 + num6 + num7) * 0.1f > 5.0 / num10) ? (5.0 / num10) : ((num2 + num6 + num7) * 0.1f));
+					overhang = (((l + k + t) * 0.1f > 5.0 / scale) ? (5.0 / scale) : ((l + k + t) * 0.1f));
 					// The axis starts one overhang beyond the shank end, so it runs past both
 					// ends.
-					array3[1] = array3[1] - (num15 + num2);
-					drawObject.drawYAxis(array3, num2 + num6 + num7 + 2.0 * num15);
+					array3[1] = array3[1] - (overhang + l);
+					drawObject.drawYAxis(array3, l + k + t + 2.0 * overhang);
 					array2[0] = drawObject.makeNamedGroup(heads.getID(), carving.getID(), drawObject.getID(), text);
 					break;
 				}
 				case 50:
 				{
-					num15 = (((num6 + num7) * 0.3f > 3.0 / num10) ? (3.0 / num10) : ((num6 + num7) * 0.3f));
-					array3[1] -= num15;
-					drawObject.drawYAxis(array3, num6 + num7 + 2.0 * num15);
+					overhang = (((k + t) * 0.3f > 3.0 / scale) ? (3.0 / scale) : ((k + t) * 0.3f));
+					array3[1] -= overhang;
+					drawObject.drawYAxis(array3, k + t + 2.0 * overhang);
 					array2[0] = drawObject.makeNamedGroup(heads.getID(), drawObject.getID(), text);
 					break;
 				}
 				case 60:
 				{
-					num15 = (((num2 + num6 + num7) * 0.1f > 5.0 / num10) ? (5.0 / num10) : ((num2 + num6 + num7) * 0.1f));
-					array3[1] = array3[1] - (num15 + num2);
-					drawObject.drawYAxis(array3, num2 + num6 + num7 + 2.0 * num15);
+					overhang = (((l + k + t) * 0.1f > 5.0 / scale) ? (5.0 / scale) : ((l + k + t) * 0.1f));
+					array3[1] = array3[1] - (overhang + l);
+					drawObject.drawYAxis(array3, l + k + t + 2.0 * overhang);
 					array2[0] = drawObject.makeNamedGroup(heads.getID(), carving.getID(), drawObject.getID(), text);
 					break;
 				}
@@ -3984,8 +3984,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				{
 					// The cross-axes half-length is 1.2·D, capped at D+10/scale. Example: D=10 at
 					// scale 1 gives min(12, 20)=12.
-					num15 = ((num5 * 1.2f > num5 + 10.0 / num10) ? (num5 + 10.0 / num10) : (num5 * 1.2f));
-					drawObject.drawCrossAxes(array, num15);
+					overhang = ((d1 * 1.2f > d1 + 10.0 / scale) ? (d1 + 10.0 / scale) : (d1 * 1.2f));
+					drawObject.drawCrossAxes(array, overhang);
 					array2[0] = drawObject.makeNamedGroup(heads.getID(), drawObject.getID(), text);
 					break;
 				}
@@ -4009,7 +4009,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			};
 			// Scaling and then rotating both use the origin base point, which also becomes the
 			// insertion base point.
-			bCAD.scale(array2, false, array, num10, num10, 1.0);
+			bCAD.scale(array2, false, array, scale, scale, 1.0);
 			bCAD.rotate(array2, false, array, other, this.angle * Math.PI / 180.0);
 			this.BasePointsSetList = new PointsLayersList(new drarebex.geom.g3D.Point(array), false);
 			return array2;
@@ -4031,15 +4031,15 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		{
 			// The angle is negated because screen Y runs downward, so positive angles still turn
 			// counter-clockwise.
-			double num = -this.angle * 0.017453292519943295;
-			double num2 = Math.Cos(num);
-			double num3 = Math.Sin(num);
+			double radians = -this.angle * 0.017453292519943295;
+			double cos = Math.Cos(radians);
+			double sin = Math.Sin(radians);
 			for (int i = 0; i < 22; i++)
 			{
 				// Each point is rotated about (44,32) and its result shifted so that centre lands
 				// at (44,44), the middle of the 88-pixel panel.
-				this.cSP[i].X = (int)Round.roundDouble((double)(this.sP[i].X - 44) * num2 - (double)(this.sP[i].Y - 32) * num3 + 44.0);
-				this.cSP[i].Y = (int)Round.roundDouble((double)(this.sP[i].X - 44) * num3 + (double)(this.sP[i].Y - 32) * num2 + 44.0);
+				this.cSP[i].X = (int)Round.roundDouble((double)(this.sP[i].X - 44) * cos - (double)(this.sP[i].Y - 32) * sin + 44.0);
+				this.cSP[i].Y = (int)Round.roundDouble((double)(this.sP[i].X - 44) * sin + (double)(this.sP[i].Y - 32) * cos + 44.0);
 			}
 			SolidBrush solidBrush = new SolidBrush(Color.White);
 			Graphics graphics = this.picPreview.CreateGraphics();
