@@ -2605,8 +2605,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
             // alone.
             if (this.rButMain.Checked || this.rButSide.Checked)
             {
-                float lineWidth = float.Parse(this.cboB.SelectedItem.ToString());
-                float hiddenLineWidth2 = float.Parse(this.cboP.SelectedItem.ToString());
+                float b = float.Parse(this.cboB.SelectedItem.ToString());
+                float p = float.Parse(this.cboP.SelectedItem.ToString());
                 // From here on, num4 holds the nominal diameter d instead of the head's
                 // across-corners size. Case 70 below sizes the cross axes from it.
                 num4 = float.Parse(this.cboD.SelectedItem.ToString());
@@ -2627,7 +2627,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                     case 3120:
                     case 3130:
                     case 3140:
-                        carving.drawCarvingA(pt1_1, num4, num4 - 2f * hiddenLineWidth2, f, lineWidth, hiddenLineWidth2, hiddenLineWidth2, y);
+                        carving.drawCarvingA(pt1_1, num4, num4 - 2f * p, f, b, p, p, y);
                         break;
                     case 1200:
                     case 1210:
@@ -2642,7 +2642,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
                         // The shank is drawn shifted down by the collar height H and then shifted
                         // back. The collar itself is drawn as a stick of height H at the origin.
                         pt1_2[1] -= (double)num5;
-                        carving.drawCarvingC(pt1_2, num4, num6, num4 - 2f * hiddenLineWidth2, f - num5, f - lineWidth - num5, 0.0, hiddenLineWidth2, y);
+                        carving.drawCarvingC(pt1_2, num4, num6, num4 - 2f * p, f - num5, f - b - num5, 0.0, p, y);
                         pt1_2[1] += (double)num5;
                         carving.drawStick(pt1_1[0], pt1_1[1], num4, num4, num5, 0.0);
                         break;
@@ -2653,8 +2653,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
                     case 3400:
                     case 3410:
                         float f1 = float.Parse(this.cboL2.SelectedItem.ToString());
-                        float hiddenLineWidth3 = float.Parse(this.cboD3.SelectedItem.ToString());
-                        carving.drawCarvingB(pt1_1, num4, num4 - 2f * hiddenLineWidth2, f, lineWidth, hiddenLineWidth2, hiddenLineWidth2, f1, hiddenLineWidth3, y);
+                        float holeD3 = float.Parse(this.cboD3.SelectedItem.ToString());
+                        carving.drawCarvingB(pt1_1, num4, num4 - 2f * p, f, b, p, p, f1, holeD3, y);
                         break;
                     case 1500:
                     case 1510:
@@ -2663,21 +2663,21 @@ namespace CyteRel.Plugins.ESKD.Bolt
                         float num7 = float.Parse(this.cboH.SelectedItem.ToString());
                         float num8 = float.Parse(this.cboD1.SelectedItem.ToString());
                         float f2 = float.Parse(this.cboL2.SelectedItem.ToString());
-                        float hiddenLineWidth4 = float.Parse(this.cboD3.SelectedItem.ToString());
+                        float collarHoleD3 = float.Parse(this.cboD3.SelectedItem.ToString());
                         pt1_2[1] -= (double)num7;
-                        carving.drawCarvingD(pt1_2, num4, num8, num4 - 2f * hiddenLineWidth2, f - num7, f - lineWidth - num7, 0.0, hiddenLineWidth2, f2 - num7, hiddenLineWidth4, y);
+                        carving.drawCarvingD(pt1_2, num4, num8, num4 - 2f * p, f - num7, f - b - num7, 0.0, p, f2 - num7, collarHoleD3, y);
                         pt1_2[1] += (double)num7;
                         carving.drawStick(pt1_1[0], pt1_1[1], num4, num4, num7, 0.0);
                         break;
                     case 1300:
                         float f3 = float.Parse(this.cboD1.SelectedItem.ToString());
-                        carving.drawCarvingC(pt1_1, num4, f3, this.mD.hHNB[selectedIndex].d2, f, f - lineWidth - this.mD.hHNB[selectedIndex].l3, this.mD.hHNB[selectedIndex].l3, hiddenLineWidth2, y);
+                        carving.drawCarvingC(pt1_1, num4, f3, this.mD.hHNB[selectedIndex].d2, f, f - b - this.mD.hHNB[selectedIndex].l3, this.mD.hHNB[selectedIndex].l3, p, y);
                         break;
                     case 1600:
                         float f4 = float.Parse(this.cboD1.SelectedItem.ToString());
-                        float list = float.Parse(this.cboL2.SelectedItem.ToString());
-                        float hiddenLineWidth5 = float.Parse(this.cboD3.SelectedItem.ToString());
-                        carving.drawCarvingD(pt1_1, num4, f4, this.mD.hHNB[selectedIndex].d2, f, f - lineWidth - this.mD.hHNB[selectedIndex].l3, this.mD.hHNB[selectedIndex].l3, hiddenLineWidth2, list, hiddenLineWidth5, y);
+                        float neckHoleL1 = float.Parse(this.cboL2.SelectedItem.ToString());
+                        float neckHoleD3 = float.Parse(this.cboD3.SelectedItem.ToString());
+                        carving.drawCarvingD(pt1_1, num4, f4, this.mD.hHNB[selectedIndex].d2, f, f - b - this.mD.hHNB[selectedIndex].l3, this.mD.hHNB[selectedIndex].l3, p, neckHoleL1, neckHoleD3, y);
                         break;
                 }
             }
