@@ -101,12 +101,11 @@ namespace CyteRel.Plugins.Furniture.FurBnd.BndPlacer {
 			}
 
 			if(lowEnd) {
-				// The anchor is a quarter of the sum of High and Low, which is half the midpoint.
-				// For example, High x=8 and Low x=0 give 2 here and 6 in the other branch. Z is
-				// always 0.
-				curr._edgePoint = new double[] {(curr.High[0] + curr.Low[0])/4, (curr.High[1] + curr.Low[1])/4, 0};
+				// The anchor is the quarter point from Low towards High. For example, Low x=4 and
+				// High x=12 give 6 here and 10 in the other branch. Z is always 0.
+				curr._edgePoint = new double[] {(curr.High[0] + curr.Low[0]*3)/4, (curr.High[1] + curr.Low[1]*3)/4, 0};
 			} else {
-				curr._edgePoint = new double[] {(curr.High[0] + curr.Low[0])/4*3, (curr.High[1] + curr.Low[1])/4*3, 0};
+				curr._edgePoint = new double[] {(curr.High[0]*3 + curr.Low[0])/4, (curr.High[1]*3 + curr.Low[1])/4, 0};
 			}
 
 			EXT3D[] objExt =  getEdgeExt(curr._objID);
