@@ -68,6 +68,7 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Equal("8", (string)m.Element("QTY"));
             XElement chip = m.Elements("MATERIALACCOUNTING").First(e => (string)e.Element("NAME") == "Chipboard 16");
             Assert.Equal(new[] { "2800", "2070", "16" }, new[] { "MAXLEN", "MAXWIDTH", "THICKNESS" }.Select(n => (string)chip.Element(n)));
+            Assert.Equal("false", (string)m.Elements("MATERIALACCOUNTING").Single(e => e.Element("SECNAME") != null).Element("BENDBYPLACE"));
             Assert.Equal(new[] { "Confirmat 7x50", "Dowel 8x30" },
                 p.Element("BINDINGROOTACCOUNTING").Descendants("BINDINGACCOUNTING").Select(b => (string)b.Element("NAME")));
 

@@ -127,10 +127,10 @@ namespace CyteRel.Plugins.Furniture.ExportFurData.objxml {
       if (!String.IsNullOrEmpty(edge)) {
         this.writeElement(eIndent, stream, "EDGE", this.edge);
       }
-      // m_assortment picks the variant; an assortment writes bendByPlace, SECPATH and SECNAME, a
+      // m_assortment picks the variant; an assortment writes BENDBYPLACE, SECPATH and SECNAME, a
       // sheet material writes ALLOWTEXTURE.
       if (m_assortment) {
-        this.writeElement(eIndent, stream, "bendByPlace", this.bendByPlace);
+        this.writeElement(eIndent, stream, "BENDBYPLACE", this.bendByPlace);
         this.secPath.writeElement(eIndent, stream);
         this.writeElement(eIndent, stream, "SECNAME", this.secName);
       }
