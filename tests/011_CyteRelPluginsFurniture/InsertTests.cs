@@ -34,12 +34,12 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         /// <summary>Runs the script with the data bank path pointed at a new bank (its table block file deleted when asked).</summary>
-        static string Run(string script, bool deleteBlock = false)
+        static string Run(string script, bool deleteBlock = false, Action check = null)
         {
             string old = drarebex.sys.reg.readDataPath(), bank = MakeBank();
             if (deleteBlock) File.Delete(bank + "block" + Path.DirectorySeparatorChar + "table.mcr");
             drarebex.sys.reg.writeDataPath(bank);
-            try { return PlacerTests.Run(script); }
+            try { return PlacerTests.Run(script, check); }
             finally { drarebex.sys.reg.writeDataPath(old ?? ""); }
         }
 
@@ -61,6 +61,19 @@ namespace CyteRel.Plugins.Furniture.Tests
         {
             string o = Run(Room + "tool Furniture.bComponentryInsert\nset tVCmp " + node + "\npress butInsert\ncancel\nend", deleteBlock);
             Assert.Contains("drawing: 37 objects", o);
+        }
+
+        [Theory]
+        [InlineData("Insert", 500.0)]
+        [InlineData("InsertOld", 600.0)]
+        public void TheInsertDialog_KeepsTheSavedSnapLevel(string tool, double level)
+        {
+            var s = (System.Configuration.ApplicationSettingsBase)typeof(bComponentryInsert).Assembly.GetType("CyteRel.Plugins.Furniture.PlacerSettings").GetProperty("Default").GetValue(null);
+            object old = s["SNAP_LEVEL"];
+            s["SNAP_LEVEL"] = level;
+            // The dialog writes its settings back as it closes.
+            try { Run(Room + "tool Furniture.bComponentry" + tool + "\ncancel\nend", false, () => Assert.Equal(level, s["SNAP_LEVEL"])); }
+            finally { s["SNAP_LEVEL"] = old; s.Save(); }
         }
     }
 }

@@ -17,15 +17,15 @@ namespace CyteRel.Plugins.Furniture.Tests
         internal const string Room = "tool RoomCreator\nset rbtMM true\nset rbtTwoWalls true\nset edtL 4000\npress btnOK\nend\n";
         const string Boxes = "add box 1000 0 500 600 800 400\nadd box 2500 300 1500 600 800 400\n";
 
-        /// <summary>Runs the script; the user settings the tools save (the room dialog's, the placer dialog's) are put back afterwards.</summary>
-        internal static string Run(string script)
+        /// <summary>Runs the script, then check; the user settings the tools save (the room dialog's, the placer dialog's) are put back afterwards.</summary>
+        internal static string Run(string script, Action check = null)
         {
             ApplicationSettingsBase[] all = {
                 (ApplicationSettingsBase)typeof(bComponentryInsert).Assembly.GetType("CyteRel.Plugins.Furniture.PlacerSettings").GetProperty("Default").GetValue(null),
                 RoomCreator.RoomSettings.Default };
             var saved = all.Select(s => s.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => s[p.Name])).ToList();
             string o;
-            try { o = CadHost.Script.Run(script); }
+            try { o = CadHost.Script.Run(script); if (check != null) check(); }
             finally
             {
                 for (int i = 0; i < all.Length; i++)

@@ -54,12 +54,12 @@ public class InsertComponentryForm : System.Windows.Forms.Form {
 	private string BINDINGDIR = string.Empty;
 
 	private void init() {
+		// Registry values are loaded first, so the snap level, units, window bounds and
+		// setInitialState below all see the stored values.
+		CPlacerReg.fromRegistry();
 		initInsertLevel();
 		setInsertLevelMesUnitStr();
 		setFormSizeStartPosition();
-		// Registry values are loaded here, so setInitialState below sees the stored insert type,
-		// level, rotation and wall flag.
-		CPlacerReg.fromRegistry();
 		setInitialState();
 	}
 

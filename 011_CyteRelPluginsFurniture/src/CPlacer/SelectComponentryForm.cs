@@ -113,6 +113,8 @@ namespace CyteRel.Plugins.Furniture.CPlacer
 			// The combo items must exist before setInitialState selects one by index, and
 			// getSnapType maps the same index order, so the two lists must stay in step.
 			loadCboItems();
+			// The stored values are loaded before the snap level, units and window bounds read them.
+			Reg.fromRegistry();
 			initSnapLevel();
 			setSnapLevelMesUnitStr();
 
