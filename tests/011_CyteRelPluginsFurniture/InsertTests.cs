@@ -75,5 +75,36 @@ namespace CyteRel.Plugins.Furniture.Tests
             try { Run(Room + "tool Furniture.bComponentry" + tool + "\ncancel\nend", false, () => Assert.Equal(level, s["SNAP_LEVEL"])); }
             finally { s["SNAP_LEVEL"] = old; s.Save(); }
         }
+
+        [Fact]
+        public void TheInsertEditor_PlacesANewComponentInThePlainMoveMode()
+        {
+            string o = Run(Room + "tool Test.InsertMoving\npoint 2000 0 1000\nesc\nend");
+            Assert.Contains("layer=Tables color=0 members=[#40] box=(2000 0 0)-(2800 750 600)", o);
+        }
+    }
+
+    /// <summary>Test tool: the insert editor on the bank's table in the plain move mode.</summary>
+    [CyteRel.bCAD4.PluginAttribute("Test.InsertMoving")]
+    public class InsertMoving : CyteRel.bCAD4.bCADEditor
+    {
+        public override System.Collections.Generic.IEnumerable<CyteRel.bCAD4.ToolUIEnrty> GetUIInfo(int langID, int usedTools)
+        {
+            yield return new CyteRel.bCAD4.ToolUIEnrty(CyteRel.bCAD4.bcadVers.Furniture, "Test", "Test", "InsertMoving", null);
+        }
+
+        protected override void OnEditorStarted()
+        {
+            UserBinding.setContext(this);
+            var rd = new CPlacer.RoomDataCreator();
+            rd.run();
+            var rdr = new CPlacer.BindingReader();
+            rdr.run();
+            var table = (FurBnd.BndTreeNode)rdr.getComponentryTree().Nodes[0].Nodes[0];
+            var ed = new CPlacer.InsertEditorOld(this, new CPlacer.InsertObjectProperty(table, CPlacer.SnapTypeEnum.SNAP_FREE, 0,
+                CPlacer.PlacingTypeEnum.PLACING_MOVE, 0, false), rd.getRoom(), rd.getPlacerObjectsList());
+            ed.OnEditorStopped += (e, r) => StopTool();
+            ed.runEditor(this);
+        }
     }
 }

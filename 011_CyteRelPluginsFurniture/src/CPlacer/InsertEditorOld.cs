@@ -173,11 +173,12 @@ namespace CyteRel.Plugins.Furniture.CPlacer {
 
     /// <summary>
     /// Rotate indices 0..3 stand for quarter turns; wall modes fix the index to face that wall, and
-    /// height modes keep the one saved in the object properties.
+    /// height modes and the plain move mode keep the one saved in the object properties.
     /// </summary>
     private void setRotateIndexForWall() {
       switch (m_insObj.PlacingType) {
         case PlacingTypeEnum.PLACING_INSIDE_ROOM:
+        case PlacingTypeEnum.PLACING_MOVE:
         case PlacingTypeEnum.PLACING_ROOM_AUTO:
           m_rotateIdx = m_insObj.RotateIndex;
           break;
