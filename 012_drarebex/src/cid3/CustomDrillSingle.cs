@@ -37,7 +37,8 @@ namespace drarebex.cid3
 		/// @param base     The coordinates of the drilling position.
 		/// @param diam     The diameter of the hole.
 		/// @param depth    The depth of the hole.
-		/// @param side     The machining side (1/2/3/4/6) corresponding to angle 0/90/180/270/bottom.
+		/// @param side     The hole direction bits, which setAngle turns into the machining side
+		///                 (32/128/16/64 give side 1/2/3/4 at angle 0/90/180/270).
 		///</summary>
 		public CustomDrillSingle(double[] base_Renamed, double diam, double depth, int side) : this() {
 			// Depth gets equal min and max, so the hole has one fixed depth.
