@@ -87,13 +87,9 @@ namespace CyteRel.Plugins.Furniture.Estimate
 				for(int j = 0; j<line.Length; j++)
 				{
 					Double coeff = i==0 ? koeff : 1;
-					// A null cell resets the column width to zero, so rows after it rebuild the
-					// width without the earlier rows.
+					// A null cell adds no width; the column keeps the widest of the other rows.
 					if(line[j]==null)
 					{
-						//если встретили пустую строку, то ширину колонки сбрасываем
-						if (j<colSize.Length)
-							colSize[j] = 0;
 						continue;
 					}
 					// Slant adds height times sin(italic angle) to the text length; the header row

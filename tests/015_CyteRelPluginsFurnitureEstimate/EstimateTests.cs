@@ -167,6 +167,21 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Contains("Chipboard 16", File.ReadAllText(txt));
         }
 
+        /// <summary>A column stays as wide as its widest cell when an empty (null) cell follows it.</summary>
+        [Fact]
+        public void Table_ColumnKeepsItsWidestCell_PastANullCell()
+        {
+            double Width(params string[][] rows)
+            {
+                CadHost.Drawing.Clear();
+                double[] low = new double[3], high = new double[3];
+                Assert.True(CadHost.Drawing.Bounds(new[] { new Estimate.DrawTable(rows).drawTable(new double[3]) }, low, high));
+                return high[0] - low[0];
+            }
+            string[] head = { "A" }, wide = { "A much wider cell" };
+            Assert.Equal(Width(head, wide), Width(head, wide, new string[] { null }), 6);
+        }
+
         [Fact]
         public void Estimate_CancelAtTheScopeEndsTheTool()
         {
