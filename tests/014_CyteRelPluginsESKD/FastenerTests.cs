@@ -131,6 +131,22 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>The screw type and size chosen are offered again on reopening.</summary>
+        [Theory]
+        [InlineData("ESKD.Screw5", "set rBut10 true\nset cboD 3\n")]
+        public void ChosenScrewType_IsOfferedAgain(string tool, string choice)
+        {
+            string Kind(string o) => Regex.Match(Assert.Single(Groups(o)), "kind=\"[^\"]*\"").Value;
+            try
+            {
+                Assert.Equal(Kind(Insert(tool, choice)), Kind(Insert(tool)));
+            }
+            finally
+            {
+                Insert(tool, "set rBut1 true\nset cboD 0\n");
+            }
+        }
+
         /// <summary>A size chosen after the dialog restored the last one names the bolt and offers its lengths.</summary>
         [Fact]
         public void Bolt_IsNamedByTheSizeChosen_AfterTheLastOneIsRestored()

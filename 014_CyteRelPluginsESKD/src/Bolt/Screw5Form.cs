@@ -1713,8 +1713,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		/// runs as for the user. An unknown value falls back to type 1.
 		/// </summary>
 		private void setType() {
-			_state = BoltSettings.Default.S5_State;
-			switch (_state) {
+			switch (BoltSettings.Default.S5_State) {
 			case 1:
 				picBox1_click(null, EventArgs.Empty);
 				break;
