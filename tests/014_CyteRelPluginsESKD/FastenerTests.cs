@@ -133,6 +133,7 @@ namespace CyteRel.Plugins.ESKD.Tests
 
         /// <summary>The screw type and size chosen are offered again on reopening.</summary>
         [Theory]
+        [InlineData("ESKD.Screw1", "set rBut3 true\nset cboD 4\n")]
         [InlineData("ESKD.Screw5", "set rBut10 true\nset cboD 3\n")]
         public void ChosenScrewType_IsOfferedAgain(string tool, string choice)
         {

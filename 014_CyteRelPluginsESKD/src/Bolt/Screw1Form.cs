@@ -1782,7 +1782,6 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			// and the previews depend on them.
 			this.setType();
 			this.readAppINI();
-			this.loadCSSData();
 			int i;
 			// Scales the outline by 1.375. Y is scaled about row 32. Example: (30,12) becomes
 			// X=(int)41.25=41 and Y=(int)(1.375*-20)+32=-27+32=5. This must run exactly once, or
@@ -3648,6 +3647,12 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			BoltSettings.Default.S_B_autoDetail = !this.chBoxLen.Checked;
 			BoltSettings.Default.S_B_screwColor = this.btnScrewColor.ColorNumber;
 			BoltSettings.Default.S_B_axesColor = this.btnAxesColor.ColorNumber;
+			BoltSettings.Default.IniState = this._state;
+			BoltSettings.Default.diameterNumber = this.cboD.SelectedIndex;
+			BoltSettings.Default.lengthNumber = this.cboL.SelectedIndex;
+			BoltSettings.Default.cStepNumber = this.cboP.SelectedIndex;
+			BoltSettings.Default.cLengthNumber = this.cboB.SelectedIndex;
+			BoltSettings.Default.nameBlock = this.chBoxName.Checked;
 			BoltSettings.Default.Save();
 		}
 
