@@ -206,10 +206,13 @@ namespace fo.Edges {
                 // stream unread.
                 if (edge == null) return;
                 // A failed read skips the edge but keeps looping, so the stream must already sit
-                // at the next record.
+                // past the record.
                 if (edge.read(stream)) {
                     FillNodes(tree, edge);
                 }
+                // The subtree written after the record is passed over, as FillNodes builds the
+                // nodes from the edge itself.
+                readTree(new TreeNodeEdge(), stream);
             }
         }
 

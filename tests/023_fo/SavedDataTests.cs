@@ -1,0 +1,35 @@
+using System.IO;
+using fo.Edges;
+using Xunit;
+
+namespace fo.Tests
+{
+    /// <summary>Data written to a file and read back.</summary>
+    public class SavedDataTests
+    {
+        [Fact]
+        public void EdgeTree_EveryTopLevelGroupIsReadBack()
+        {
+            TreeNodeEdge tree = new TreeNodeEdge();
+            foreach (string name in new[] { "Groove A", "Groove B" })
+            {
+                EdgeGroove group = new EdgeGroove();
+                IEdge groove = group.getEdgeForParameters();
+                groove.Name = name;
+                groove.setParameters(new double[] { 4, 10 });
+                group.addEdge(groove);
+                TreeNodeEdge node = new TreeNodeEdge();
+                node.EdgeObject = group;
+                tree.addNode(node);
+            }
+            string file = Path.GetTempFileName();
+            using (SupportClass.File w = SupportClass.File.Create(file))
+                Assert.True(tree.writeTree(w));
+            TreeNodeEdge read;
+            using (SupportClass.File r = SupportClass.File.OpenRead(file))
+                read = TreeNodeEdge.readTree(r);
+            Assert.Equal("Groove A", read.getNode(0).EdgeObject.AllEdges[0].Name);
+            Assert.Equal("Groove B", read.getNode(1).EdgeObject.AllEdges[0].Name);
+        }
+    }
+}
