@@ -450,9 +450,11 @@ public	Profile(bCAD4.bCADEditor ctxt):base(ctxt)
 			}
 			else if(TextureInObject || !HaveTexture())
 			{
-				updateProfileData();
+				// The texture is rescaled while the stored sizes are still the old ones, as
+				// updateProfileData overwrites them with the new sizes.
 				if(UpdateTexture)
 					updateTexture(oldMeshObj);
+				updateProfileData();
 
 				if(m_matCover != null)
 				{
