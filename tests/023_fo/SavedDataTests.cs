@@ -31,5 +31,16 @@ namespace fo.Tests
             Assert.Equal("Groove A", read.getNode(0).EdgeObject.AllEdges[0].Name);
             Assert.Equal("Groove B", read.getNode(1).EdgeObject.AllEdges[0].Name);
         }
+
+        [Fact]
+        public void ComboHistory_KeepsItsOrderThroughLoadAndSave()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "older\r\nnewer\r\n");
+            fo.ui.ComboBoxEx cbo = new fo.ui.ComboBoxEx();
+            cbo.setDropDownData(file);
+            cbo.saveDropDownData();
+            Assert.Equal("older\r\nnewer\r\n", File.ReadAllText(file));
+        }
     }
 }

@@ -38,10 +38,9 @@ namespace fo.ui
                 string[] names = System.IO.File.ReadAllLines(fileName, bCAD.encodingAnsi());
                 if (names == null) return;
                 _names.Clear();
+                // The file is stored oldest first, as saveDropDownData writes it and as addString
+                // keeps the list.
                 _names.AddRange(names);
-                // The file is stored oldest first, as saveDropDownData writes it; after the
-                // reverse the first line read is last in the list.
-                _names.Reverse();
             }
             catch (Exception ex)
             {
