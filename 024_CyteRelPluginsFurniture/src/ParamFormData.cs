@@ -240,7 +240,7 @@ namespace CyteRel.Plugins.Furniture
         public string fontName = FurReportSettings.Default.FontName;
         public double fontH = FurReportSettings.Default.FontHeight;
         public double fontW = FurReportSettings.Default.FontWidth;
-        public double fontLW = FurReportSettings.Default.FontItalic;
+        public double fontLW = FurReportSettings.Default.FontLineWidth;
         public double fontItalic = FurReportSettings.Default.FontItalic;
         #endregion
         #endregion

@@ -85,5 +85,17 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.DoesNotContain("! ", o);
             Assert.DoesNotContain("FurReport_MainForm", o);
         }
+
+        [Fact]
+        public void ReportParameters_OkKeepsTheFontLineWidth()
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(ParamFormData).Assembly
+                .GetType("CyteRel.Plugins.Furniture.FurReportSettings").GetProperty("Default").GetValue(null);
+            settings["FontLineWidth"] = 0.5;
+            settings["FontItalic"] = 10.0;
+            string o = RunOnBank("tool Test.Panels\ntool Furniture.bFurnitureReport\nset rButAll true\nok\npress btnParam\nok\ncancel\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.Equal(0.5, settings["FontLineWidth"]);
+        }
     }
 }
