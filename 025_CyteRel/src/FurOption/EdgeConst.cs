@@ -47,6 +47,10 @@ namespace FurOption
                     subkey = key.CreateSubKey(MATERIAL);
                     MaterialConst.writeMaterial(subkey, edge._material);
                 }
+                else
+                {
+                    key.DeleteSubKey(MATERIAL, false);
+                }
 
                 drarebex.sys.reg.setDouble(key, TEXTURE_ANG, edge.textureAngle);
                 // The flag chooses which type field is stored: an integer type for old edges, a
