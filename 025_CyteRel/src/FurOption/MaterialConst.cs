@@ -59,9 +59,6 @@ namespace FurOption
 					((fo.FurObjectMat)mat).m_path = new string[i];
 					for(int mi2=0; mi2<((fo.FurObjectMat)mat).m_path.Length; mi2++) {
 						((fo.FurObjectMat)mat).m_path[mi2] = drarebex.sys.reg.getString(key, PATH+mi2, "");
-						// Each path value is deleted once read, so a second read of the same key
-						// finds no paths and gets empty strings.
-						key.DeleteValue(PATH+mi2);
 					}
 				}
 				else {
