@@ -79,5 +79,18 @@ namespace CyteRel.Plugins.Furniture.Prof.Tests
             Assert.Equal(IProfileConst_Fields.SECTION_IMAGE, ProfileUtil.getImageIndex(64));
             Assert.Throws<SystemException>(() => ProfileUtil.getImageIndex(4));
         }
+
+        [Fact]
+        public void SavedMaterial_KeepsItsTexturePathsWhenRead()
+        {
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\ProfTests\Material");
+            fo.Material mat = new fo.Material("Pine");
+            mat.m_path = new[] { "pine.png" };
+            Assert.True(MaterialConst.writeMaterial(key, mat));
+            fo.Material read = new fo.Material();
+            Assert.True(MaterialConst.readMaterial(key, read));
+            Assert.True(MaterialConst.readMaterial(key, read));
+            Assert.Equal("pine.png", read.m_path[0]);
+        }
     }
 }

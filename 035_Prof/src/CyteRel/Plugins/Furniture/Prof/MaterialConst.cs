@@ -88,9 +88,6 @@ namespace CyteRel.Plugins.Furniture.Prof
 
                     for (int i = 0; i < ((FurObjectMat)mat).m_path.Length; i++) {
                         ((FurObjectMat)mat).m_path[i] = reg.getString(key, PATH + i.ToString(), "");
-                        // Each path value is deleted right after it is read, so a second read of
-                        // the same key finds empty entries unless it has been written again.
-                        key.DeleteValue(PATH + i.ToString());
                     }
                 }
                 else
