@@ -182,8 +182,9 @@ namespace bCutter.Tests
             Assert.Equal(2, freed.Count);
             Assert.Equal(new[] { 2, 1 }, freed.ConvertAll(sc => (int)Call(cutting, "GetScrapN", sc)));
 
-            // The first cut runs across the board, so the current-piece pane shows it turned, inside its outline.
+            // The first cut runs across the board, so the current-piece pane shows its stripe turned, inside its outline.
             MapDrawingPanel pane = (MapDrawingPanel)Field(cutting, "CurrentTicketPane");
+            Assert.Same(cuts[0]._stripedoc, pane._stripe);
             pane.Size = new Size(400, 540);
             using (Bitmap bmp = new Bitmap(700, 700))
             using (Graphics g = Graphics.FromImage(bmp))

@@ -168,8 +168,8 @@ namespace bCutter.View
 			_doc.CurrentACut = null;
 			_step = 0;
 
-			NextStep(false);
 			DocStripe();
+			NextStep(false);
 
 			if (Properties.Settings.Default.CutPackages)
 				numberOfLabels.Value = _doc.Amount;
