@@ -1528,14 +1528,14 @@ namespace CyteRel.Plugins.Furniture.Boards
 			try{
 				drarebex.ui.ArithmeticParser math = new drarebex.ui.ArithmeticParser();
 				double angle = math.Parse(expr);
-				if (angle != System.Double.NaN){
+				if (!System.Double.IsNaN(angle)){
 					double angleRound = drarebex.util.Round.roundDouble(angle, 2);
 					// Degrees are rounded to two places and kept in radians; 45 gives about
 					// 0.785398 rad.
 					this._textureAngle = angleRound * System.Math.PI / 180.0;
 					this.editTA.Text = drarebex.util.Round.round(angleRound, 2);
 					this._canInsert = true;
-				}
+				}else throw new System.FormatException(math.Error);
 			}catch (System.FormatException){
 				// A parse error blocks insertion and keeps the focus in the box.
 				this._canInsert = false;

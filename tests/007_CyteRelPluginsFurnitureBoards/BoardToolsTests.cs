@@ -202,6 +202,16 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void FiguredPanel_TextureAngleThatIsNoNumberInsertsNothing()
+        {
+            string o = RunOnBank("add rect 0 0 600 400\ntool Furniture.bFigBoard\npoint 0 200\n" +
+                "press selCoreMat.butMat\nset tVMat Chipboard 18\nok\nset chBoxTextureEnable true\nset butSetTA true\n" +
+                "set editTA abc\npress butInsert\nesc\nend");
+            Assert.DoesNotContain("! ", o);
+            Assert.DoesNotContain("data{264b0cf2", o);
+        }
+
+        [Fact]
         public void FiguredPanel_OpenContourOpensNoDialog()
         {
             string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bFigBoard\npoint 300 0\nesc\nesc\nend");
