@@ -25,14 +25,6 @@ namespace CyteRel.Plugins.Furniture
         {
             bCAD.LanguageID = langID;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
-            // The same ribbon entry is yielded twice.
-            yield return new ToolUIEnrty(bcadVers.Salon,
-                                foStrings.EngineeringCategory,
-                                foStrings.ID_ACCESSORIES,
-                                ChangeBnd.ChangeBindingStr.ID_RIBBON_CAPTION,
-                                ChangeBnd.ChangeBindingStr.ID_CAPTION_TT,
-                                null,
-                                ChangeBnd.ChangeBindingIMG.bChangeBinding_x32);
             yield return new ToolUIEnrty(bcadVers.Salon,
                                 foStrings.EngineeringCategory,
                                 foStrings.ID_ACCESSORIES,

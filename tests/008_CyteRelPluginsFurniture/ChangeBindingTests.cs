@@ -121,5 +121,11 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Equal(2, d.Count(l => l.Contains("Dowel 8x30")));
             Assert.DoesNotContain(d, l => l.Contains("Confirmat"));
         }
+
+        [Fact]
+        public void TheHostIsOfferedOneRibbonEntry()
+        {
+            Assert.Single(new bChangeBinding().GetUIInfo(CyteRel.bCAD4.CadModuleBase.LanguageID, 0));
+        }
     }
 }
