@@ -58,6 +58,18 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void ByHand_ACancelledPreviewLeavesTheDialogOpen_AndThePanelsAsTheyWere()
+        {
+            string o = Run("set rButAll true\nok\nset tabCtrl 1\nset chBoxShow true\nset cboMaskName Sh*\n" +
+                "set cboPrefixName A-\nset cboCoreName\nset cboSuffixName\nset cboMaskCode\nset cboPrefixCode\n" +
+                "set cboCoreCode K\nset cboSuffixCode\npress butApply\ncancel\ncancel");
+            Assert.DoesNotContain("! ", o);
+            Assert.Contains("(ChangeCodeNameForm) <- cancel", o);
+            Assert.Equal("Shelf", Name(o, 7));
+            Assert.Equal("S1", Code(7));
+        }
+
+        [Fact]
         public void Automatic_NumbersEachPanelAfterThePreview()
         {
             string o = Run("set rButAll true\nok\nset tabCtrl Automatic\nset rButAnyCode true\nset chBoxShow true\n" +

@@ -515,11 +515,7 @@ namespace CyteRel.Plugins.Furniture
                 }
 
             if (isApply)
-            {
-                butCancel_click(butCancel, e);
-                return;
-            }
-            DialogResult = DialogResult.OK;
+                DialogResult = DialogResult.OK;
         }
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
