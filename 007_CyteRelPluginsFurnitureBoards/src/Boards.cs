@@ -720,8 +720,6 @@ namespace CyteRel.Plugins.Furniture.Boards
         {
             bCAD.LanguageID = langID;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
-            // The same ribbon entry is yielded twice.
-            yield return new ToolUIEnrty(bcadVers.Furniture, foStrings.EngineeringCategory, foStrings.PanelEdit, BoardStrings.IDS_MARK_CENTER, BoardStrings.IDS_MARK_CENTER_TITLE, foIMG.MarkCenter_x16, foIMG.MarkCenter_x32);
             yield return new ToolUIEnrty(bcadVers.Furniture, foStrings.EngineeringCategory, foStrings.PanelEdit, BoardStrings.IDS_MARK_CENTER, BoardStrings.IDS_MARK_CENTER_TITLE, foIMG.MarkCenter_x16, foIMG.MarkCenter_x32);
         }
 

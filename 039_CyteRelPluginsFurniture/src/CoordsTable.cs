@@ -24,7 +24,6 @@ namespace CyteRel.Plugins.Furniture
             bCAD.LanguageID = langID;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(langID);
             yield return new ToolUIEnrty(bcadVers.Salon, foStrings.EngineeringCategory, foStrings.PanelEdit, foStrings.IDS_COORD_TABLE, foIMG.Anchor);
-            yield return new ToolUIEnrty(bcadVers.Salon, foStrings.EngineeringCategory, foStrings.PanelEdit, foStrings.IDS_COORD_TABLE, foIMG.Anchor);
         }
 
         /// <summary>

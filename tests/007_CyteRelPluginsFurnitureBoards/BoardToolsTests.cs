@@ -236,5 +236,11 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
             Assert.DoesNotContain("Unknown edge type", o);
             Assert.Contains("(RoundBoardForm) <- cancel", o);
         }
+
+        [Fact]
+        public void MarkCenter_OffersOneRibbonEntry()
+        {
+            Assert.Single(new bMarkCenter().GetUIInfo(CyteRel.bCAD4.CadModuleBase.LanguageID, 0));
+        }
     }
 }

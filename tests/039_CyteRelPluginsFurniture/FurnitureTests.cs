@@ -64,6 +64,12 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void TheCoordinateTableOffersOneRibbonEntry()
+        {
+            Assert.Single(new CoordsTable().GetUIInfo(CadModuleBase.LanguageID, 0));
+        }
+
+        [Fact]
         public void ACancelledPlacementReturnsToTheDialogAndItsCancelLeavesNoTable()
         {
             string o = CadHost.Script.Run(TwoBoundBoxesAndALine + "tool Furniture.CoordsTable\nok\nmouse rdown 5 5\ncancel\nend");
