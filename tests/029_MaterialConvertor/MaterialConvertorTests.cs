@@ -108,6 +108,22 @@ namespace MaterialConvertor.Tests
         }
 
         [Fact]
+        public void AFavouriteOfAMaterialInAFolderKeepsTheFolder()
+        {
+            MatTreeNode tree = MaterialUtil.initMaterialTreeNode();
+            MatTreeNode folder = new MatTreeNode("Chipboard");
+            MaterialProp oak = new MaterialProp();
+            oak.Name = "Oak 16";
+            MatTreeNode node = new MatTreeNode(oak);
+            tree.getNode(MaterialType.BOARD).addNode(folder);
+            folder.addNode(node);
+
+            FavouriteProp favourite = new FavouriteProp(node, MaterialType.BOARD);
+            Assert.Equal("Chipboard\\Oak 16", favourite.ToString());
+            Assert.True(favourite.findMaterialProp(tree));
+        }
+
+        [Fact]
         public void ABankWithoutOneOfItsListsIsNotRead()
         {
             string bank = Path.Combine(Path.GetTempPath(), "bank-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;

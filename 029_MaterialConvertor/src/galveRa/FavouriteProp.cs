@@ -41,6 +41,7 @@ namespace galveRa
             m_matType = matType;
             m_objProp = node.Data;
             m_name = m_objProp.Name;
+            m_path = MaterialUtil.getMaterialObjPath(node);
             createPropName();
         }
 
