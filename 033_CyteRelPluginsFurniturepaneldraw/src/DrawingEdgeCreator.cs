@@ -27,10 +27,10 @@ namespace CyteRel.Plugins.Furniture.paneldrawing
         public virtual List<fo.Edges.IEdge> getDifferentEdgeDraw(fo.BoardObject board)
         {
             List<fo.Edge> baseCur = getAllGoodEdges(board);
-            baseCur = getAllDifferentEdge(baseCur);
-            // Simple edges are removed after deduplication, so a simple edge never hides a
+            // Simple edges are removed before deduplication, so a simple edge never hides a
             // distinct one.
             baseCur = removeSimpleEdge(baseCur);
+            baseCur = getAllDifferentEdge(baseCur);
             List<fo.Edges.IEdge> formMill = getAllDifferentEdge(getFormMillingEdge(board));
             // With no banded board or hole edges left, only the milling and saw cut edges are
             // returned, which may be null.

@@ -121,6 +121,20 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void EdgeSamples_AShapedEdgeIsDrawnThoughAPlainEdgeOfTheSameOutlineComesFirst()
+        {
+            var board = new fo.SmpBoard((CyteRel.bCAD4.bCADEditor)null);
+            fo.Edges.IEdge plain = new fo.Edges.EdgeSimple();
+            plain.setBoardThickness(18);
+            fo.Edge[] edges = { plain.getEdge(), plain.getEdge(), plain.getEdge(), plain.getEdge() };
+            foreach (fo.Edge e in edges)
+                e._material = new fo.Material("Band");
+            edges[1].EdgeTypeID = fo.Edges.EdgeRound.EdgeRoundGuid;
+            board.setEdges(edges);
+            Assert.Single(new paneldrawing.DrawingEdgeCreator(1, 0).getDifferentEdgeDraw(board));
+        }
+
+        [Fact]
         public void Report_ParametersDialog_WritesItsSetsIntoTheBank_TheNextOpeningReadsThem()
         {
             string o = Report("", "press butParam\nok\ncancel\ntool Furniture.bReport\nset rButAll true\nok\ncancel\n");
