@@ -66,6 +66,15 @@ public class PlaneShapesTests
     }
 
     [Fact]
+    public void TheAxisThroughAPointMeetsACircleOnTheCircle()
+    {
+        PVector p = new PVector(0, 0);
+        Assert.True(new PCircle(100, 50, 20).IntersectionWithAxisOA(new PVector(100, 0), p));
+        Assert.Equal(100, p.x, 6);
+        Assert.Equal(30, p.y, 6);
+    }
+
+    [Fact]
     public void CrossingCircles_MeetInTwoPoints_ApartCirclesInNone()
     {
         PVector[] p = Points(4);

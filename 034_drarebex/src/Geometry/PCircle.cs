@@ -124,9 +124,7 @@ namespace Geometry
 
 			if(D < 1e-100) return false;
 			
-			// The result is relative to the center, since the center coordinates are not added,
-			// unlike Perpendicular.
-			Res.ReInit(d1 * radius_Renamed_Field / D, d2 * radius_Renamed_Field / D);
+			Res.ReInit(center_x_Renamed_Field + d1 * radius_Renamed_Field / D, center_y_Renamed_Field + d2 * radius_Renamed_Field / D);
 			return true;
 		}
 		

@@ -101,8 +101,7 @@ namespace drarebex.geom.g2D
       {
         return false;
       }
-      // The result is relative to the center, not absolute.
-      Res.ReInit(D_x * radius_Renamed_Field / D,D_y * radius_Renamed_Field / D);
+      Res.ReInit(center_x_Renamed_Field + D_x * radius_Renamed_Field / D,center_y_Renamed_Field + D_y * radius_Renamed_Field / D);
 
       return true;
     }
