@@ -175,6 +175,19 @@ public class DrarebexTests
     }
 
     [Fact]
+    public void PointsAreComparedByTheirTransformedCoordinate()
+    {
+        // Turned a quarter about Z, x becomes y: the compared x is the points' y.
+        var byX = new ComarePointsByCoord();
+        byX.CompareTform = new TformZ(Math.PI / 2);
+        Point a = new Point(0, 0, 0), b = new Point(5, 0, 0), c = new Point(0, 5, 0);
+        Assert.Equal(0, byX.Compare(a, b));
+        Assert.Equal(0, byX.Compare(b, a));
+        Assert.Equal(-byX.Compare(a, c), byX.Compare(c, a));
+        Assert.NotEqual(0, byX.Compare(a, c));
+    }
+
+    [Fact]
     public void InsertPointIsHeldInsideTheBox()
     {
         var box = new BoxBoundary(new Point(0, 0, 0), new Point(100, 50, 20));

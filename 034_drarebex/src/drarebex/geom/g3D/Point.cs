@@ -91,20 +91,18 @@ namespace drarebex.geom.g3D
 		    int nRes = 0;
 		    double[] dTrip1 = pt1.ToTriplet();
 		    double[] dTrip2 = pt2.ToTriplet();
-		    // Coordinates within 0.001 of each other compare equal, whatever the transform would
-		    // do. Otherwise the transform is applied before ordering. Because of the tolerance,
-		    // this ordering is not transitive; for example, 0, 0.0008 and 0.0016 break it.
+		    // ÐÑÐ¸Ð¼ÐµÐ½ÑÐµÐ¼ ÑÑÐ°Ð½ÑÑоÑмаÑÐ¸Ñ
+		    if (m_CompareTform != null)
+		    {
+		        // ToTriplet returns copies, so transforming them in place leaves the points
+		        // untouched.
+		        m_CompareTform.tformVector(dTrip1, dTrip1, m_inverseTform);
+		        m_CompareTform.tformVector(dTrip2, dTrip2, m_inverseTform);
+		    }
+		    // Transformed coordinates within 0.001 of each other compare equal. Because of the
+		    // tolerance, this ordering is not transitive; for example, 0, 0.0008 and 0.0016 break it.
 		    if (!(System.Math.Abs(dTrip1[m_idx] - dTrip2[m_idx]) <= 0.001))
 		    {
-		        // ÐÑÐ¸Ð¼ÐµÐ½ÑÐµÐ¼ ÑÑÐ°Ð½ÑÑоÑмаÑÐ¸Ñ
-		        if (m_CompareTform != null)
-		        {
-		            // ToTriplet returns copies, so transforming them in place leaves the points
-		            // untouched.
-		            m_CompareTform.tformVector(dTrip1, dTrip1, m_inverseTform);
-		            m_CompareTform.tformVector(dTrip2, dTrip2, m_inverseTform);
-		        }
-		        
 		        // СÑавнение
 		        if (dTrip1[m_idx] > dTrip2[m_idx])
 		        {
