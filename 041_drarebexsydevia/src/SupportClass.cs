@@ -2096,7 +2096,7 @@ public class SupportClass
 
         public void Finalize()
         {
-            this.Finalize();
+            this.Close();
         }
 
         /// <summary>

@@ -309,6 +309,17 @@ namespace SydeVia.Tests
             Assert.Equal(990, res[0], 6);
         }
 
+        // The file stream and an insert rule on their own.
+        [Fact]
+        public void File_Finalize_closes_the_file()
+        {
+            string path = Path.GetTempFileName();
+            var file = SupportClass.File.Open(path);
+            file.Finalize();
+            Assert.False(file.CanRead);
+            File.Delete(path);
+        }
+
         [Fact]
         public void Lookups_need_exactly_one_row_and_prices_round_trip()
         {
