@@ -321,6 +321,15 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void Insert_lines_rule_with_no_lines_keeps_the_cursor_point()
+        {
+            double[] point = new double[3], dir = new double[3];
+            new drarebex.sydevia.nonfood.InsPointLines(new Tform()).getInsertPoint(new Tform(), new double[] { 100, 200, 300 }, point, dir);
+            Assert.Equal(new double[] { 100, 200, 300 }, point);
+            Assert.True(double.IsNaN(dir[0]));
+        }
+
+        [Fact]
         public void Lookups_need_exactly_one_row_and_prices_round_trip()
         {
             DBAccess db = Open();

@@ -126,8 +126,14 @@ namespace drarebex.sydevia.nonfood
          scrViewTf.tformVector(scrPointD, wrdPoint, false);
          convertToIntCoord(scrPointI, scrPointD);
 
-         // With no lines, ln is null and the member accesses below throw.
+         // With no lines there is nothing to snap to: the cursor point is kept, with no direction.
          LineObj ln = getNearestLine(scrViewTf, scrPointI);
+         if (ln == null)
+         {
+            Array.Copy(wrdPoint, resPoint, 3);
+            resDir[0] = Double.NaN;
+            return;
+         }
 
          // Adds the line direction rotated by 90 degrees to the screen point, giving a
          // perpendicular through the picked point.
