@@ -360,5 +360,23 @@ namespace SydeVia.Tests
             File.Delete(dbFile);
             Assert.False(new DBAccess().openConnection(true));
         }
+
+        // The price editor's fixed tabs (shelving, cash desk, refrigerator) list every row, also one left out of the
+        // report.
+        [Fact]
+        public void PriceEditor_lists_a_shelving_part_left_out_of_the_report()
+        {
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + dbFile))
+            {
+                c.Open();
+                new Mono.Data.Sqlite.SqliteCommand("UPDATE Shelving SET AddToReport = 0 WHERE BlockAlias = 'BACK_SIDE_PERF_210_1250'", c).ExecuteNonQuery();
+            }
+            using (var form = new drarebex.sydevia.report.PriceEditorForm())
+            {
+                var tabs = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<System.Windows.Forms.TabControl>(form.Controls));
+                var lv = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<System.Windows.Forms.ListView>(tabs.TabPages[0].Controls));
+                Assert.Equal("BACK_SIDE_PERF_210_1250", lv.Items[0].SubItems[1].Text);
+            }
+        }
     }
 }

@@ -42,9 +42,9 @@ namespace drarebex.sydevia.report {
             
             while (!rs1.EOF)
             {
-                // Rows whose AddToReport flag is false are never loaded, whatever checkAddToReport
-                // says.
-                if ((bool) rs1.Fields["AddToReport"].Value)
+                // Rows whose add-to-report flag is false are skipped only when checkAddToReport is
+                // set; the fixed groups list every row.
+                if (!m_checkAddToReport || (bool) rs1.Fields[tblAddToReport].Value)
                 {
                     PriceItem item = PriceItem.createPriceItem(rs1, this, m_checkAddToReport);
                     if (item != null)
