@@ -378,5 +378,19 @@ namespace SydeVia.Tests
                 Assert.Equal("BACK_SIDE_PERF_210_1250", lv.Items[0].SubItems[1].Text);
             }
         }
+
+        // The kaskad support-only sections offer buckles from the buckle start (87.5) up, as their sibling sections do;
+        // shelves start at 374.5.
+        [Theory]
+        [InlineData(typeof(drarebex.sydevia.nonfood.objtypes.kaskad.powder.Support08), false)]
+        [InlineData(typeof(drarebex.sydevia.nonfood.objtypes.kaskad.stainless.Support08), true)]
+        public void Kaskad_support_section_takes_buckles_from_the_buckle_start(Type section, bool stainless)
+        {
+            var sec = (drarebex.sydevia.nonfood.objtypes.Section)Activator.CreateInstance(section, 1);
+            var rule = stainless ? drarebex.sydevia.nonfood.RuleTypeEnum.KS_INS_BUCKLE_600 : drarebex.sydevia.nonfood.RuleTypeEnum.KP_INS_BUCKLE_600;
+            double[] at = new double[3], dir = new double[3];
+            sec.getSectionInsRules().getInsPoint(rule).getInsertPoint(new Tform(), new double[3], at, dir);
+            Assert.Equal(87.5, at[1]);
+        }
     }
 }

@@ -311,8 +311,8 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.powder
 
             }
 
-            // Same start and end Y as the section rule, reused as the buckle insert points.
-            p = new double[] { INS_STARTY2, absY };
+            // The buckle insert points: the buckle start and the same end Y as the section rule.
+            p = new double[] { INS_STARTY1, absY };
 
             // Points run from INS_STARTY2 to absY every INS_DELTAY at depth -INS_Z; the normal
             // faces -Z.

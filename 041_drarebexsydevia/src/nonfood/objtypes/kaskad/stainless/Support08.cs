@@ -174,8 +174,8 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 
         /// <summary>
         /// Two rules: objects placed downward (vector 0,0,-1) from INS_STARTY2 to the section
-        /// length less INS_ENDDELTAY1 in INS_DELTAY steps at depth -INS_Z, and buckles at both ends
-        /// of that range.
+        /// length less INS_ENDDELTAY1 in INS_DELTAY steps at depth -INS_Z, and buckles at
+        /// INS_STARTY1 and at the end of that range.
         /// </summary>
         public override InsertRulesList getSectionInsRules()
         {
@@ -209,7 +209,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
                     break;
                 default: throw new System.ApplicationException("Unknown type");
             }
-            dl = new double[] { INS_STARTY2, finishDist };
+            dl = new double[] { INS_STARTY1, finishDist };
             rules.addRule(getSecInsertRule(INS_STARTY2, finishDist, INS_DELTAY, 0.0, -INS_Z, vect, secRule));
             rules.addRule(getSecInsertRule(dl, 0.0, 0.0, bucketRule));
             return rules;
