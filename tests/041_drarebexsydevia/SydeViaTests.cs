@@ -383,6 +383,7 @@ namespace SydeVia.Tests
         // shelves start at 374.5.
         [Theory]
         [InlineData(typeof(drarebex.sydevia.nonfood.objtypes.kaskad.powder.Support08), false)]
+        [InlineData(typeof(drarebex.sydevia.nonfood.objtypes.kaskad.stainless.Support07), true)]
         [InlineData(typeof(drarebex.sydevia.nonfood.objtypes.kaskad.stainless.Support08), true)]
         public void Kaskad_support_section_takes_buckles_from_the_buckle_start(Type section, bool stainless)
         {

@@ -169,7 +169,7 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 		}
 		/// <summary>
 		/// Builds two rules: section objects stepped by INS_DELTAY from INS_STARTY2 to the length
-		/// less INS_ENDDELTAY1, facing +Z, plus a buckle rule limited to that same Y range.
+		/// less INS_ENDDELTAY1, facing +Z, plus a buckle rule at INS_STARTY1 and that same end.
 		/// </summary>
 		public override InsertRulesList getSectionInsRules()
 		{
@@ -207,9 +207,8 @@ namespace drarebex.sydevia.nonfood.objtypes.kaskad.stainless
 			  throw new System.ApplicationException("Unknown type");
 		  }
 
-		  // Same Y bounds as the section-object rule, so buckles and section objects share one
-		  // insertion range.
-		  minBuckPoint = new double[] { INS_STARTY2, maxY };
+		  // Buckles go at the buckle start and at the end of the section-object range.
+		  minBuckPoint = new double[] { INS_STARTY1, maxY };
 
 		  irList.addRule(getSecInsertRule(INS_STARTY2, maxY, INS_DELTAY, 0, INS_Z,
 			 new double[] { 0, 0, 1 }, secObjectGuid));
