@@ -96,6 +96,17 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects.Tests
         }
 
         [Fact]
+        public void Fronts_ByHeightWithAFirstFront_FillTheOpeningWithFourFronts()
+        {
+            // 684 high: the first front of 100, two of 200, and 184 left for the end front.
+            string[] made = Made(Run(Box + "tool Furniture.bInsertFrontBoard\n" + Picks + "set radioButtonStep true\nset rbDirSt true\n" +
+                "set checkBoxHeightFirst true\nset editHeightFirst 100\nset editArrangeStep 200\npress btnInsert\nend"));
+            Assert.Equal(4, made.Length);
+            Assert.Contains("box=(16 18 560)-(584 118 578)", made[0]);
+            Assert.Contains("box=(16 518 560)-(584 702 578)", made[3]);
+        }
+
+        [Fact]
         public void FrontsOtherDirection_TwoFrontsSideBySide()
         {
             string[] made = Made(Run(Box + "tool Furniture.bInsertFrontBoardHorizontalDirection\n" + Picks +

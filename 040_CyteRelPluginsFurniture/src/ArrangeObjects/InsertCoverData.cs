@@ -226,25 +226,27 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects
         throw new BlockBoardException( ErrorLevel.smallDistance );
 
       double length = _length;
+      int first = 0;
 
       if( startFrom == ArrangeTypes.typeStartOffset )
         length -= offsetStart;
 
-      // Cast 0 is typeMiddle, so this matches the rule in useFirst.
+      // Cast 0 is typeMiddle, so this matches the rule in useFirst. The first panel is counted
+      // apart and added to the panels that fit in the rest of the length.
       if( sizeFirstUse && (int)startFrom != 0 )
       {
         length -= sizeFirst + gap;
-        --qtty;
+        first = 1;
       }
 
       // The 0.001 keeps an exact fit from rounding up past a whole count by float error.
       double qtty1 = (length + gap + 0.001) / _step;
-      qtty = Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.RoundMax ));
+      qtty = first + Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.RoundMax ));
 
       free_length();
       if( ! validDistances() )
       {
-        qtty = Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.RoundMin ));
+        qtty = first + Convert.ToInt32(util.Round.roundStep( qtty1, 1, util.TypeRound.RoundMin ));
         free_length();
       }
 
