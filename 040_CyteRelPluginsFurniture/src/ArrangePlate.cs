@@ -145,6 +145,7 @@ namespace CyteRel.Plugins.Furniture
                 ap.startFrom = startFrom;
                 ap.offsetStart = offset;
                 ap.minDistance = minDistance;
+                ap.stepRound = stepRound;
                 // The free length is split into qtty + 1 equal gaps. For a length of 600, a
                 // thickness of 16 and 3 boards: (600 - 48) / 4 = 138, step 154.
                 double d_a = length - qtty * thickness;

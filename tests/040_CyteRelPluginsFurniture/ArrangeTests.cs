@@ -182,5 +182,14 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects.Tests
             Assert.Equal(2, p.qtty);
             Assert.Equal(ErrorLevel.smallDistance, Assert.Throws<BlockBoardException>(() => ArrangePlate.byDistance(200, 16, 0, 50, ArrangeTypes.typeMiddle, -1, 100)).state);
         }
+
+        [Fact]
+        public void EqualBoardsByCount_KeepTheirRoundingStep()
+        {
+            InsertShelfData d = new InsertShelfData { _length = 600, thickness = 16, qtty = 3, stepRound = 10, _distanceChecked = false };
+            d.arrangeBy();
+            Assert.Equal(160, d._step);
+            Assert.Equal(10, d.stepRound);
+        }
     }
 }
