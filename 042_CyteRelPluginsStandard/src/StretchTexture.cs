@@ -27,12 +27,6 @@ namespace CyteRel.Plugins.Standard
             bCAD.LanguageID = langID;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(langID);
             yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString, Strings.ToolsString, TextureStretch.TextureStrings.IDS_TextureStretch, Resources.TexturerStretch_x16);
         }
 
         /// <summary>

@@ -347,6 +347,12 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void StretchTexture_OffersOneRibbonEntry()
+        {
+            Assert.Single(new StretchTexture().GetUIInfo(CadModuleBase.LanguageID, 0));
+        }
+
+        [Fact]
         public void MeshObjEditor_OpensItsPanelForThePickedMesh()
         {
             string output = Run(UnitBox, "tool Standard.MeshObjEditor", "point 50 50 0", "key enter", "cancel");
