@@ -310,7 +310,7 @@ namespace CyteRel.Plugins.Furniture
 			boardData.materialFace = getMaterial(wCupe.faceMaterialVert);
 			boardData.materialCore = getMaterial(wCupe.materialVert);
 			boardData.simple = true;
-			boardData.textureAngle = FurUtil.getRealTexture(wCupe.texture, boardOneSide, boardOneSide1);
+			boardData.textureAngle = FurUtil.getRealTexture(wCupe.secTexture, boardOneSide, boardOneSide1);
 			boardData.thickness = wCupe.vertThickness;
 			boardData.code = getCode(wCupe.code, code++);
 			
