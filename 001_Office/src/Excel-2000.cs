@@ -218,6 +218,9 @@ namespace _Office
              BindingFlags.GetProperty, null, this._range, new object[] { row, col }));
         }
 
+        /// <summary>
+        /// The shown text of the cell. Excel's Text cannot be written, so setting it writes Value.
+        /// </summary>
         public object Text
         {
             get
@@ -226,7 +229,7 @@ namespace _Office
             }
             set
             {
-                this._range.GetType().InvokeMember("Text", BindingFlags.SetProperty, null, this._range, new object[] { value });
+                this._range.GetType().InvokeMember("Value", BindingFlags.SetProperty, null, this._range, new object[] { value });
             }
         }
 

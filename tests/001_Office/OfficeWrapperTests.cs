@@ -12,6 +12,7 @@ namespace _Office.Tests
         private readonly string _address;
         public FakeRange(string address) { _address = address; }
         public object Value { get { return Cells.ContainsKey(_address) ? Cells[_address] : null; } set { Cells[_address] = value; } }
+        public object Text { get { return Convert.ToString(Value); } }
         public object NumberFormatLocal
         {
             get { return Cells[_address + "#fmt"]; }
@@ -64,6 +65,14 @@ namespace _Office.Tests
             wb.Worksheets.getWorksheet("Price").get_Range("B2").Value = 12.5;
             Assert.Equal(12.5, wb.Worksheets.getWorksheet(1).get_Range("B2").Value);
             Assert.Equal(12.5, book.Sheets.List[0].Ranges["B2"].Value);
+        }
+
+        [Fact]
+        public void TextSetOnARangeIsWrittenToTheCell()
+        {
+            Range r = new Range(new FakeRange("A1"));
+            r.Text = "Oak";
+            Assert.Equal("Oak", r.Text);
         }
 
         [Fact]
