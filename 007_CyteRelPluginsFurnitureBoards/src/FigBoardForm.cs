@@ -1764,13 +1764,13 @@ namespace CyteRel.Plugins.Furniture.Boards
 		/// <summary>
 		/// Установка на все кромки новой созданной плиты
 		/// </summary>
-		public void setEdgeToNewBoardContour()
+		public bool setEdgeToNewBoardContour()
 		{
 			// A new contour gets one edge per segment, so per-edge settings cannot carry over.
 			// Mixed edges or materials are confirmed first; any answer but Yes leaves everything
-			// as is. A shared edge and a shared material are kept; otherwise the simple edge, or
-			// type 4 with no material, is used. Ends with _fromNewContour set, so edits apply
-			// these to every edge.
+			// as is and returns false. A shared edge and a shared material are kept; otherwise the
+			// simple edge, or type 4 with no material, is used. Ends with _fromNewContour set, so
+			// edits apply these to every edge.
 			fo.Edge[] edge = new fo.Edge[_board.SegmentCount];
 			bool allEdgesEquals = isAllEdgeEquals();
 			bool allMaterialsEquals = isAllMaterialsEquals();
@@ -1788,7 +1788,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 					foStrings.Attention, 
 					System.Windows.Forms.MessageBoxButtons.YesNo, 
 					System.Windows.Forms.MessageBoxIcon.Question);
-				if (dr != System.Windows.Forms.DialogResult.Yes) return;
+				if (dr != System.Windows.Forms.DialogResult.Yes) return false;
 			}
 
 			if(allEdgesEquals && allMaterialsEquals != false){
@@ -1829,6 +1829,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			}
 			setEdgeMaterialToBut();
 			this._fromNewContour = true;
+			return true;
 		}
 		
 		private void fillEdgeParameters(fo.Edges.IEdge edge)
@@ -2439,8 +2440,8 @@ namespace CyteRel.Plugins.Furniture.Boards
 
 		private void fromProfileBank(object sender, EventArgs e)
 		{
-			// The transform is taken before the contour changes. Cancel, no contour or no bounds
-			// leaves the board unchanged.
+			// The transform is taken before the contour changes. Cancel, no contour, no bounds or
+			// No to clearing the edges leaves the board unchanged.
 			bCAD4.Tform contTform = _board.getTformForBase3D(this._mulEdit);
 			fo.ui.SelBoardContForm form = new fo.ui.SelBoardContForm();
 			form.setContourTree();
@@ -2456,7 +2457,13 @@ namespace CyteRel.Plugins.Furniture.Boards
 				if(!selCont.getContourBound(pmin, pmax))
 					return;
 				
+				ContBase.Contour oldCont = this._board.getContour();
 				this._board.setContour(selCont);
+				if(!this.setEdgeToNewBoardContour()){
+					this._board.setContour(oldCont);
+					this._board.setEdges(this._board.BoardEdges);
+					return;
+				}
 				
 				// Sizes come from the contour bounds; pmin (0,0) and pmax (800,450) give A 800, B
 				// 450.
@@ -2470,7 +2477,6 @@ namespace CyteRel.Plugins.Furniture.Boards
 				this.sizeB.Text = drarebex.util.Round.round(_bSize,1);
 				this._fromNewContour = true;
 				this._fromProfContour = true;
-				this.setEdgeToNewBoardContour();
 				if(this._mulEdit){
 					// In multi-edit the transform is stored so the insert step can put the rebuilt
 					// board back in place.
