@@ -168,13 +168,14 @@ namespace CyteRel.Plugins.Furniture.Boards {
 			}
 		}
 		/// <summary>
-		/// While writing is allowed and a node is selected, the parent's children are rebuilt and
-		/// the edit is committed on OK, or the edit is cancelled otherwise. The edited item is then
-		/// reselected by name, falling back to the parent.
+		/// While writing is allowed and a node is selected, the parent's children (the root's own
+		/// when the root is selected) are rebuilt and the edit is committed on OK, or the edit is
+		/// cancelled otherwise. The edited item is then reselected by name, falling back to the
+		/// parent.
 		/// </summary>
 		protected override void OnVisibleChanged(EventArgs e) {
 			if(EdgeReadWrite.canWrite() && tVEdgeType.SelectedNode != null && _editContForm != null) {
-				var parent = (TreeNodeEdge)tVEdgeType.SelectedNode.Parent;
+				var parent = (TreeNodeEdge)(tVEdgeType.SelectedNode.Parent ?? tVEdgeType.SelectedNode);
 				var selParent = parent;
 				IEdge selNode = parent.EdgeObject;
 				if(_editContForm.DialogResult == DialogResult.OK) {
