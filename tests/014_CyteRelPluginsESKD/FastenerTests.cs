@@ -97,6 +97,24 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>A line width that does not read keeps the width the nut had: it is not drawn or kept as NaN.</summary>
+        [Theory]
+        [InlineData("ESKD.bNut1")]
+        [InlineData("ESKD.bNut2")]
+        public void UnreadableLineWidth_KeepsTheWidth(string tool)
+        {
+            try
+            {
+                string o = Insert(tool, "set tabCtrl 1\nset chBoxLineWidth true\nset edtLW xyz\n");
+                Assert.Contains(" width=", o);
+                Assert.DoesNotContain("width=NaN", o);
+            }
+            finally
+            {
+                Insert(tool, "set tabCtrl 1\nset chBoxLineWidth false\n");
+            }
+        }
+
         /// <summary>Screw 1 is drawn at the scale chosen in its list.</summary>
         [Fact]
         public void Screw1_IsDrawnAtTheChosenScale()

@@ -889,16 +889,18 @@ namespace CyteRel.Plugins.ESKD.Bolt
     }
 
     /// <summary>
-    /// Shared leave handler for the numeric boxes. It parses the text into val and, on success,
-    /// rewrites all boxes from the fields, which normalises the text.
+    /// Shared leave handler for the numeric boxes. It parses the text and, on success, stores it
+    /// in val and rewrites all boxes from the fields, which normalises the text; text that does
+    /// not parse leaves val as it was.
     /// </summary>
     private void edtLeave(TextBox edt, ref double val, string error)
     {
       string empty = string.Empty;
       string expression = edt.Text;
-      val = new ArithmeticParser().Parse(expression);
-      if (!double.IsNaN(val))
+      double d = new ArithmeticParser().Parse(expression);
+      if (!double.IsNaN(d))
       {
+        val = d;
         this.toEdit();
       }
       else

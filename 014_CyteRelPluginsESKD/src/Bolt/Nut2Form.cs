@@ -2102,8 +2102,9 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			string s = string.Empty;
 			string t = edt.Text;
 			ArithmeticParser ap = new ArithmeticParser();
-			val = ap.Parse(t);
-			if (!double.IsNaN(val)) {
+			double d = ap.Parse(t);
+			if (!double.IsNaN(d)) {
+				val = d;
 				// On success all six edit boxes are rewritten from the fields, so every box shows
 				// float precision.
 				toEdit();
