@@ -115,6 +115,22 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>Screw 4 is drawn with the line width typed into its box and keeps the angle typed.</summary>
+        [Fact]
+        public void Screw4_TakesTheTypedLineWidthAndAngle()
+        {
+            object settings = typeof(Bolt.bNut1).Assembly.GetType("CyteRel.Plugins.ESKD.Bolt.BoltSettings").GetProperty("Default").GetValue(null);
+            try
+            {
+                Assert.Contains(" width=0.7 ", Insert("ESKD.Screw4", "set tabCtrl 1\nset chBoxLineWidth true\nset edtLW 0.7\nset edtAngle 90\n"));
+                Assert.Equal(90.0, (double)settings.GetType().GetProperty("S_B_angle").GetValue(settings));
+            }
+            finally
+            {
+                Insert("ESKD.Screw4", "set tabCtrl 1\nset edtAngle 0\nset chBoxLineWidth false\n");
+            }
+        }
+
         /// <summary>Screw 1 is drawn at the scale chosen in its list.</summary>
         [Fact]
         public void Screw1_IsDrawnAtTheChosenScale()

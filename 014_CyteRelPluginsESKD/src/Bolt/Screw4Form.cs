@@ -23,6 +23,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		#region Fields
 
 		System.ComponentModel.IContainer components;
+		private ErrorProvider errorProvider;
 		
 		int _state = 0, _hState = 0, _cState = 0;
 		private PointsLayersList m_BasePointsSetList;
@@ -1806,6 +1807,61 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		{
 			drawPreview();
 		}
+		/// <summary>
+		/// Reads a typed value into val and rewrites the boxes. Text the parser cannot read (NaN)
+		/// keeps val; the focus stays in the box with its text selected and the error is shown.
+		/// </summary>
+		private void edtLeave(TextBox edt, ref double val, string error)
+		{
+			string s = string.Empty;
+			double d = new drarebex.ui.ArithmeticParser().Parse(edt.Text);
+			if (!double.IsNaN(d))
+			{
+				val = d;
+				toEdit();
+			}
+			else
+			{
+				ActiveControl = edt;
+				edt.SelectAll();
+				s = error;
+			}
+			errorProvider.SetError(edt, s);
+		}
+		private void edtAngle_leave(object sender, EventArgs e)
+		{
+			edtLeave(edtAngle, ref angle, ENTER_VAL_S);
+			if (errorProvider.GetError(edtAngle).Length == 0)
+				angle = angleConvert(angle);
+		}
+		private void edtStep_leave(object sender, EventArgs e)
+		{
+			edtLeave(edtStep, ref step, ENTER_VAL_S);
+		}
+		private void edtLW_leave(object sender, EventArgs e)
+		{
+			edtLeave(edtLW, ref lineWidth, ENTER_HIGH_S);
+		}
+		private void edtHLW_leave(object sender, EventArgs e)
+		{
+			edtLeave(edtHLW, ref hLineWidth, ENTER_HIGH_S);
+		}
+		private void edtDashedL_leave(object sender, EventArgs e)
+		{
+			edtLeave(edtDashedL, ref dashedDetail, ENTER_HIGH_S);
+		}
+		private void edtDashDotL_leave(object sender, EventArgs e)
+		{
+			edtLeave(edtDashDotL, ref dashdotDetail, ENTER_HIGH_S);
+		}
+		private void chBoxLineWidth_checkStateChanged(object sender, EventArgs e)
+		{
+			edtLW.Enabled = edtHLW.Enabled = chBoxLineWidth.Checked;
+		}
+		private void chBoxLen_checkStateChanged(object sender, EventArgs e)
+		{
+			edtDashedL.Enabled = edtDashDotL.Enabled = chBoxLen.Checked;
+		}
 		private void butOnDraw_Click(object sender, System.EventArgs e)
 		{
 			OnSaveINI();
@@ -1940,6 +1996,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.mnuS_1481 = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuS_1483 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+			this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
 			this.butFinish = new System.Windows.Forms.Button();
 			this.btnScrewColor = new bCAD_Controls.ColorNumberButton();
 			this.btnAxesColor = new bCAD_Controls.ColorNumberButton();
@@ -2478,6 +2535,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.edtDashedL.Location = new System.Drawing.Point(96, 84);
 			this.edtDashedL.MaxLength = 0;
 			this.edtDashedL.Name = "edtDashedL";
+			this.edtDashedL.Leave += new System.EventHandler(this.edtDashedL_leave);
 			this.edtDashedL.Size = new System.Drawing.Size(40, 21);
 			this.edtDashedL.TabIndex = 4;
 			this.edtDashedL.Text = "DATA";
@@ -2488,6 +2546,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.edtDashDotL.Location = new System.Drawing.Point(96, 108);
 			this.edtDashDotL.MaxLength = 0;
 			this.edtDashDotL.Name = "edtDashDotL";
+			this.edtDashDotL.Leave += new System.EventHandler(this.edtDashDotL_leave);
 			this.edtDashDotL.Size = new System.Drawing.Size(40, 21);
 			this.edtDashDotL.TabIndex = 5;
 			this.edtDashDotL.Text = "DATA";
@@ -2498,6 +2557,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.chBoxLen.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.chBoxLen.Location = new System.Drawing.Point(16, 56);
 			this.chBoxLen.Name = "chBoxLen";
+			this.chBoxLen.CheckStateChanged += new System.EventHandler(this.chBoxLen_checkStateChanged);
 			this.chBoxLen.Size = new System.Drawing.Size(100, 16);
 			this.chBoxLen.TabIndex = 2;
 			this.chBoxLen.Text = "Длина штриха";
@@ -2534,6 +2594,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.chBoxLineWidth.CheckState = System.Windows.Forms.CheckState.Checked;
 			this.chBoxLineWidth.Location = new System.Drawing.Point(160, 56);
 			this.chBoxLineWidth.Name = "chBoxLineWidth";
+			this.chBoxLineWidth.CheckStateChanged += new System.EventHandler(this.chBoxLineWidth_checkStateChanged);
 			this.chBoxLineWidth.Size = new System.Drawing.Size(112, 16);
 			this.chBoxLineWidth.TabIndex = 3;
 			this.chBoxLineWidth.Text = "Толщина линий";
@@ -2544,6 +2605,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.edtHLW.Location = new System.Drawing.Point(240, 108);
 			this.edtHLW.MaxLength = 0;
 			this.edtHLW.Name = "edtHLW";
+			this.edtHLW.Leave += new System.EventHandler(this.edtHLW_leave);
 			this.edtHLW.Size = new System.Drawing.Size(40, 21);
 			this.edtHLW.TabIndex = 7;
 			this.edtHLW.Text = "DATA";
@@ -2554,6 +2616,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.edtLW.Location = new System.Drawing.Point(240, 84);
 			this.edtLW.MaxLength = 0;
 			this.edtLW.Name = "edtLW";
+			this.edtLW.Leave += new System.EventHandler(this.edtLW_leave);
 			this.edtLW.Size = new System.Drawing.Size(40, 21);
 			this.edtLW.TabIndex = 6;
 			this.edtLW.Text = "DATA";
@@ -2631,6 +2694,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.edtAngle.Location = new System.Drawing.Point(128, 16);
 			this.edtAngle.MaxLength = 0;
 			this.edtAngle.Name = "edtAngle";
+			this.edtAngle.Leave += new System.EventHandler(this.edtAngle_leave);
 			this.edtAngle.Size = new System.Drawing.Size(56, 21);
 			this.edtAngle.TabIndex = 0;
 			this.edtAngle.Text = "DATA";
@@ -2674,6 +2738,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			this.edtStep.Location = new System.Drawing.Point(128, 48);
 			this.edtStep.MaxLength = 0;
 			this.edtStep.Name = "edtStep";
+			this.edtStep.Leave += new System.EventHandler(this.edtStep_leave);
 			this.edtStep.Size = new System.Drawing.Size(56, 21);
 			this.edtStep.TabIndex = 1;
 			this.edtStep.Text = "DATA";
