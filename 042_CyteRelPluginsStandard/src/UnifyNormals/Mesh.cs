@@ -510,15 +510,19 @@ namespace CyteRel.Plugins.Standard.UnifyNormals
 			{
 				return steps;
 			}
-			if (m_progressLabel != null)
-			{
-				m_progressLabel.Text = label;
-			}
-			m_progressBar.Minimum = 1;
-			m_progressBar.Maximum = steps;
-			m_progressBar.Value = 1;
 			int iStep = steps < 100 ? 1 : steps / 100;
-			m_progressBar.Step = iStep;
+			// The bar and the label belong to the dialog's thread; the work runs on another.
+			m_progressBar.BeginInvoke(new MethodInvoker(delegate
+			{
+				if (m_progressLabel != null)
+				{
+					m_progressLabel.Text = label;
+				}
+				m_progressBar.Minimum = 1;
+				m_progressBar.Maximum = steps;
+				m_progressBar.Value = 1;
+				m_progressBar.Step = iStep;
+			}));
 			
 			return iStep;
 		}
@@ -527,7 +531,7 @@ namespace CyteRel.Plugins.Standard.UnifyNormals
 		{
 			if (m_progressBar != null)
 			{
-				m_progressBar.Increment(m_progressBar.Step);
+				m_progressBar.BeginInvoke(new MethodInvoker(delegate { m_progressBar.Increment(m_progressBar.Step); }));
 			}
 		}
 

@@ -35,9 +35,9 @@ namespace CyteRel.Plugins.Standard.UnifyNormals
             if (!meshOk)
             {
                 m_dialog.m_dialogResult = DialogResult.Cancel;
-                // The callback runs on the dialog's UI thread through Invoke, because this code
-                // runs on a worker thread.
-                m_dialog.Invoke(m_callback);
+                // The callback runs on the dialog's UI thread through BeginInvoke, because this code
+                // runs on a worker thread that the callback waits for.
+                m_dialog.BeginInvoke(m_callback);
                 return;
             }
             m_mesh.UnifyNormals();
@@ -84,7 +84,7 @@ namespace CyteRel.Plugins.Standard.UnifyNormals
             // OK is reported whether or not the surfaces could be connected; the message box tells
             // the user the actual outcome.
             m_dialog.m_dialogResult = DialogResult.OK;
-            m_dialog.Invoke(m_callback);
+            m_dialog.BeginInvoke(m_callback);
         }
 
         private void CreateBorders()

@@ -22,8 +22,8 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
         }
 
 		/// <summary>
-		/// Only the first picked mesh is processed. Errors from bCADApply are only traced, and the
-		/// progress window closes either way.
+		/// Only the first picked mesh is processed, and written back only when the progress window
+		/// ends with OK. Errors from bCADApply are only traced.
 		/// </summary>
 		public override void bcadmain() {
 			double[] buffer = new UnifyParams().ToArray();
@@ -47,11 +47,11 @@ namespace CyteRel.Plugins.Standard.UnifyNormals {
 
 			MESH3 m3 = MESH3.attach(this, meshid, MESH3.attach_verts | MESH3.attach_faces | MESH3.attach_edges);
 			Mesh mesh = new Mesh(m3, this);
-			ProgressDlg dlgProg = new ProgressDlg(UnifyRes.IDS_WAIT);
-			dlgProg.Show();
+			UnifyProgressDlg dlgProg = new UnifyProgressDlg(mesh, bOptions[0], bOptions[1]);
 			try
 			{
-				mesh.bCADApply();
+				if (ShowModalForm(dlgProg) == System.Windows.Forms.DialogResult.OK)
+					mesh.bCADApply();
 			}
 			catch (Exception exc)
 			{
