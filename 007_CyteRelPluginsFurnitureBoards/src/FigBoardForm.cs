@@ -2195,9 +2195,9 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this._board.materialFace = this.selFaceMat.getMaterial();
 			this.selEdgeMat.setFaceMaterial(_board.materialFace);
 			this.setThickness();
-			// Edges whose material has _type 1 follow the new face material.
+			// Edges of edge type 1 follow the new face material.
 			for (int i = 0; i < m_matEdge.Length; i++){
-				if (m_matEdge[i] != null && m_matEdge[i]._type == 1){
+				if (m_matTypeEdge[i] == 1){
 					m_matEdge[i] = _board.materialFace;
 				}
 			}
@@ -2209,10 +2209,10 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this._board.materialBack = (this.selBackMat.getMaterial());
 			this.selEdgeMat.setBackMaterial(_board.materialBack);
 			this.setThickness();
-			// Edges whose material has _type 2 follow the new back material.
+			// Edges of edge type 2 follow the new back material.
 			for (int i = 0; i < this.m_matEdge.Length; i++)
 			{
-				if (this.m_matEdge[i] != null && m_matEdge[i]._type == 2)
+				if (m_matTypeEdge[i] == 2)
 				{
 					m_matEdge[i] = this._board.materialBack;
 				}

@@ -2927,7 +2927,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.setThickness();
 			for (int i = 0; i < this.m_edge.Length; i++)
 			{
-				if (this.m_edge[i] != null && this.m_edge[i]._material != null && this.m_edge[i]._material._type == 1)
+				if (this.m_edge[i] != null && this.m_edge[i].material_type == 1)
 				{
 					this.m_edge[i]._material = this._board.materialFace;
 				}
@@ -2941,7 +2941,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 			this.setThickness();
 			for (int i = 0; i < this.m_edge.Length; i++)
 			{
-				if (this.m_edge[i] != null && this.m_edge[i]._material != null && this.m_edge[i]._material._type == 2)
+				if (this.m_edge[i] != null && this.m_edge[i].material_type == 2)
 				{
 					this.m_edge[i]._material = this._board.materialBack;
 				}

@@ -212,6 +212,16 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void FiguredPanel_BackMaterialChosenAfterAnEdgeBand_KeepsTheEdgeBand()
+        {
+            RunOnBank("add rect 0 0 600 400\ntool Furniture.bFigBoard\npoint 0 200\npress selCoreMat.butMat\nset tVMat Chipboard 18\nok\n" +
+                "press selEdgeMat.butMat\nset tVMat Edge PVC 2\nok\npress selBackMat.butMat\nset tVMat Laminate white\nok\npress butInsert\nend");
+            fo.FigBoard board = new fo.FigBoard((CyteRel.bCAD4.bCADEditor)null);
+            board.readData(CyteRel.bCAD4.CadModuleBase.getObjectData(5, new Guid("264b0cf2-046d-11d4-81ab-00c0dff194d3")), false);
+            Assert.Equal("Edge PVC 2", board.BoardEdges[0]._material.m_name);
+        }
+
+        [Fact]
         public void FiguredPanel_OpenContourOpensNoDialog()
         {
             string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bFigBoard\npoint 300 0\nesc\nesc\nend");
