@@ -334,25 +334,34 @@ namespace CyteRel.Plugins.Furniture
 			}
 			
 			if ((wCupe.section_edges & 1) == 0)
+			{
 				seO[0]._material = null;
-			
-			seO[0].material_type = 0;			
+				seO[0].material_type = 0;
+			}
+
 			if (boardData.cnLB.ObjState == Corner.stateChamfer && (wCupe.korp_vert_edges & 2) == 0)
+			{
 				seO[1]._material = null;
-			
-			seO[1].material_type = 0;			
+				seO[1].material_type = 0;
+			}
+
 			if ((wCupe.section_edges & 4) == 0)
+			{
 				seO[edgesNumber - 3]._material = null;
-			
-			seO[edgesNumber - 3].material_type = 0;			
+				seO[edgesNumber - 3].material_type = 0;
+			}
+
 			if ((wCupe.section_edges & 16) == 0)
+			{
 				seO[edgesNumber - 2]._material = null;
-			
-			seO[edgesNumber - 2].material_type = 0;			
+				seO[edgesNumber - 2].material_type = 0;
+			}
+
 			if ((wCupe.section_edges & 64) == 0)
+			{
 				seO[edgesNumber - 1]._material = null;
-			
-			seO[edgesNumber - 1].material_type = 0;
+				seO[edgesNumber - 1].material_type = 0;
+			}
 			_tf.tformVector(pt, pt1);
 			board.setSmpBoardData(boardData);
 			board.setEdges(seO);
