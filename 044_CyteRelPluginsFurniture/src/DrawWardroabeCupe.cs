@@ -2500,8 +2500,8 @@ namespace CyteRel.Plugins.Furniture
 						{
 							begDir = 8;
 							endDir = 4;
-							otherDirY = wCupe.caseBnd.bindingType != SimpleBinding.DOWEL ? wCupe.topThickness : 0;
-							otherDirZ = wCupe.thickness/2;
+							otherDirY = wCupe.caseBnd.bindingType != SimpleBinding.DOWEL ? wCupe.thickness : 0;
+							otherDirZ = wCupe.topThickness/2;
 						}
 						if (wCupe.bottomStyle == WardroabeCupe.FLOOR_ABOVE)
 						{
