@@ -903,6 +903,7 @@ namespace CyteRel.Plugins.Furniture.Estimate
 			price			+= calcTotalOperationPrice(m_operation);
 			price			+= calculateBindingPrice(m_bnd);
 			price			+= calculateBindingPrice(m_cBnd);
+			price			+= calculateBindingPrice(m_modBnd);
 			return price;
 		}
 	}

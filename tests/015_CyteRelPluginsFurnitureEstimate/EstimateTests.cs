@@ -182,6 +182,18 @@ namespace CyteRel.Plugins.Furniture.Tests
             Assert.Equal(Width(head, wide), Width(head, wide, new string[] { null }), 6);
         }
 
+        /// <summary>An assembly's price (its nested estimate's total) takes in its modified components too.</summary>
+        [Fact]
+        public void EstimateTotal_CountsModifiedComponents()
+        {
+            Estimate.EstimateData data = new Estimate.EstimateData();
+            data.m_cBnd = new[] { new fo.CommonBinding { priceSum = 3 } };
+            data.m_modBnd = new[] { new fo.CommonBinding { priceSum = 5 } };
+            object total = typeof(Estimate.EstimateData).GetMethod("CalcPrice",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(data, null);
+            Assert.Equal(8.0, (double)total, 6);
+        }
+
         [Fact]
         public void Estimate_CancelAtTheScopeEndsTheTool()
         {
