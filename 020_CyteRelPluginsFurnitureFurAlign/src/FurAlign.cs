@@ -773,9 +773,9 @@ namespace CyteRel.Plugins.Furniture.FurAlign
 					data.RemoveAt(num);
 					data.RemoveAt(num);
 					data.RemoveAt(num);
-					// Steps the index back because the triple was removed. Recursion may remove
-					// more entries, so count is recomputed afterwards.
-					i--;
+					// Starts the scan again, as the recursion may remove entries before this index
+					// too; count is recomputed afterwards.
+					i = -1;
 					double[] currLow2 = new double[3] { currLow[0], currLow[1], currLow[2] }, currHigh2 = new double[3] { currHigh[0], currHigh[1], currHigh[2] };
 					this.findIntersectingObjects(currLow2, currHigh2, data, objects);
 					count = data.Count / 3;

@@ -31,6 +31,20 @@ namespace CyteRel.Plugins.Furniture.FurAlign.Tests
         }
 
         [Fact]
+        public void FullAlign_MovesEveryPartTouchingTheStretchedEnd_WithIt()
+        {
+            // Picked in turn: A (touching only B), B and C (both touching the shelf's end).
+            string o = CadHost.Script.Run(Panels + "add box 620 100 0 20 50 18\nadd box 600 100 0 20 50 18\nadd box 600 300 0 20 50 18\n" +
+                "tool Furniture.bFurAlign\npoint 1009 200\npoint 300 200\npoint 630 125\npoint 610 125\npoint 610 325\nkey enter\n" +
+                "point 500 -50\npoint 700 450\nend");
+            Assert.DoesNotContain("! ", o);
+            string after = After(o, "Furniture.bFurAlign");
+            Assert.Contains("box=(1020 100 0)-(1040 150 18)", after);
+            Assert.Contains("box=(1000 100 0)-(1020 150 18)", after);
+            Assert.Contains("box=(1000 300 0)-(1020 350 18)", after);
+        }
+
+        [Fact]
         public void OneAlign_StretchesTheShelfsStartToASideOnTheLeft_MovingItsOrigin()
         {
             // Side at x -500 to -482; the shelf is also the panel giving the offset.
