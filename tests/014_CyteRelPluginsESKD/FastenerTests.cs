@@ -211,6 +211,21 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>A GOST 7811 bolt (head 1, shank 2, second standard) is offered again on reopening.</summary>
+        [Fact]
+        public void Bolt7811_IsOfferedAgain()
+        {
+            try
+            {
+                Assert.Contains("ГОСТ 7811", Assert.Single(Groups(Insert("ESKD.bBolt2", "set rButH1 true\nset rButC2 true\nset cboStName 1\n"))));
+                Assert.Contains("ГОСТ 7811", Assert.Single(Groups(Insert("ESKD.bBolt2"))));
+            }
+            finally
+            {
+                Insert("ESKD.bBolt2", "set rButC1 true\nset cboStName 0\nset cboD 0\n");
+            }
+        }
+
         /// <summary>A diameter chosen in the first list after one in the second names the hole, as it does alone.</summary>
         [Fact]
         public void CentreHole_IsNamedByTheDiameterChosenLast()

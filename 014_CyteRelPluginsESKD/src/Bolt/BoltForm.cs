@@ -1637,8 +1637,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.canLoad = false;
             this.rButH1.Checked = true;
             this.rButH1_click(sender, e);
-            this.rButC4.Checked = true;
-            this.rButC4_click(sender, e);
+            this.rButC2.Checked = true;
+            this.rButC2_click(sender, e);
             this.canLoad = true;
             this.cboStName.SelectedIndex = 1;
         }
