@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using CyteRel.Plugins.ESKD.Specification;
 using Xunit;
 
 namespace CyteRel.Plugins.ESKD.Tests
@@ -106,6 +107,22 @@ namespace CyteRel.Plugins.ESKD.Tests
         {
             string box = line.Substring(line.IndexOf("box=(") + 5);
             return double.Parse(box.Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>A section emptied by removeAllItems while linked puts a row added then under its header, not at the top.</summary>
+        [Fact]
+        public void RowAddedAfterRemoveAllItems_GoesUnderTheHeader()
+        {
+            SpecList list = new SpecList();
+            SpecListPart part = new SpecListPart("Детали");
+            list.Add(part);
+            part.removeAllItems();
+            SpecListItem item = new SpecListItem(part, SpecListItemType.Item);
+            part.addItem(item);
+            Assert.DoesNotContain(item, list);
+            part.ResetSpecList();
+            Assert.Equal(new[] { "Детали", "", "", "" }, list.Select(i => i.Name));
+            Assert.Equal(2, list.IndexOf(item));
         }
 
         [Fact]

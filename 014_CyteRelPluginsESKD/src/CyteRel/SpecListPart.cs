@@ -119,10 +119,10 @@ namespace CyteRel
             /// </summary>
             public virtual void insertItem(int index, SpecListItem item)
             {
-                // The local list is updated even while detached. The shared list catches up in
-                // ResetSpecList when the section is linked.
+                // The local list is updated even while detached or while removeAllItems has taken
+                // the header rows out. The shared list catches up in ResetSpecList.
                 items.Insert(index, item);
-                if (m_specList != null)
+                if (m_specList != null && m_emptyHeaderItem != null)
                 {
                     // The shared row is the blank header row's index plus the item's offset plus
                     // one. With the blank header at row 6, offset 0 goes to row 7 and offset 2 to
@@ -191,7 +191,7 @@ namespace CyteRel
                     item.ParentPatition = this;
                 }
 
-                if (m_specList != null)
+                if (m_specList != null && m_emptyHeaderItem != null)
                 {
                     int i = m_specList.IndexOf(m_emptyHeaderItem);
                     i += index + 1;
