@@ -125,6 +125,17 @@ namespace CyteRel.Plugins.ESKD.Tests
             Assert.Equal(2, list.IndexOf(item));
         }
 
+        /// <summary>A section renamed by Header shows the new name in its header row.</summary>
+        [Fact]
+        public void RenamedSection_HeaderRowShowsTheNewName()
+        {
+            SpecList list = new SpecList();
+            SpecListPart part = new SpecListPart("Детали");
+            part.Header = "Сборочные единицы";
+            list.Add(part);
+            Assert.Equal("Сборочные единицы", list[0].Name);
+        }
+
         [Fact]
         public void NoSectionOrNoDrawnTable_SaysSo_AndDrawsNothing()
         {

@@ -101,7 +101,7 @@ namespace CyteRel
             public string Header
             {
                 get { return m_name; }
-                set { m_name = value; }
+                set { m_name = value; if (m_headerItem != null) m_headerItem.Name = value; }
             }
 
             /// <summary>
