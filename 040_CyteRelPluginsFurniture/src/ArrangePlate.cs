@@ -83,7 +83,7 @@ namespace CyteRel.Plugins.Furniture
                         if (ArrangeObjectsSettings.Default.UseAlignmentStep)
                         {
                             offsetStart = _step-thickness; 
-                            offsetEnd = _length - _step * qtty -thickness;
+                            offsetEnd = _length - _step * qtty;
                         }
                         else
                         {

@@ -68,6 +68,17 @@ namespace CyteRel.Plugins.Furniture.ArrangeObjects.Tests
         }
 
         [Fact]
+        public void TwoShelvesFromTheStartWithTheAlignmentStep_LeaveThreeEqualGaps()
+        {
+            // 684 high, 2 shelves of 18: gaps of 216 below, between and above, more than the minimum of 210.
+            string[] made = Made(Run(Box + "tool Furniture.bShelfBoard\n" + Picks + "set editMinDistance 210\nset chkDistance false\n" +
+                "set upDownQtty 2\nset rbtDirSt true\nset chkAlignmentStep true\npress btnInsert\nend"));
+            Assert.Equal(2, made.Length);
+            Assert.Contains("box=(16 234 0)-(584 252 560)", made[0]);
+            Assert.Contains("box=(16 468 0)-(584 486 560)", made[1]);
+        }
+
+        [Fact]
         public void Shelves_AStepGivingMoreShelvesThanTheCountBoxHolds_TheToolStartsAgain()
         {
             // Count off, recount on: a step of 30 in the 684 high opening gives 22 shelves, more than the count box's 20.
