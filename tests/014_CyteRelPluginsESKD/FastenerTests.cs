@@ -226,6 +226,21 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>A click on the empty form or types page of nut 2 keeps the type chosen.</summary>
+        [Fact]
+        public void Nut2_ClickOnEmptySpace_KeepsTheType()
+        {
+            using (var f = new Bolt.Nut2Form(0))
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(Bolt.Nut2Form).GetMethod("picBoxN3_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                var click = typeof(System.Windows.Forms.Control).GetMethod("OnClick", flags);
+                click.Invoke(f, new object[] { System.EventArgs.Empty });
+                click.Invoke(f.Controls.Find("tabPage1", true)[0], new object[] { System.EventArgs.Empty });
+                Assert.Equal(3, typeof(Bolt.Nut2Form).GetField("state", flags).GetValue(f));
+            }
+        }
+
         /// <summary>A diameter chosen in the first list after one in the second names the hole, as it does alone.</summary>
         [Fact]
         public void CentreHole_IsNamedByTheDiameterChosenLast()

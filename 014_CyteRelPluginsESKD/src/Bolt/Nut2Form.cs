@@ -382,7 +382,6 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			tabPage1.Size = new System.Drawing.Size(457, 273);
 			tabPage1.TabIndex = 0;
 			tabPage1.Text = "Типы";
-			tabPage1.Click += new System.EventHandler(this.rButN1_click);
 			// 
 			// groupBox4
 			// 
@@ -1120,7 +1119,6 @@ namespace CyteRel.Plugins.ESKD.Bolt {
 			this.Name = "Nut2Form";
 			StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Гайки круглые, барашки, колпачковые";
-			this.Click += new System.EventHandler(this.rButN1_click);
 			menuStrip1.ResumeLayout(false);
 			menuStrip1.PerformLayout();
 			tabCtrl.ResumeLayout(false);
