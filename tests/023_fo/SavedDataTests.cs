@@ -42,5 +42,36 @@ namespace fo.Tests
             cbo.saveDropDownData();
             Assert.Equal("older\r\nnewer\r\n", File.ReadAllText(file));
         }
+
+        /// <summary>Counts the text changes the combo raises from inside its own filter that find its re-entry guard off.</summary>
+        class GuardedCombo : fo.ui.ComboBoxEx
+        {
+            public int Depth, Refiltered;
+            protected override void OnTextChanged(System.EventArgs e)
+            {
+                if (Depth > 0 && (bool)typeof(fo.ui.ComboBoxEx).GetField("_canFind",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this)) Refiltered++;
+                Depth++;
+                base.OnTextChanged(e);
+                Depth--;
+            }
+        }
+
+        [Fact]
+        public void ComboFilter_ChangesFromInsideTheFilter_DoNotRunItAgain()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "alpha\r\nalpine\r\nbeta\r\n");
+            GuardedCombo cbo = new GuardedCombo();
+            using (System.Windows.Forms.Form f = new System.Windows.Forms.Form())
+            {
+                f.Controls.Add(cbo);
+                f.Show();
+                cbo.setDropDownData(file);
+                cbo.UseTextChanged = true;
+                cbo.Text = "al";
+            }
+            Assert.Equal(0, cbo.Refiltered);
+        }
     }
 }

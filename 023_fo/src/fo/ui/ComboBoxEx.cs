@@ -121,13 +121,14 @@ namespace fo.ui
         private bool _canFind = true;
         /// <summary>
         /// Marks text changes caused by picking an item so OnTextChanged passes them through
-        /// without refiltering.
+        /// without refiltering; a pick made by the filter itself leaves its guard set.
         /// </summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            bool old = _canFind;
             _canFind = false;
             base.OnSelectedIndexChanged(e);
-            _canFind = true;
+            _canFind = old;
         }
         public bool UseTextChanged
         {
@@ -225,7 +226,6 @@ namespace fo.ui
             if (!_canFind)
             {
                 base.OnTextChanged(e);
-                _canFind = true;
                 return;
             }
             if ((String.IsNullOrEmpty(this.Text)))
