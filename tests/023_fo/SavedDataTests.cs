@@ -22,14 +22,34 @@ namespace fo.Tests
                 node.EdgeObject = group;
                 tree.addNode(node);
             }
+            TreeNodeEdge read = WrittenAndRead(tree);
+            Assert.Equal("Groove A", read.getNode(0).EdgeObject.AllEdges[0].Name);
+            Assert.Equal("Groove B", read.getNode(1).EdgeObject.AllEdges[0].Name);
+        }
+
+        static TreeNodeEdge WrittenAndRead(TreeNodeEdge tree)
+        {
             string file = Path.GetTempFileName();
             using (SupportClass.File w = SupportClass.File.Create(file))
                 Assert.True(tree.writeTree(w));
-            TreeNodeEdge read;
             using (SupportClass.File r = SupportClass.File.OpenRead(file))
-                read = TreeNodeEdge.readTree(r);
-            Assert.Equal("Groove A", read.getNode(0).EdgeObject.AllEdges[0].Name);
-            Assert.Equal("Groove B", read.getNode(1).EdgeObject.AllEdges[0].Name);
+                return TreeNodeEdge.readTree(r);
+        }
+
+        [Fact]
+        public void EdgeTree_AGroupInAGroupIsReadBackAsOneNode()
+        {
+            EdgeGroove group = new EdgeGroove(), inner = new EdgeGroove();
+            IEdge groove = inner.getEdgeForParameters();
+            groove.Name = "Groove";
+            groove.setParameters(new double[] { 4, 10 });
+            inner.addEdge(groove);
+            group.addEdge(inner);
+            TreeNodeEdge tree = new TreeNodeEdge(), node = new TreeNodeEdge();
+            node.EdgeObject = group;
+            tree.addNode(node);
+            TreeNodeEdge read = WrittenAndRead(tree);
+            Assert.Equal("Groove", read.getNode(0).getNode(0).getNode(0).EdgeObject.Name);
         }
 
         [Fact]

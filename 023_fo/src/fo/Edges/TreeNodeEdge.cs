@@ -183,8 +183,8 @@ namespace fo.Edges {
                 IEdge ieT = list[i];
                 TreeNodeEdge tnChild = new TreeNodeEdge(ieT.Name);
                 tnChild.EdgeObject = ieT;
-                tn.addNode(tnChild);
-                FillNodes(tnChild, ieT);
+                if (ieT.AllEdges.Count == 0) tn.addNode(tnChild);
+                FillNodes(tn, ieT);
             }
             parent.addNode(tn);
         }
