@@ -185,6 +185,16 @@ namespace fo.Tests
         }
 
         [Fact]
+        public void ALinePointAtTheTopOrBottom_IsTheEndThatHoldsThatHeight()
+        {
+            Line down = new Line(5, 10, 0, 0);
+            Assert.Equal(5, down.getPoint(0, 10).x);
+            Assert.Equal(10, down.getPoint(0, 10).y);
+            Assert.Equal(0, down.getPoint(0, 0).x);
+            Assert.Equal(0, down.getPoint(0, 0).y);
+        }
+
+        [Fact]
         public void AGrooveTooNarrowForAThickerBoard_IsNotSuitable()
         {
             IEdge groove = new EdgeCompleteGroove().getEdgeForParameters();

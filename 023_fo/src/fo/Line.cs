@@ -126,18 +126,18 @@ namespace fo
         }
 
         /// <summary>
-        /// A y within 0.001 of the top returns (x2,y2) and one near the bottom returns (x1,y1),
-        /// whichever end really holds that y. A y outside the span gives null.
+        /// A y within 0.001 of the top or the bottom returns the end that holds that y (the second
+        /// end of a level line for the top, its first for the bottom). A y outside the span gives null.
         /// </summary>
         public  virtual Point2D getPoint(double x, double y)
         {
             if (Math.Abs(y - ymax) < 0.001)
             {
-                return new Point2D(x2, y2);
+                return (y2 == ymax) ? new Point2D(x2, y2) : new Point2D(x1, y1);
             }
             else if (Math.Abs(y - ymin) < 0.001)
             {
-                return new Point2D(x1, y1);
+                return (y1 == ymin) ? new Point2D(x1, y1) : new Point2D(x2, y2);
             }
             else if (y > ymax || y < ymin)
             {
