@@ -29,6 +29,20 @@ namespace fo.Tests
         }
 
         [Fact]
+        public void AnInnerCornerIsExportedWithItsOwnSizes()
+        {
+            Corner round = new Corner();
+            round.ObjState = Corner.stateInnerRound;
+            round.InnerRadius = 25;
+            Assert.EndsWith(", 25, 10, 10", round.toCSV());
+            Corner angle = new Corner();
+            angle.ObjState = Corner.stateInnerAngle;
+            angle.InnerH = 30;
+            angle.InnerV = 40;
+            Assert.EndsWith(", 30, 40", angle.toCSV());
+        }
+
+        [Fact]
         public void UnknownBaseTypeIsRefused_AndATableNeedsABase()
         {
             Assert.Null(DBaseExport.init(5));

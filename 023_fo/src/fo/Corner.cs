@@ -279,9 +279,9 @@ namespace fo
 		/// </summary>
 		public virtual string toCSV()
 		{
-		    // Only state, radius and chamfer sides are written; the inner values are not. Gives
-		    // null when the corner is not valid.
-		    return valid() ? _state + ", " + _radius + ", " + _chamferH + ", " + _chamferV : null;
+		    // State, radius and chamfer sides, then the inner radius and inner sides. Gives null
+		    // when the corner is not valid.
+		    return valid() ? _state + ", " + _radius + ", " + _chamferH + ", " + _chamferV + ", " + _radiusInner + ", " + _innerH + ", " + _innerV : null;
 		}
 
 	    public bool equals(Corner cn)
