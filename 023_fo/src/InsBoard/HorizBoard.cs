@@ -432,8 +432,8 @@ namespace InsBoard
 			Tform.matrMatrix(TF_Ins.inv, TF_Ins.inv, m_tf.dir);
 			
 			
-			// TF_RotHor may already hold the type-1 rotation; the shift is composed onto it and
-			// applied last.
+			// shift() replaces TF_RotHor, so the type-1 rotation, already composed into TF_Ins, is
+			// not applied again; the shift alone is applied last.
 			TF_RotHor.shift((System.Double) shift[0], (System.Double) shift[1], (System.Double) shift[2]);
 
 			Tform.matrMatrix(TF_Ins.dir, TF_Ins.dir, TF_RotHor.dir);
