@@ -15,15 +15,6 @@ namespace CyteRel.Plugins.Standard
             // Resources resolve in the requested language.
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
             yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.AxesCombineStr, Resources.Transform_AxesCombine);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.AxesCombineStr, Resources.Transform_AxesCombine);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.AxesCombineStr, Resources.Transform_AxesCombine);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.AxesCombineStr, Resources.Transform_AxesCombine);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.AxesCombineStr, Resources.Transform_AxesCombine);
-            // Furniture and Pro tool sets get one more entry than the other sets.
-            if (usedTools == bcadVers.FurnitureTools || usedTools == bcadVers.ProTools)
-            {
-                yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.AxesCombineStr, Resources.Transform_AxesCombine);
-            }
         }
         /// <summary>
         /// Holds the axes selector only while the tool runs; StopTool drops it so the collection

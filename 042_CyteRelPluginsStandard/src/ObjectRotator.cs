@@ -25,20 +25,11 @@ namespace CyteRel.Plugins.Standard
         //returns strings for menus
         public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
         {
-            // Language and UI culture are set before the entries are built so the Strings
-            // resources resolve in the requested language. Five identical entries are always
-            // yielded, and a sixth only for FurnitureTools or ProTools.
+            // Language and UI culture are set before the entry is built so the Strings
+            // resources resolve in the requested language. The one entry is shown in every tool set.
             bCAD.LanguageID = langID;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(langID);
             yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.ObjectRotator, global::CyteRel.Plugins.Standard.Properties.Resources.RotateObjects_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.ObjectRotator, global::CyteRel.Plugins.Standard.Properties.Resources.RotateObjects_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.ObjectRotator, global::CyteRel.Plugins.Standard.Properties.Resources.RotateObjects_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.ObjectRotator, global::CyteRel.Plugins.Standard.Properties.Resources.RotateObjects_x16);
-            yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.ObjectRotator, global::CyteRel.Plugins.Standard.Properties.Resources.RotateObjects_x16);
-            if (usedTools == bcadVers.FurnitureTools || usedTools == bcadVers.ProTools)
-            {
-                yield return new ToolUIEnrty(bcadVers.Standard, Strings.Plugins, Strings.Transform, Strings.ObjectRotator, global::CyteRel.Plugins.Standard.Properties.Resources.RotateObjects_x16);
-            }
         }
 
         #region Overrides

@@ -353,6 +353,14 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void ObjectRotator_AxesComb_AndObjectPlacer_OfferOneRibbonEntryInEveryToolSet()
+        {
+            foreach (CadModuleBase m in new CadModuleBase[] { new ObjectRotator(), new AxesComb(), new ObjectPlacer.ObjectPlacer() })
+                foreach (int tools in new[] { bcadVers.StandardTools, bcadVers.ProTools })
+                    Assert.Single(m.GetUIInfo(CadModuleBase.LanguageID, tools));
+        }
+
+        [Fact]
         public void MeshObjEditor_OpensItsPanelForThePickedMesh()
         {
             string output = Run(UnitBox, "tool Standard.MeshObjEditor", "point 50 50 0", "key enter", "cancel");

@@ -34,16 +34,6 @@ namespace CyteRel.Plugins.Standard.ObjectPlacer
 			System.Drawing.Bitmap icon = CyteRel.Plugins.Standard.Properties.Resources.Patharray_x16;
 
 			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-
-			// One extra entry is added for the furniture and pro tool sets only.
-			if (usedTools == bcadVers.FurnitureTools || usedTools == CyteRel.bCAD4.bcadVers.ProTools)
-			{
-				yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-			}
 		}
 		
         ///<summary>
