@@ -256,6 +256,21 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void ConeSweeper_BulgesEachLineAcrossItsOwnSlope()
+        {
+            // Each net line runs from the contour to the apex; its bulge moves points across it, not along it.
+            Run("add circle 0 0 50", "add line 0 0 100 60 0 50 50 0 0", "tool Standard.ConeSweeper", "pick 1", "pick 2", "ok");
+            double[][] p = Drawing.Points(3).ToArray();
+            for (int i = 0; i + 29 < p.Length; i += 30)
+            {
+                double[] u = Enumerable.Range(0, 3).Select(k => p[i + 29][k] - p[i][k]).ToArray();
+                double l = Math.Sqrt(u.Sum(v => v * v));
+                for (int j = 0; j < 30; j++)
+                    Assert.Equal(j * l / 29, Enumerable.Range(0, 3).Sum(k => (p[i + j][k] - p[i][k]) * u[k]) / l, 6);
+            }
+        }
+
+        [Fact]
         public void Ending_CapsTheContourUnderTheTwoCrossingArcs()
         {
             Run("add circle 0 0 50", "add line 50 0 0 35 0 35 0 0 50 -35 0 35 -50 0 0", "add line 0 50 0 0 35 35 0 0 50 0 -35 35 0 -50 0",

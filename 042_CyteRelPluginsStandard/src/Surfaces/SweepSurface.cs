@@ -77,8 +77,9 @@ namespace CyteRel.Plugins.Standard.Surfaces
 			// This reads _contour point icur, so _contour needs at least sld_dim points.
 			for (int icur = 0; icur < sld_dim; icur++)
 			{
-				// _axisNormal is changed in place and carries over between slices, so each slice's
-				// direction depends on the slices before it.
+				// _axisNormal is set afresh for each slice: the direction from its contour point to the
+				// generator's end.
+				_axisNormal.SetZero();
 				_axisNormal.Add(o_lines[0].GetValue(o_lines[0]._last));
 				_axisNormal.Subtract(_contour.CopyValue(icur));
 				_axisNormal.Normalize();
