@@ -256,6 +256,15 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void ConeSweeper_BulgesAllRoundAContourAwayFromTheOrigin()
+        {
+            Run("add circle 200 0 50", "add line 200 0 100 260 0 50 250 0 0", "tool Standard.ConeSweeper", "pick 1", "pick 2", "ok");
+            double[] b = Box(3);
+            Assert.InRange(b[0], 139, 150);
+            Assert.InRange(b[4], 55, 61);
+        }
+
+        [Fact]
         public void ConeSweeper_BulgesEachLineAcrossItsOwnSlope()
         {
             // Each net line runs from the contour to the apex; its bulge moves points across it, not along it.

@@ -68,9 +68,8 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		{
 			base.CreateSurface();
 			PolyLine cntr = new PolyLine();
-			CVector ccntr = _contour.CopyValue(_contour._last);
-			ccntr.Subtract(_contour.CopyValue(0));
-			ccntr.Mult(0.5);
+			// The contour centre is its vertex average, as a Shape takes it.
+			CVector ccntr = new Shape(_contour.GetVertices()).Center();
 			double[] dlen = new double[obj_dim];
 			// o_lines[0] needs at least obj_dim points to match the obj_dim-point axis spline.
 			for (int i = 0; i < obj_dim; i++) dlen[i] = CVector.VSubtract(o_lines[0].GetValue(i), _axis.GetValue(i)).Mod();
