@@ -14,7 +14,7 @@ namespace CyteRel.Plugins.Standard
         private ViewByAxes axesEditor;
         public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
         {
-            // Language and UI culture are set before the entries are built, so the
+            // Language and UI culture are set before the entry is built, so the
             // Properties.Strings lookups return text in the language of langID.
             bCAD.LanguageID = langID;
             CultureInfo ci = new CultureInfo(langID);
@@ -26,13 +26,6 @@ namespace CyteRel.Plugins.Standard
                     CyteRel.Plugins.Standard.Properties.Strings.AxesVievStr,
                     CyteRel.Plugins.Standard.Properties.Resources.AxesViev_x16
                 );
-            yield return new ToolUIEnrty(
-                   bcadVers.Standard,
-                   CyteRel.Plugins.Standard.Properties.Strings.Plugins,
-				   CyteRel.Plugins.Standard.Properties.Strings.Transform,
-                   CyteRel.Plugins.Standard.Properties.Strings.AxesVievStr,
-                   CyteRel.Plugins.Standard.Properties.Resources.AxesViev_x16
-               );
         }
         protected override void OnEditorStarted()
         {

@@ -22,13 +22,6 @@ namespace CyteRel.Plugins.Standard
 				Properties.Strings.Transform,
 				Properties.Strings.PolylineProjection,
 				CyteRel.Plugins.Standard.Properties.Resources.Transform_Projector);
-
-			yield return new ToolUIEnrty(
-				bcadVers.Standard,
-				Properties.Strings.Plugins,
-				Properties.Strings.Transform,
-				Properties.Strings.PolylineProjection,
-				CyteRel.Plugins.Standard.Properties.Resources.Transform_Projector);
 		}
 
 		#endregion

@@ -377,11 +377,15 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
-        public void ObjectRotator_AxesComb_AndObjectPlacer_OfferOneRibbonEntryInEveryToolSet()
+        public void ToolsOfferEachRibbonEntryOnceInEveryToolSet()
         {
             foreach (CadModuleBase m in new CadModuleBase[] { new ObjectRotator(), new AxesComb(), new ObjectPlacer.ObjectPlacer() })
                 foreach (int tools in new[] { bcadVers.StandardTools, bcadVers.ProTools })
                     Assert.Single(m.GetUIInfo(CadModuleBase.LanguageID, tools));
+            foreach (CadModuleBase m in new CadModuleBase[] { new AxesViev(), new Spirals.Spiral(), new PolyLineProjector(),
+                new Tangent.bTang2ElArc(), new Tangent.bTangCirclesBy2Line(), new Tangent.bTangElArcByArcPoint(), new Tangent.bTangElArcFromExtPoint() })
+                Assert.Single(m.GetUIInfo(CadModuleBase.LanguageID, 0));
+            Assert.Equal(4, new Align.Align().GetUIInfo(CadModuleBase.LanguageID, 0).Count());
         }
 
         [Fact]

@@ -39,10 +39,6 @@ namespace CyteRel.Plugins.Standard.Align
 				Strings.AlignmentToolTip, Resources.Transform_Align);
 			yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString , Strings.ToolsString , Strings.AlignmentString,
 				Strings.AlignmentToolTip, Resources.Transform_Align);
-			yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString , Strings.ToolsString , Strings.AlignmentString,
-				Strings.AlignmentToolTip, Resources.Transform_Align);
-			yield return new ToolUIEnrty(bcadVers.Standard, Strings.StudioString , Strings.ToolsString , Strings.AlignmentString,
-				Strings.AlignmentToolTip, Resources.Transform_Align);
 		}
 
 		protected override void OnEditorStarted()

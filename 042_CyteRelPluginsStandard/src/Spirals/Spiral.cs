@@ -13,14 +13,12 @@ namespace CyteRel.Plugins.Standard.Spirals
         #region AddInTool Members
 
         /// <summary>
-        /// Yields two identical entries with the same strings and icon, so the host receives two
-        /// tool descriptors for this editor.
+        /// Yields the one entry of this editor.
         /// </summary>
         public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
         {
             bCAD.LanguageID = langID;
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
-            yield return new ToolUIEnrty(bcadVers.Standard, Properties.Strings.DraftString, Properties.Strings.ToolsString, Properties.Strings.SpiralString, Properties.Resources.Spiral_x16);
             yield return new ToolUIEnrty(bcadVers.Standard, Properties.Strings.DraftString, Properties.Strings.ToolsString, Properties.Strings.SpiralString, Properties.Resources.Spiral_x16);
         }
 

@@ -29,8 +29,6 @@ namespace CyteRel.Plugins.Standard.Tangent
 			string toolName = Properties.Strings.TangentBy2Arcs;
 			System.Drawing.Bitmap icon = Resources.LinesTang2ElArc_x16;
 			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-			
-			yield return new ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
 		}
 
 		protected override void OnEditorStarted()

@@ -29,8 +29,7 @@ public class bTangCirclesBy2Line : bCADEditor
 	public Tform tf;
 	CirclesTang2Line _editorTangent;
 	/// <summary>
-	/// Both entries carry identical arguments, so the tool is registered twice under the same
-	/// category and caption.
+	/// The tool is offered once, under the draft category's tangent panel.
 	/// </summary>
 	public override IEnumerable<ToolUIEnrty> GetUIInfo(int langID, int usedTools)
 	{
@@ -38,9 +37,6 @@ public class bTangCirclesBy2Line : bCADEditor
 		// The UI culture is set before the resource strings below are read, so captions come out
 		// in the requested language.
 		System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(langID);
-
-		yield return new ToolUIEnrty(bcadVers.Standard, Properties.Strings.DraftString, Properties.Strings.Tangent,
-			Properties.Strings.TangCirclesBy2Line, Resources.TangCirclesBy2Line_x16);
 
 		yield return new ToolUIEnrty(bcadVers.Standard, Properties.Strings.DraftString, Properties.Strings.Tangent,
 			Properties.Strings.TangCirclesBy2Line, Resources.TangCirclesBy2Line_x16);

@@ -26,7 +26,6 @@ namespace CyteRel.Plugins.Standard.Tangent
             string toolName = CyteRel.Plugins.Standard.Properties.Strings.TangentInPoint;
             System.Drawing.Bitmap icon = CyteRel.Plugins.Standard.Properties.Resources.Tangent_LineTangElArc_x16;
             yield return new ToolUIEnrty(bcadVers.Standard, category, panelName, toolName, icon);
-            yield return new ToolUIEnrty(bcadVers.Standard, category, panelName, toolName, icon);
         }
 
         protected override void OnEditorStarted()

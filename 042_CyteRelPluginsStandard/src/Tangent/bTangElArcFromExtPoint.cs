@@ -25,7 +25,6 @@ namespace CyteRel.Plugins.Standard.Tangent
             string toolName = Properties.Strings.TangentFromPoint;
             System.Drawing.Bitmap icon = Properties.Resources.TangElArcFromExtPoint_x16;
             yield return new CyteRel.bCAD4.ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
-            yield return new CyteRel.bCAD4.ToolUIEnrty(bcadVers.Standard, category, panel, toolName, icon);
         }
 
         protected override void OnEditorStarted()
