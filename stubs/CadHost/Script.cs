@@ -17,7 +17,7 @@ namespace CadHost
     public class Script : IHostInput
     {
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
-        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot", "activate" };
+        static readonly string[] DialogWords = { "set", "press", "ok", "cancel", "shot", "activate", "wait" };
         static readonly string[] EditorWords = { "point", "value", "key", "mouse", "setup", "ok", "cancel", "esc" };
 
         readonly Queue<KeyValuePair<int, string>> _lines = new Queue<KeyValuePair<int, string>>();
@@ -626,6 +626,10 @@ namespace CadHost
                         break;
                     }
                 case "activate": Activate(f); break;
+                // As a user waits for a dialog's work (a message it shows from its worker) before answering.
+                case "wait":
+                    for (DateTime end = DateTime.Now.AddMilliseconds(int.Parse(rest)); DateTime.Now < end; ) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    break;
                 case "ok": Close(f, DialogResult.OK, f.AcceptButton as Button, "OK"); break;
                 case "cancel": Close(f, DialogResult.Cancel, f.CancelButton as Button, "Cancel"); break;
                 case "shot":

@@ -419,7 +419,7 @@ namespace CyteRel.Plugins.Standard.Tests
         {
             // Body's walls: a quad on each border edge of the surface; bUnify joins them and turns them all one way.
             string output = Run(Square, "tool Standard.FourBorders", "pick 1", "pick 2", "pick 3", "pick 4", "ok", "tool Standard.Body",
-                "pick 5", "set txtOffset 10", "ok", "tool Standard.bUnify", "press okButton", "pick 7", "ok");
+                "pick 5", "set txtOffset 10", "ok", "tool Standard.bUnify", "press okButton", "pick 7", "wait 1000", "ok");
             Assert.Contains("ask pick \"Select a mesh\" -> #7", output);
             EXT3D x = ((MESH3)Drawing.Find(7).Obj).Exts[0];
             int[] sides = Enumerable.Range(0, x.faces.Length / 3).Select(f =>
@@ -438,7 +438,7 @@ namespace CyteRel.Plugins.Standard.Tests
         public void Unify_WorksThePickedMeshAndReportsTheOutcome()
         {
             // A closed box is one surface: the work in the progress dialog ends with its message.
-            string output = Run(UnitBox, "tool Standard.bUnify", "press okButton", "pick 1", "ok");
+            string output = Run(UnitBox, "tool Standard.bUnify", "press okButton", "pick 1", "wait 1000", "ok");
             Assert.Contains("\"The normals are unified\" <- ok", output);
         }
         [Fact]
