@@ -996,7 +996,8 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 		
 		/// <summary>
 		/// A circle arc needs the middle weight to equal the cosine of the angle between the first
-		/// leg and the chord. The comparison uses exact equality of doubles.
+		/// leg and the chord. The arc builders reach the weight by another formula, so the two may
+		/// differ by rounding; a difference up to 1e-9 still counts as equal.
 		/// </summary>
 		public virtual bool isValidCircleArc(int knotNum)
 		{
@@ -1005,7 +1006,7 @@ namespace CyteRel.Plugins.Standard.CompositeContour
 			double abs_f = System.Math.Sqrt((P1[0] - P0[0]) * (P1[0] - P0[0]) + (P1[1] - P0[1]) * (P1[1] - P0[1]) + (P1[2] - P0[2]) * (P1[2] - P0[2]));
 			double abs_l = System.Math.Sqrt((P0[0] - P2[0]) * (P0[0] - P2[0]) + (P0[1] - P2[1]) * (P0[1] - P2[1]) + (P0[2] - P2[2]) * (P0[2] - P2[2]));
 			double res = ((P1[0] - P0[0]) * (P2[0] - P0[0]) + (P1[1] - P0[1]) * (P2[1] - P0[1]) + (P1[2] - P0[2]) * (P2[2] - P0[2])) / (abs_f * abs_l);
-			if (System.Math.Abs(w1) == System.Math.Abs(res))
+			if (System.Math.Abs(System.Math.Abs(w1) - System.Math.Abs(res)) <= 1e-9)
 			{
 				return true;
 			}
