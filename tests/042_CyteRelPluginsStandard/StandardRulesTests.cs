@@ -108,6 +108,15 @@ namespace CyteRel.Plugins.Standard.Tests
         }
 
         [Fact]
+        public void MLine_TurnsTheOtherWayForANegativeAngle()
+        {
+            var line = new CyteRel.Plugins.Standard.Surfaces.MLine(new double[] { 100, 0, 0, 200, 0, 0 });
+            line.Rotate(new global::Geometry.CVector(0, 0, 0), new global::Geometry.CVector(0, 0, 1), -Math.PI / 2, false);
+            Assert.Equal(0, line.GetVertices()[0].Source[0], 6);
+            Assert.Equal(-100, line.GetVertices()[0].Source[1], 6);
+        }
+
+        [Fact]
         public void NumberFormat_OfTheNormalsDialog_WritesPlainDecimals()
         {
             SupportClass.TextNumberFormat nf = SupportClass.TextNumberFormat.getTextNumberInstance(new System.Globalization.CultureInfo("en-US"));

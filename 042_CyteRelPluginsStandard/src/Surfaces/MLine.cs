@@ -702,9 +702,9 @@ namespace CyteRel.Plugins.Standard.Surfaces
 		{
 			CyteRel.bCAD4.Tform m = new CyteRel.bCAD4.Tform();
 			m.rotate(s_axis.Source, e_axis.Source, angle);
-			// The matrix is built regardless, but points move only for angles above 1e-07. Zero
-			// and negative angles leave the curve unchanged.
-			if (angle > 1e-07)
+			// The matrix is built regardless, but points move only for angles whose size is above
+			// 1e-07, either way round. A zero angle leaves the curve unchanged.
+			if (System.Math.Abs(angle) > 1e-07)
 			{
 				for (int i = 0; i < _dim; ++i)
 				{
