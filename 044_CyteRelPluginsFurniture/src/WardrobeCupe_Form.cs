@@ -238,8 +238,7 @@ namespace CyteRel.Plugins.Furniture
 			
 			// Read settings of WardroabeCupe
 			wCupe = readWardroabeCupe(iniFile);
-			// readWardroabeCupe already returns a new object on any failure, so this null check is
-			// only a second guard.
+			// A missing or unreadable settings file gives null; the defaults are used then.
 			if (wCupe == null)
 				wCupe = new WardroabeCupe();
 			
@@ -946,8 +945,7 @@ namespace CyteRel.Plugins.Furniture
 		}
 		
 		/// <summary>
-		/// Any read or parse error gives a new default WardroabeCupe, so this method never returns
-		/// null.
+		/// Any read or parse error gives null, so the caller can report it.
 		/// </summary>
 		public virtual WardroabeCupe readWardroabeCupe(System.String fname)
 		{
@@ -962,7 +960,7 @@ namespace CyteRel.Plugins.Furniture
 			}
 			catch (System.Exception ex)
 			{
-				return new WardroabeCupe();
+				return null;
 			}
 			return w;
 		}
@@ -1185,8 +1183,7 @@ namespace CyteRel.Plugins.Furniture
 			
 			// Load data
 			WardroabeCupe newwCupe = readWardroabeCupe(fstr);
-			// readWardroabeCupe never returns null, so an unreadable file loads as a default
-			// wardrobe instead of showing the message.
+			// An unreadable or corrupt file gives null and shows the message.
 			if (newwCupe == null)
 				System.Windows.Forms.MessageBox.Show(this, msg1, cap, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			else

@@ -93,6 +93,14 @@ namespace CyteRel.Plugins.Furniture.Tests
         }
 
         [Fact]
+        public void OpeningAFileHeldByAnotherProgram_ShowsTheError()
+        {
+            string file = Path.GetTempFileName() + ".wcupe";
+            using (new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                Assert.Contains("(MessageBoxForm)", RunOnBank("tool Furniture.bWardroabeCupeD\npress butOpen\nfile " + file + "\nok\ncancel\nend"));
+        }
+
+        [Fact]
         public void CaseFastener_ChosenThenPageLeftAndReturnedTo_IsInserted()
         {
             // The bank has no corner fasteners, so the confirmat's category is the first one shown.
