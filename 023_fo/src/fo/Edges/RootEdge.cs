@@ -270,6 +270,7 @@ namespace fo.Edges
             {
                 return true;
             }
+            EdgeReadWrite.unlockBD();
             this.m_erw = null;
             return false;
         }
