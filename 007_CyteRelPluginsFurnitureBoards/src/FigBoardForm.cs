@@ -2239,6 +2239,7 @@ namespace CyteRel.Plugins.Furniture.Boards
 				m_matTypeEdge[i] = type;
 			}
 			this._fromNewContourEdgeMat = mat;
+			this._fromNewContourMatTypeEdge = type;
 			setEdgeMaterialToBut();
 		}
 		private void edit_enter(object source, System.EventArgs e)

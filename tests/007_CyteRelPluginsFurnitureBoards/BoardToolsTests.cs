@@ -222,6 +222,17 @@ namespace CyteRel.Plugins.Furniture.Boards.Tests
         }
 
         [Fact]
+        public void FiguredPanel_FaceMaterialEdgesChosenAfterANewContour_FollowTheFace()
+        {
+            RunOnBank("add rect 0 0 600 400\nadd rect 1000 0 600 400\ntool Furniture.bFigBoard\npoint 0 200\npress selCoreMat.butMat\n" +
+                "set tVMat Chipboard 18\nok\npress butInsert\ntool Furniture.bEditBoard\npoint 0 200\npress butNewCon\npoint 1000 200\n" +
+                "press selFaceMat.butMat\nset tVMat Laminate white\nok\npress selEdgeMat.butMat\nset tVMat Материал пласти\nok\npress butInsert\nesc\nend");
+            fo.FigBoard board = new fo.FigBoard((CyteRel.bCAD4.bCADEditor)null);
+            board.readData(CyteRel.bCAD4.CadModuleBase.getObjectData(11, new Guid("264b0cf2-046d-11d4-81ab-00c0dff194d3")), false);
+            Assert.Equal(1, board.BoardEdges[0].material_type);
+        }
+
+        [Fact]
         public void FiguredPanel_OpenContourOpensNoDialog()
         {
             string o = RunOnBank("add line 0 0 0 600 0 0\ntool Furniture.bFigBoard\npoint 300 0\nesc\nesc\nend");
