@@ -2465,6 +2465,8 @@ namespace CyteRel.Plugins.Furniture.Boards
 					this._board.setEdges(this._board.BoardEdges);
 					return;
 				}
+				// _curEdge is rebuilt to the new contour's segment count, as m_matEdge was.
+				this.setEdge(this._board.BoardEdges);
 				
 				// Sizes come from the contour bounds; pmin (0,0) and pmax (800,450) give A 800, B
 				// 450.
