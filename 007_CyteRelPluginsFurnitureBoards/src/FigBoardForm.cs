@@ -2100,7 +2100,6 @@ namespace CyteRel.Plugins.Furniture.Boards
 		/// </summary>
 		private void chBoxRotate_checkedChanged(object source, System.EventArgs e)
 		{
-			_undoSteps++;
 			bool enable = chBoxRotate.Checked;
 			for(int i = 0; i < _curEdge.Length; i ++){
 				this._curEdge[i].Rotated = (enable);
