@@ -157,6 +157,17 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void ShelvingInsular_puts_the_first_tabs_shelves_on_the_right_side()
+        {
+            // The first tab is the right side, placed unturned (the left side is turned to negative z).
+            // The shelves asked for are put back afterwards: the dialog keeps them for its next opening.
+            string output = CadHost.Script.Run("tool SydeVia.ShelvingInsular\nset udShelf300Qty 2\npress butSet\npress butInsert\npoint 0 0 0\nesc\n" +
+                "tool SydeVia.ShelvingInsular\nset udShelf300Qty 0\ncancel\nend\n");
+            Assert.DoesNotContain("! ", output);
+            Assert.Matches("name=\"SHELF_300_750\".* box=\\(377.5 533 35\\)", output);
+        }
+
+        [Fact]
         public void ShelvingInsular_replaces_the_hexagon_at_either_end()
         {
             // A straight section, a hexagon at the start and one at the end, each added again and replaced.

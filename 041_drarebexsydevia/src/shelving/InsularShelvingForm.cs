@@ -142,7 +142,7 @@ namespace drarebex.sydevia.shelving
 			m_nextIdx = new int[cboType.Items.Count];
 			for (int k = 0; k < m_nextIdx.Length; k++) m_nextIdx[k] = 1;
 									  	
-			m_setLeftSec = (tabStripSide.SelectedIndex == 0);
+			m_setLeftSec = (tabStripSide.SelectedIndex == 1);
 			// Type code 3 means a straight section; type codes equal the cboType index plus 3.
 			m_secType = 3;
 						  	
@@ -531,7 +531,7 @@ namespace drarebex.sydevia.shelving
 					SupportClass.AddTab(tabStripSide, tabItemLeft);
 					tabItemRight.Text = "Правая сторона";
 					tabItemLeft.Text = "Левая сторона";
-					m_setLeftSec = true;
+					m_setLeftSec = false;
 					// m_listViewGen also decides whether height, length, colour and the other
 					// common parameters are reloaded from the buffer.
 					setInsularLineSection(m_curSecLine, m_setLeftSec, m_listViewGen);
@@ -572,7 +572,7 @@ namespace drarebex.sydevia.shelving
 
 			if (tabStripSide.TabCount == 2) 
 			{
-				m_setLeftSec = (tabStripSide.SelectedIndex == 0);
+				m_setLeftSec = (tabStripSide.SelectedIndex == 1);
 				getInsularLineSection(m_curSecLine, !m_setLeftSec, false);
 				setInsularLineSection(m_curSecLine, m_setLeftSec, false);
 			}
@@ -640,7 +640,7 @@ namespace drarebex.sydevia.shelving
 			catch (NullReferenceException) {}
 
 			m_listViewGen = false;
-			m_setLeftSec = (tabStripSide.SelectedIndex == 0);
+			m_setLeftSec = (tabStripSide.SelectedIndex == 1);
 		}
 
 		//Кнопка удаления текущего элемента списка
