@@ -2503,6 +2503,24 @@ public class SupportClass
 
             #endregion Manager Properties
 
+            /// <summary>
+            /// Each entry lives as long as its Graphics: every paint brings a new one, so a plain table
+            /// would keep them all, with their pens, brushes and fonts.
+            /// </summary>
+            private readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, object> entries =
+                new System.Runtime.CompilerServices.ConditionalWeakTable<object, object>();
+
+            public override object this[object key]
+            {
+                get { object value; return entries.TryGetValue(key, out value) ? value : null; }
+                set { entries.Remove(key); entries.Add(key, value); }
+            }
+
+            public override void Add(object key, object value)
+            {
+                entries.Add(key, value);
+            }
+
             #region Manager Methods
 
             /// <summary>
@@ -2517,7 +2535,7 @@ public class SupportClass
                 if (control.Visible)
                 {
                     // The caller owns the Graphics from CreateGraphics and must dispose it. The
-                    // entry stays in this table under that key.
+                    // entry stays in this table while that Graphics lives.
                     graph = control.CreateGraphics();
                     this.SetColor(graph, control.ForeColor);
                     this.SetFont(graph, control.Font);
@@ -2529,7 +2547,7 @@ public class SupportClass
 
             public void SetBackColor(Graphics graphic, System.Drawing.Color color)
             {
-                // A missing key gives null from the Hashtable indexer, so each setter creates a
+                // A missing key gives null from the indexer, so each setter creates a
                 // default entry on first use.
                 if (this[graphic] != null)
                     ((GraphicsProperties)this[graphic]).BackColor = color;

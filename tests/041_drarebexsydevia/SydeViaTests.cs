@@ -332,6 +332,20 @@ namespace SydeVia.Tests
         }
 
         [Fact]
+        public void GraphicsManager_lets_a_disposed_graphics_go()
+        {
+            var painted = new System.Collections.Generic.List<WeakReference>();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Show();
+                for (int i = 0; i < 10; i++)
+                    using (System.Drawing.Graphics g = SupportClass.GraphicsManager.manager.GetGraphics(form)) painted.Add(new WeakReference(g));
+            }
+            GC.Collect(); GC.WaitForPendingFinalizers(); GC.Collect();
+            Assert.Contains(painted, g => !g.IsAlive);
+        }
+
+        [Fact]
         public void Insert_lines_rule_with_no_lines_keeps_the_cursor_point()
         {
             double[] point = new double[3], dir = new double[3];
