@@ -256,6 +256,21 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>An E, H or S size picked for nut 1 moves the other size lists to its row.</summary>
+        [Fact]
+        public void Nut1_SizePickedInTheEList_SetsTheRow()
+        {
+            string Kind(string s) => Regex.Match(Assert.Single(Groups(Insert("ESKD.bNut1", s))), "kind=\"[^\"]*\"").Value;
+            try
+            {
+                Assert.Equal(Kind("set cboD 3\n"), Kind("set cboD 0\nset cboE 3\n"));
+            }
+            finally
+            {
+                Insert("ESKD.bNut1", "set cboD 0\n");
+            }
+        }
+
         /// <summary>"Own line width" is kept as the inverse of the automatic-width setting, as the dialog reads it back.</summary>
         [Fact]
         public void OwnLineWidthChoice_StaysOnReopening()

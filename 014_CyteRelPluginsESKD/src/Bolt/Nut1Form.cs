@@ -736,10 +736,15 @@ namespace CyteRel.Plugins.ESKD.Bolt
     }
 
     /// <summary>
-    /// cboClick names the combo that drives the others. The shown code only ever sets it to 1, so
-    /// only cboD propagates its index. The four size lists are filled row for row, so one index
+    /// cboClick names the combo that drives the others: the one the user entered last (cbo_enter),
+    /// or cboD while the lists load. The four size lists are filled row for row, so one index
     /// selects the same table row in each.
     /// </summary>
+    private void cbo_enter(object sender, EventArgs e)
+    {
+      this.cboClick = sender == this.cboD ? 1 : (sender == this.cboE ? 2 : (sender == this.cboH ? 3 : 4));
+    }
+
     private void cboD_selectedIndexChanged(object sender, EventArgs e)
     {
       if (this.cboClick != 1)
@@ -2760,11 +2765,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboE.Name = "cboE";
       this.toolTip.SetToolTip((Control) this.cboE, resources.GetString("cboE.ToolTip"));
       this.cboE.SelectedIndexChanged += new EventHandler(this.cboE_selectedIndexChanged);
+      this.cboE.Enter += new EventHandler(this.cbo_enter);
       this.cboS.DropDownStyle = ComboBoxStyle.DropDownList;
       resources.ApplyResources((object) this.cboS, "cboS");
       this.cboS.Name = "cboS";
       this.toolTip.SetToolTip((Control) this.cboS, resources.GetString("cboS.ToolTip"));
       this.cboS.SelectionChangeCommitted += new EventHandler(this.cboS_selectedIndexChanged);
+      this.cboS.Enter += new EventHandler(this.cbo_enter);
       this.cboP.DropDownStyle = ComboBoxStyle.DropDownList;
       resources.ApplyResources((object) this.cboP, "cboP");
       this.cboP.Name = "cboP";
@@ -2775,11 +2782,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
       this.cboH.Name = "cboH";
       this.toolTip.SetToolTip((Control) this.cboH, resources.GetString("cboH.ToolTip"));
       this.cboH.SelectedIndexChanged += new EventHandler(this.cboH_selectedIndexChanged);
+      this.cboH.Enter += new EventHandler(this.cbo_enter);
       this.cboD.DropDownStyle = ComboBoxStyle.DropDownList;
       resources.ApplyResources((object) this.cboD, "cboD");
       this.cboD.Name = "cboD";
       this.toolTip.SetToolTip((Control) this.cboD, resources.GetString("cboD.ToolTip"));
       this.cboD.SelectedIndexChanged += new EventHandler(this.cboD_selectedIndexChanged);
+      this.cboD.Enter += new EventHandler(this.cbo_enter);
       resources.ApplyResources((object) this.tabCtrl, "tabCtrl");
       this.tabCtrl.Controls.Add((Control) this.tabPage1);
       this.tabCtrl.Controls.Add((Control) this.tabPage2);
