@@ -271,6 +271,21 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>The hexagon-head screw's cross axes in the head view reach past its corners.</summary>
+        [Fact]
+        public void Screw4_HexagonHeadAxes_ReachPastTheCorners()
+        {
+            try
+            {
+                string[] o = Insert("ESKD.Screw4", "set rButH6 true\nset tabCtrl 1\nset rButTop true\nset chBoxDrawAxes true\n").Split('\n');
+                Assert.True(Size(o.Last(l => l.Contains(" pline ")))[1] > Size(o.First(l => l.Contains(" pline ")))[1]);
+            }
+            finally
+            {
+                Insert("ESKD.Screw4", "set rButH1 true\nset tabCtrl 1\nset rButMain true\nset chBoxDrawAxes true\n");
+            }
+        }
+
         /// <summary>"Own line width" is kept as the inverse of the automatic-width setting, as the dialog reads it back.</summary>
         [Fact]
         public void OwnLineWidthChoice_StaysOnReopening()

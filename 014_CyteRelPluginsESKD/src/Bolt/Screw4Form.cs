@@ -703,8 +703,9 @@ namespace CyteRel.Plugins.ESKD.Bolt
 				a = 6;
 			for(int i = 0; i < a; i++)
 			{
-				// E is shown as s * tan(30°), rounded to one decimal; for s = 10 that is 5.8.
-				float E = (float)Round.roundDouble(mD.hHSS[i].s * Math.Tan(Math.PI * 30 / 180), 1);
+				// E is the width across corners, s * tan(30°) * 2, rounded to one decimal; for s = 10
+				// that is 11.5.
+				float E = (float)Round.roundDouble(mD.hHSS[i].s * Math.Tan(Math.PI * 30 / 180) * 2, 1);
 				cboD.Items.Add((float)mD.hHSS[i].d);
 				cboE.Items.Add(E);
 				cboK.Items.Add((float)mD.hHSS[i].k);
