@@ -286,6 +286,19 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>The angle-down arrow from 0 gives a negative angle that the rivet dialog accepts.</summary>
+        [Fact]
+        public void Rivet_AngleDownFromZero_KeepsInsertEnabled()
+        {
+            using (var f = new Bolt.RivetForm(1))
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(Bolt.RivetForm).GetMethod("picBoxA1_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                typeof(Bolt.RivetForm).GetMethod("picAngleDown_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                Assert.True(f._angle < 0 && f.Controls.Find("butFinish", true)[0].Enabled, f._angle.ToString());
+            }
+        }
+
         /// <summary>"Own line width" is kept as the inverse of the automatic-width setting, as the dialog reads it back.</summary>
         [Fact]
         public void OwnLineWidthChoice_StaysOnReopening()

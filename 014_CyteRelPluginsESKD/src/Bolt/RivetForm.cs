@@ -1870,12 +1870,12 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
         private void OnAngleChanged(object sender, EventArgs e)
         {
-            chkField(edtAngle, false, 0, 360.0);
+            chkField(edtAngle, false, -180, 360.0);
         }
 
         private void AngleLeave(object sender, EventArgs e)
         {
-            if (!chkField(edtAngle, true, 0, 360) && !edtAngle.Enabled)
+            if (!chkField(edtAngle, true, -180, 360) && !edtAngle.Enabled)
             {
                 edtAngle.Text = "0";
             }
