@@ -286,6 +286,20 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>The rivet dialog's angle arrows step by the step typed in its box.</summary>
+        [Fact]
+        public void Rivet_AngleArrows_UseTheTypedStep()
+        {
+            using (var f = new Bolt.RivetForm(1))
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(Bolt.RivetForm).GetMethod("picBoxA1_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                f.Controls.Find("edtStep", true)[0].Text = "10";
+                typeof(Bolt.RivetForm).GetMethod("picAngleUp_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal(10.0, f._angle);
+            }
+        }
+
         /// <summary>The angle-down arrow from 0 gives a negative angle that the rivet dialog accepts.</summary>
         [Fact]
         public void Rivet_AngleDownFromZero_KeepsInsertEnabled()

@@ -1663,16 +1663,30 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		}
 		private void picAngleDown_click(object sender, System.EventArgs e)
 		{
-			toEdit();
+			edtStep_leave(sender, e);
 			_angle = _angle-_step;
 			_angle = angelConvert(_angle);
 		}
 
 		private void picAngleUp_click(object sender, System.EventArgs e)
 		{
-			toEdit();
+			edtStep_leave(sender, e);
 			_angle = _angle+_step;
 			_angle = angelConvert(_angle);
+		}
+
+		/// <summary>
+		/// Reads the typed step; the arrows call it too, as a click on them leaves the focus in the
+		/// box. Text that does not read keeps the step it had.
+		/// </summary>
+		private void edtStep_leave(object sender, System.EventArgs e)
+		{
+			double step = new ArithmeticParser().Parse(edtStep.Text);
+			if(!double.IsNaN(step))
+			{
+				_step = step;
+			}
+			toEdit();
 		}
 
 		private void picBoxA1_click(object sender, System.EventArgs e)
@@ -2873,6 +2887,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.edtStep.Size = new System.Drawing.Size(56, 21);
             this.edtStep.TabIndex = 2;
             this.edtStep.Text = "DATA";
+            this.edtStep.Leave += new System.EventHandler(this.edtStep_leave);
             // 
             // label10
             // 
