@@ -286,17 +286,20 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
-        /// <summary>The rivet dialog's angle arrows step by the step typed in its box.</summary>
-        [Fact]
-        public void Rivet_AngleArrows_UseTheTypedStep()
+        /// <summary>A fastener dialog's angle arrows step by the step typed in its box.</summary>
+        [Theory]
+        [InlineData(typeof(Bolt.RivetForm), "_angle")]
+        [InlineData(typeof(Bolt.Nut1Form), "angle")]
+        [InlineData(typeof(Bolt.Screw4Form), "angle")]
+        public void AngleArrows_UseTheTypedStep(System.Type form, string angle)
         {
-            using (var f = new Bolt.RivetForm(1))
+            using (var f = (System.Windows.Forms.Form)System.Activator.CreateInstance(form, 1))
             {
                 var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                typeof(Bolt.RivetForm).GetMethod("picBoxA1_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                form.GetMethod("picBoxA1_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
                 f.Controls.Find("edtStep", true)[0].Text = "10";
-                typeof(Bolt.RivetForm).GetMethod("picAngleUp_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
-                Assert.Equal(10.0, f._angle);
+                form.GetMethod("picAngleUp_click", flags).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                Assert.Equal(10.0, (double)form.GetField(angle).GetValue(f));
             }
         }
 

@@ -845,12 +845,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
     }
 
     /// <summary>
-    /// Refreshes the boxes first, so a half-typed value in another box is replaced by the stored
+    /// Reads the step box first, as a click on the arrow leaves the focus in it. A step that reads
+    /// also refreshes the boxes, so a half-typed value in another box is replaced by the stored
     /// numbers before stepping.
     /// </summary>
     private void picAngleDown_click(object sender, EventArgs e)
     {
-      this.toEdit();
+      this.edtStep_leave(sender, e);
       this.angle -= this.step;
       this.angle = this.angleConvert(this.angle);
     }
@@ -864,7 +865,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 
     private void picAngleUp_click(object sender, EventArgs e)
     {
-      this.toEdit();
+      this.edtStep_leave(sender, e);
       this.angle += this.step;
       this.angle = this.angleConvert(this.angle);
     }

@@ -1783,12 +1783,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
 			return angle;
 		}
 		/// <summary>
-		/// toEdit runs first, so the text boxes show the old values, and angleConvert then writes
-		/// the new angle.
+		/// The step box is read first, as a click on the arrow leaves the focus in it; a step that
+		/// reads rewrites the text boxes from the stored values, and angleConvert then writes the new
+		/// angle.
 		/// </summary>
 		private void picAngleDown_click(object sender, System.EventArgs e)
 		{
-			toEdit();
+			edtStep_leave(sender, e);
 			angle -= step;
 			angle = angleConvert(angle);
 		}
@@ -1800,7 +1801,7 @@ namespace CyteRel.Plugins.ESKD.Bolt
 		}
 		private void picAngleUp_click(object sender, System.EventArgs e)
 		{
-			toEdit();
+			edtStep_leave(sender, e);
 			angle += step;
 			angle = angleConvert(angle);
 		}
