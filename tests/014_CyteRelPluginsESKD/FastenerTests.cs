@@ -256,6 +256,22 @@ namespace CyteRel.Plugins.ESKD.Tests
             }
         }
 
+        /// <summary>A head size or a length picked for the bolt sets the row and the length it is named with.</summary>
+        [Fact]
+        public void Bolt_SizePickedInTheKOrLList_SetsTheRowAndName()
+        {
+            string Kind(string s) => Regex.Match(Assert.Single(Groups(Insert("ESKD.bBolt2", s))), "kind=\"[^\"]*\"").Value;
+            try
+            {
+                Assert.Equal(Kind("set cboD 3\n"), Kind("set cboD 0\nset cboK 3\n"));
+                Assert.Contains(" X 16 ", Kind("set cboD 0\nset cboL 4\n"));
+            }
+            finally
+            {
+                Insert("ESKD.bBolt2", "set cboD 1\nset cboD 0\n");
+            }
+        }
+
         /// <summary>An E, H or S size picked for nut 1 moves the other size lists to its row.</summary>
         [Fact]
         public void Nut1_SizePickedInTheEList_SetsTheRow()

@@ -1964,10 +1964,16 @@ namespace CyteRel.Plugins.ESKD.Bolt
         }
 
         /// <summary>
-        /// cboClick records which combo the user is driving. Only that combo's handler reacts, so
-        /// the cross-updates below do not bounce back. It is set to 7 while L and P reload so the
-        /// cboL handler does run, and then it is restored.
+        /// cboClick records which combo the user is driving (cbo_enter). Only that combo's handler
+        /// reacts, so the cross-updates below do not bounce back. It is set to 7 while L and P reload
+        /// so the cboL handler does run, and then it is restored.
         /// </summary>
+        private void cbo_enter(object sender, EventArgs e)
+        {
+            ComboBox[] cbo = { this.cboD, this.cboK, this.cboE, this.cboD1, this.cboD3, this.cboH, this.cboL, this.cboL2 };
+            this.cboClick = System.Array.IndexOf(cbo, sender) + 1;
+        }
+
         private void cboD_selectedIndexChanged(object sender, EventArgs e)
         {
             if (this.cboClick != 1)
@@ -2194,8 +2200,8 @@ namespace CyteRel.Plugins.ESKD.Bolt
         }
 
         /// <summary>
-        /// This reacts only while cboClick is 7, which covers both the cascade from d-like combos
-        /// and the restore in setType.
+        /// This reacts only while cboClick is 7, which covers the user's own pick, the cascade from
+        /// d-like combos and the restore in setType.
         /// </summary>
         private void cboL_selectedIndexChanged(object sender, EventArgs e)
         {
@@ -3365,11 +3371,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboD.Name = "cboD";
             this.toolTip.SetToolTip((Control)this.cboD, componentResourceManager.GetString("cboD.ToolTip"));
             this.cboD.SelectedIndexChanged += new EventHandler(this.cboD_selectedIndexChanged);
+            this.cboD.Enter += new EventHandler(this.cbo_enter);
             this.cboL.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboL, "cboL");
             this.cboL.Name = "cboL";
             this.toolTip.SetToolTip((Control)this.cboL, componentResourceManager.GetString("cboL.ToolTip"));
             this.cboL.SelectedIndexChanged += new EventHandler(this.cboL_selectedIndexChanged);
+            this.cboL.Enter += new EventHandler(this.cbo_enter);
             this.cboB.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboB, "cboB");
             this.cboB.Name = "cboB";
@@ -3379,11 +3387,13 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboK.Name = "cboK";
             this.toolTip.SetToolTip((Control)this.cboK, componentResourceManager.GetString("cboK.ToolTip"));
             this.cboK.SelectedIndexChanged += new EventHandler(this.cboK_selectedIndexChanged);
+            this.cboK.Enter += new EventHandler(this.cbo_enter);
             this.cboE.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboE, "cboE");
             this.cboE.Name = "cboE";
             this.toolTip.SetToolTip((Control)this.cboE, componentResourceManager.GetString("cboE.ToolTip"));
             this.cboE.SelectedIndexChanged += new EventHandler(this.cboE_selectedIndexChanged);
+            this.cboE.Enter += new EventHandler(this.cbo_enter);
             this.cboP.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboP, "cboP");
             this.cboP.Name = "cboP";
@@ -3394,21 +3404,25 @@ namespace CyteRel.Plugins.ESKD.Bolt
             this.cboD1.Name = "cboD1";
             this.toolTip.SetToolTip((Control)this.cboD1, componentResourceManager.GetString("cboD1.ToolTip"));
             this.cboD1.SelectedIndexChanged += new EventHandler(this.cboD1_selectedIndexChanged);
+            this.cboD1.Enter += new EventHandler(this.cbo_enter);
             this.cboD3.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboD3, "cboD3");
             this.cboD3.Name = "cboD3";
             this.toolTip.SetToolTip((Control)this.cboD3, componentResourceManager.GetString("cboD3.ToolTip"));
             this.cboD3.SelectedIndexChanged += new EventHandler(this.cboD3_selectedIndexChanged);
+            this.cboD3.Enter += new EventHandler(this.cbo_enter);
             this.cboH.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboH, "cboH");
             this.cboH.Name = "cboH";
             this.toolTip.SetToolTip((Control)this.cboH, componentResourceManager.GetString("cboH.ToolTip"));
             this.cboH.SelectedIndexChanged += new EventHandler(this.cboH_selectedIndexChanged);
+            this.cboH.Enter += new EventHandler(this.cbo_enter);
             this.cboL2.DropDownStyle = ComboBoxStyle.DropDownList;
             componentResourceManager.ApplyResources((object)this.cboL2, "cboL2");
             this.cboL2.Name = "cboL2";
             this.toolTip.SetToolTip((Control)this.cboL2, componentResourceManager.GetString("cboL2.ToolTip"));
             this.cboL2.SelectedIndexChanged += new EventHandler(this.cboL2_selectedIndexChanged);
+            this.cboL2.Enter += new EventHandler(this.cbo_enter);
             this.edtStep.DoubleValue = 5.0;
             componentResourceManager.ApplyResources((object)this.edtStep, "edtStep");
             ((Control)this.edtStep).Name = "edtStep";
